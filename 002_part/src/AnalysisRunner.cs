@@ -1,0 +1,93 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+public sealed class AnalysisRunner
+{
+    public static MainForm mainForm;
+
+    public static BackgroundWorker worker;
+
+    public static float progressValue;
+
+    public static float totalWork;
+
+    private static ProgressDialog progressDialog;
+
+    public static double ElapsedTime;
+
+    private static bool rebuildModel;
+
+    public AnalysisRunner()
+    {
+    }
+
+    /// <summary>
+    /// Rebuilds the model on the UI thread before the worker starts, so the worker always sees the
+    /// rebuilt grid.
+    /// </summary>
+    public static void RunAnalysis(bool rebuild)
+    {
+        rebuildModel = rebuild;
+        if (rebuildModel)
+        {
+            ModelBuilder.cua(mainForm.cew);
+            GridInterpolator.InterpolateGridVertices(mainForm.cew);
+        }
+        worker = new BackgroundWorker();
+        worker.DoWork += new DoWorkEventHandler(OnDoWork);
+        worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnRunWorkerCompleted);
+        worker.ProgressChanged += new ProgressChangedEventHandler(OnProgressChanged);
+        worker.WorkerReportsProgress = true;
+        progressValue = 0f;
+        // Adds to the previous total instead of resetting it, so totalWork grows with every run.
+        totalWork = totalWork + 2 * mainForm.cew.fxs * mainForm.cew.fxt;
+        worker.RunWorkerAsync();
+        progressDialog = new ProgressDialog(ResourceStringCache.GetString(123385760));
+        // ShowDialog blocks until the completion handler closes the dialog.
+        progressDialog.ShowDialog(mainForm);
+    }
+
+    private static void OnDoWork(object sender, DoWorkEventArgs e)
+    {
+        // Sets Cancel but does not return, so the steps below still run.
+        if (worker.CancellationPending)
+        {
+            e.Cancel = true;
+        }
+        CurveRelaxer.RelaxNodePositions(mainForm.cew);
+        CurveRelaxer.PropagateRowCurves(mainForm.cew);
+        CurveRelaxer.PropagateColumnCurves(mainForm.cew);
+        CentroidCalculator.UpdateCentroids();
+        LayoutUpdater.UpdateAll();
+        Scaler.ctd();
+        StatisticsCalculator.UpdateStatistics();
+    }
+
+    private static void OnProgressChanged(object sender, ProgressChangedEventArgs e)
+    {
+        if (e.ProgressPercentage > 0 && e.ProgressPercentage <= 100)
+        {
+            progressDialog.ProgressBar.Value = e.ProgressPercentage;
+        }
+    }
+
+    private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+        // The first run switches to Entity mode; later runs only reset visibility and reselect tab
+        // 0.
+        if (mainForm.ceq != MainForm.DisplayMode.Entity)
+        {
+            BackgroundJobs.Run(BackgroundJobs.WorkMode.Entity);
+            mainForm.ceq = MainForm.DisplayMode.Entity;
+        }
+        else
+        {
+            DisplayPresets.ApplyDefaultVisibility(mainForm);
+            mainForm.cex.fqa(0);
+        }
+        SegmentBuilder.BuildSegments();
+        progressDialog.Close();
+        mainForm.Canvas.Invalidate();
+        mainForm.cey.czr.Invalidate();
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Threading.Tasks;
+
+internal sealed class CellPainter
+{
+    public static MainForm Model;
+    /// <summary>
+    /// Sets the MaterialIndex of every element in every bucket to index. The column and row
+    /// arguments are not used.
+    /// </summary>
+    public static void PaintCells(int index, int column, int row)
+    {
+        Parallel.For(0, Model.cew.fxo,
+        delegate(int i)
+        {
+                Parallel.For(0, Model.cew.fyh[i].Count,
+                delegate(int j)
+                    {
+                        Model.cew.fyh[i][j].MaterialIndex = index;
+                    });
+        });
+
+        Model.Canvas.Invalidate();
+
+    }
+
+    /// <summary>
+    /// Sets MaterialIndex to -1 at position index in every bucket. Each bucket must hold more than
+    /// index elements.
+    /// </summary>
+    public static void PaintRow(int index)
+    {
+        Parallel.For(0, Model.cew.fxo,
+        delegate(int i)
+        {
+                 Model.cew.fyh[i][index].MaterialIndex = -1;
+            });
+
+        Model.Canvas.Invalidate();
+
+    }
+
+    /// <summary>
+    /// Clears the row first, then reads the element's MaterialIndex. If that cell sits in the
+    /// cleared row, it now reads -1.
+    /// </summary>
+    public static void HighlightCell(int index, int column, int row)
+    {
+        PaintRow(index);
+        StochasticVariable kca = Model.ReportItems[Model.cew.fyh[column][row].MaterialIndex];
+        // Forces alpha to 255 and keeps the colour's RGB.
+        kca.Color(Color.FromArgb(255, kca.Color()));
+        Model.Canvas.Invalidate();
+    }
+
+
+}

@@ -1,0 +1,558 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+
+/// <summary>
+/// Splits quad elements along the polyline in Workspace.SelectionPoints and clips elements above or
+/// below it. All state is static, so Workspace must be set first and calls must not overlap.
+/// </summary>
+internal sealed class CellSplitter
+{
+    public static MainForm Workspace;
+    public static bool RandomizeColors;
+    public static int DefaultRegion;
+    /// <summary>
+    /// For each bucket, snaps element corners onto polyline crossings. Elements with two opposite
+    /// snapped corners are split into two triangles-as-quads sharing a new midpoint node, then each
+    /// bucket is replaced by the rebuilt list.
+    /// </summary>
+    public static void SplitCells()
+    {
+        Cell nujoju;
+
+        List<Element> mueope;
+
+
+        int pqz;
+        bool pqb = false;
+        bool pqc = false;
+        PointF pqq, pqr;
+        System.Drawing.Color pqs = new System.Drawing.Color();
+        bool pqt = false;
+        int pqu, pqv;
+        var randomanu = new Random();
+
+
+        //RANDOM NEW MEM
+        if (RandomizeColors)
+        {
+            Workspace.cep = Workspace.cep + 1;
+            pqs = System.Drawing.Color.FromArgb(randomanu.Next(256), randomanu.Next(256), randomanu.Next(256));
+        }
+
+
+        for (pqu=0; pqu<Workspace.cew.fxo; pqu++)
+        {
+            // The rebuilt bucket. Each element is added first and may later be swapped for its two
+            // halves through Detach and Attach.
+            mueope = new System.Collections.Generic.List<Element>();
+            for (pqv = 0; pqv < Workspace.cew.fyh[pqu].Count(); pqv++)
+            {
+                Element numo = Workspace.cew.fyh[pqu][pqv];
+                // Flags are reset per element so results from the previous element do not leak
+                // into this split decision.
+                nujoju = null;
+                pqb = false;
+                pqc = false;
+                mueope.Add(numo);
+
+                pqq = numo.GetNodes()[0].mmr();
+                pqr = numo.GetNodes()[1].mmr();
+                PointF nucle = numo.GetNodes()[2].mmr();
+                PointF nuclo = numo.GetNodes()[3].mmr();
+
+                
+                // Each polyline segment is tested against all four edges in node order 0-1, 1-2,
+                // 2-3, 3-0. A polyline with fewer than two points snaps nothing.
+                for (pqz = 0; pqz < Workspace.SelectionPoints.Count - 1; pqz++)
+                {
+                    PointF nuclu = Workspace.SelectionPoints[pqz];
+                    PointF nuna = Workspace.SelectionPoints[pqz + 1];
+
+                    if (Geometry.mja(nuclu, nuna, pqq, pqr))
+                    {
+                        PointF nune = Geometry.dnx(nuclu, nuna, pqq, pqr);
+                        SnapNode(nune, numo.GetNodes()[0], numo.GetNodes()[1]);
+                    }
+                    if (Geometry.mja(nuclu, nuna, pqr, nucle))
+                    {
+                        PointF nunu = Geometry.dnx(nuclu, nuna, pqr, nucle);
+                        SnapNode(nunu, numo.GetNodes()[1], numo.GetNodes()[2]);
+                    }
+                    if (Geometry.mja(nuclu, nuna, nucle, nuclo))
+                    {
+                        PointF nuna2 = Geometry.dnx(nuclu, nuna, nucle, nuclo);
+                        SnapNode(nuna2, numo.GetNodes()[2], numo.GetNodes()[3]);
+                    }
+                    if (Geometry.mja(nuclu, nuna, nuclo, pqq))
+                    {
+                        PointF nune2 = Geometry.dnx(nuclu, nuna, nuclo, pqq);
+                        SnapNode(nune2, numo.GetNodes()[3], numo.GetNodes()[0]);
+                    }
+                }
+
+                // Starts from the angle check, then forces a skip when three consecutive corners
+                // are snapped and the middle corner's lel lies outside [bvw, bvx].
+                pqt = QuadrilateralAngles.lzx(numo);
+
+                // q counts snapped corners. A fully snapped element (q == 4) is never split.
+                int q = 0;
+                for (int p = 0; p < 4; p++)
+                {
+                    if (numo.GetNodes()[p].lcz)
+                    {
+                        q++;
+                    }
+                }
+                if (numo.GetNodes()[0].lcz && numo.GetNodes()[1].lcz & numo.GetNodes()[2].lcz)
+                {
+                    if (numo.GetNodes()[1].lel < Paths.bvw || numo.GetNodes()[1].lel > Paths.bvx)
+                    {
+                        pqt = true;
+                    }
+                }
+                else if (numo.GetNodes()[1].lcz && numo.GetNodes()[2].lcz & numo.GetNodes()[3].lcz)
+                {
+                    if (numo.GetNodes()[2].lel < Paths.bvw || numo.GetNodes()[2].lel > Paths.bvx)
+                    {
+                        pqt = true;
+                    }
+                }
+                else if (numo.GetNodes()[2].lcz && numo.GetNodes()[3].lcz & numo.GetNodes()[0].lcz)
+                {
+                    if (numo.GetNodes()[3].lel < Paths.bvw || numo.GetNodes()[3].lel > Paths.bvx)
+                    {
+                        pqt = true;
+                    }
+                }
+                else if (numo.GetNodes()[3].lcz && numo.GetNodes()[0].lcz & numo.GetNodes()[1].lcz)
+                {
+                    if (numo.GetNodes()[0].lel < Paths.bvw || numo.GetNodes()[0].lel > Paths.bvx)
+                    {
+                        pqt = true;
+                    }
+                }
+                if (!pqt)
+                {
+                    if (q != 4)
+                    {
+                        numo.Center = CentroidCalculator.ComputeCentroid(numo);
+
+                        // Corners 0 and 2 are snapped, so the cut runs along diagonal 0-2. The new
+                        // node sits at its midpoint, for example (0,0) and (2,4) give (1,2).
+                        if (numo.GetNodes()[0].lcz && numo.GetNodes()[2].lcz)
+                        {
+                            pqb = false;
+                            pqc = false;
+                            nujoju = new Cell();
+                            nujoju.ldc = true;
+                            nujoju.lcz = true;
+                            nujoju.lct = (numo.GetNodes()[0].lct + numo.GetNodes()[2].lct) / 2;
+                            nujoju.lcu = (numo.GetNodes()[0].lcu + numo.GetNodes()[2].lcu) / 2;
+
+                            // The first half repeats corner 0-2 on both sides of the new node. It
+                            // inherits layer, colour and material from the original.
+                            Element kwy = new Element();
+                            kwy.IsPlaced = numo.IsPlaced;
+                            kwy.SetLayer(numo.GetLayer());
+                            kwy.SetFillColor(numo.GetFillColor());
+                            kwy.MaterialIndex = numo.MaterialIndex;
+                            kwy.Owner = SegmentKind.leu;
+
+
+                            kwy.GetNodes()[0] = numo.GetNodes()[0];
+                            kwy.GetNodes()[1] = nujoju;
+                            kwy.GetNodes()[2] = numo.GetNodes()[2];
+                            kwy.GetNodes()[3] = numo.GetNodes()[3];
+                            kwy.Center = CentroidCalculator.ComputeCentroid(kwy);
+
+                            kwy.Offset = LayoutUpdater.Evaluate(kwy);
+                            if (RandomizeColors)
+                            {
+                                // Only halves whose centre lies inside the selection polygon take
+                                // the new layer and colour. pqb records whether this happened.
+                                pqb = Geometry.mix(kwy.Center, Workspace.SelectionPoints.ToArray());
+
+                                if (pqb)
+                                {
+                                    kwy.SetLayer(Workspace.cep);
+                                    kwy.SetFillColor(pqs);
+                                }
+                            }
+
+                            Element elj = new Element();
+                            elj.IsPlaced = numo.IsPlaced;
+                            elj.SetLayer(numo.GetLayer());
+                            elj.SetFillColor(numo.GetFillColor());
+                            elj.MaterialIndex = numo.MaterialIndex;
+                            elj.Owner = SegmentKind.lev;
+
+                            elj.GetNodes()[0] = numo.GetNodes()[0];
+                            elj.GetNodes()[1] = numo.GetNodes()[1];
+                            elj.GetNodes()[2] = numo.GetNodes()[2];
+                            elj.GetNodes()[3] = nujoju;
+                            elj.Center = CentroidCalculator.ComputeCentroid(elj);
+                            elj.Offset = LayoutUpdater.Evaluate(elj);
+
+                            if (RandomizeColors)
+                            {
+                                pqc = Geometry.mix(elj.Center, Workspace.SelectionPoints.ToArray());
+
+                                if (pqc)
+                                {
+                                    elj.SetLayer(Workspace.cep);
+                                    elj.SetFillColor(pqs);
+                                }
+                            }
+
+                            // Both halves must reach the minimum offset bvy, otherwise the
+                            // original element is kept.
+                            if (kwy.Offset >= Paths.bvy && elj.Offset >= Paths.bvy)
+                            {
+                                // With colouring on, the split is kept only when exactly one half
+                                // falls inside the selection, so the cut actually separates
+                                // regions.
+                                if ((RandomizeColors && pqb != pqc))
+                                {
+                                    Workspace.cew.fyj[pqu].Add(nujoju);
+                                    numo.Detach(mueope);
+                                    kwy.Attach(mueope);
+                                    elj.Attach(mueope);
+                                }
+                                else if (!RandomizeColors)
+                                {
+                                    Workspace.cew.fyj[pqu].Add(nujoju);
+                                    numo.Detach(mueope);
+                                    kwy.Attach(mueope);
+                                    elj.Attach(mueope);
+                                }
+                            }
+                        }
+                        else if (numo.GetNodes()[1].lcz && numo.GetNodes()[3].lcz)
+                        {
+                            pqb = false;
+                            pqc = false;
+                            nujoju = new Cell();
+                            nujoju.ldc = true;
+                            nujoju.lcz = true;
+                            nujoju.lct = (numo.GetNodes()[1].lct + numo.GetNodes()[3].lct) / 2;
+                            nujoju.lcu = (numo.GetNodes()[1].lcu + numo.GetNodes()[3].lcu) / 2;
+
+                            Element nujouo = new Element();
+                            nujouo.IsPlaced = numo.IsPlaced;
+                            nujouo.SetLayer(numo.GetLayer());
+                            nujouo.SetFillColor(numo.GetFillColor());
+                            nujouo.MaterialIndex = numo.MaterialIndex;
+                            nujouo.Owner = SegmentKind.lew;
+
+                            nujouo.GetNodes()[0] = numo.GetNodes()[0];
+                            nujouo.GetNodes()[1] = numo.GetNodes()[1];
+                            nujouo.GetNodes()[2] = nujoju;
+                            nujouo.GetNodes()[3] = numo.GetNodes()[3];
+                            nujouo.Center = CentroidCalculator.ComputeCentroid(nujouo);
+                            nujouo.Offset = LayoutUpdater.Evaluate(nujouo);
+
+                            if (RandomizeColors)
+                            {
+                                pqb = Geometry.mix(nujouo.Center, Workspace.SelectionPoints.ToArray());
+
+                                if (pqb)
+                                {
+                                    nujouo.SetLayer(Workspace.cep);
+                                    nujouo.SetFillColor(pqs);
+                                }
+                            }
+
+                            Element nujop = new Element();
+                            nujop.IsPlaced = numo.IsPlaced;
+                            nujop.SetLayer(numo.GetLayer());
+                            nujop.SetFillColor(numo.GetFillColor());
+                            nujop.MaterialIndex = numo.MaterialIndex;
+                            nujop.Owner = SegmentKind.lex;
+
+                            nujop.GetNodes()[0] = nujoju;
+                            nujop.GetNodes()[1] = numo.GetNodes()[1];
+                            nujop.GetNodes()[2] = numo.GetNodes()[2];
+                            nujop.GetNodes()[3] = numo.GetNodes()[3];
+                            nujop.Center = CentroidCalculator.ComputeCentroid(nujop);
+                            nujop.Offset = LayoutUpdater.Evaluate(nujop);
+
+                            if (RandomizeColors)
+                            {
+                                pqc = Geometry.mix(nujop.Center, Workspace.SelectionPoints.ToArray());
+
+                                if (pqc)
+                                {
+                                    nujop.SetLayer(Workspace.cep);
+                                    nujop.SetFillColor(pqs);
+                                }
+                            }
+
+                            if (nujouo.Offset >= Paths.bvy && nujop.Offset >= Paths.bvy)
+                            {
+                                if ((RandomizeColors && pqb != pqc))
+                                {
+                                    Workspace.cew.fyj[pqu].Add(nujoju);
+                                    numo.Detach(mueope);
+                                    nujouo.Attach(mueope);
+                                    nujop.Attach(mueope);
+                                }
+                                else if (!RandomizeColors)
+                                {
+                                    Workspace.cew.fyj[pqu].Add(nujoju);
+                                    numo.Detach(mueope);
+                                    nujouo.Attach(mueope);
+                                    nujop.Attach(mueope);
+                                }
+                            }
+                        }
+                    }
+                }
+
+                // The centre and offset are recomputed even when the element was detached, because
+                // snapping may have moved its nodes.
+                numo.Center = CentroidCalculator.ComputeCentroid(numo);
+                numo.Offset = LayoutUpdater.Evaluate(numo);
+
+                // An element whose centre lies inside the selection also takes DefaultRegion as
+                // its material.
+                if (RandomizeColors)
+                {
+                    if (Geometry.mix(numo.Center, Workspace.SelectionPoints.ToArray()))
+                    {
+                        numo.SetLayer(Workspace.cep);
+                        numo.SetFillColor(pqs);
+                        numo.MaterialIndex = DefaultRegion;
+                    }
+                }
+                // TotalCount must be positive to avoid dividing by zero. Progress is reported once
+                // per element visited.
+                if (BackgroundJobs.TotalCount > 0)
+                {
+                    BackgroundJobs.ProcessedCount = BackgroundJobs.ProcessedCount + 1;
+                    double nunu = (BackgroundJobs.ProcessedCount / BackgroundJobs.TotalCount) * 100;
+                    BackgroundJobs.Worker.ReportProgress(Convert.ToInt32(nunu));
+                }
+            }
+
+            // Swaps in the rebuilt bucket only after the inner loop, so the loop never iterates a
+            // list it is changing. The bucket's new nodes are then sorted by hsz.
+            Workspace.cew.fyh[pqu] = mueope;
+            Workspace.cew.fyj[pqu] = Workspace.cew.fyj[pqu].OrderBy(p => p.hsz).ToList();
+
+        }
+
+        StatisticsCalculator.ComputeBounds();
+
+        return;
+    }
+    /// <summary>
+    /// Moves whichever of the two edge end nodes is nearer to malo onto it, unless that node is
+    /// already snapped. A tie picks nulo.
+    /// </summary>
+    private static void SnapNode(PointF malo, Cell nulo, Cell nuna)
+    {
+        Cell nute = new Cell();
+        float cwr = Geometry.dnz(malo, new PointF(nulo.lct, nulo.lcu));
+        float nuti = Geometry.dnz(malo, new PointF(nuna.lct, nuna.lcu));
+
+        if (cwr <= nuti)
+        {
+            if (!nulo.lcz)
+            {
+                nulo.ler(malo);
+                nulo.lcz = true;
+            }
+        }
+
+        if (cwr > nuti)
+        {
+            if (!nuna.lcz)
+            {
+                nuna.ler(malo);
+                nuna.lcz = true;
+            }
+        }
+    }
+    /// <summary>
+    /// Moves maria onto the nearer of nulo or nuna, and only if maria is not yet snapped. A tie
+    /// picks nulo.
+    /// </summary>
+    private static void SnapNode(Cell maria, Cell nulo, Cell nuna)
+    {
+        float cwr = Geometry.dnz(maria.mmr(), nulo.mmr());
+        float nuti = Geometry.dnz(maria.mmr(), nuna.mmr());
+
+        if (cwr <= nuti)
+        {
+            if (!maria.lcz)
+            {
+                maria.ler(nulo);
+                maria.lcz = true;
+            }
+        }
+
+        if (cwr > nuti)
+        {
+            if (!maria.lcz)
+            {
+                maria.ler(nuna);
+                maria.lcz = true;
+            }
+        }
+    }
+    /// <summary>
+    /// Uses the first point that hits the element. Only the first unsnapped returned node takes it,
+    /// and later points are ignored.
+    /// </summary>
+    private static void SnapNode(List<PointF> miropolis, Element ipunt)
+    {
+        foreach (PointF micorrope in miropolis)
+        {
+            if (Geometry.miz(micorrope, ipunt))
+            {
+                var manas = Geometry.miy(micorrope, ipunt);
+
+                foreach (Cell munas in manas)
+                {
+                    if (!munas.lcz)
+                    {
+                        munas.lct = micorrope.X;
+                        munas.lcu = micorrope.Y;
+                        munas.lcz = true;
+                        return;
+                    }
+                }
+                return;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Places ipuntf on the first unsnapped node that Geometry.miy returns, if any.
+    /// </summary>
+    private static void SnapNode(PointF ipuntf, Element ipunt)
+    {
+        if (Geometry.miz(ipuntf, ipunt))
+        {
+            var manas = Geometry.miy(ipuntf, ipunt);
+
+            foreach (Cell munas in manas)
+            {
+                if (!munas.lcz)
+                {
+                    munas.lct = ipuntf.X;
+                    munas.lcu = ipuntf.Y;
+                    munas.lcz = true;
+                    return;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Closes the polyline upward with two points at float.MaxValue above its ends. Elements whose
+    /// centre falls inside are moved out of the bucket. SelectionPoints must not be empty.
+    /// </summary>
+    internal static void ClipUpperRegion()
+    {
+        int pqu;
+        List<PointF> micorrope = new List<PointF>();
+        micorrope.AddRange(Workspace.SelectionPoints);
+        PointF malnumi = Workspace.SelectionPoints[0];
+        // The vertical extension takes the first point's X.
+        PointF malnumo = new PointF(malnumi.X, float.MaxValue);
+
+        malnumi = Workspace.SelectionPoints[Workspace.SelectionPoints.Count - 1];
+        PointF nuna = new PointF(malnumi.X, float.MaxValue);
+
+
+
+        // The closing order is last polyline point, then the start extension, then the end
+        // extension. The point ordering shapes the polygon.
+        micorrope.Add(malnumo);
+        micorrope.Add(nuna);
+
+
+        int pqv;
+        Element numo;
+        List<Element> mueope;
+
+        for (pqu = 0; pqu < Workspace.cew.fxo; pqu++)
+        {
+            mueope = new List<Element>();
+            for (pqv = 0; pqv < Workspace.cew.fyh[pqu].Count(); pqv++)
+            {
+                numo = Workspace.cew.fyh[pqu][pqv];
+
+                // Back-references are added for every element before the inside test, whether or
+                // not the element is moved.
+                NeighborLinker.AddBackReferences(numo);
+
+                if (Geometry.mix(numo.Center, micorrope.ToArray()))
+                {
+                    numo.MoveToBucket(pqu);
+                }
+                else
+                {
+                    mueope.Add(numo);
+                }
+
+            }
+            Workspace.cew.fyh[pqu] = mueope;
+            // After the bucket changes, fyi is kept sorted by Offset.
+            Workspace.cew.fyi[pqu] = Workspace.cew.fyi[pqu].OrderBy(p => p.Offset).ToList();
+        }
+
+    }
+
+    /// <summary>
+    /// Mirror of ClipUpperRegion. The polygon runs from the start extension at float.MinValue,
+    /// through the polyline, to the end extension, which bounds the region below.
+    /// </summary>
+    internal static void ClipLowerRegion()
+    {
+        int pqu;
+        List<PointF> micorrope = new List<PointF>();
+
+
+        PointF malnumi = Workspace.SelectionPoints[0];
+        PointF malnumo = new PointF(malnumi.X, float.MinValue);
+
+        malnumi = Workspace.SelectionPoints[Workspace.SelectionPoints.Count - 1];
+        PointF nuna = new PointF(malnumi.X, float.MinValue);
+
+
+        micorrope.Add(malnumo);
+        micorrope.AddRange(Workspace.SelectionPoints);
+        micorrope.Add(nuna);
+
+        int pqv;
+        Element numo;
+        List<Element> mueope;
+
+        for (pqu = 0; pqu < Workspace.cew.fxo; pqu++)
+        {
+            mueope = new List<Element>();
+            for (pqv = 0; pqv < Workspace.cew.fyh[pqu].Count(); pqv++)
+            {
+                numo = Workspace.cew.fyh[pqu][pqv];
+
+                NeighborLinker.AddBackReferences(numo);
+
+                if (Geometry.mix(numo.Center, micorrope.ToArray()))
+                {
+                    numo.MoveToBucket(pqu);
+                }
+                else
+                {
+                    mueope.Add(numo);
+                }
+            }
+            Workspace.cew.fyh[pqu] = mueope;
+            Workspace.cew.fyi[pqu] = Workspace.cew.fyi[pqu].OrderBy(p => p.Offset).ToList();
+        }
+
+    }
+}

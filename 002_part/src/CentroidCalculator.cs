@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+internal sealed class CentroidCalculator {
+    public static MainForm WorkspaceRef;
+
+    public CentroidCalculator() {
+    }
+
+    /// <summary>
+    /// Recomputes Center for every element in fyh, including unplaced ones.
+    /// </summary>
+    public static void UpdateCentroids() {
+        for (int i = 0; i < WorkspaceRef.cew.fxo; i++) {
+            for (int j = 0; j < System.Linq.Enumerable.Count<Element>(WorkspaceRef.cew.fyh[i]); j++) {
+                WorkspaceRef.cew.fyh[i][j].Center = CentroidCalculator.ComputeCentroid(WorkspaceRef.cew.fyh[i][j]);
+            }
+        }
+    }
+
+    public static System.Drawing.PointF ComputeCentroid(Element element) {
+        System.Drawing.PointF result = default(System.Drawing.PointF);
+        List<System.Drawing.PointF> list = new List<System.Drawing.PointF>();
+        // This corner average is stored in result but not returned. The value returned comes from
+        // Geometry.dnx over the four corners in node order.
+        float num = (element.GetNodes()[0].lct + element.GetNodes()[1].lct + element.GetNodes()[2].lct + element.GetNodes()[3].lct) / 4f;
+        result.X = num;
+        float num2 = (element.GetNodes()[0].lcu + element.GetNodes()[1].lcu + element.GetNodes()[2].lcu + element.GetNodes()[3].lcu) / 4f;
+        result.Y = num2;
+        List<System.Drawing.PointF> list2 = list;
+        System.Drawing.PointF item = new System.Drawing.PointF(element.GetNodes()[0].lct, element.GetNodes()[0].lcu);
+        list2.Add(item);
+        List<System.Drawing.PointF> list3 = list;
+        PointF pointF = new PointF(element.GetNodes()[1].lct, element.GetNodes()[1].lcu);
+        list3.Add(pointF);
+        List<System.Drawing.PointF> list4 = list;
+        PointF pointF2 = new PointF(element.GetNodes()[2].lct, element.GetNodes()[2].lcu);
+        list4.Add(pointF2);
+        List<System.Drawing.PointF> list5 = list;
+        PointF pointF3 = new PointF(element.GetNodes()[3].lct, element.GetNodes()[3].lcu);
+        list5.Add(pointF3);
+        return Geometry.dnx(list);
+    }
+
+    /// <summary>
+    /// Same as ComputeCentroid for raw coordinates. Points are passed to dnx in the order 1..4.
+    /// </summary>
+    public static System.Drawing.PointF ComputeCentroidFromCoords(float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4) {
+        PointF result = default(PointF);
+        List<PointF> list = new List<PointF>();
+        float num = (x1 + x2 + x3 + x4) / 4f;
+        result.X = num;
+        float num2 = (y1 + y2 + y3 + y4) / 4f;
+        result.Y = num2;
+        List<System.Drawing.PointF> list2 = list;
+        System.Drawing.PointF item = new System.Drawing.PointF(x1, y1);
+        list2.Add(item);
+        List<System.Drawing.PointF> list3 = list;
+        PointF pointF = new PointF(x2, y2);
+        list3.Add(pointF);
+        List<System.Drawing.PointF> list4 = list;
+        PointF pointF2 = new PointF(x3, y3);
+        list4.Add(pointF2);
+        List<System.Drawing.PointF> list5 = list;
+        PointF pointF3 = new PointF(x4, y4);
+        list5.Add(pointF3);
+        return Geometry.dnx(list);
+    }
+}

@@ -1,0 +1,27 @@
+internal interface IProvider
+{
+    IItem Provide();
+}
+
+internal interface IItem
+{
+    bool IsValid();
+    object Value();
+    void Reset();
+}
+
+internal interface IRefreshable
+{
+    void Refresh();
+}
+
+/// <summary>
+/// Null marks an unset parameter, as used by CreateDefault.
+/// </summary>
+public enum VariableKind
+{
+    Null,
+    Elastic,
+}
+
+public delegate void ItemEventHandler(object sender, ColorChangedEventArgs e);

@@ -1,0 +1,48 @@
+using netDxf;
+using netDxf.Entities;
+using netDxf.Tables;
+using System;
+using System.Drawing;
+using System.Linq;
+
+internal sealed partial class DxfSolidExporter
+{
+    public static MainForm Host;
+
+    public static void AddSolids(DxfDocument document)
+    {
+        LayerFilter filter = new LayerFilter();
+        filter.Region = ToolKind.Region;
+        netDxf.Tables.Layer layer = new netDxf.Tables.Layer(Catalog.Labels.Single(filter.gvf).byu);
+        for (int l = 0; l < Host.cew.fxo; l++)
+        {
+            for (int i = 0; i < Host.cew.fyh[l].Count(); i++)
+            {
+                Element element = Host.cew.fyh[l][i];
+                if (element.IsPlaced)
+                {
+                    netDxf.Vector2 SOldStart = new netDxf.Vector2((double)element.GetNodes()[0].lct, (double)element.GetNodes()[0].lcu);
+                    netDxf.Vector2 secondVertex = new netDxf.Vector2((double)element.GetNodes()[1].lct, (double)element.GetNodes()[1].lcu);
+                    netDxf.Vector2 thirdVertex = new netDxf.Vector2((double)element.GetNodes()[2].lct, (double)element.GetNodes()[2].lcu);
+                    netDxf.Vector2 fourthVertex = new netDxf.Vector2((double)element.GetNodes()[3].lct, (double)element.GetNodes()[3].lcu);
+
+                    netDxf.Entities.Solid dxfEntity = new netDxf.Entities.Solid();
+                    dxfEntity.Layer = layer;
+                    dxfEntity.Color.UseTrueColor = true;
+                    dxfEntity.Color = new netDxf.AciColor(ColorMapper.fru((float)element.GetLayer()));
+                    dxfEntity.FirstVertex = SOldStart;
+                    dxfEntity.SecondVertex = fourthVertex;
+                    dxfEntity.ThirdVertex = secondVertex;
+                    dxfEntity.FourthVertex = thirdVertex;
+                    document.Entities.Add(dxfEntity);
+                }
+
+            }
+        }
+    }
+
+    private sealed partial class LayerFilter
+    {
+        public ToolKind Region;
+    }
+}

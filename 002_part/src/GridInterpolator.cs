@@ -1,0 +1,64 @@
+using System.Drawing;
+
+internal sealed class GridInterpolator
+{
+	public GridInterpolator()
+	{
+	}
+
+	/// <summary>
+	/// For each coarse cell, recomputes the value from its four corner markers, then fills the
+	/// fine-grid nodes along the cell's four sides by linear interpolation between those corners,
+	/// marking every node clear before the sides are filled.
+	/// </summary>
+	public static void InterpolateGridVertices(ChartData data)
+	{
+        // Markers must have RightMargin + 1 rows with TopMargin + 1 entries each, because j + 1
+        // and k + 1 are read.
+        for (int j = 0; j < data.RightMargin; j++)
+        {
+            for (int k = 0; k < data.TopMargin; k++)
+            {
+                PointF[] corners = new PointF[]
+                {
+                        new PointF(data.Markers[j][k].X, data.Markers[j][k].Y),
+                        new PointF(data.Markers[j][k + 1].X, data.Markers[j][k + 1].Y),
+                        new PointF(data.Markers[j + 1][k + 1].X, data.Markers[j + 1][k + 1].Y),
+                        new PointF(data.Markers[j + 1][k].X, data.Markers[j + 1][k].Y)
+                };
+                data.Cells[j][k].gcl = Geometry.dnx(corners);
+                int rowSpan = data.Cells[j][k].gcn;
+                int columnSpan = data.Cells[j][k].gco;
+                int rowStart = data.Markers[j][k].Index.GetIndex();
+                int columnStart = data.Markers[j][k].Index.GetGroup();
+                int rowEnd = data.Markers[j + 1][k].Index.GetIndex();
+                int columnEnd = data.Markers[j][k + 1].Index.GetGroup();
+                for (int l = rowStart; l <= rowEnd; l++)
+                {
+                    for (int m = columnStart; m <= columnEnd; m++)
+                    {
+                        // This clears lda even on nodes of a shared side that a neighbouring cell
+                        // has already set to true; the assignments that follow set the sides of
+                        // this cell back to true.
+                        data.EdgesByLayer[l][m].lda = false;
+                        // Spans of zero divide by zero and give NaN or infinity coordinates. For
+                        // example, with columnSpan 4 the node at m = columnStart + 2 lands halfway
+                        // between the two corners.
+                        data.EdgesByLayer[rowStart][m].lct = corners[0].X + (corners[1].X - corners[0].X) / (float)columnSpan * (float)(m - columnStart);
+                        data.EdgesByLayer[rowStart][m].lcu = corners[0].Y + (corners[1].Y - corners[0].Y) / (float)columnSpan * (float)(m - columnStart);
+                        data.EdgesByLayer[rowStart][m].lda = true;
+                        data.EdgesByLayer[rowEnd][m].lct = corners[3].X + (corners[2].X - corners[3].X) / (float)columnSpan * (float)(m - columnStart);
+                        data.EdgesByLayer[rowEnd][m].lcu = corners[3].Y + (corners[2].Y - corners[3].Y) / (float)columnSpan * (float)(m - columnStart);
+                        data.EdgesByLayer[rowEnd][m].lda = true;
+                        data.EdgesByLayer[l][columnEnd].lct = corners[1].X + (corners[2].X - corners[1].X) / (float)rowSpan * (float)(l - rowStart);
+                        data.EdgesByLayer[l][columnEnd].lcu = corners[1].Y + (corners[2].Y - corners[1].Y) / (float)rowSpan * (float)(l - rowStart);
+                        data.EdgesByLayer[l][columnEnd].lda = true;
+                        data.EdgesByLayer[l][columnStart].lct = corners[0].X + (corners[3].X - corners[0].X) / (float)rowSpan * (float)(l - rowStart);
+                        data.EdgesByLayer[l][columnStart].lcu = corners[0].Y + (corners[3].Y - corners[0].Y) / (float)rowSpan * (float)(l - rowStart);
+                        data.EdgesByLayer[l][columnStart].lda = true;
+                    }
+                }
+            }
+        }
+	}
+}

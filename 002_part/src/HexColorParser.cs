@@ -1,0 +1,65 @@
+#define TRACE
+using System;
+using System.Drawing;
+using System.Text.RegularExpressions;
+using System.Diagnostics;
+using System.Collections.Generic;
+
+public sealed partial class HexColorParser
+{
+    /// <summary>
+    /// Parses hexadecimal colour text into the four channels, in red, green, blue, alpha order.
+    /// </summary>
+    public void ParseHex(string value)
+    {
+        if (string.IsNullOrWhiteSpace(value))
+        {
+            throw new ArgumentNullException("value");
+        }
+
+        Match hexMatch = hne.Match(value);
+
+        // The pattern must match and yield one capture group, the hex digits.
+        if (!hexMatch.Success || hexMatch.Groups.Count != 2)
+        {
+            Trace.WriteLine("Texto: [" + value + "] no válido");
+            throw new FormatException("Color format is not supported!");
+        }
+
+        var hex = hexMatch.Groups[1].Value;
+
+        // Short form doubles each digit, so "f80" becomes "ff8800".
+        if (hex.Length == 3)
+        {
+            hex = string.Format("{0}{0}{1}{1}{2}{2}", hex[0], hex[1], hex[2]);
+        }
+
+        List<byte> byteList = new List<byte>();
+
+        // Reads two digits per byte; an odd digit count fails in Substring.
+        for (int index = 0; index < hex.Length; index += 2)
+        {
+            var substring = hex.Substring(index, 2);
+            byte convertResult = Convert.ToByte(substring, 16);
+            byteList.Add(convertResult);
+        }
+
+        // With four bytes the last is alpha; otherwise alpha is set to 255, fully opaque.
+        if (byteList.Count == 4)
+        {
+            hnj(byteList[0]);
+            hnk(byteList[1]);
+            hnl(byteList[2]);
+            hnm(byteList[3]);
+        }
+        else
+        {
+            hnj(byteList[0]);
+            hnk(byteList[1]);
+            hnl(byteList[2]);
+            hnm(byte.MaxValue);
+        }
+
+        Trace.WriteLine(string.Format("{0} {1} R:{2} G:{3} B:{4} A:{5}", ResourceStringCache.GetString(123381119), value, hnj(), hnk(), hnl(), hnm()));
+    }
+}

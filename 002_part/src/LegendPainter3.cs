@@ -1,0 +1,34 @@
+using System;
+using System.Linq;
+using System.Drawing;
+using System.Windows.Forms;
+
+internal sealed class LegendPainter3
+{
+    public static MainForm Model;
+
+    /// <summary>
+    /// Draws the "Mesh Area:" entry and, if positive, its ratio line, at the running y offset
+    /// PendingUpdates. Each line drawn advances the offset by DefaultPointSize.
+    /// </summary>
+    public static void PaintLegend(PaintEventArgs pbf)
+    {
+        
+        // Single throws unless exactly one catalog entry has this key.
+        Catalog.LayerEntry sbw = Catalog.Labels.Single(p => p.cus == "Mesh Area:");
+
+        pbf.Graphics.DrawString(sbw.byv, new Font("Tahoma", 8), ChartViewModes.BlackBrush, 0,
+                (float)Model.PendingUpdates);
+        Model.PendingUpdates = Model.PendingUpdates + Model.DefaultPointSize;
+
+        // FindIndex returns -1 when no series matches, and the next index would then throw.
+        int bft = Model.ChartSeries.FindIndex(p => p.cgk == sbw.byv);
+
+        if (Model.ChartSeries[bft].bys.mfu > 0)
+        {
+            pbf.Graphics.DrawString("Mesh Area / Total Area: " + Model.ChartSeries[bft].bys.mfu.ToString("0.00"),
+            new Font("Tahoma", 8), System.Drawing.Brushes.Black, 10, (float)Model.PendingUpdates);
+            Model.PendingUpdates = Model.PendingUpdates + Model.DefaultPointSize;
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using netDxf;
+using netDxf.Header;
+using netDxf.Entities;
+using netDxf.Tables;
+using System.Windows.Forms;
+
+/// <summary>
+/// Holds one display region of a model as a position and size in model coordinates, plus the names
+/// shown in it and whether it differs from the full extent.
+/// </summary>
+public sealed class ModelPart
+{
+    /// <summary>
+    /// Both full constructors and both SetItemValue overloads read this, so it must be set before
+    /// any of them runs or they throw on null.
+    /// </summary>
+    public static MainForm ActiveModel;
+    public string Label;
+    public float X;
+    public float Y;
+    public float Width;
+    public float Height;
+    public List<string> Names;
+    public bool IsResized;
+
+    public ModelPart()
+    {
+        Names = new List<string>();
+    }
+
+    public ModelPart(float x, float y, float width, float height, string label = "Model")
+    {
+        Label = label;
+        X = x;
+        Y = y;
+        Width = width;
+        Height = height;
+        Names = new List<string>();
+        IsResized = false;
+        // IsResized becomes true only when all four values differ from the full extent; if any
+        // single one matches, the part still counts as not resized.
+        if ((x != ActiveModel.cew.fzd) && (y != ActiveModel.cew.fze) && 
+            (width != ActiveModel.cew.fzf - ActiveModel.cew.fzd) && (height != ActiveModel.cew.fzg - ActiveModel.cew.fze))
+        {
+            IsResized = true;
+        }
+    }
+
+    /// <summary>
+    /// Stores the given list itself rather than a copy, so later edits to the caller's list show up
+    /// in Names.
+    /// </summary>
+    public ModelPart(float x, float y, float width, float height, List<string> names, string label = "Model")
+    {
+        Label = label;
+        X = x;
+        Y = y;
+        Width = width;
+        Height = height;
+        Names = names;
+        IsResized = false;
+        if ((x != ActiveModel.cew.fzd) && (y != ActiveModel.cew.fze) &&
+            (width != ActiveModel.cew.fzf - ActiveModel.cew.fzd) && (height != ActiveModel.cew.fzg - ActiveModel.cew.fze))
+        {
+            IsResized = true;
+        }
+    }
+
+    //method to update a visible property
+    public static void SetItemValue(int tabIndex, ToolKind layerType, bool state, int item)
+    {
+        foreach (Catalog series in ActiveModel.TabGroups[tabIndex])
+        {
+            if (series.bys.mfj == layerType)
+            {
+                series.byp = state;
+                series.bys.mft = item;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Same as the int overload, but writes the value to mfn instead of mft.
+    /// </summary>
+    public static void SetItemValue(int tabIndex, ToolKind layerType, bool state, float item)
+    {
+        foreach (Catalog series in ActiveModel.TabGroups[tabIndex])
+        {
+            if (series.bys.mfj == layerType)
+            {
+                series.byp = state;
+                series.bys.mfn = item;
+            }
+        }
+    }
+}

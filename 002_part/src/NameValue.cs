@@ -1,0 +1,9 @@
+/// <summary>
+/// A plain pair of strings with no checks on either field.
+/// </summary>
+public sealed class NameValue
+{
+    public string Name;
+
+    public string Value;
+}

@@ -1,0 +1,127 @@
+using GLView;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// Static overlay state for the canvas; chart must be assigned before Configure, EnableOverlay or
+/// DisableOverlay run, since each touches chart.Canvas.
+/// </summary>
+internal sealed class OverlayRenderer6
+{
+    public static MainForm chart;
+    public static Color markerColor;
+    public static bool isEnabled;
+    public static bool showLabels;
+    public static float markerSize;
+    public static List<bool> selectedFlags;
+
+    /// <summary>
+    /// Copies the preferences into the static fields and subscribes DrawOverlay. Calling this
+    /// twice, or calling EnableOverlay after it, subscribes the handler again and draws each marker
+    /// once per subscription.
+    /// </summary>
+    public static void Configure(Catalog graphPreferences)
+    {
+        markerColor = graphPreferences.bys.mfp;
+        isEnabled = graphPreferences.byp;
+        showLabels = graphPreferences.bys.mgp;
+        markerSize = graphPreferences.bys.mfu;
+        selectedFlags = graphPreferences.bys.mgq;
+
+        if (isEnabled)
+        {
+            chart.ChartSeries.Add(graphPreferences);
+        }
+        chart.Canvas.Render += new GLCanvas2D.RenderHandler(DrawOverlay);
+    }
+
+    public static void EnableOverlay()
+    {
+        isEnabled = true;
+        chart.Canvas.Render += new GLCanvas2D.RenderHandler(DrawOverlay);
+    }
+
+    /// <summary>
+    /// Removing a newly created delegate still detaches, because delegate equality compares target
+    /// and method; only one subscription is removed per call.
+    /// </summary>
+    public static void DisableOverlay()
+    {
+        isEnabled = false;
+        chart.Canvas.Render -= new GLCanvas2D.RenderHandler(DrawOverlay);
+    }
+
+    /// <summary>
+    /// Draws nothing on the first tab, when cel is set, or when fyn is empty.
+    /// </summary>
+    public static void DrawOverlay(object sender, Canvas2DRenderEventArgs e)
+    {
+        if (isEnabled && chart.TabControl.SelectedIndex > 0 && !chart.cel && chart.cew.fyn.Count > 0)
+        {
+            // Markers are drawn only when there is exactly one flag per entry in fyn, so a flag
+            // list of another length skips every node marker without failing.
+            if (selectedFlags.Count == chart.cew.fyn.Count)
+            {
+                for (int i = 0; i < selectedFlags.Count; i++)
+                {
+                    Cell savedNode = chart.cew.fyn[i];
+                    // lem and len index fyj as outer then inner list; a marker appears only where
+                    // that entry's ldc is true.
+                    if (selectedFlags[i] && chart.cew.fyj[savedNode.lem][savedNode.len].ldc)
+                    {
+                        PointF center = new PointF(chart.cew.fyj[savedNode.lem][savedNode.len].lct, chart.cew.fyj[savedNode.lem][savedNode.len].lcu);
+                        e.Graphics.FillEllipse(center, ScaleHelper.GetScaledSize(markerSize), markerColor);
+                        if (showLabels) 
+                        {
+                            // The label starts at the marker's lower-right edge, half the scaled
+                            // size from its centre; for a 10 by 10 scaled size it is offset by 5
+                            // in X and Y.
+                            PointF shift = new PointF(center.X + ScaleHelper.GetScaledSize(markerSize).Width / 2, center.Y + ScaleHelper.GetScaledSize(markerSize).Height / 2);
+                            // Labels are 1-based, so the first node in fyn shows "1".
+                            e.Graphics.DrawVectorText(shift, ScaleHelper.GetScaledSize(markerSize).Height * 1.5f, (i + 1).ToString(), Color.Black);
+                        }
+                    }
+                }
+            }
+
+            // Element labels in fyo are drawn whenever the outer checks pass, regardless of the
+            // flag-length match above.
+            for (int i = 0; i < chart.cew.fyo.Count; i++)
+            {
+                MeshNode arc = chart.cew.fyo[i];
+                e.Graphics.DrawRasterText(chart.cew.fyh[arc.GetIndex()][arc.GetGroup()].Center, (i + 1).ToString(), Color.Black);
+            }
+        }
+    }
+}
+
+public sealed class PointMarker
+{
+    public int Index;
+    public DataSeries Series;
+    public PointF Location;
+    public bool IsSelected;
+
+    public PointMarker(int index, DataSeries series, PointF location, bool isSelected = false)
+    {
+        this.Index = index;
+        this.Series = series;
+        this.Location = location;
+        this.IsSelected = isSelected;
+    }
+
+    public PointMarker(DataSeries series, PointF location, bool isSelected = false)
+    {
+        this.Series = series;
+        this.Location = location;
+        this.IsSelected = isSelected;
+    }
+
+    public PointMarker(PointF location, bool isSelected = false)
+    {
+        this.Location = location;
+        this.IsSelected = isSelected;
+    }
+}

@@ -1,0 +1,1631 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+
+using System.Windows.Forms;
+using ZedGraph;
+
+/// <summary>
+/// Paints the legend panel beside the result chart. All state is static, so one form is served at a
+/// time, and PlotForm must be assigned before BindPaintHandlers runs.
+/// </summary>
+internal sealed class PlotPainter
+{
+    public static MainForm PlotForm;
+    public static GraphPaneState Palette;
+
+    public PlotPainter()
+    {
+    }
+
+    /// <summary>
+    /// Hands PlotForm to every helper painter and subscribes the paint handler. Each call adds
+    /// another Paint subscription, so calling this twice paints the legend twice per refresh. It
+    /// must run after PlotForm is set, or the first dereference throws.
+    /// </summary>
+    public static void BindPaintHandlers()
+    {
+        LegendPainter2.MainForm = PlotForm;
+        // The handler is attached before the helpers receive the form. That is safe only because
+        // no paint can fire until this method returns on the UI thread.
+        PlotForm.PreviewBox.Paint += new PaintEventHandler(PreviewBox_Paint);
+        CurveRenderer.cqk = PlotForm;
+        PageRenderer.PageLayout = PlotForm;
+        jh.enq = PlotForm;
+        LegendPainter3.Model = PlotForm;
+        LabelPainter.Sheet = PlotForm;
+        aeg.lck = PlotForm;
+        LegendPainter3.Model = PlotForm;
+        LegendRenderer.ActiveModel = PlotForm;
+        LegendPainter.Layout = PlotForm;
+        SummaryPainter2.MainForm = PlotForm;
+        nz.gce = PlotForm;
+        et.cru = PlotForm;
+        SummaryPainter.CurrentModel = PlotForm;
+        InfoPanel.Viewport = PlotForm;
+        ze.jpm = PlotForm;
+        LegendPainter4.Workspace = PlotForm;
+        fa.css = PlotForm;
+    }
+    /// <summary>
+    /// Redraws the whole legend from the top on every paint. PendingUpdates is the vertical text
+    /// cursor in pixels, and DefaultPointSize is the row height. Every DrawString is followed by an
+    /// advance of one row, so the rows never overlap.
+    /// </summary>
+    private static void PreviewBox_Paint(object sender, PaintEventArgs e)
+    {
+        bool showWarning = true;
+        // The panel is cleared first because each row is drawn at an absolute position. Without
+        // the clear, text from the previous paint would remain under rows that are no longer
+        // drawn.
+        e.Graphics.Clear(SystemColors.Window);
+        // The cursor restarts at the top for each paint. Otherwise rows would keep sliding down on
+        // every repaint.
+        PlotForm.PendingUpdates = 0;
+        // The row height is set to 15 pixels here. It is set on each paint, so any other value
+        // stored on the form is replaced before drawing.
+        PlotForm.DefaultPointSize = 15;
+        // The size warning and the save-menu state are only touched when HardwareFault is true.
+        // When it is false, both save items keep whatever Enabled value they had before.
+        if (PlotForm.HardwareFault == showWarning)
+        {
+            // When the model holds more items than RedrawThreshold, the legend shows three red
+            // warning lines and saving is switched off. When the count is equal to or below the
+            // threshold, one orange-red line is shown and saving is switched on. Count() walks the
+            // whole sequence on every paint.
+            if (PlotForm.cew.fyk.Count() > PlotForm.RedrawThreshold)
+            {
+                // Integer division makes the first offset 7 rather than 7.5. The rows then start
+                // at 7, 22, 37 and 52, and the cursor ends at 67 after this branch.
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize / 2;
+                e.Graphics.DrawString(ResourceStringCache.GetString(123442351), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Bold), new SolidBrush(Color.Red), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(ResourceStringCache.GetString(123442506), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Bold), new SolidBrush(Color.Red), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(ResourceStringCache.GetString(123442518), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Bold), new SolidBrush(Color.Red), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                // The heading uses a larger 11 pt bold font but still advances only one 15-pixel
+                // row.
+                e.Graphics.DrawString(ResourceStringCache.GetString(123437688), new Font(ResourceStringCache.GetString(123400955), 11, FontStyle.Bold), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                // Both save entries are disabled together. A project that is over the threshold
+                // cannot be saved by either path while this warning is shown.
+                PlotForm.SaveProjectMenuItem.Enabled = false;
+                PlotForm.SaveProjectAsMenuItem.Enabled = false;
+            }
+            else
+            {
+                // In this branch the rows are at 7 and 22, and the cursor ends at 37.
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize / 2;
+                e.Graphics.DrawString(ResourceStringCache.GetString(123442544), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Bold), new SolidBrush(Color.OrangeRed), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(ResourceStringCache.GetString(123437688), new Font(ResourceStringCache.GetString(123400955), 11, FontStyle.Bold), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                // Saving is enabled again once the count drops back to the threshold or below. A
+                // later paint therefore undoes an earlier disable.
+                PlotForm.SaveProjectMenuItem.Enabled = true;
+                PlotForm.SaveProjectAsMenuItem.Enabled = true;
+            }
+
+        }
+
+        // The list is reversed in place, not copied. Its stored order therefore flips on every
+        // paint, which affects the order of the dispatch loop below and which entry FindIndex
+        // returns further down.
+        PlotForm.ChartSeries.Reverse();
+
+        // Each series is passed to the painter for its kind. The if tests are independent, so a
+        // kind that matched twice would paint twice. The order of the list decides which painter
+        // draws first, and so which one's rows sit higher.
+        foreach (Catalog layer in PlotForm.ChartSeries)
+        {
+
+            // Only series targeted at Node or Default are dispatched. Series with any other target
+            // are skipped here but can still get label rows from the Any checks below, because
+            // those checks ignore byq.
+            if (layer.byq == SelectionTarget.Node || layer.byq == SelectionTarget.Default)
+            {
+                if (layer.bys.mfj == ToolKind.Boundary)
+                    PageRenderer.DrawPageText(e);
+                if (layer.bys.mfj == ToolKind.Distortion)
+                    jh.enr(e);
+                if (layer.bys.mfj == ToolKind.Grid)
+                    LegendPainter3.PaintLegend(e);
+
+                if (layer.bys.mfj == ToolKind.Model)
+                    aeg.lcl(e);
+                if (layer.bys.mfj == ToolKind.Limits)
+                    LabelPainter.DrawLabel(e);
+                if (layer.bys.mfj == ToolKind.Lithology)
+                    LegendRenderer.DrawLegend(e);
+                if (layer.bys.mfj == ToolKind.Output)
+                    LegendPainter.DrawLegend(e);
+                if (layer.bys.mfj == ToolKind.SliceLine)
+                    SummaryPainter2.Paint(e);
+                if (layer.bys.mfj == ToolKind.UserDefinedData)
+                    nz.gcf(e);
+                if (layer.bys.mfj == ToolKind.Simulate)
+                    et.crv(e);
+                if (layer.bys.mfj == ToolKind.VectorDis)
+                    SummaryPainter.DrawSummary(e);
+                if (layer.bys.mfj == ToolKind.VectorVel)
+                    InfoPanel.DrawInfoPanel(e);
+                if (layer.bys.mfj == ToolKind.VectorAcc)
+                    ze.jpn(e);
+                if (layer.bys.mfj == ToolKind.TensionCompression)
+                    LegendPainter4.DrawLegend(e);
+                if (layer.bys.mfj == ToolKind.WaterTable)
+                    fa.cst(e);
+                // All result-map kinds share one renderer, which receives the kind so it can pick
+                // the matching data.
+                if (layer.bys.mfj == ToolKind.PorePressure)
+                    CurveRenderer.cql(e, ToolKind.PorePressure);
+                if (layer.bys.mfj == ToolKind.ResXDisp)
+                    CurveRenderer.cql(e, ToolKind.ResXDisp);
+                if (layer.bys.mfj == ToolKind.ResYDisp)
+                    CurveRenderer.cql(e, ToolKind.ResYDisp);
+                if (layer.bys.mfj == ToolKind.ResXVel)
+                    CurveRenderer.cql(e, ToolKind.ResXVel);
+                if (layer.bys.mfj == ToolKind.ResYVel)
+                    CurveRenderer.cql(e, ToolKind.ResYVel);
+                if (layer.bys.mfj == ToolKind.ResXAcc)
+                    CurveRenderer.cql(e, ToolKind.ResXAcc);
+                if (layer.bys.mfj == ToolKind.ResYAcc)
+                    CurveRenderer.cql(e, ToolKind.ResYAcc);
+                if (layer.bys.mfj == ToolKind.PeakXAcc)
+                    CurveRenderer.cql(e, ToolKind.PeakXAcc);
+                if (layer.bys.mfj == ToolKind.PeakYAcc)
+                    CurveRenderer.cql(e, ToolKind.PeakYAcc);
+                if (layer.bys.mfj == ToolKind.PeakXAccTime)
+                    CurveRenderer.cql(e, ToolKind.PeakXAccTime);
+                if (layer.bys.mfj == ToolKind.PeakYAccTime)
+                    CurveRenderer.cql(e, ToolKind.PeakYAccTime);
+                if (layer.bys.mfj == ToolKind.StrTime)
+                    CurveRenderer.cql(e, ToolKind.StrTime);
+                if (layer.bys.mfj == ToolKind.AFx)
+                    CurveRenderer.cql(e, ToolKind.AFx);
+                if (layer.bys.mfj == ToolKind.AFy)
+                    CurveRenderer.cql(e, ToolKind.AFy);
+                if (layer.bys.mfj == ToolKind.StrXX)
+                    CurveRenderer.cql(e, ToolKind.StrXX);
+                if (layer.bys.mfj == ToolKind.StrYY)
+                    CurveRenderer.cql(e, ToolKind.StrYY);
+                if (layer.bys.mfj == ToolKind.StrXY)
+                    CurveRenderer.cql(e, ToolKind.StrXY);
+                if (layer.bys.mfj == ToolKind.StrVM)
+                    CurveRenderer.cql(e, ToolKind.StrVM);
+                if (layer.bys.mfj == ToolKind.StrMax)
+                    CurveRenderer.cql(e, ToolKind.StrMax);
+                if (layer.bys.mfj == ToolKind.StrMin)
+                    CurveRenderer.cql(e, ToolKind.StrMin);
+                if (layer.bys.mfj == ToolKind.ThetaP)
+                    CurveRenderer.cql(e, ToolKind.ThetaP);
+                if (layer.bys.mfj == ToolKind.EpsMax)
+                    CurveRenderer.cql(e, ToolKind.EpsMax);
+                if (layer.bys.mfj == ToolKind.Density)
+                    CurveRenderer.cql(e, ToolKind.Density);
+                if (layer.bys.mfj == ToolKind.Poisson)
+                    CurveRenderer.cql(e, ToolKind.Poisson);
+                if (layer.bys.mfj == ToolKind.Shear)
+                    CurveRenderer.cql(e, ToolKind.Shear);
+                if (layer.bys.mfj == ToolKind.Vs)
+                    CurveRenderer.cql(e, ToolKind.Vs);
+                if (layer.bys.mfj == ToolKind.Damping)
+                    CurveRenderer.cql(e, ToolKind.Damping);
+                if (layer.bys.mfj == ToolKind.CRR)
+                    CurveRenderer.cql(e, ToolKind.CRR);
+                if (layer.bys.mfj == ToolKind.CSR)
+                    CurveRenderer.cql(e, ToolKind.CSR);
+                if (layer.bys.mfj == ToolKind.FsL)
+                    CurveRenderer.cql(e, ToolKind.FsL);
+                if (layer.bys.mfj == ToolKind.PrL)
+                    CurveRenderer.cql(e, ToolKind.PrL);
+                if (layer.bys.mfj == ToolKind.StaticSxxTotal)
+                    CurveRenderer.cql(e, ToolKind.StaticSxxTotal);
+                if (layer.bys.mfj == ToolKind.StaticSyyTotal)
+                    CurveRenderer.cql(e, ToolKind.StaticSyyTotal);
+                if (layer.bys.mfj == ToolKind.StaticSxxEffective)
+                    CurveRenderer.cql(e, ToolKind.StaticSxxEffective);
+                if (layer.bys.mfj == ToolKind.StaticSyyEffective)
+                    CurveRenderer.cql(e, ToolKind.StaticSyyEffective);
+            }
+
+        }
+
+
+        // Every title block from here to line 904 uses the same condition. Once any
+        // UserDefinedData or Simulate series is shown, all of those blocks draw. Each block's
+        // Template test changes only the second row's wording, never whether the block appears.
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            // Each block draws two rows and then calls DrawXAxisLegend, which adds at least one
+            // more row. That makes at least three rows per block.
+            string inTitle = ResourceStringCache.GetString(123442451);
+
+            string xVariableName = ResourceStringCache.GetString(123442489);
+            // The alternate variable name is used only when the current template is this block's Y
+            // variant. Every other template gets the default name.
+            if (PlotForm.ces.Template == ToolKind.zgInputYACC)
+            {
+                xVariableName = ResourceStringCache.GetString(123442630);
+            }
+
+
+            // The input blocks have no try/catch. An exception here would escape the paint handler
+            // and stop the remaining rows from being drawn.
+            e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+
+
+        //Velocity
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            string inTitle = ResourceStringCache.GetString(123442451);
+            string xVariableName = ResourceStringCache.GetString(123442671);
+            if (PlotForm.ces.Template == ToolKind.zgInputYVEL)
+            {
+                xVariableName = ResourceStringCache.GetString(123442678);
+            }
+
+
+            e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+
+
+        //Displacement
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            string inTitle = ResourceStringCache.GetString(123442451);
+            string xVariableName = ResourceStringCache.GetString(123442587);
+            if (PlotForm.ces.Template == ToolKind.zgInputYDIS)
+            {
+                xVariableName = ResourceStringCache.GetString(123442592);
+            }
+
+
+            e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            string inTitle = ResourceStringCache.GetString(123442451);
+            string xVariableName = ResourceStringCache.GetString(123441737);
+            if (PlotForm.ces.Template == ToolKind.zgInputYSA)
+            {
+                xVariableName = ResourceStringCache.GetString(123441775);
+            }
+
+
+            e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            string inTitle = ResourceStringCache.GetString(123442451);
+            string xVariableName = ResourceStringCache.GetString(123441677);
+            if (PlotForm.ces.Template == ToolKind.zgInputYSV)
+            {
+                xVariableName = ResourceStringCache.GetString(123441709);
+            }
+
+
+            e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            string inTitle = ResourceStringCache.GetString(123442451);
+            string xVariableName = ResourceStringCache.GetString(123441869);
+            if (PlotForm.ces.Template == ToolKind.zgInputYSD)
+            {
+                xVariableName = ResourceStringCache.GetString(123441891);
+            }
+
+
+            e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+
+
+        //FFT
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            string inTitle = ResourceStringCache.GetString(123442451);
+            string xVariableName = ResourceStringCache.GetString(123441793);
+            if (PlotForm.ces.Template == ToolKind.zgInputYFFT)
+            {
+                xVariableName = ResourceStringCache.GetString(123441828);
+            }
+
+
+            e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            // The title is built from a one-based record number and the name of the selected
+            // record. With Index 0 the title shows 1. Index must be a valid position in fyn,
+            // because this block has no catch.
+            string inTitle = ResourceStringCache.GetString(123442015) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+            string xVariableName = ResourceStringCache.GetString(123442043);
+            if (PlotForm.ces.Template == ToolKind.zgInputYPS)
+            {
+                xVariableName = ResourceStringCache.GetString(123441922);
+            }
+
+
+            e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            // The try/catch lets a failed lookup into fyn skip only this block. Any rows drawn
+            // before the failure have already moved the cursor, so a partial block leaves its
+            // space in place.
+            try
+            {
+                // The title is built the same way as the input title, with a different prefix.
+                // Index + 1 gives a one-based display number.
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123442489);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYACC)
+                {
+                    xVariableName = ResourceStringCache.GetString(123442630);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123442671);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYVEL)
+                {
+                    xVariableName = ResourceStringCache.GetString(123442678);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123442587);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYDIS)
+                {
+                    xVariableName = ResourceStringCache.GetString(123442592);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123441737);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYSA)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441775);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123441677);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYSV)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441709);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123441869);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYSD)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441891);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123441793);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYFFT)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441828);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                // This block declares the variable first and assigns it on the next line. The
+                // result is the same as in the other blocks.
+                string xVariableName;
+                xVariableName = ResourceStringCache.GetString(123442043);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYPS)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441922);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123441961);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYTF)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441972);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123442135);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYSR)
+                {
+                    xVariableName = ResourceStringCache.GetString(123442174);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                // This title is built from fys, not fyn. Index must be valid for that collection
+                // instead.
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123442489);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYACCsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123442630);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123442671);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYVELsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123442678);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123442587);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYDISsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123442592);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123441737);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYSAsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441775);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123441677);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYSVsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441709);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123441869);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYSDsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441891);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123441793);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYFFTsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441828);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                // lem and len are shown one-based and joined by a separator. For example, lem 0
+                // and len 4 show as 1 and 5.
+                string inTitle = ResourceStringCache.GetString(123442053) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + (PlotForm.cew.fyn[PlotForm.ces.Index].lem + 1) + ResourceStringCache.GetString(123380128) + (PlotForm.cew.fyn[PlotForm.ces.Index].len + 1) + ResourceStringCache.GetString(123378941);
+                string xVariableName = ResourceStringCache.GetString(123442043);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYPSsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441922);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123441961);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYTFsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441972);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123442135);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYSRsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123442174);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123442071);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYRelACCsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441227);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123441259);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYRelVELsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441161);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            try
+            {
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string xVariableName = ResourceStringCache.GetString(123441173);
+                if (PlotForm.ces.Template == ToolKind.zgOutputYRelDISsl)
+                {
+                    xVariableName = ResourceStringCache.GetString(123441353);
+                }
+
+
+                e.Graphics.DrawString(inTitle, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(xVariableName, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        // Summary rows are drawn for each kind present in the chart. Each kind produces one group
+        // of rows no matter how many series of that kind are shown.
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData))
+        {
+            // Single throws if Labels holds no entry, or more than one entry, for this kind. The
+            // blocks from here through WaterTable have no catch, so such an error leaves the paint
+            // handler.
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.UserDefinedData);
+            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        {
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Simulate);
+            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Boundary))
+        {
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Boundary);
+            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Distortion))
+        {
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Distortion);
+            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Grid))
+        {
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Grid);
+            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Model))
+        {
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Model);
+            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            DrawXAxisLegend(e);
+        }
+        // The water-table entry also draws a blank row and three extra legend lines, two of them
+        // in red and blue. The cursor advances one row for each of these lines.
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.WaterTable))
+        {
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.WaterTable);
+            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            e.Graphics.DrawString(ResourceStringCache.GetString(123382103), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            e.Graphics.DrawString(ResourceStringCache.GetString(123441385), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            e.Graphics.DrawString(ResourceStringCache.GetString(123441398), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), Brushes.Red, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            e.Graphics.DrawString(ResourceStringCache.GetString(123441300), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), Brushes.Blue, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        }
+
+        // From here on, each label block is wrapped in a try, so a missing or duplicate catalog
+        // entry skips only that block.
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PorePressure))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PorePressure);
+                e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.VectorDis))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.VectorDis);
+                e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.VectorVel))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.VectorVel);
+                e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.VectorAcc))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.VectorAcc);
+                e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawXAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        // Result-map blocks append a one-based index to the title and finish with the Y-axis
+        // legend, not the X-axis legend.
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResXDisp))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResXDisp);
+                // FindIndex returns the first match in the list's current order. Because the list
+                // was reversed above, the series whose index is shown can differ from one paint to
+                // the next when several of this kind are present.
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResXDisp);
+                // byr.Index is zero-based, so 0 is shown as 1.
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResYDisp))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResYDisp);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResYDisp);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResXVel))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResXVel);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResXVel);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResYVel))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResYVel);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResYVel);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResXAcc))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResXAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResXAcc);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResYAcc))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResYAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResYAcc);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PeakXAcc))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PeakXAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.PeakXAcc);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PeakYAcc))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PeakYAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.PeakYAcc);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PeakXAccTime))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PeakXAccTime);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.PeakXAccTime);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PeakYAccTime))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PeakYAccTime);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.PeakYAccTime);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.StrTime))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.StrTime);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.StrTime);
+                int number = PlotForm.ChartSeries[index].byr.Index + 1;
+                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+    }
+    /// <summary>
+    /// Draws a blank row, the chart's X-axis title, and one row per visible summary curve, each row
+    /// in its curve's colour. Each lookup has its own try, so one missing curve does not hide the
+    /// others.
+    /// </summary>
+    private static void DrawXAxisLegend(PaintEventArgs e)
+    {
+        e.Graphics.DrawString(ResourceStringCache.GetString(123382103), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+        PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        try
+        {
+            // The prefix comes before the X-axis title. This prefix is swapped with the one used
+            // for the curve rows in DrawYAxisLegend.
+            e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ChartControl.GraphPane.XAxis.Title.Text, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        }
+        catch (Exception)
+        {
+        }
+
+
+        try
+        {
+            // The curve is looked up by label. If no curve carries this label, the lookup yields
+            // no item, the property access throws, and the catch skips the row without moving the
+            // cursor.
+            if (PlotForm.ces.Curves[ResultKind.Average.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.Average.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Average.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.Input.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.Input.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Input.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.Realization.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.Realization.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Realization.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            // Every curve labelled External gets its own row, so several external records are all
+            // listed. DrawYAxisLegend looks up only one by label.
+            foreach (CurveItem curveItem in PlotForm.ces.Curves)
+            {
+                if (curveItem.Label.Text == ResultKind.External.ToString())
+                {
+                    if (curveItem.IsVisible)
+                    {
+                        e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + curveItem.Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(curveItem.Color), 0, PlotForm.PendingUpdates);
+                        PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                    }
+                }
+            }
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.StdDev.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.StdDev.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.StdDev.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+        }
+        catch (Exception)
+        {
+
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+        }
+        catch (Exception)
+        {
+        }
+    }
+    /// <summary>
+    /// Mirrors DrawXAxisLegend but for the Y-axis title, with the two prefixes swapped. The rows
+    /// come in the same order, so the legends line up in the same sequence.
+    /// </summary>
+    private static void DrawYAxisLegend(PaintEventArgs e)
+    {
+        e.Graphics.DrawString(ResourceStringCache.GetString(123382103), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+        PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+        try
+        {
+            e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ChartControl.GraphPane.YAxis.Title.Text, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.Average.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.Average.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Average.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.Input.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.Input.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Input.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.Realization.ToString()].IsVisible)
+            {
+                Graphics graphics = e.Graphics;
+                object tag = PlotForm.ces.Curves[ResultKind.Realization.ToString()].Tag;
+                Brush brush = new SolidBrush(PlotForm.ces.Curves[ResultKind.Realization.ToString()].Color);
+                Font font = new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular);
+
+                graphics.DrawString(ResourceStringCache.GetString(123441329) + tag, font, brush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            // A lookup by label returns a single curve. When several External curves exist, only
+            // one of them is listed here.
+            if (PlotForm.ces.Curves[ResultKind.External.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.External.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.External.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.StdDev.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.StdDev.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.StdDev.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+
+        }
+        catch (Exception)
+        {
+        }
+        try
+        {
+            if (PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].IsVisible)
+            {
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].Color), 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+            }
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Draws a blank row, two header rows, and then one row for each layer index. A null list draws
+    /// only the headers. Each index must be a valid position in Layers, and there is no catch.
+    /// </summary>
+    private static void DrawLayerList(List<int> indices, PaintEventArgs e)
+    {
+        // The cursor advances before the first DrawString, which leaves one empty row above the
+        // header.
+        PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        e.Graphics.DrawString(ResourceStringCache.GetString(123441497), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(Color.Black), 0, PlotForm.PendingUpdates);
+        PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        e.Graphics.DrawString(ResourceStringCache.GetString(123382103), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(Color.Black), 0, PlotForm.PendingUpdates);
+        PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        if (indices != null)
+        {
+
+                foreach (int index in indices)
+                {
+                    e.Graphics.DrawString(ResourceStringCache.GetString(123359208) + PlotForm.Layers[index].GetLabel(), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(Color.Black), 0, PlotForm.PendingUpdates);
+                    PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                }
+
+        }
+    }
+    /// <summary>
+    /// Same layout as DrawLayerList, but it lists every layer in Layers in stored order. An empty
+    /// Layers list still draws the headers.
+    /// </summary>
+    private static void DrawAllLayers(PaintEventArgs e)
+    {
+
+        PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        e.Graphics.DrawString(ResourceStringCache.GetString(123441497), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(Color.Black), 0, PlotForm.PendingUpdates);
+        PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        e.Graphics.DrawString(ResourceStringCache.GetString(123382103), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(Color.Black), 0, PlotForm.PendingUpdates);
+        PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        foreach (SeriesSettings item in PlotForm.Layers)
+        {
+            e.Graphics.DrawString(ResourceStringCache.GetString(123359208) + item.GetLabel(), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(Color.Black), 0, PlotForm.PendingUpdates);
+            PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+        }
+    }
+}

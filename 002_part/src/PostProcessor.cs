@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Threading.Tasks;
+
+public sealed partial class PostProcessor
+{
+    public static MainForm mainForm;
+
+    private static RectangleF region = new RectangleF();
+
+    private static List<string> selectedNames;
+
+    private static BackgroundWorker worker;
+
+    public PostProcessor()
+    {
+    }
+
+    public static void ProcessFirst()
+    {
+        ProcessSelection(0);
+    }
+
+    /// <summary>
+    /// Does nothing when there are no presets; index must be within ViewPresets.
+    /// </summary>
+    public static void ProcessSelection(int index)
+    {
+        if (mainForm.ViewPresets.Count <= 0)
+        {
+            return;
+        }
+        region = new RectangleF();
+        region.X = mainForm.ViewPresets[index].ect;
+        region.Y = mainForm.ViewPresets[index].ecu;
+        region.Width = mainForm.ViewPresets[index].ecv;
+        region.Height = mainForm.ViewPresets[index].ecw;
+        selectedNames = mainForm.ViewPresets[index].ecx;
+        // Grows the region by 1 on every side, so the width and height each grow by 2.
+        region.Inflate(1f, 1f);
+        worker = new BackgroundWorker();
+        worker.DoWork += new DoWorkEventHandler(OnDoWork);
+        worker.ProgressChanged += new ProgressChangedEventHandler(OnProgressChanged);
+        worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnRunWorkerCompleted);
+        worker.WorkerReportsProgress = true;
+        worker.WorkerSupportsCancellation = true;
+        worker.RunWorkerAsync();
+    }
+
+    /// <summary>
+    /// Same as ProcessSelection, but with the region given directly.
+    /// </summary>
+    public static void ProcessRegion(float x, float y, float width, float height, List<string> names)
+    {
+        region = new RectangleF();
+        region.X = x;
+        region.Y = y;
+        region.Width = width;
+        region.Height = height;
+        selectedNames = names;
+        region.Inflate(1f, 1f);
+        worker = new BackgroundWorker();
+        worker.DoWork += new DoWorkEventHandler(OnDoWork);
+        worker.ProgressChanged += new ProgressChangedEventHandler(OnProgressChanged);
+        worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnRunWorkerCompleted);
+        worker.WorkerReportsProgress = true;
+        worker.WorkerSupportsCancellation = true;
+        worker.RunWorkerAsync();
+    }
+
+    /// <summary>
+    /// Marks every element and its four nodes as placed, then refreshes statistics, summaries and
+    /// the selected tab.
+    /// </summary>
+    public static void ApplyElementStates(MainForm form)
+    {
+        for (int row = 0; row < form.cew.fxo; row++)
+        {
+            for (int column = 0; column < form.cew.fyh[row].Count(); column++)
+            {
+                Element element = form.cew.fyh[row][column];
+                element.IsPlaced = true;
+                element.GetNodes()[0].ldc = true;
+                element.GetNodes()[1].ldc = true;
+                element.GetNodes()[2].ldc = true;
+                element.GetNodes()[3].ldc = true;
+            }
+        }
+        StatisticsCalculator.UpdateStatistics();
+        UpdateSummaries();
+        form.ceh = false;
+        form.cex.fqa(form.TabControl.SelectedIndex);
+    }
+
+    /// <summary>
+    /// The second pass starts only after every row of the first pass has finished, because
+    /// Parallel.For blocks until done.
+    /// </summary>
+    private static void OnDoWork(object sender, DoWorkEventArgs e)
+    {
+        Parallel.For(0, mainForm.cew.fxo, ParallelCallbacks.firstPassAction ?? (ParallelCallbacks.firstPassAction = new Action<int>(ParallelCallbacks.Instance.RunFirstPass)));
+        Parallel.For(0, mainForm.cew.fxo, ParallelCallbacks.secondPassAction ?? (ParallelCallbacks.secondPassAction = new Action<int>(ParallelCallbacks.Instance.RunSecondPass)));
+    }
+
+    private static void OnProgressChanged(object sender, ProgressChangedEventArgs e)
+    {
+    }
+
+    /// <summary>
+    /// Runs on the UI thread, so summaries and tab refresh happen after both passes.
+    /// </summary>
+    private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+        StatisticsCalculator.UpdateStatistics();
+        UpdateSummaries();
+        if (mainForm.Toolbar.amw)
+        {
+            mainForm.cfb.fal();
+        }
+        mainForm.cex.fqa(mainForm.TabControl.SelectedIndex);
+    }
+
+    private static void UpdateSummaries()
+    {
+        SampleSummary nodeSummary;
+        StatisticsResult elementSummary;
+        // Starts at tab 1, so the first tab's groups are never summarised.
+        for (int tab = 1; tab < mainForm.TabControl.TabPages.Count; tab++)
+        {
+            foreach (Catalog entry in mainForm.TabGroups[tab])
+            {
+                if (entry.byq == SelectionTarget.Node)
+                {
+                    // Node and element entries use different summary calculators but fill the same
+                    // six fields.
+                    nodeSummary = SampleSummary.ComputeRange(entry.bys.mfj);
+                    entry.bys.mfl = nodeSummary.Values;
+                    entry.bys.mfm = nodeSummary.Values;
+                    entry.bys.mfx = nodeSummary.Minimum;
+                    entry.bys.mga = nodeSummary.Maximum;
+                    entry.bys.mfy = nodeSummary.Minimum;
+                    entry.bys.mgb = nodeSummary.Maximum;
+                }
+                else if (entry.byq == SelectionTarget.Element)
+                {
+                    elementSummary = StatisticsResult.ComputeSummary(entry.bys.mfj);
+                    entry.bys.mfl = elementSummary.Values;
+                    entry.bys.mfm = elementSummary.Values;
+                    entry.bys.mfx = elementSummary.Minimum;
+                    entry.bys.mga = elementSummary.Maximum;
+                    entry.bys.mfy = elementSummary.Minimum;
+                    entry.bys.mgb = elementSummary.Maximum;
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    private sealed partial class ParallelCallbacks
+    {
+        public static Action<int> firstPassAction;
+
+        public static Action<int> secondPassAction;
+
+        public static readonly ParallelCallbacks Instance = new ParallelCallbacks();
+
+        public ParallelCallbacks()
+        {
+        }
+    }
+}

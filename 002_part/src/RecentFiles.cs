@@ -1,0 +1,70 @@
+using System.IO;
+using System.Windows.Forms;
+
+class RecentFiles
+{
+    public RecentFiles() { }
+
+    /// <summary>
+    /// Moves the current path to the front, with no duplicates, and keeps at most six entries. It
+    /// then rewrites LastAccess.txt and rebuilds the menu from the file.
+    /// </summary>
+    public static void SaveRecentFiles()
+    {
+        if (Paths.bwl.Contains(Paths.bwn()))
+            Paths.bwl.Remove(Paths.bwn());
+
+        Paths.bwl.Insert(0, Paths.bwn());
+
+        // Only a count of exactly 7 is trimmed. The list grows by one per call, so it never goes
+        // past seven.
+        if (Paths.bwl.Count == 7)
+            Paths.bwl.RemoveAt(6);
+
+        string url = Paths.bwp() + "\\LastAccess.txt";
+        if (File.Exists(url)) File.Delete(url);
+        // The menu is cleared before reloading, because LoadRecentFiles only adds items.
+        Owner.SettingsMenuItem.DropDownItems.Clear();
+
+        using (StreamWriter tw = new StreamWriter(url))
+        {
+            foreach (string s in Paths.bwl)
+                tw.WriteLine(s);
+            tw.Close();
+        }
+
+        LoadRecentFiles();
+    }
+
+    public static void LoadRecentFiles()
+    {
+        // The list is cleared before reading. If the file is missing or unreadable, the exception
+        // is swallowed and the list and menu stay empty.
+        Paths.bwl.Clear();
+        try
+        {
+            StreamReader tr = new StreamReader(Paths.bwp() + "\\LastAccess.txt");
+
+            string line;
+            while ((line = tr.ReadLine()) != null)
+            {
+                if (line != string.Empty)
+                {
+                    Paths.bwl.Add(line);
+                    ToolStripMenuItem item = new ToolStripMenuItem(line, null, OnRecentFileClick);
+                    Owner.SettingsMenuItem.DropDownItems.Add(item);
+                }
+            }
+            tr.Close();
+        }
+        catch (System.Exception) { }
+    }
+
+    private static void OnRecentFileClick(object sender, System.EventArgs e)
+    {
+        // The menu item's text is the stored path, so ToString passes that path to cmz.
+        Owner.cmz(sender.ToString());
+    }
+
+    public static MainForm Owner;
+}

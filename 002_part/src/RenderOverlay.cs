@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using System.Drawing;
+using GLView;
+
+class RenderOverlay
+{
+    public RenderOverlay() 
+    { 
+    }
+
+    /// <summary>
+    /// Each call adds another OnRender handler, and so does EnableRender. After repeated calls, the
+    /// labels are drawn once per subscription until DisableRender removes them one at a time. The
+    /// col argument is not used.
+    /// </summary>
+    public static void SetRenderEnabled(Color col, bool be)
+    {
+        IsRenderEnabled = be;
+        Owner.Canvas.Render += OnRender;
+    }
+
+    public static void EnableRender()
+    {
+        IsRenderEnabled = true;
+        Owner.Canvas.Render += OnRender;
+    }
+
+    public static void DisableRender()
+    {
+        IsRenderEnabled = false;
+        Owner.Canvas.Render -= OnRender;
+    }
+
+    private static void OnRender(object sender, Canvas2DRenderEventArgs e)
+    {
+        // Nothing is drawn while Owner.cel is set, even if rendering is enabled.
+        if (IsRenderEnabled && !Owner.cel)
+        {
+            for (int i = 0; i < Owner.cew.fxo; i++)
+            {
+                for (int j = 0; j < Owner.cew.fyh[i].Count(); j++)
+                {
+                    Element sp = Owner.cew.fyh[i][j];
+                    // Only placed elements are labelled. The label shows the first four nodes' mmr
+                    // values, then Kind and Role. GetNodes must return at least four nodes.
+                    if (sp.IsPlaced)
+                        e.Graphics.DrawRasterText(sp.Center, (sp.GetNodes()[0].mmr() + "," +
+                            sp.GetNodes()[1].mmr() + "," + sp.GetNodes()[2].mmr() + "," + sp.GetNodes()[3].mmr() +
+                            "," + sp.Kind + ", " + sp.Role).ToString(), System.Drawing.Color.Black);
+                }
+            }
+        }
+    }
+
+    public static MainForm Owner;
+    public static bool IsRenderEnabled;
+}

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Text;
+using System.IO;
+
+/// <summary>
+/// Writes one fixed-width input file per layer and part. Each field is right-aligned to a width of
+/// 5, 10 or 13 characters, so any value longer than its width shifts every later column on that
+/// line.
+/// </summary>
+public sealed class ReportExporter
+{
+    public static MainForm State;
+
+    /// <summary>
+    /// layerIndex and partIndex are joined with no character between them in the file name and in
+    /// the name lines. This means, for example, layer 1 part 12 and layer 11 part 2 produce the
+    /// same text.
+    /// </summary>
+    public static void WriteReport(int layerIndex, int partIndex)
+    {
+        string folder = Paths.bwo() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + layerIndex;
+
+        using (StreamWriter writer = File.CreateText(folder + ResourceStringCache.GetString(123386426) + layerIndex + partIndex + ResourceStringCache.GetString(123359207)))
+        {
+            writer.WriteLine(ResourceStringCache.GetString(123359229) + layerIndex + partIndex + ResourceStringCache.GetString(123359107) + State.Layers[layerIndex].mha());
+
+            writer.WriteLine(ResourceStringCache.GetString(123359149));
+
+            writer.WriteLine(ResourceStringCache.GetString(123382267));
+            // A zero avz is replaced before it is written, and the new value stays on the layer.
+            // With avy 7.5 it becomes (7.5 - 1) / 10 = 0.65; when avy is zero or negative it falls
+            // back to 0.65.
+            if (State.Layers[layerIndex].avz == 0)
+            {
+                if (State.Layers[layerIndex].avy > 0)
+                {
+                    State.Layers[layerIndex].avz = (State.Layers[layerIndex].avy - 1) / 10;
+                }
+                else
+                {
+                    State.Layers[layerIndex].avz = 0.65f;
+                }
+            }
+            writer.WriteLine(ResourceStringCache.GetString(123358216));
+            writer.WriteLine("{0,10}{1,10}{2,10}{3,10}{4,10}", State.Clipboard.hmn(), State.Layers[layerIndex].avz.ToString(ResourceStringCache.GetString(123380117)), State.Clipboard.hml(), State.Clipboard.hmm(), State.Clipboard.hmk());
+
+            writer.WriteLine(ResourceStringCache.GetString(123358443));
+            // The node, element and result-group counts go out here, before the sections they
+            // describe, so they have to match the lists written further down.
+            writer.WriteLine("{0,5}{1,5}{2,5}", State.cew.fyk.Count(), State.cew.fyl.Count(), State.cew.fys.Count);
+
+            writer.WriteLine(ResourceStringCache.GetString(123358354));
+            writer.WriteLine("{0,5}{1,5}{2,5}{3,5}{4,5}{5,5}{6,5}{7,5}", State.Layers[layerIndex].awv(), State.Layers[layerIndex].aww(), State.Layers[layerIndex].awx(), State.Layers[layerIndex].awy(), State.Layers[layerIndex].awz(), 1, 2, 1);
+
+            // X is used unless it is exactly zero, in which case Y is written instead.
+            float mainValue = State.Layers[layerIndex].auv.X;
+            if (State.Layers[layerIndex].auv.X == 0)
+            {
+                mainValue = State.Layers[layerIndex].auv.Y;
+            }
+
+            writer.WriteLine(ResourceStringCache.GetString(123358589));
+
+            writer.WriteLine("{0,10}{1,10}{2,10}{3,10}{4,10}{5,5}{6,5}{7,5}{8,5}{9,10}",
+                State.Layers[layerIndex].mgx().ToString(ResourceStringCache.GetString(123380117)),
+                State.Layers[layerIndex].mgz().arr.ToString(ResourceStringCache.GetString(123380117)),
+                State.Layers[layerIndex].mgz().ars.ToString(ResourceStringCache.GetString(123380117)),
+                State.Layers[layerIndex].mhf().arr.ToString(ResourceStringCache.GetString(123380117)),
+                State.Layers[layerIndex].mhf().ars.ToString(ResourceStringCache.GetString(123380117)),
+
+                 State.Layers[layerIndex].mhe().epb.ToString().PadLeft(5, ' '),
+                 State.Layers[layerIndex].mhe().epc.ToString().PadLeft(5, ' '),
+                 State.Layers[layerIndex].mgy().epb.ToString().PadLeft(5, ' '),
+                 State.Layers[layerIndex].mgy().epc.ToString().PadLeft(5, ' '),
+
+                 mainValue.ToString(ResourceStringCache.GetString(123381830)));
+            writer.WriteLine(ResourceStringCache.GetString(123358691));
+
+            writer.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex + partIndex + ResourceStringCache.GetString(123355268));
+            writer.WriteLine(ResourceStringCache.GetString(123385246));
+            writer.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex + partIndex + ResourceStringCache.GetString(123355467));
+            writer.WriteLine(ResourceStringCache.GetString(123385246));
+            writer.WriteLine(ResourceStringCache.GetString(123357774));
+            writer.WriteLine("{0,5}{1,5}{2,5}", 1, 1, 1);
+            writer.WriteLine(ResourceStringCache.GetString(123357808));
+            writer.WriteLine(ResourceStringCache.GetString(123357907));
+            writer.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex + partIndex);
+            writer.WriteLine(ResourceStringCache.GetString(123357932));
+            writer.WriteLine(ResourceStringCache.GetString(123357946));
+            writer.WriteLine(ResourceStringCache.GetString(123357907));
+            writer.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex + partIndex);
+            writer.WriteLine(ResourceStringCache.GetString(123358021));
+            writer.WriteLine(ResourceStringCache.GetString(123358035));
+            writer.WriteLine(ResourceStringCache.GetString(123357907));
+            writer.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex + partIndex);
+            writer.WriteLine(ResourceStringCache.GetString(123358007));
+            writer.WriteLine(ResourceStringCache.GetString(123358157));
+            writer.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex + partIndex + ResourceStringCache.GetString(123358907));
+
+            string line;
+            int column, group, row;
+            int elementNumber;
+            foreach (AnalysisResult result in State.cew.fys)
+            {
+
+                HashSet<int> nodeIds = new HashSet<int>();
+
+
+                // Only loads whose cell in fyj has lcv equal to zero are listed. The HashSet drops
+                // repeated lcs ids but does not sort them, so they come out in the order they were
+                // first added.
+                foreach (Cell load in result.Loads)
+                    if (State.cew.fyj[load.lem][load.len].lcv == 0)
+                    {
+                        nodeIds.Add(load.lcs);
+                    }
+
+
+                writer.WriteLine(ResourceStringCache.GetString(123358104));
+                // The node count is taken after duplicates are removed, so it matches the number
+                // of ids written on the next line.
+                writer.WriteLine("{0,5}{1,5}", nodeIds.Count, result.Members.Count);
+
+                writer.WriteLine(ResourceStringCache.GetString(123357261));
+
+                string separator = string.Empty;
+                column = 1;
+                line = string.Empty;
+                foreach (int nodeId in nodeIds)
+                {
+                    // Every 15th id gets the separator appended after it and the counter restarts,
+                    // so each output row holds at most 15 five-wide ids. With 31 ids, ids 15 and
+                    // 30 carry it.
+                    if (column++ % 15 == 0)
+                    {
+                        separator = ResourceStringCache.GetString(123347642);
+                        column = 1;
+                    }
+
+                    line += nodeId.ToString().PadLeft(5, ' ') + separator;
+                    separator = string.Empty;
+                }
+                // When the count is an exact multiple of 15 the last id carries the separator; its
+                // last two characters are dropped so the line does not end with it.
+                if (nodeIds.Count > 0 && nodeIds.Count % 15 == 0)
+                {
+                    line = line.Remove(line.Length - 2);
+                }
+                writer.WriteLine(line);
+
+                writer.WriteLine(ResourceStringCache.GetString(123357311));
+
+                separator = string.Empty;
+                column = 1;
+                line = string.Empty;
+                foreach (Element member in result.Members)
+                {
+                    if (column++ % 15 == 0)
+                    {
+                        separator = ResourceStringCache.GetString(123347642);
+                        column = 1;
+                    }
+
+                    line += member.Id.ToString().PadLeft(5, ' ') + separator;
+                    separator = string.Empty;
+                }
+                // Same trimming as for the node ids: a member count that is an exact multiple of
+                // 15 leaves a trailing separator on the last id.
+                if (result.Members.Count > 0 && result.Members.Count % 15 == 0)
+                {
+                    line = line.Remove(line.Length - 2);
+                }
+                writer.WriteLine(line);
+            }
+
+
+            writer.WriteLine(ResourceStringCache.GetString(123357225));
+            elementNumber = 1;
+            for (group = 0; group < State.cew.fxo; group++)
+            {
+                // Rows of each group are written from last to first, while elementNumber keeps
+                // counting up across all groups from 1. The numbers written are therefore
+                // positions in the output, not element ids.
+                for (row = State.cew.fyh[group].Count() - 1; row >= 0; --row)
+                {
+                    Element element = State.cew.fyh[group][row];
+
+                    // The node ids are written in the order 1, 0, 3, 2 and not as stored. Every
+                    // element must have at least four nodes, or the indexing throws.
+                    writer.WriteLine(elementNumber++.ToString().PadLeft(5, ' ') + element.GetNodes()[1].lcs.ToString().PadLeft(5, ' ') + element.GetNodes()[0].lcs.ToString().PadLeft(5, ' ') + element.GetNodes()[3].lcs.ToString().PadLeft(5, ' ') + element.GetNodes()[2].lcs.ToString().PadLeft(5, ' ') + State.ReportItems[element.MaterialIndex].mnd().ToString().PadLeft(5, ' ') + element.Scale.ToString(ResourceStringCache.GetString(123385388)).PadLeft(10, ' ') + element.Bias.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + element.Shift.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.Ratio.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.SamplesDeltaMean.ToString(ResourceStringCache.GetString(123372602)).PadLeft(10, ' ') + element.GetGroupIndex().ToString().PadLeft(5, ' '));
+                }
+            }
+
+            writer.WriteLine(ResourceStringCache.GetString(123357340));
+            // Nodes are written in list order, using their own lcs ids, and the six result values
+            // are each padded to 13 characters.
+            foreach (Cell node in State.cew.fyl)
+            {
+                writer.WriteLine(node.lcs.ToString().PadLeft(5, ' ') + node.lct.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.lcu.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.lcv.ToString().PadLeft(5, ' ') + node.lcw.ToString().PadLeft(5, ' ') + node.led.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lee.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lef.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leg.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leh.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lei.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' '));
+            }
+        }
+    }
+}

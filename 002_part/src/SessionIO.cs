@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+internal class SessionIO
+{
+    public SessionIO()
+    { 
+    }
+
+    /// <summary>
+    /// Writes two files into the project folder: Info.txt holds the chromatogram count and one
+    /// "ID|index|peakCount" row per chromatogram, and Chromatograms.ch4m holds one pipe-separated
+    /// row per peak in chromatogram order. LoadIndexedProject reads them back in this order.
+    /// </summary>
+    public static void SaveProject(MainForm asd)
+    {
+        int i;
+        int j;
+
+        using (StreamWriter writer = new StreamWriter(Paths.bwo() + StringTable.Text01 + "\\Info.txt"))
+        {
+            writer.WriteLine("Chromatograms|" + asd.cew.fxq);
+            writer.WriteLine("ChromatogramNumber|Peaks");
+            for (i = 0; i < asd.cew.fxq; i++)
+                writer.WriteLine("ID|" + i + "|" + asd.cew.fyj[i].Count());
+            writer.Close();
+        }
+
+        using (StreamWriter writer1 = new StreamWriter(Paths.bwo() + StringTable.Text01 + "\\Chromatograms.ch4m"))
+        {
+            for (i = 0; i < asd.cew.fxq; i++)
+                for (j = 0; j < asd.cew.fyj[i].Count(); j++)
+                    writer1.WriteLine(asd.cew.fyj[i][j].lct + "|" + asd.cew.fyj[i][j].lcu + "|" + Convert.ToInt32(asd.cew.fyj[i][j].lcz) + "|" + Convert.ToInt32(asd.cew.fyj[i][j].lda) + "|" + asd.cew.fyj[i][j].lcv + "|" + asd.cew.fyj[i][j].lcw);
+            writer1.Close();
+        }
+    }
+
+    /// <summary>
+    /// The presence of Info.txt decides the format. A folder with Info.txt goes to the indexed
+    /// loader, and a folder without it goes to LoadLegacyProject.
+    /// </summary>
+    public static void LoadProject(MainForm asd, string str)
+    {
+        if (Directory.GetFiles(Paths.bwo() + str).Select(s => Path.GetFileName(s)).ToList().Contains("Info.txt"))
+            LoadIndexedProject(asd, str);
+        else
+            LoadLegacyProject(asd, str);
+    }
+
+    /// <summary>
+    /// Reads Info.txt first to size every chromatogram's list, then reads exactly that many peak
+    /// rows from Chromatograms.ch4m. If the two files disagree on the count, ReadLine returns null
+    /// and the Split throws.
+    /// </summary>
+    private static void LoadIndexedProject(MainForm asd, string str)
+    {
+        int i; int j;
+        string[] words;
+        using (StreamReader reader = new StreamReader(Paths.bwo() + str + "\\Info.txt"))
+        {
+            while (reader.Peek() > -1)
+            {
+                words = reader.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                if (words[0] == "Chromatograms")
+                {
+                    // A "Chromatograms" row must come before any "ID" row, because the ID branch
+                    // indexes into the array allocated here.
+                    asd.cew.fxq = Convert.ToInt32(words[1]);
+                    asd.cew.fyj = new List<Cell>[asd.cew.fxq];
+                }
+
+                if (words[0] == "ID")
+                {
+                    asd.cew.fyj[Convert.ToInt32(words[1])] = new List<Cell>();
+                    for (int k = 0; k < Convert.ToInt32(words[2]); k++)
+                        asd.cew.fyj[Convert.ToInt32(words[1])].Add(new Cell());
+                }
+            }
+            reader.Close();
+        }
+
+        using (StreamReader reader1 = new StreamReader(Paths.bwo() + str + "\\Chromatograms.ch4m"))
+        {
+            asd.cew.fyl = new List<Cell>();
+            asd.cew.fzo = new float[(int)asd.cew.fxo];
+            for (i = 0; i < asd.cew.fxq; i++)
+            {
+                List<Cell> ad = new List<Cell>();
+                for (j = 0; j < asd.cew.fyj[i].Count(); j++)
+                {
+                    words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                    // ler is called before the fields are assigned, so the values read from the
+                    // file are not overwritten.
+                    asd.cew.fyj[i][j].ler();
+                    asd.cew.fyj[i][j].lct = Convert.ToSingle(words[0]);
+                    asd.cew.fyj[i][j].lcu = Convert.ToSingle(words[1]);
+                    asd.cew.fyj[i][j].lcz = Convert.ToBoolean(Convert.ToInt32(words[2]));
+                    asd.cew.fyj[i][j].lda = Convert.ToBoolean(Convert.ToInt32(words[3]));
+                    asd.cew.fyj[i][j].lcv = Convert.ToInt32(words[4]);
+                    asd.cew.fyj[i][j].lcw = Convert.ToInt32(words[5]);
+                    asd.cew.fyj[i][j].ldc = true;
+                    // Every loaded peak adds a point to fym, whatever its flags. Points are
+                    // appended, because fym is not cleared here.
+                    asd.cew.fym.Add(new System.Drawing.PointF(asd.cew.fyj[i][j].lct, asd.cew.fyj[i][j].lcu));
+
+                    // Any peak with a positive lcw is marked with lcy and also kept in fyn.
+                    if (asd.cew.fyj[i][j].lcw > 0)
+                    {
+                        asd.cew.fyj[i][j].lcy = true;
+                        asd.cew.fyn.Add(asd.cew.fyj[i][j]);
+                    }
+                    ad.Add(asd.cew.fyj[i][j]);
+
+                }
+                // Each chromatogram's peaks go into fyl in reverse file order. For example, rows
+                // a,b,c then d,e give fyl = c,b,a,e,d.
+                ad.Reverse();
+                asd.cew.fyl.AddRange(ad);
+            }
+            reader1.Close();
+        }
+    }
+
+    /// <summary>
+    /// The legacy layout has a single peak count fxr shared by all chromatograms, plus plot bounds
+    /// in Info.txt. Each peak row has seven columns, starting with lcs, and its booleans are stored
+    /// as text for Convert.ToBoolean.
+    /// </summary>
+    private static void LoadLegacyProject(MainForm asd, string str)
+    {
+        string[] words;
+        Cell ch;
+        using (StreamReader reader = new StreamReader(Paths.bwo() + str + "\\Info.txt"))
+        {
+            while (reader.Peek() > -1)
+            {
+                words = reader.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                if (words[0] == "Chromatograms")
+                {
+                    asd.cew.fxq = Convert.ToInt32(words[1]);
+                }
+                if (words[0] == "Peaks")
+                {
+                    asd.cew.fxr = Convert.ToInt32(words[1]);
+                }
+                if (words[0] == "xLeft")
+                {
+                    asd.cew.fyx = Convert.ToSingle(words[1]);
+                }
+                if (words[0] == "yBottom")
+                {
+                    asd.cew.fyz = Convert.ToSingle(words[1]);
+                }
+                if (words[0] == "xRight")
+                {
+                    asd.cew.fyy = Convert.ToSingle(words[1]);
+                }
+                if (words[0] == "yTop")
+                {
+                    asd.cew.fza = Convert.ToSingle(words[1]);
+                }
+            }
+            reader.Close();
+        }
+
+        using (StreamReader reader1 = new StreamReader(Paths.bwo() + str + "\\Chromatograms.ch4m"))
+        {
+            asd.cew.fyj = new List<Cell>[asd.cew.fxq];
+            asd.cew.fyl = new List<Cell>();
+            asd.cew.fzo = new float[(int)asd.cew.fxo];
+            for (int i = 0; i < asd.cew.fxq; i++)
+            {
+                List<Cell> chromatogram = new List<Cell>();
+                for (int j = 0; j < asd.cew.fxr; j++)
+                {
+                    words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                    ch = new Cell();
+                    ch.ler();
+                    ch.lcs = Convert.ToInt32(words[0]);
+                    ch.lct = Convert.ToSingle(words[1]);
+                    ch.lcu = Convert.ToSingle(words[2]);
+                    ch.lcx = Convert.ToBoolean(words[3]);
+                    ch.lcz = Convert.ToBoolean(words[4]);
+                    ch.lcv = Convert.ToInt32(words[5]);
+                    ch.lcw = Convert.ToInt32(words[6]);
+                    ch.ldc = true;
+                    // Unlike the indexed loader, only peaks with lcx set add a point to fym.
+                    // Nothing is added to fyl here.
+                    if (ch.lcx)
+                        asd.cew.fym.Add(new System.Drawing.PointF(ch.lct, ch.lcu));
+                    chromatogram.Add(ch);
+
+                    if (ch.lcw > 0)
+                    {
+                        ch.lcy = true;
+                        asd.cew.fyn.Add(ch);
+                    }
+                }
+                asd.cew.fyj[i] = chromatogram;
+            }
+            reader1.Close();
+        }
+    }
+}

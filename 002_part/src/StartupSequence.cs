@@ -1,0 +1,46 @@
+using System.Linq;
+
+/// <summary>
+/// Reloads saved project data into the main form and then rebuilds the derived views.
+/// </summary>
+internal sealed class StartupSequence
+{
+    public static MainForm Project;
+
+    #region Transform
+
+    public static void RunStartupSteps()
+    {
+        GridStorage.Load(Project);
+        agz.lwg(Project);
+        ElementFileStore.LoadElements(Project);
+        lq.fij(Project);
+        SeriesStorage.LoadSeries(Project);
+        SaveFileStore.LoadWorkspace(Project);
+        // The progress bar advances at fixed percentages between load steps.
+        ZipExtractor.ProgressDialog.bfl.Value = 50;
+        SessionIO.LoadProject(Project, StringTable.Text01);
+        ZipExtractor.ProgressDialog.bfl.Value = 55;
+        xj.jey(Project, StringTable.Text01);
+        ZipExtractor.ProgressDialog.bfl.Value = 60;
+        ResultFileIO.LoadResults(Project);
+        ZipExtractor.ProgressDialog.bfl.Value = 80;
+        ProjectStorage.LoadProject(Project);
+        BackgroundDataIo.Start(Project, BackgroundDataIo.TransferMode.Read);
+        ie.ebn(Project);
+        StatisticsCalculator.UpdateStatistics();
+
+        // Pending edges are put in node-number order after everything is loaded and before
+        // segments are built from them.
+        Project.cew.PendingEdges = Project.cew.PendingEdges.OrderBy(t => t.NodeNumber).ToList();
+
+        SegmentBuilder.BuildSegments();
+        ViewFitter.FitViewToData();
+        DrawingExporter.bxr(Project);
+
+        // Redraw happens last so it shows the fully rebuilt state.
+        Project.cey.Refresh();
+    }
+
+    #endregion Transform
+}

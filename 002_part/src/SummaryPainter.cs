@@ -1,0 +1,40 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+/// <summary>
+/// 選択中の系列の概要を描画します。
+/// </summary>
+internal sealed class SummaryPainter
+{
+    public static MainForm CurrentModel;
+    public static void DrawSummary(PaintEventArgs pevt)
+    {
+        // Single throws unless exactly one label matches the selected series.
+        Catalog.LayerEntry dpt = Catalog.Labels.Single(x => x.byt == x.bys.mfy);
+        // PendingUpdates is the running Y position. Each line drawn advances it by
+        // DefaultPointSize.
+        pevt.Graphics.DrawString(dpt.byu, new Font("MS Gothic", 8, FontStyle.Regular), (Brush)ChartViewModes.BlackBrush, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
+        pevt.Graphics.DrawString("試験幅:" + dpt.byv, new Font("MS Gothic", 8, FontStyle.Regular), (Brush)ChartViewModes.BlackBrush, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
+        pevt.Graphics.DrawString("試験影響線:", new Font("MS Gothic", 8, FontStyle.Regular), (Brush)ChartViewModes.BlackBrush, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
+
+        // This locates the chart series whose id matches the entry at the current start index. The
+        // Min and Max below read that series.
+        int index = SummaryPainter.CurrentModel.ChartSeries.FindIndex(x => x.bya == SummaryPainter.CurrentModel.cdg[SummaryPainter.CurrentModel.cdk.StartIndex].bya);
+        pevt.Graphics.DrawString("Min:" + SummaryPainter.CurrentModel.ChartSeries[index].bys.mfx.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
+        pevt.Graphics.DrawString("Max:" + SummaryPainter.CurrentModel.ChartSeries[index].bys.mga.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        // An extra half line is added after Max to separate the scale line.
+        SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize + (SummaryPainter.CurrentModel.DefaultPointSize / 2);
+
+        // The scale line is drawn only when the factor is not 1.
+        if (SummaryPainter.CurrentModel.ChartSeries[index].bys.mfu != 1)
+        {
+            pevt.Graphics.DrawString("倍率:" + SummaryPainter.CurrentModel.ChartSeries[index].bys.mfu.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+            SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize + (SummaryPainter.CurrentModel.DefaultPointSize / 2);
+        }
+    }
+}

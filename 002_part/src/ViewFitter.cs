@@ -1,0 +1,71 @@
+internal sealed partial class ViewFitter {
+    public static MainForm ActiveWorkspace;
+
+    public ViewFitter() {
+    }
+
+    /// <summary>
+    /// Fits the view to the union of the mesh, the extra sections when polyline mode is on, and the
+    /// cej..cek box when cei is set.
+    /// </summary>
+    public static void FitViewToData() {
+        ViewFitter.Bounds2 bounds = new ViewFitter.Bounds2();
+        // Bounds start inverted so that the first point seen sets both the min and the max.
+        bounds.MinX = float.MaxValue;
+        bounds.MaxX = float.MinValue;
+        bounds.MinY = float.MaxValue;
+        bounds.MaxY = float.MinValue;
+        if (ActiveWorkspace.cew.fxo > 0) {
+            System.Threading.Tasks.Parallel.For(0, ActiveWorkspace.cew.fxq, new System.Action<int>(bounds.cay));
+            // Only the mesh extents are stored in the cew fields, before the other sources widen
+            // the bounds.
+            ActiveWorkspace.cew.fyx = bounds.MinX;
+            ActiveWorkspace.cew.fyy = bounds.MinY;
+            ActiveWorkspace.cew.fyz = bounds.MaxX;
+            ActiveWorkspace.cew.fza = bounds.MaxY;
+        }
+        if (ActiveWorkspace.PolylineModeItem.Checked) {
+            System.Threading.Tasks.Parallel.ForEach<Shape>(ActiveWorkspace.ExtraSections, new System.Action<Shape>(bounds.cay));
+        }
+        if (ActiveWorkspace.cei) {
+            bounds.MinX = System.Math.Min(bounds.MinX, ActiveWorkspace.cej.X);
+            bounds.MaxX = System.Math.Max(bounds.MaxX, ActiveWorkspace.cek.X);
+            bounds.MinY = System.Math.Min(bounds.MinY, ActiveWorkspace.cej.Y);
+            bounds.MaxY = System.Math.Max(bounds.MaxY, ActiveWorkspace.cek.Y);
+        }
+        // When nothing contributed, MinX stays at float.MaxValue and MaxX at float.MinValue. MaxX
+        // minus MinX then overflows to negative infinity, the check below fails, and the view is
+        // left unchanged.
+        ActiveWorkspace.cew.fzb = bounds.MaxX - bounds.MinX;
+        ActiveWorkspace.cew.fzc = bounds.MaxY - bounds.MinY;
+        if (!float.IsInfinity(ActiveWorkspace.cew.fzb) && !float.IsInfinity(ActiveWorkspace.cew.fzc)) {
+            System.Drawing.RectangleF rect = new System.Drawing.RectangleF(bounds.MinX, bounds.MinY, ActiveWorkspace.cew.fzb, ActiveWorkspace.cew.fzc);
+            // Pads 5% of the width and height on every side. A 100-wide box becomes 110 wide.
+            System.Drawing.RectangleF view = System.Drawing.RectangleF.Inflate(rect, rect.Width / 20f, rect.Height / 20f);
+            ActiveWorkspace.Canvas.SetView(view.X, view.Y, view.X + view.Width, view.Y + view.Height);
+        }
+        ((System.Windows.Forms.Control) ActiveWorkspace.Canvas).Invalidate();
+    }
+
+    public static void FitViewToRect(float x1, float y1, float x2, float y2) {
+        // The size is made absolute but the origin stays x1,y1. If x2 < x1, the rectangle
+        // therefore extends right from x1 rather than covering the given span.
+        System.Drawing.PointF size = new System.Drawing.PointF(System.Math.Abs(x2 - x1), System.Math.Abs(y2 - y1));
+        System.Drawing.RectangleF rect = new System.Drawing.RectangleF(x1, y1, size.X, size.Y);
+        System.Drawing.RectangleF view = System.Drawing.RectangleF.Inflate(rect, rect.Width / 20f, rect.Height / 20f);
+        ActiveWorkspace.Canvas.SetView(view.X, view.Y, view.X + view.Width, view.Y + view.Height);
+    }
+
+    private sealed partial class Bounds2 {
+        public float MinX;
+
+        public float MaxX;
+
+        public float MinY;
+
+        public float MaxY;
+
+        public Bounds2() {
+        }
+    }
+}

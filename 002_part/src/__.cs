@@ -1,0 +1,500 @@
+using GLView;
+using netDxf;
+using netDxf.Entities;
+using netDxf.Tables;
+using ZedGraph;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Collections.Generic;
+using System;
+using System.Linq;
+using static Catalog;
+using DxfLine = netDxf.Entities.Line;
+using SysColor = System.Drawing.Color;
+
+internal sealed class Y2AxisController
+{
+    public static MainForm Chart;
+
+    public static void ShowY2Axis(Catalog asp)
+    {
+        Chart.ChartControl.Visible = true;
+        Chart.CurrentPaneState = asp.PaneState;
+        ChartStyler.ApplyChartStyle(Chart.ChartControl, 0, false);
+        Chart.ChartControl.GraphPane.Y2Axis.IsVisible = asp.PaneState.Y2AxisTitleVisible;
+        GraphPaneState.Restore(asp.PaneState, Chart.ChartControl);
+        new PlotOptions2(asp.PaneState.Template, 0, 0, SeriesStyle.FillKind.Solid, 1, null, false, 10);
+        Chart.ChartSeries.Add((asp));
+        Chart.ChartControl.AxisChange();
+        Chart.ChartControl.Invalidate();
+    }
+}
+
+internal sealed class OverlayRenderer3
+{
+    public static MainForm Chart;
+    public static SysColor LineColor;
+    public static SysColor FillColor;
+    public static int FillAlpha;
+    public static bool IsOverlayEnabled;
+    public static bool UseDashedLines;
+    public static bool ShowLabels;
+    public static float LabelFontSize;
+    public static List<bool> VisibleFlags;
+
+    public static void LoadSettings(Catalog asp)
+    {
+        LineColor = asp.Style.ColorStart;
+        FillColor = asp.Style.FillColor;
+        FillAlpha = asp.Style.Samples;
+        IsOverlayEnabled = asp.IsActive;
+        UseDashedLines = asp.Style.IsLogarithmic;
+        ShowLabels = asp.Style.ShowZero;
+        LabelFontSize = asp.Style.Zoom;
+        VisibleFlags = asp.Style.Enabled;
+        // A stored flag list whose length does not match the result count would misalign with the
+        // results, so it is replaced by one flag per result, all visible.
+        if (VisibleFlags.Count != Chart.Model.Results.Count)
+        {
+            VisibleFlags = new List<bool>();
+            foreach (AnalysisResult dl in Chart.Model.Results)
+            {
+                VisibleFlags.Add(true);
+            }
+        }
+        if (IsOverlayEnabled)
+            Chart.ChartSeries.Add((asp));
+        // The handler is attached on every call whether or not the overlay is enabled;
+        // RenderOverlay checks IsOverlayEnabled itself.
+        Chart.Canvas.Render += new GLCanvas2D.RenderHandler(RenderOverlay);
+    }
+
+    public static void EnableOverlay()
+    {
+        IsOverlayEnabled = true;
+        // Each call adds another subscription, so calling this twice draws the overlay twice per
+        // frame until DisableOverlay removes one.
+        Chart.Canvas.Render += new GLCanvas2D.RenderHandler(RenderOverlay);
+    }
+
+
+    public static void DisableOverlay()
+    {
+        IsOverlayEnabled = false;
+        // Removing a new delegate works because delegates to the same static method compare equal;
+        // one subscription is removed per call.
+        Chart.Canvas.Render -= new GLCanvas2D.RenderHandler(RenderOverlay);
+    }
+
+    public static void RenderOverlay(object tz, Canvas2DRenderEventArgs boa)
+    {
+        #region Skinbilde
+
+        // Tab index 0 never shows the overlay.
+        if (IsOverlayEnabled && Chart.TabControl.SelectedIndex > 0)
+        {
+            for (int iy = 0; iy < Chart.Model.Results.Count; iy++)
+            {
+                if (VisibleFlags[iy])
+                    foreach (Element pt in Chart.Model.Results[iy].Members)
+                    {
+                        var temp_point = new PointF[]
+                        {
+                            pt.GetNodes()[0].ToPointF(),
+                            pt.GetNodes()[1].ToPointF(),
+                            pt.GetNodes()[2].ToPointF(),
+                            pt.GetNodes()[3].ToPointF()
+                        };
+                        boa.Graphics.FillPolygon(temp_point,
+                            Color.FromArgb(FillAlpha, FillColor));
+                    }
+            }
+            int f;
+            {
+                f = 0;
+                foreach (var j in Chart.Model.Results)
+                {
+                    // f advances once per result, keeping it aligned with VisibleFlags whether the
+                    // result is drawn or not.
+                    if (VisibleFlags[f++])
+                    {
+                        foreach (Line jb in j.Nodes)
+                            boa.Graphics.DrawLine(jb.Start, jb.End, 2, LineColor, UseDashedLines);
+
+                        if (ShowLabels)
+                        {
+                            var en = Chart.Model.Results.IndexOf(j);
+                            // The label height is 1.5 times the scaled font height; the number
+                            // shown is one-based, so the first result reads "Slab: 1".
+                            boa.Graphics.DrawVectorText(j.Position, ScaleHelper.GetScaledSize(LabelFontSize).Height*1.5f,
+                                "Slab: " + (en + 1), Color.Black);
+                        }
+                    }
+                }
+            }
+
+            #endregion
+        }
+    }
+}
+
+internal sealed class GridCellGeometry
+{
+    public static MainForm Chart;
+
+    public static PointF[] GetDeformedCellCorners(int abz, int ft)
+    {
+
+        var a = new PointF();
+        var b = new PointF();
+        var c = new PointF();
+        var d = new PointF();
+
+        try
+        {
+            // A corner whose index falls outside DeformedNodes throws here; the catch leaves it
+            // and every later corner at (0,0) rather than failing the caller.
+            a = new PointF(Chart.Model.DeformedNodes[abz][ft].DeformedX, Chart.Model.DeformedNodes[abz][ft].DeformedY);
+            b = new PointF(Chart.Model.DeformedNodes[abz][ft + 1].DeformedX, Chart.Model.DeformedNodes[abz][ft + 1].DeformedY);
+            c = new PointF(Chart.Model.DeformedNodes[abz + 1][ft + 1].DeformedX, Chart.Model.DeformedNodes[abz + 1][ft + 1].DeformedY);
+            d = new PointF(Chart.Model.DeformedNodes[abz + 1][ft].DeformedX, Chart.Model.DeformedNodes[abz + 1][ft].DeformedY);
+        }
+        catch (Exception)
+        {
+        }
+
+        // Corners are ordered (row, col), (row, col+1), (row+1, col+1), (row+1, col), so the
+        // polygon winds round the cell without crossing itself.
+        return new[] {a, b, c, d};
+    }
+
+    /// <summary>
+    /// Unlike the deformed variant, an index at the last row or column throws here, since abz + 1
+    /// and ft + 1 must both be valid.
+    /// </summary>
+    public static PointF[] GetUndeformedCellCorners(int abz, int ft)
+    {
+
+        var a = new PointF(Chart.Model.GridNodes[abz][ft].X, Chart.Model.GridNodes[abz][ft].Y);
+        var b = new PointF(Chart.Model.GridNodes[abz][ft + 1].X, Chart.Model.GridNodes[abz][ft + 1].Y);
+        var c = new PointF(Chart.Model.GridNodes[abz + 1][ft + 1].X, Chart.Model.GridNodes[abz + 1][ft + 1].Y);
+        var d = new PointF(Chart.Model.GridNodes[abz + 1][ft].X, Chart.Model.GridNodes[abz + 1][ft].Y);
+
+        return new[] {a, b, c, d};
+    }
+}
+
+internal sealed class DxfExporter3
+
+{
+    public static MainForm Chart;
+
+    public static void AddTitleText(DxfDocument aq)
+    {
+        var a = Labels.Single(x => x.IsTitle).Caption;
+        var b = new TextStyle("Arial", "Arial");
+        var c = new Text(a, new Vector2(Chart.Model.MaxX - DxfExporter2.MarginX - DxfExporter2.CharWidth*DxfExporter2.LabelWidth, Chart.Model.MinY + DxfExporter2.MarginY - DxfExporter2.TextHeight*DxfExporter2.LabelHeight),
+            DxfExporter2.TextHeight*0.3, b);
+        c.Layer = new Layer(a);
+        c.Color = DxfExporter2.FrameLayer.Color;
+        aq.Entities.Add(c);
+        // Each title pushes the next label down by LabelGap, so the order of calls fixes the
+        // vertical stacking.
+        DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
+    }
+
+    public static void AddGridLines(DxfDocument aq, Catalog asp)
+    {
+        DxfLine l;
+        var o = new Layer(Labels.Single(x => x.Tool == ToolKind.Boundary).LayerName);
+        // A black start colour becomes ACI (255, 255, 255) on the layer only; each line still gets
+        // the original colour.
+        if (asp.Style.ColorStart == SysColor.Black)
+            o.Color = new AciColor(255, 255, 255);
+        else
+            o.Color = new AciColor(asp.Style.ColorStart);
+        l = new DxfLine();
+        foreach (Line t in Chart.Model.BoundaryLines)
+        {
+            l = new DxfLine(new Vector2(t.Start.X, t.Start.Y), new Vector2(t.End.X, t.End.Y));
+            l.Layer = o;
+            l.Color = new AciColor(asp.Style.ColorStart);
+            // Samples acts as opacity here, so 100 - Samples gives transparency; Samples 30 gives
+            // 70.
+            l.Transparency.Value = Convert.ToInt16(100 - asp.Style.Samples);
+            aq.Entities.Add(l);
+        }
+    }
+}
+
+public sealed class ElasticSettingsForm : Form
+{
+    public MainForm Chart;
+
+    private System.ComponentModel.IContainer components;
+    internal GroupBox ElasticGroup;
+    private NumericUpDown numY;
+    private NumericUpDown numX;
+    private CheckBox chkNull;
+    private Button btnOk;
+    private Button btnCancel;
+    private CheckBox chkX;
+    private CheckBox chkY;
+
+    List<MeshNode> selectedNodes = new List<MeshNode>();
+
+    public ElasticSettingsForm(MainForm asp, List<MeshNode> v)
+    {
+        InitializeComponent();
+        Chart = asp;
+        selectedNodes = v;
+    }
+
+    void ElasticSettingsForm_Load(object tz, EventArgs lh)
+    {
+        if ((selectedNodes != null) && selectedNodes.Count > 0)
+        {
+            int y = selectedNodes[0].GetIndex();
+            int r = selectedNodes[0].GetGroup();
+            // The check uses | rather than ||, so both sides are evaluated; the divisions are
+            // copied unless both the index and the group equal 1000000. The Kind checks below run
+            // even when that guard fails, so they index Cells with those values.
+            if ((y != 1000000) | (r != 1000000))
+            {
+                numX.Value = Convert.ToDecimal(Chart.Model.Cells[y][r].DivisionsX);
+                numY.Value = Convert.ToDecimal(Chart.Model.Cells[y][r].DivisionsY);
+            }
+
+            if (Chart.Model.Cells[y][r].Kind == VariableKind.Null)
+                chkNull.Checked = true;
+
+            if (Chart.Model.Cells[y][r].Kind == VariableKind.Elastic)
+                chkNull.Checked = false;
+        }
+    }
+
+
+    void numX_Enter(object tz, EventArgs lh)
+    {
+        // Selecting a long span selects the whole entry, so typing replaces the value.
+        numX.Select(0, 100);
+    }
+
+    void numY_Enter(object tz, EventArgs lh)
+    {
+        numY.Select(0, 100);
+    }
+
+
+    void chkNull_CheckedChanged(object tz, EventArgs lh)
+    {
+        ElasticGroup.Enabled = !chkNull.Checked;
+    }
+
+    void btnOk_Click(object tz, EventArgs lh)
+    {
+        foreach (MeshNode jo in selectedNodes)
+        {
+            int y = jo.GetIndex();
+            int r = jo.GetGroup();
+
+            if (chkNull.Checked)
+            {
+                Chart.Model.Cells[y][r].Kind = VariableKind.Null;
+            }
+            else
+            {
+                Chart.Model.Cells[y][r].Kind = VariableKind.Elastic;
+            }
+
+            // Cell extents come from neighbouring grid nodes: x2 - x1 is the width in the row
+            // direction and y3 - y1 the height in the column direction.
+            decimal x1 = Convert.ToDecimal(Chart.Model.GridNodes[y][r].X);
+            decimal y1 = Convert.ToDecimal(Chart.Model.GridNodes[y][r].Y);
+            decimal y3 = Convert.ToDecimal(Chart.Model.GridNodes[y][r + 1].Y);
+            decimal x2 = Convert.ToDecimal(Chart.Model.GridNodes[y + 1][r].X);
+            if (chkY.Checked)
+            {
+                // A Y division applies to the whole column r across every row, not only the
+                // selected cell.
+                for (int ia = 0; ia < Chart.Model.RowCount; ia++)
+                {
+
+                    Chart.Model.Cells[ia][r].DivisionsY = (int) numY.Value;
+                    // Dividing the span by the count gives the sub-cell size; a span of 5 with 10
+                    // divisions gives 0.5. numY.Minimum is 1, so the divisor is never zero.
+                    Chart.Model.Cells[ia][r].CellSize.Y = Convert.ToSingle((y3 - y1)/numY.Value);
+                }
+            }
+
+            if (chkX.Checked)
+            {
+                // An X division applies to the whole row y across every column.
+                for (int ru = 0; ru < Chart.Model.ColumnCount; ru++)
+                {
+
+                    Chart.Model.Cells[y][ru].DivisionsX = (int) numX.Value;
+                    Chart.Model.Cells[y][ru].CellSize.X = Convert.ToSingle((x2 - x1)/numX.Value);
+                }
+            }
+        }
+
+        // Selection goes back to rectangle mode on OK as well as on close, so the canvas leaves
+        // any mode it was in while the dialog was used.
+        Chart.Canvas.SelectionMode = GLCanvas2D.SelectMode.Rectangle;
+        Chart.Canvas.Invalidate();
+        Close();
+    }
+
+    void chkX_CheckedChanged(object tz, EventArgs lh)
+    {
+        numX.Enabled = chkX.Checked;
+    }
+
+    void chkY_CheckedChanged(object tz, EventArgs lh)
+    {
+        numY.Enabled = chkY.Checked;
+    }
+
+    void ElasticSettingsForm_FormClosed(object tz, FormClosedEventArgs ji)
+    {
+        Chart.Canvas.SelectionMode = GLCanvas2D.SelectMode.Rectangle;
+    }
+
+    protected override void Dispose(bool ev)
+    {
+        if (ev && components != null)
+            components.Dispose();
+        base.Dispose(ev);
+    }
+
+    void InitializeComponent()
+    {
+        var resources = new System.ComponentModel.ComponentResourceManager(typeof(ElasticSettingsForm));
+        ElasticGroup = new GroupBox();
+        chkX = new CheckBox();
+        numY = new NumericUpDown();
+        numX = new NumericUpDown();
+        chkY = new CheckBox();
+        chkNull = new CheckBox();
+        btnOk = new Button();
+        btnCancel = new Button();
+        ElasticGroup.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize) numY).BeginInit();
+        ((System.ComponentModel.ISupportInitialize) numX).BeginInit();
+        SuspendLayout();
+
+        ElasticGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+        ElasticGroup.Controls.Add(chkX);
+        ElasticGroup.Controls.Add(numY);
+        ElasticGroup.Controls.Add(numX);
+        ElasticGroup.Controls.Add(chkY);
+        ElasticGroup.FlatStyle = FlatStyle.System;
+        ElasticGroup.Location = new Point(10, 11);
+        ElasticGroup.Name = ResourceStringCache.GetString(123375981);
+        ElasticGroup.Size = new Size(294, 58);
+        ElasticGroup.TabIndex = 6;
+        ElasticGroup.TabStop = false;
+        ElasticGroup.Text = ResourceStringCache.GetString(123378809);
+
+        chkX.AutoSize = true;
+        chkX.Checked = true;
+        chkX.CheckState = CheckState.Checked;
+        chkX.Location = new Point(9, 26);
+        chkX.Name = ResourceStringCache.GetString(123378696);
+        chkX.Size = new Size(62, 17);
+        chkX.TabIndex = 4;
+        chkX.Text = ResourceStringCache.GetString(123375929);
+        chkX.UseVisualStyleBackColor = true;
+        chkX.CheckedChanged += new EventHandler(chkX_CheckedChanged);
+
+        numY.BackColor = SystemColors.Window;
+        numY.Location = new Point(222, 24);
+        numY.Maximum = new decimal(new int[] {1000000, 0, 0, 0});
+        numY.Minimum = new decimal(new int[] {1, 0, 0, 0});
+        numY.Name = ResourceStringCache.GetString(123375879);
+        numY.Size = new Size(60, 20);
+        numY.TabIndex = 1;
+        numY.Value = new decimal(new int[] {10, 0, 0, 0});
+        numY.Enter += new EventHandler(numY_Enter);
+
+        numX.BackColor = SystemColors.Window;
+        numX.Location = new Point(72, 24);
+        numX.Maximum = new decimal(new int[] {1000000, 0, 0, 0});
+        numX.Minimum = new decimal(new int[] {1, 0, 0, 0});
+        numX.Name = ResourceStringCache.GetString(123375917);
+        numX.Size = new Size(60, 20);
+        numX.TabIndex = 0;
+        numX.Value = new decimal(new int[] {20, 0, 0, 0});
+        numX.Enter += new EventHandler(numX_Enter);
+
+        chkY.AutoSize = true;
+        chkY.Checked = true;
+        chkY.CheckState = CheckState.Checked;
+        chkY.Location = new Point(159, 26);
+        chkY.Name = ResourceStringCache.GetString(123378719);
+        chkY.Size = new Size(62, 17);
+        chkY.TabIndex = 5;
+        chkY.Text = ResourceStringCache.GetString(123375891);
+        chkY.UseVisualStyleBackColor = true;
+        chkY.CheckedChanged += new EventHandler(chkY_CheckedChanged);
+
+        chkNull.AutoSize = true;
+        chkNull.Location = new Point(19, 84);
+        chkNull.Name = ResourceStringCache.GetString(123379391);
+        chkNull.Size = new Size(87, 17);
+        chkNull.TabIndex = 134;
+        chkNull.Text = ResourceStringCache.GetString(123378734);
+        chkNull.UseVisualStyleBackColor = true;
+        chkNull.CheckedChanged += new EventHandler(chkNull_CheckedChanged);
+
+        btnOk.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+        btnOk.DialogResult = DialogResult.Cancel;
+        btnOk.Location = new Point(218, 80);
+        btnOk.Name = ResourceStringCache.GetString(123383933);
+        btnOk.Size = new Size(75, 23);
+        btnOk.TabIndex = 0;
+        btnOk.Text = ResourceStringCache.GetString(123383811);
+        btnOk.UseVisualStyleBackColor = true;
+        btnOk.Click += new EventHandler(btnOk_Click);
+
+        btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+        btnCancel.DialogResult = DialogResult.Cancel;
+        btnCancel.Location = new Point(137, 80);
+        btnCancel.Name = ResourceStringCache.GetString(123383839);
+        btnCancel.Size = new Size(75, 23);
+        btnCancel.TabIndex = 1;
+        btnCancel.Text = ResourceStringCache.GetString(123383852);
+        btnCancel.UseVisualStyleBackColor = true;
+
+        AcceptButton = btnOk;
+        AutoScaleDimensions = new SizeF(6f, 13f);
+        AutoScaleMode = AutoScaleMode.Font;
+        AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        BackColor = SystemColors.Control;
+        CancelButton = btnCancel;
+        ClientSize = new Size(314, 121);
+        Controls.Add(btnOk);
+        Controls.Add(btnCancel);
+        Controls.Add(chkNull);
+        Controls.Add(ElasticGroup);
+        FormBorderStyle = FormBorderStyle.FixedDialog;
+        Icon = (Icon) resources.GetObject(ResourceStringCache.GetString(123375692));
+        MaximizeBox = false;
+        MinimizeBox = false;
+        Name = ResourceStringCache.GetString(123378739);
+        ShowIcon = false;
+        ShowInTaskbar = false;
+        SizeGripStyle = SizeGripStyle.Hide;
+        StartPosition = FormStartPosition.CenterParent;
+        Text = ResourceStringCache.GetString(123378906);
+        FormClosed += new FormClosedEventHandler(ElasticSettingsForm_FormClosed);
+        Load += new EventHandler(ElasticSettingsForm_Load);
+        ElasticGroup.ResumeLayout(false);
+        ElasticGroup.PerformLayout();
+        ((System.ComponentModel.ISupportInitialize) numY).EndInit();
+        ((System.ComponentModel.ISupportInitialize) numX).EndInit();
+        ResumeLayout(false);
+        PerformLayout();
+    }
+}
