@@ -107,28 +107,28 @@ internal sealed class CellSplitter
                 }
                 if (numo.GetNodes()[0].lcz && numo.GetNodes()[1].lcz & numo.GetNodes()[2].lcz)
                 {
-                    if (numo.GetNodes()[1].lel < Paths.bvw || numo.GetNodes()[1].lel > Paths.bvx)
+                    if (numo.GetNodes()[1].lel < Paths.Value1 || numo.GetNodes()[1].lel > Paths.Value2)
                     {
                         pqt = true;
                     }
                 }
                 else if (numo.GetNodes()[1].lcz && numo.GetNodes()[2].lcz & numo.GetNodes()[3].lcz)
                 {
-                    if (numo.GetNodes()[2].lel < Paths.bvw || numo.GetNodes()[2].lel > Paths.bvx)
+                    if (numo.GetNodes()[2].lel < Paths.Value1 || numo.GetNodes()[2].lel > Paths.Value2)
                     {
                         pqt = true;
                     }
                 }
                 else if (numo.GetNodes()[2].lcz && numo.GetNodes()[3].lcz & numo.GetNodes()[0].lcz)
                 {
-                    if (numo.GetNodes()[3].lel < Paths.bvw || numo.GetNodes()[3].lel > Paths.bvx)
+                    if (numo.GetNodes()[3].lel < Paths.Value1 || numo.GetNodes()[3].lel > Paths.Value2)
                     {
                         pqt = true;
                     }
                 }
                 else if (numo.GetNodes()[3].lcz && numo.GetNodes()[0].lcz & numo.GetNodes()[1].lcz)
                 {
-                    if (numo.GetNodes()[0].lel < Paths.bvw || numo.GetNodes()[0].lel > Paths.bvx)
+                    if (numo.GetNodes()[0].lel < Paths.Value1 || numo.GetNodes()[0].lel > Paths.Value2)
                     {
                         pqt = true;
                     }
@@ -208,7 +208,7 @@ internal sealed class CellSplitter
 
                             // Both halves must reach the minimum offset bvy, otherwise the
                             // original element is kept.
-                            if (kwy.Offset >= Paths.bvy && elj.Offset >= Paths.bvy)
+                            if (kwy.Offset >= Paths.Value3 && elj.Offset >= Paths.Value3)
                             {
                                 // With colouring on, the split is kept only when exactly one half
                                 // falls inside the selection, so the cut actually separates
@@ -289,7 +289,7 @@ internal sealed class CellSplitter
                                 }
                             }
 
-                            if (nujouo.Offset >= Paths.bvy && nujop.Offset >= Paths.bvy)
+                            if (nujouo.Offset >= Paths.Value3 && nujop.Offset >= Paths.Value3)
                             {
                                 if ((RandomizeColors && pqb != pqc))
                                 {

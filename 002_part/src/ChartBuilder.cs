@@ -14,7 +14,7 @@ class ChartBuilder
 
     /// <summary>
     /// For each index h, this takes the ratio measured/reference across all series and reduces it
-    /// with the statistic selected in Paths.bwk. The result is stored in the shared static
+    /// with the statistic selected in Paths.Position. The result is stored in the shared static
     /// PositionStats, which PlotChart reads right after.
     /// </summary>
     public static CurveList BuildCurves(List<SeriesSettings> measured, List<SeriesSettings> reference, Color col)
@@ -43,13 +43,13 @@ class ChartBuilder
                     }
                 });
 
-                if (Paths.bwk == Statistics.position.Mean)
+                if (Paths.Position == Statistics.position.Mean)
                     PositionStats.Add(Statistics.Mean(samples));
 
-                if (Paths.bwk == Statistics.position.Median)
+                if (Paths.Position == Statistics.position.Median)
                     PositionStats.Add(Statistics.Median2(samples));
 
-                if (Paths.bwk == Statistics.position.Mode)
+                if (Paths.Position == Statistics.position.Mode)
                     PositionStats.Add(Statistics.Mode2(samples));
             }
 
@@ -74,7 +74,7 @@ class ChartBuilder
 
             // The second title line is the reciprocal of the wavenumber. For example, 0.5 gives
             // 2.00.
-            graph.GraphPane.Title.Text = Paths.bwk + ": " + measured[0].GetBuffer2()[index].ToString("F2") + " (1/cm)\nlambda mid: " + (1f / measured[0].GetBuffer2()[index]).ToString("F2") + " (nm)";
+            graph.GraphPane.Title.Text = Paths.Position + ": " + measured[0].GetBuffer2()[index].ToString("F2") + " (1/cm)\nlambda mid: " + (1f / measured[0].GetBuffer2()[index]).ToString("F2") + " (nm)";
             graph.GraphPane.XAxis.Title.Text = "Wavenumber (1/cm)";
             graph.GraphPane.YAxis.Title.Text = "Recover Factor";
 
@@ -110,13 +110,13 @@ class ChartBuilder
                     }
                 });
 
-                if (Paths.bwk == Statistics.position.Mean)
+                if (Paths.Position == Statistics.position.Mean)
                     PositionStats.Add(Statistics.Mean(samples));
 
-                if (Paths.bwk == Statistics.position.Median)
+                if (Paths.Position == Statistics.position.Median)
                     PositionStats.Add(Statistics.Median2(samples));
 
-                if (Paths.bwk == Statistics.position.Mode)
+                if (Paths.Position == Statistics.position.Mode)
                     PositionStats.Add(Statistics.Mode2(samples));
             }
 
@@ -135,7 +135,7 @@ class ChartBuilder
 
             int index = PositionStats.IndexOf(PositionStats.Max());
 
-            graph.GraphPane.Title.Text = Paths.bwk + ": " + measured[0].GetBuffer2()[index].ToString("F2") + " (1/cm)\nlambda mid: " + (1f / measured[0].GetBuffer2()[index]).ToString("F2") + " (nm)";
+            graph.GraphPane.Title.Text = Paths.Position + ": " + measured[0].GetBuffer2()[index].ToString("F2") + " (1/cm)\nlambda mid: " + (1f / measured[0].GetBuffer2()[index]).ToString("F2") + " (nm)";
             graph.GraphPane.XAxis.Title.Text = "Wavenumber (1/cm)";
             graph.GraphPane.YAxis.Title.Text = "Recover Factor";
 

@@ -43,7 +43,7 @@ internal sealed partial class ChartBuilder2
             int maxIndex = average.ToList<double>().IndexOf(average.Max());
             // The reciprocal is taken in float, so a Buffer2 value of zero at the peak yields
             // infinity in the title rather than an exception.
-            graph.GraphPane.Title.Text = Paths.bwk + ResourceStringCache.GetString(123439497) + average.Max().ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439515) + series[0].GetBuffer2()[maxIndex].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439409) + (1f / series[0].GetBuffer2()[maxIndex]).ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439558);
+            graph.GraphPane.Title.Text = Paths.Position + ResourceStringCache.GetString(123439497) + average.Max().ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439515) + series[0].GetBuffer2()[maxIndex].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439409) + (1f / series[0].GetBuffer2()[maxIndex]).ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439558);
             graph.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123373821);
             graph.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123439530);
             graph.GraphPane.CurveList.ForEach(curve => curve.Label.IsVisible = false);
@@ -123,7 +123,7 @@ internal sealed partial class ChartBuilder2
             // comparison list is used.
             graph.GraphPane.CurveList = BuildStatisticCurves(series, color);
             int maxIndex = average.ToList<double>().IndexOf(average.Max());
-            graph.GraphPane.Title.Text = Paths.bwk + ResourceStringCache.GetString(123439497) + average.Max().ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439515) + series[0].GetBuffer2()[maxIndex].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439409) + (1f / series[0].GetBuffer2()[maxIndex]).ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439558);
+            graph.GraphPane.Title.Text = Paths.Position + ResourceStringCache.GetString(123439497) + average.Max().ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439515) + series[0].GetBuffer2()[maxIndex].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439409) + (1f / series[0].GetBuffer2()[maxIndex]).ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439558);
             graph.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123373821);
             graph.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123439530);
             graph.GraphPane.CurveList.ForEach(curve => curve.Label.IsVisible = false);

@@ -20,7 +20,7 @@ sealed class ChartExporter
     /// </summary>
     static public void WriteChartFile(int smr, int rsm)
     {
-        string source = Paths.bwo() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + smr;
+        string source = Paths.GetWorkFolder() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + smr;
         string targetPath = source + ResourceStringCache.GetString(123386426) + smr + rsm + ResourceStringCache.GetString(123359179);
         string EQ = string.Empty;
         // NestedResults is indexed from 1, and num5 advances only for markers that are written, so

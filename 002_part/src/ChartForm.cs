@@ -114,8 +114,8 @@ public sealed partial class ChartForm : Form
         LoadContext context = new LoadContext();
         context.Owner = this;
         SummaryGrid.Rows.Clear();
-        sampleHintLabel.Text = ResourceStringCache.GetString(123384621) + Paths.DefaultSampleCount + ResourceStringCache.GetString(123384626);
-        weightHintLabel.Text = ResourceStringCache.GetString(123384621) + Paths.DefaultWeight + ResourceStringCache.GetString(123384626);
+        sampleHintLabel.Text = ResourceStringCache.GetString(123384621) + Paths.MaxCount + ResourceStringCache.GetString(123384626);
+        weightHintLabel.Text = ResourceStringCache.GetString(123384621) + Paths.Tolerance + ResourceStringCache.GetString(123384626);
         // The tolerance is editable only while the chart is not enabled. The same flag later
         // decides whether OK rewrites every layer.
         ToleranceSpinner.Enabled = !mainForm.Chart.IsEnabled;
@@ -236,18 +236,18 @@ public sealed partial class ChartForm : Form
         CustomModeRadio.Text = CustomX + ResourceStringCache.GetString(123383915) + CustomY + ResourceStringCache.GetString(123383910);
         // The tolerance is always reset to the default on load, and the default must lie within
         // the spinner's 0.01..10 range.
-        ToleranceSpinner.Value = (decimal)Paths.DefaultTolerance;
+        ToleranceSpinner.Value = (decimal)Paths.Factor;
         // Zero is replaced before LimitSpinner is set, because NumericUpDown throws outside its
         // 1..1000 range. The default is written into the chart itself, so it persists even if the
         // dialog is cancelled.
         if (mainForm.Chart.SampleCount == 0)
         {
-            mainForm.Chart.SampleCount = Paths.DefaultSampleCount;
+            mainForm.Chart.SampleCount = Paths.MaxCount;
         }
 
         if (mainForm.Chart.Weight == 0)
         {
-            mainForm.Chart.Weight = Paths.DefaultWeight;
+            mainForm.Chart.Weight = Paths.Tolerance;
         }
 
         LimitSpinner.Value = mainForm.Chart.SampleCount;

@@ -19,7 +19,7 @@ public sealed class CurveBuilder
         ZedGraph.CurveList curves = new ZedGraph.CurveList();
         ZedGraph.LineItem line = null;
         line = new ZedGraph.LineItem(ResultKind.Average.ToString(), xValues, averages, color, ZedGraph.SymbolType.None);
-        line.Tag = string.Concat(Paths.TagPrefix, ResourceStringCache.GetString(123348499));
+        line.Tag = string.Concat(Paths.Position, ResourceStringCache.GetString(123348499));
         line.Line.Width = 2f;
         line.Line.Style = System.Drawing.Drawing2D.DashStyle.Solid;
         curves.Add(line);

@@ -90,10 +90,10 @@ internal sealed class CurveInterpolator
     /// <param name="zs">二つ目の系列のリスト</param>
     public static void SampleOnUniformGrid(ref List<float> xs, ref List<float> ys, ref List<float> zs)
     {
-        int pointCount = Paths.bwi;
-        float start = Paths.bwg;
+        int pointCount = Paths.Count3;
+        float start = Paths.Limit1;
         // For example, start 0, end 10 and 11 points give a spacing of 1.
-        float spacing = (Paths.bwh - start) / (pointCount - 1f);
+        float spacing = (Paths.Limit2 - start) / (pointCount - 1f);
 
         float[] gridXs = new float[pointCount];
         float[] gridYs = new float[pointCount];

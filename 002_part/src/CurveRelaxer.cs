@@ -117,7 +117,7 @@ internal sealed class CurveRelaxer
                         // are reused.
                         if (distance != lastDistance)
                         {
-                            // Grows baseStep by Paths.CurveStep until the steps cover the span; a
+                            // Grows baseStep by Paths.Value4 until the steps cover the span; a
                             // CurveStep of zero or less would make this loop forever.
                             while (true)
                             {
@@ -132,7 +132,7 @@ internal sealed class CurveRelaxer
                                     steps.Add(step);
                                 }
                                 if (total >= distance) break;
-                                baseStep += Paths.CurveStep;
+                                baseStep += Paths.Value4;
                             }
 
                             lastDistance = distance;
@@ -249,7 +249,7 @@ internal sealed class CurveRelaxer
                                     steps.Add(step);
                                 }
                                 if (total >= distance) break;
-                                baseStep += Paths.CurveStep;
+                                baseStep += Paths.Value4;
                             }
 
                             lastDistance = distance;

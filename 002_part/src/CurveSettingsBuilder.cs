@@ -137,7 +137,7 @@ public sealed class CurveSettingsBuilder
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
@@ -154,7 +154,7 @@ public sealed class CurveSettingsBuilder
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
@@ -169,7 +169,7 @@ public sealed class CurveSettingsBuilder
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
@@ -186,7 +186,7 @@ public sealed class CurveSettingsBuilder
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
@@ -201,7 +201,7 @@ public sealed class CurveSettingsBuilder
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
@@ -218,7 +218,7 @@ public sealed class CurveSettingsBuilder
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
@@ -236,7 +236,7 @@ public sealed class CurveSettingsBuilder
             // the lowest index.
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439405),
                 (1f / DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -248,7 +248,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = FftCurves.zgCreateInputYfft(DataImporter.loadedSegments, Color.Blue);
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439405),
                 (1f / DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -262,7 +262,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = PowerSpectrumPlotter.zgCreateInputXpowerSpec(DataImporter.loadedSegments, Color.Blue);
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
                 DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -276,7 +276,7 @@ public sealed class CurveSettingsBuilder
             // chart uses.
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
                 DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -406,7 +406,7 @@ public sealed class CurveSettingsBuilder
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
@@ -426,7 +426,7 @@ public sealed class CurveSettingsBuilder
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
@@ -446,7 +446,7 @@ public sealed class CurveSettingsBuilder
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
@@ -466,7 +466,7 @@ public sealed class CurveSettingsBuilder
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
@@ -486,7 +486,7 @@ public sealed class CurveSettingsBuilder
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
@@ -506,7 +506,7 @@ public sealed class CurveSettingsBuilder
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
@@ -527,7 +527,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = FftCurves.zgCreateInputXfft(DataImporter.createdSegments, Color.Red);
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439405),
                 (1f / DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -544,7 +544,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = FftCurves.zgCreateInputYfft(DataImporter.createdSegments, Color.Red);
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439405),
                 (1f / DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -561,7 +561,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = PowerSpectrumPlotter.zgCreateInputXpowerSpec(DataImporter.createdSegments, Color.Red);
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
                 DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -578,7 +578,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = PowerSpectrumPlotter.zgCreateInputYpowerSpec(DataImporter.createdSegments, Color.Red);
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
                 DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -593,7 +593,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = TransferRatioPlotter.BuildRatioCurves(DataImporter.createdSegments, DataImporter.loadedSegments, Color.Red);
             var maxIndex = TransferRatioPlotter.Ratios.IndexOf(TransferRatioPlotter.Ratios.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443186),
                 (1d / TransferRatioPlotter.Periods[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -607,7 +607,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = TransferRatioPlotter.BuildRatioCurvesSwapped(DataImporter.createdSegments, DataImporter.loadedSegments, Color.Red);
             var maxIndex = TransferRatioPlotter.Ratios.IndexOf(TransferRatioPlotter.Ratios.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443186),
                 (1d / TransferRatioPlotter.Periods[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -621,7 +621,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = ChartBuilder.BuildCurves(DataImporter.createdSegments, DataImporter.loadedSegments, Color.Red);
             var maxIndex = ChartBuilder.PositionStats.IndexOf(ChartBuilder.PositionStats.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
                 DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -633,7 +633,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = ChartBuilder.BuildSecondaryCurves(DataImporter.createdSegments, DataImporter.loadedSegments, Color.Red);
             var maxIndex = ChartBuilder.PositionStats.IndexOf(ChartBuilder.PositionStats.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
                 DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),

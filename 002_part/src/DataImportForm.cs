@@ -185,7 +185,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		}
 		catch (System.Exception)
 		{
-			System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376764), Messages.gww, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376764), Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 		}
 	}
 
@@ -317,7 +317,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 			// time step (checked next), because it reuses Buffer1 as its time axis.
 			if (this.series.GetBuffer4().Count != this.series.GetBuffer13().Count)
 			{
-				System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376844), Messages.gww, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376844), Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				return;
 			}
 			// The step is stored through SetThreshold when the series is created. The step box is
@@ -325,7 +325,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 			// step.
 			if ((double)this.series.GetThreshold() != (double)this.timeStep)
 			{
-				System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376782), Messages.gww, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376782), Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				return;
 			}
 			this.yComponent = this.series.GetBuffer13();
@@ -427,7 +427,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		// dialog stays open with the name selected for editing.
 		if (PreferencesDialog.dga.Where((SeriesSettings s) => s.GetLabel() == this.series.GetLabel()).ToList<SeriesSettings>().Count > 0)
 		{
-			System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376968) + name + ResourceStringCache.GetString(123376987), Messages.gww, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+			System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376968) + name + ResourceStringCache.GetString(123376987), Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			this.seriesNameInput.SelectAll();
 			this.seriesNameInput.Focus();
 			result = false;

@@ -109,7 +109,7 @@ internal sealed class DataImporter
                         // Path pattern is rxd_hvsr_{layer}\rxd_{layer}{segment}.hv; layer 1
                         // segment 12 and layer 11 segment 2 both give rxd_112, but they sit in
                         // different folders.
-                        string file = Paths.bwo() + StringTable.Text08 + @"\rxd_hvsr_" + i.ToString() + @"\rxd_" + i.ToString() + l.ToString() + ".hv";
+                        string file = Paths.GetWorkFolder() + StringTable.Text08 + @"\rxd_hvsr_" + i.ToString() + @"\rxd_" + i.ToString() + l.ToString() + ".hv";
 
                         if (File.Exists(file))
                         {
@@ -334,7 +334,7 @@ internal sealed class DataImporter
                         int pct = System.Convert.ToInt32(((double)j++ / (double)total) * 100);
                         simpleWorker.ReportProgress(pct);
 
-                        string file = Paths.bwo() + StringTable.Text08 + @"\rxd_hvsr_" + k.ToString() + @"\rxd_" + k.ToString() + ac.ToString() + ".fk";
+                        string file = Paths.GetWorkFolder() + StringTable.Text08 + @"\rxd_hvsr_" + k.ToString() + @"\rxd_" + k.ToString() + ac.ToString() + ".fk";
 
                         if (File.Exists(file))
                         {

@@ -40,7 +40,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		if (ictid == -1)
 			ctc.AutoScale = false;
 		
-		showAverageCheck.Text = Paths.bwk + "  down";
+		showAverageCheck.Text = Paths.Position + "  down";
 		ChartStyler.ApplyChartStyle(graphControl, 0, false);
 		// The pane gets a clone of the stored curves. The visibility checks below find indexes in
 		// this clone but read IsVisible from ctc.Curves, so both lists must keep the same order.

@@ -19,61 +19,61 @@ internal sealed class DocumentResetter
         // Each working folder is deleted recursively, with everything in it. The Exists check
         // keeps Directory.Delete from throwing when the folder is absent, for example on first
         // run.
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text01))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text01))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text01, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text01, true);
         }
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text02))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text02))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text02, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text02, true);
         }
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text03))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text03))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text03, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text03, true);
         }
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text06))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text06))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text06, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text06, true);
         }
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text04))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text04))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text04, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text04, true);
         }
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text05))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text05))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text05, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text05, true);
         }
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text09))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text09))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text09, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text09, true);
         }
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text08))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text08))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text08, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text08, true);
         }
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text10))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text10))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text10, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text10, true);
         }
-        if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text11))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text11))
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text11, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text11, true);
         }
         // All folders are deleted before any is recreated, so every job starts from empty folders.
         // Recreating them must come before the file below, which lives inside the Text08 folder.
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text01);
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text02);
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text03);
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text06);
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text04);
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text05);
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text09);
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text08);
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text10);
-        System.IO.Directory.CreateDirectory(Paths.bwo() + StringTable.Text11);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text01);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text02);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text03);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text06);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text04);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text05);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text09);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text08);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text10);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text11);
         // Creates an empty nest.cbr and disposes the returned stream at once, so no file handle
         // stays open.
-        System.IO.File.Create(Paths.bwo() + StringTable.Text08 + "nest.cbr").Dispose();
+        System.IO.File.Create(Paths.GetWorkFolder() + StringTable.Text08 + "nest.cbr").Dispose();
         // View toggles go back to their defaults: only the model view stays on.
         DocumentResetter.Editor.ShowNodeNumbersItem.Checked = false;
         DocumentResetter.Editor.ShowZoneNumbersItem.Checked = false;
@@ -86,7 +86,7 @@ internal sealed class DocumentResetter
         // Restores the bare window title, dropping any job name shown in it.
         DocumentResetter.Editor.Text = DocumentResetter.Editor.BaseTitle;
         DocumentResetter.Editor.LastActionStamp = DateTime.Now.ToString();
-        Paths.bwm(null);
+        Paths.SetProjectFile(null);
         // Geometry and scale values are zeroed, and every collection gets a new empty instance
         // instead of being cleared. Code that still holds a reference to an old list keeps seeing
         // the old contents.
@@ -125,8 +125,8 @@ internal sealed class DocumentResetter
         DocumentResetter.Editor.StatusFieldOne.Text = "0";
         DocumentResetter.Editor.StatusFieldTwo.Text = "0";
         DocumentResetter.Editor.StatusFieldThree.Text = "0";
-        // Weight goes back to the value held in Paths.bvu, not to zero.
-        DocumentResetter.Editor.cew.Weight = Paths.bvu;
+        // Weight goes back to the value held in Paths.Tolerance, not to zero.
+        DocumentResetter.Editor.cew.Weight = Paths.Tolerance;
         DocumentResetter.Editor.YValues = new System.Collections.Generic.List<float>();
         DocumentResetter.Editor.ZValues = new System.Collections.Generic.List<float>();
         DocumentResetter.Editor.StepIndices = new System.Collections.Generic.List<int>();

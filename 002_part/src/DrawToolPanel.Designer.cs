@@ -126,7 +126,7 @@ public sealed class DrawToolPanel : UserControl
 		{
 			if (this.mainForm.PointsBuffer.Count > 0)
 			{
-				if (MessageBox.Show(ResourceStringCache.GetString(123363723), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				if (MessageBox.Show(ResourceStringCache.GetString(123363723), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					this.mainForm.PointsBuffer = new System.Collections.Generic.List<PointF>();
 					this.SetActiveTool(this.drawButton);
@@ -252,7 +252,7 @@ public sealed class DrawToolPanel : UserControl
 
 	private void ClearButton_Click(object sender, EventArgs e)
 	{
-		if (MessageBox.Show(ResourceStringCache.GetString(123438273), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+		if (MessageBox.Show(ResourceStringCache.GetString(123438273), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 		{
 			this.mainForm.PointsBuffer = new System.Collections.Generic.List<PointF>();
 			this.SetActiveTool(null);

@@ -609,7 +609,7 @@ internal sealed partial class DxfExporter2
         {
             // Any exception during save ends up here, and the message always blames the file being
             // in use whatever the actual cause.
-            MessageBox.Show("Unable to save CAD file. It may be in use.", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("Unable to save CAD file. It may be in use.", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 

@@ -251,7 +251,7 @@ partial class EditorToolsPanel
 
     private void OnRegionClicked(object sender, EventArgs e)
     {
-        if (MessageBox.Show(ResourceStringCache.GetString(123449406), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(ResourceStringCache.GetString(123449406), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             SelectTool(this.regionButton);
 
@@ -434,20 +434,20 @@ partial class EditorToolsPanel
     {
         SelectTool(null);
 
-        Directory.Delete(Paths.bwo() + StringTable.Text12, true);
+        Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 
         ChartViewModes.ResetView();
     }
 
     private void OnResetClicked(object sender, EventArgs e)
     {
-        if (MessageBox.Show(Messages.gwy, Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(Messages.ReloadConfirm, Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             SelectTool(null);
 
             GridPersistence.BeginRead();
 
-            Directory.Delete(Paths.bwo() + StringTable.Text12, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 
             ChartViewModes.ResetView();
         }

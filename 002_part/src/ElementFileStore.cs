@@ -12,7 +12,7 @@ internal sealed class ElementFileStore
 		// LoadElements reads num back from the part before the first '_'.
 		StreamWriter streamWriter = new StreamWriter(string.Concat(new object[]
 		{
-			Paths.mygetkuangjia(),
+			Paths.GetWorkFolder(),
 			StringTable.Text02,
 			"\\",
 			num,
@@ -51,7 +51,7 @@ internal sealed class ElementFileStore
 
 	public static void LoadElements(MainForm legend)
 	{
-		string path = Paths.mygetkuangjia() + StringTable.Text02;
+		string path = Paths.GetWorkFolder() + StringTable.Text02;
 		List<FileEntry> list = new List<FileEntry>();
 		foreach (string path2 in Directory.EnumerateFiles(path, "*.chunk"))
 		{

@@ -595,7 +595,7 @@ public sealed class EntityTreeForm : Form
         // If the root is selected
         if (selectedNode.Level == 0)
         {
-            if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123349661), Messages.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123349661), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Clearing everything replaces the shape list rather than clearing it in place, so
                 // other holders of the old list keep their contents.
@@ -606,7 +606,7 @@ public sealed class EntityTreeForm : Form
         else if (selectedNode.Level == 1)
         {
             if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123349688) + selectedNode.Name
-                + ResourceStringCache.GetString(123400340), Messages.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                + ResourceStringCache.GetString(123400340), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Copies the current shapes, then rebuilds the list keeping only those whose Label
                 // differs from the layer's node name.
@@ -628,7 +628,7 @@ public sealed class EntityTreeForm : Form
         else if (selectedNode.Level == 2)
         {
             if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123349827) + selectedNode.Text
-                + ResourceStringCache.GetString(123400340), Messages.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                + ResourceStringCache.GetString(123400340), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The shape node's Name holds its Id, which is parsed to find the shape to remove.
                 int failure_ST = Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(selectedNode.Name));

@@ -37,7 +37,7 @@ internal sealed class ExportCoordinator
         // Old files are deleted outside the try block. A missing folder therefore throws out of
         // Parallel.Invoke as an AggregateException, while errors during saving are silently
         // dropped.
-        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetDataFolder() + StringTable.Text02), new Action<string>(System.IO.File.Delete));
+        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text02), new Action<string>(System.IO.File.Delete));
         try
         {
             foreach (Shape shape in ExportCoordinator.CurrentProject.ExtraSections)
@@ -57,7 +57,7 @@ internal sealed class ExportCoordinator
     /// </summary>
     private static void SavePointsBuffer()
     {
-        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetDataFolder() + StringTable.Text03), new Action<string>(System.IO.File.Delete));
+        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text03), new Action<string>(System.IO.File.Delete));
         try
         {
             PointsFileStore.Save(ExportCoordinator.CurrentProject.PointsBuffer);
@@ -72,7 +72,7 @@ internal sealed class ExportCoordinator
     /// </summary>
     private static void SaveReportItems()
     {
-        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetDataFolder() + StringTable.Text04), new Action<string>(System.IO.File.Delete));
+        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text04), new Action<string>(System.IO.File.Delete));
         try
         {
             foreach (StochasticVariable variable in ExportCoordinator.CurrentProject.ReportItems)
@@ -94,7 +94,7 @@ internal sealed class ExportCoordinator
     /// </summary>
     private static void SaveGridData()
     {
-        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetDataFolder() + StringTable.Text01), new Action<string>(System.IO.File.Delete));
+        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text01), new Action<string>(System.IO.File.Delete));
         try
         {
             // These writes happen in a fixed order within this one task: points, grid, first extra
@@ -115,7 +115,7 @@ internal sealed class ExportCoordinator
     /// </summary>
     private static void SaveLayers()
     {
-        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetDataFolder() + StringTable.Text05), new Action<string>(System.IO.File.Delete));
+        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text05), new Action<string>(System.IO.File.Delete));
         try
         {
             foreach (SeriesSettings settings in ExportCoordinator.CurrentProject.Layers)
@@ -135,8 +135,8 @@ internal sealed class ExportCoordinator
     {
         // Markers save both files and subfolders, so both are cleared first so that removed curves
         // leave no leftovers.
-        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetDataFolder() + StringTable.Text06), new Action<string>(System.IO.File.Delete));
-        foreach (string path in System.IO.Directory.EnumerateDirectories(Paths.GetDataFolder() + StringTable.Text06))
+        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text06), new Action<string>(System.IO.File.Delete));
+        foreach (string path in System.IO.Directory.EnumerateDirectories(Paths.GetWorkFolder() + StringTable.Text06))
         {
             System.IO.Directory.Delete(path, true);
         }
@@ -163,12 +163,12 @@ internal sealed class ExportCoordinator
     {
         // The results folder is created when missing, so unlike the other steps this one does not
         // fail on a fresh data folder.
-        if (!new System.IO.DirectoryInfo(Paths.GetDataFolder() + StringTable.Text07).Exists)
+        if (!new System.IO.DirectoryInfo(Paths.GetWorkFolder() + StringTable.Text07).Exists)
         {
-            System.IO.Directory.CreateDirectory(Paths.GetDataFolder() + StringTable.Text07);
+            System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text07);
         }
-        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetDataFolder() + StringTable.Text07), new Action<string>(System.IO.File.Delete));
-        foreach (string path in System.IO.Directory.EnumerateDirectories(Paths.GetDataFolder() + StringTable.Text07))
+        Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text07), new Action<string>(System.IO.File.Delete));
+        foreach (string path in System.IO.Directory.EnumerateDirectories(Paths.GetWorkFolder() + StringTable.Text07))
         {
             System.IO.Directory.Delete(path, true);
         }
@@ -190,11 +190,11 @@ internal sealed class ExportCoordinator
     private static void SaveTabGroups()
     {
         TabGroupStore.Owner = ExportCoordinator.CurrentProject;
-        if (System.IO.Directory.Exists(Paths.GetDataFolder() + StringTable.Text10))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text10))
         {
-            System.IO.Directory.Delete(Paths.GetDataFolder() + StringTable.Text10, true);
+            System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text10, true);
         }
-        System.IO.Directory.CreateDirectory(Paths.GetDataFolder() + StringTable.Text10);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text10);
         try
         {
             // Group files are numbered from 1 in order and skip Model-first groups, so the numbers
@@ -221,11 +221,11 @@ internal sealed class ExportCoordinator
     private static void SaveViewPresets()
     {
         DrawingExporter.Owner = ExportCoordinator.CurrentProject;
-        if (System.IO.Directory.Exists(Paths.GetDataFolder() + StringTable.Text11))
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text11))
         {
-            System.IO.Directory.Delete(Paths.GetDataFolder() + StringTable.Text11, true);
+            System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text11, true);
         }
-        System.IO.Directory.CreateDirectory(Paths.GetDataFolder() + StringTable.Text11);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text11);
         try
         {
             // Starts at index 1, so the first preset, the whole-mesh view added at startup, is
@@ -246,7 +246,7 @@ internal sealed class ExportCoordinator
     private static void SaveProjectFolder()
     {
         // Only subfolders are deleted here; loose files in this folder are kept.
-        foreach (string path in System.IO.Directory.GetDirectories(Paths.GetDataFolder() + StringTable.Text09))
+        foreach (string path in System.IO.Directory.GetDirectories(Paths.GetWorkFolder() + StringTable.Text09))
         {
             System.IO.Directory.Delete(path, true);
         }

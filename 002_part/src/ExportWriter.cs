@@ -5,7 +5,7 @@
 internal sealed class ExportWriter {
   public static MainForm ExportWindow;
   static public void ExportSeries(int layerIndex, int fileIndex) {
-    string baseName = Paths.GetOutputFolder() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + layerIndex;
+    string baseName = Paths.GetWorkFolder() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + layerIndex;
     // The range defaults to samples 1 through the sample count.
     ExportWindow.Layers[layerIndex].RangeStart(1);
     ExportWindow.Layers[layerIndex].RangeEnd(ExportWindow.Layers[layerIndex].GetSamples().Count);

@@ -144,7 +144,7 @@ public sealed class ExpressionEditorForm : Form
 		// closes straight away.
 		if (this.ExpressionBox.Text != string.Empty)
 		{
-			if (MessageBox.Show(ResourceStringCache.GetString(123389145), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			if (MessageBox.Show(ResourceStringCache.GetString(123389145), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				base.Close();
 			}
@@ -191,7 +191,7 @@ public sealed class ExpressionEditorForm : Form
 		}
 		catch (ErrorCodeException error)
 		{
-			MessageBox.Show(error.Message, Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(error.Message, Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			// The error code is used as a character offset. The caret moves there with a
 			// zero-length selection, then focus returns to the box so the user lands on the fault.
 			this.ExpressionBox.Select(error.GetCode(), 0);
@@ -199,7 +199,7 @@ public sealed class ExpressionEditorForm : Form
 		}
 		catch (Exception ex)
 		{
-			MessageBox.Show(ex.Message, Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(ex.Message, Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		return false;
 	}

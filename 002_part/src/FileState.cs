@@ -88,7 +88,7 @@ internal sealed class FileState
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(Messages.sErrorEvaluatingDist, Messages.sError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(Messages.sErrorEvaluatingDist, Messages.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			dResult = 0.0;
 		}
 

@@ -870,7 +870,7 @@ public sealed partial class GraphForm : Form
     /// </summary>
     private void ClearSecondaryButton_Click(object sender, EventArgs e)
     {
-        if (MessageBox.Show(ResourceStringCache.GetString(123373951), Messages.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(ResourceStringCache.GetString(123373951), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             radioPrimary.Checked = true;
             // With no second channel of its own, the second name falls back to the primary name.

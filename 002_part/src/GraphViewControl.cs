@@ -486,7 +486,7 @@ public sealed partial class GraphViewControl : UserControl {
                 SelectedItemIndex = currentParticles_ListView.Groups[groupName].Items.IndexOf(e.Item);
 
                 if (groupName == ResourceStringCache.GetString(123378321)) {
-                    DataImporter.StartFullLoad(SelectedItemIndex, transient_vibration, ResourceStringCache.GetString(123438066) + Paths.WorkingDirectory + ResourceStringCache.GetString(123378563), true);
+                    DataImporter.StartFullLoad(SelectedItemIndex, transient_vibration, ResourceStringCache.GetString(123438066) + Paths.Position + ResourceStringCache.GetString(123378563), true);
 
                     // Plotting proceeds only if the load completed synchronously. While isLoading
                     // is still true, the loaded and created segments are not taken.
@@ -523,7 +523,7 @@ public sealed partial class GraphViewControl : UserControl {
                 SelectedItemIndex = comparisonParticle_ListView.Groups[groupName].Items.IndexOf(e.Item);
 
                 if (groupName == ResourceStringCache.GetString(123438045)) {
-                    DataImporter.StartSimpleLoad(SelectedItemIndex, transient_vibration, ResourceStringCache.GetString(123438066) + Paths.WorkingDirectory + ResourceStringCache.GetString(123378563), true);
+                    DataImporter.StartSimpleLoad(SelectedItemIndex, transient_vibration, ResourceStringCache.GetString(123438066) + Paths.Position + ResourceStringCache.GetString(123378563), true);
 
                     if (!DataImporter.isLoading) {
                         particleBeingPlotted = DataImporter.loadedSegments;

@@ -64,7 +64,7 @@ internal sealed class GridExporter
                 if (sw != null) {
                     sw.Close();
                 }
-                MessageBox.Show(ResourceStringCache.GetString(123385676), Messages.AppName,
+                MessageBox.Show(ResourceStringCache.GetString(123385676), Messages.Title,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -6,7 +6,7 @@ internal sealed class GridPersistence
 {
     public GridPersistence()
     {
-        System.IO.Directory.CreateDirectory(Paths.GetBaseDirectory() + StringTable.Text12);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text12);
         writeWorker = new System.ComponentModel.BackgroundWorker();
         writeWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(WriteWorkerDoWork);
         readWorker = new System.ComponentModel.BackgroundWorker();
@@ -34,12 +34,12 @@ internal sealed class GridPersistence
     private void ReadWorkerDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
     {
         // If the snapshot file is missing, the grid is left unchanged.
-        if (!System.IO.File.Exists(string.Concat(new object[] { Paths.GetBaseDirectory(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) })))
+        if (!System.IO.File.Exists(string.Concat(new object[] { Paths.GetWorkFolder(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) })))
         {
             return;
         }
 
-        System.Collections.Generic.IEnumerator<string> lines = System.IO.File.ReadLines(string.Concat(new object[] { Paths.GetBaseDirectory(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) })).GetEnumerator();
+        System.Collections.Generic.IEnumerator<string> lines = System.IO.File.ReadLines(string.Concat(new object[] { Paths.GetWorkFolder(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) })).GetEnumerator();
 
         try
         {
@@ -111,7 +111,7 @@ internal sealed class GridPersistence
         // Each write claims the next number and makes it current.
         lastIndex++;
         currentIndex = lastIndex;
-        string path = string.Concat(new object[] { Paths.GetBaseDirectory(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) });
+        string path = string.Concat(new object[] { Paths.GetWorkFolder(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) });
         // Cell lines are appended only when this file already exists. Otherwise nothing is
         // written.
         if (System.IO.File.Exists(path))

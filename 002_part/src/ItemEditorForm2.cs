@@ -699,7 +699,7 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"La densité n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"La densité n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -709,7 +709,7 @@ public sealed class ItemEditorForm2 : Form
             if (this.CurrentItem.Unit() == null || this.CurrentItem.Unit() == string.Empty)
             {
                 MessageBox.Show(@"Vous n'avez pas indiqué le nom de la sous-table de valeurs" +
-                    Environment.NewLine + "Veuillez corriger", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Environment.NewLine + "Veuillez corriger", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
         }
@@ -720,7 +720,7 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"Le module d'équivalence en cisaillement n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"Le module d'équivalence en cisaillement n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -730,7 +730,7 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"Le volume immergé n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"Le volume immergé n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -740,7 +740,7 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"La célérité n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"La célérité n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -750,7 +750,7 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"La masse n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"La masse n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 

@@ -24,7 +24,7 @@ public sealed class ModelWorkspace : UserControl
     {
         if (Context.Mesh.Elements.Count() > 0)
         {
-            ConfirmDialog dialog = new ConfirmDialog(ResourceStringCache.GetString(123357608), Messages.Warning, MessageBoxIcon.Question);
+            ConfirmDialog dialog = new ConfirmDialog(ResourceStringCache.GetString(123357608), Messages.Title, MessageBoxIcon.Question);
             dialog.AddContent(new string[]
             {
                 ResourceStringCache.GetString(123360895),
@@ -82,7 +82,7 @@ public sealed class ModelWorkspace : UserControl
     {
         if (Context.Mesh.Elements.Count() > 0)
         {
-            ConfirmDialog dialog = new ConfirmDialog(ResourceStringCache.GetString(123357608), Messages.Warning, MessageBoxIcon.Question);
+            ConfirmDialog dialog = new ConfirmDialog(ResourceStringCache.GetString(123357608), Messages.Title, MessageBoxIcon.Question);
             dialog.AddContent(new string[]
             {
                 ResourceStringCache.GetString(123360895),

@@ -145,9 +145,9 @@ internal sealed class MonteCarloRunner
 
         float result = 0;
 
-        if (Paths.AggregateMode == Statistics.position.Mean) result = (float)Statistics.Mean(values);
-        if (Paths.AggregateMode == Statistics.position.Median) result = (float)Statistics.Median2(values);
-        if (Paths.AggregateMode == Statistics.position.Mode) result = (float)Statistics.Mode2(values);
+        if (Paths.Position == Statistics.position.Mean) result = (float)Statistics.Mean(values);
+        if (Paths.Position == Statistics.position.Median) result = (float)Statistics.Median2(values);
+        if (Paths.Position == Statistics.position.Mode) result = (float)Statistics.Mode2(values);
 
         return result;
     }

@@ -58,7 +58,7 @@ public sealed partial class NameInputForm : Form
         // An existing name keeps the dialog open so the user can change it.
         if(this.mainForm.UsedNames.Contains(this.nameTextBox.Text) == true)
         {
-            System.Windows.Forms.MessageBox.Show("指定されたオプションの登録名は既に使用されています。", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show("指定されたオプションの登録名は既に使用されています。", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 

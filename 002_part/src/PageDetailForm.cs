@@ -100,7 +100,7 @@ public sealed class PageDetailForm : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(ResourceStringCache.GetString(123381817), Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(ResourceStringCache.GetString(123381817), Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 

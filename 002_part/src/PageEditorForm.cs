@@ -62,7 +62,7 @@ public sealed class PageEditorForm : Form
         {
             int rowIndex = this.entryGrid.CurrentCell.RowIndex;
             // Deletion needs the row's first cell to be selected and a Yes answer.
-            if (this.entryGrid.Rows[rowIndex].Cells[0].Selected && MessageBox.Show(ResourceStringCache.GetString(123349065) + this.Entries[rowIndex].Label + ResourceStringCache.GetString(123400340), Messages.PromptCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (this.entryGrid.Rows[rowIndex].Cells[0].Selected && MessageBox.Show(ResourceStringCache.GetString(123349065) + this.Entries[rowIndex].Label + ResourceStringCache.GetString(123400340), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The grid row and the entry are removed at the same index so the two stay
                 // aligned.
@@ -95,7 +95,7 @@ public sealed class PageEditorForm : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(ResourceStringCache.GetString(123371889), Messages.PromptCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(ResourceStringCache.GetString(123371889), Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
@@ -116,7 +116,7 @@ public sealed class PageEditorForm : Form
     private void btnCancel_Click(object sender, EventArgs e)
     {
         // The dialog closes only when the user confirms discarding changes.
-        if (MessageBox.Show(Messages.DiscardChangesPrompt, Messages.PromptCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+        if (MessageBox.Show(Messages.ConfirmDiscard, Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
         {
             return;
         }

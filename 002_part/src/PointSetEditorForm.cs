@@ -666,7 +666,7 @@ public sealed partial class PointSetEditorForm : Form
         {
             if (context.Node.Level == 1)
             {
-                if (MessageBox.Show(ResourceStringCache.GetString(123354691) + context.Node.Name + ResourceStringCache.GetString(123400340), Messages.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(ResourceStringCache.GetString(123354691) + context.Node.Name + ResourceStringCache.GetString(123400340), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Group delete removes the name from UsedNames and then one shape per child
                     // node whose GroupName equals the group key. Finally it removes the group
@@ -697,7 +697,7 @@ public sealed partial class PointSetEditorForm : Form
                     }
                 }
             }
-            else if (context.Node.Level == 2 && MessageBox.Show(ResourceStringCache.GetString(123349065) + context.Node.Text + ResourceStringCache.GetString(123400340), Messages.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            else if (context.Node.Level == 2 && MessageBox.Show(ResourceStringCache.GetString(123349065) + context.Node.Text + ResourceStringCache.GetString(123400340), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 int num2 = PointSetEditorForm.SharedState.ExtraSections.FindIndex(new Predicate<Shape>(context.MatchesNodeEntryId));
                 if (num2 > -1)

@@ -702,7 +702,7 @@ public sealed partial class PolygonEditForm : Form
             }
             catch (Exception)
             {
-                MessageBox.Show(@"Please enter a valid value.", Messages.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(@"Please enter a valid value.", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             // Selected markers are gathered in ExtraSections order and then marker order, so
             // "first" and "last" follow that enumeration order.

@@ -67,7 +67,7 @@ public sealed partial class PolygonTool
     {
         // Any failure while reading or converting shows the import error, so a bad number stops
         // the whole import.
-        System.Windows.Forms.MessageBox.Show(Messages.ImportError, Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
+        System.Windows.Forms.MessageBox.Show(Messages.LoadError, Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
     }
 }
 

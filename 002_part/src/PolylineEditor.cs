@@ -53,7 +53,7 @@ internal sealed partial class PolylineEditor
         }
         catch (Exception)
         {
-            MessageBox.Show(Messages.LoadErrorText, Messages.ErrorCaption, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(Messages.LoadError, Messages.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Question);
         }
     }
 

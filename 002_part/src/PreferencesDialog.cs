@@ -114,7 +114,7 @@ public sealed partial class PreferencesDialog : Form
       if (gridView.Rows.Count > 0)
       {
         if (MessageBox.Show("Vybraný moment(y) budou odstraněny. Chcete pokračovat?",
-      Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+      Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
           // Labels are collected first and removed afterwards. Removing by row index inside the
           // loop would shift the later indices. With duplicate labels, FindIndex removes the first
@@ -173,7 +173,7 @@ public sealed partial class PreferencesDialog : Form
   private void OnImportTextClick(object sender, EventArgs e)
   {
     OpenFileDialog fd = new OpenFileDialog();
-    fd.InitialDirectory = Messages.hei;
+    fd.InitialDirectory = ResourceStringCache.GetString(123382590);
     fd.Filter = "Textové soubory (*.txt)|*.txt|All files (*.*)|*.*";
     fd.FilterIndex = 3;
     fd.RestoreDirectory = true;
@@ -212,7 +212,7 @@ public sealed partial class PreferencesDialog : Form
           {
             fl += "\n" + item;
           }
-          System.Windows.Forms.MessageBox.Show("Soubory možná mají chybný formát:" + fl, Messages.gww,
+          System.Windows.Forms.MessageBox.Show("Soubory možná mají chybný formát:" + fl, Messages.Title,
             System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
 
@@ -293,7 +293,7 @@ public sealed partial class PreferencesDialog : Form
   // potvrzení změny hodnot
   private void OnOkClick(object sender, EventArgs e)
   {
-    if (MessageBox.Show(Messages.gwy, Messages.gww,
+    if (MessageBox.Show(Messages.ReloadConfirm, Messages.Title,
       MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
     {
       for (int i = 0; i < mainForm.Layers.Count; i++)
@@ -357,23 +357,23 @@ public sealed partial class PreferencesDialog : Form
     mainForm.CurveGroups = mlist;
 
     // odstranění adresářů s data a img, které se liší dle listu výše
-    string[] bl = Directory.GetDirectories(Paths.bwo() + StringTable.Text09).Select(Path.GetFileName).ToArray();
+    string[] bl = Directory.GetDirectories(Paths.GetWorkFolder() + StringTable.Text09).Select(Path.GetFileName).ToArray();
     foreach (string item in bl)
     {
       int i = Convert.ToInt32(item);
       if (i > (gridView.Rows.Count - 1))
       {
-        Directory.Delete(Paths.bwo() + StringTable.Text09 + "\\" + i, true);
+        Directory.Delete(Paths.GetWorkFolder() + StringTable.Text09 + "\\" + i, true);
       }
 
     }
-    string[] dl = Directory.GetDirectories(Paths.bwo() + StringTable.Text08).Select(Path.GetFileName).ToArray();
+    string[] dl = Directory.GetDirectories(Paths.GetWorkFolder() + StringTable.Text08).Select(Path.GetFileName).ToArray();
     foreach (string item in dl)
     {
       int i = Convert.ToInt32(item);
       if (i > (gridView.Rows.Count - 1))
       {
-        Directory.Delete(Paths.bwo() + StringTable.Text08 + "\\" + i, true);
+        Directory.Delete(Paths.GetWorkFolder() + StringTable.Text08 + "\\" + i, true);
       }
     }
 
@@ -414,7 +414,7 @@ public sealed partial class PreferencesDialog : Form
     }
     catch (Exception)
     {
-      System.Windows.Forms.MessageBox.Show("Correct values are needed.", Messages.gww,
+      System.Windows.Forms.MessageBox.Show("Correct values are needed.", Messages.Title,
         System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
       // This disables the button wired to OnSaveClick, so saving cannot run while X or Y fails to
       // parse.
@@ -431,7 +431,7 @@ public sealed partial class PreferencesDialog : Form
       if ((otherNames != null) && (otherNames.Contains(gridView.Rows[e.RowIndex].Cells[1].Value.ToString())))
       {
         System.Windows.Forms.MessageBox.Show("Název je již použít u jiného momentu.",
-        Messages.gww, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+        Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
         gridView.Rows[e.RowIndex].Cells[1].Value = originalName;
       }
     }

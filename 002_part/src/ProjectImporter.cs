@@ -58,8 +58,8 @@ internal sealed class ProjectImporter
         // Extracts the archive, reads the series, then deletes the whole snapshot folder, which
         // removes every saved session along with the extracted files.
         ZipExtractor.ExtractEntries(s, StringTable.Text06);
-        ImportedSets = SeriesStorage.ReadSeriesFiles(Paths.appDataDirectory() + StringTable.Text12);
-        Directory.Delete(Paths.appDataDirectory() + StringTable.Text12, true);
+        ImportedSets = SeriesStorage.ReadSeriesFiles(Paths.GetWorkFolder() + StringTable.Text12);
+        Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
     }
 
     /// <summary>

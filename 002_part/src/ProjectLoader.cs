@@ -50,12 +50,12 @@ internal sealed class ProjectLoader
         // The archive has to be extracted before ReadPages runs, because the channels are read
         // back from the extracted folder and not from the archive itself.
         ZipExtractor.ExtractEntries(fileName, StringTable.Text04);
-        ProjectLoader.Channels = SaveFileStore.ReadPages(Paths.bwo() + StringTable.Text12);
+        ProjectLoader.Channels = SaveFileStore.ReadPages(Paths.GetWorkFolder() + StringTable.Text12);
         // In Debug edit mode the extracted folder is left on disk so it can be inspected; in every
         // other mode it is deleted recursively once it has been read.
         if (ProjectLoader.CurrentProject.ceo != MainForm.EditMode.Debug)
         {
-            Directory.Delete(Paths.bwo() + StringTable.Text12, true);
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
         }
     }
 }

@@ -31,7 +31,7 @@ internal sealed class ProjectStorage
     {
         // The writer opens the file before the try block, so a failure to open throws and leaves
         // nothing to close.
-        StreamWriter sw = new StreamWriter(Paths.GetDataDirectory() + StringTable.Text09 + "data.settings");
+        StreamWriter sw = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text09 + "data.settings");
 
         try
         {
@@ -90,7 +90,7 @@ internal sealed class ProjectStorage
     /// </summary>
     public static void LoadProject(MainForm cs)
     {
-        string fileName = Paths.GetDataDirectory() + StringTable.Text09 + "data.settings";
+        string fileName = Paths.GetWorkFolder() + StringTable.Text09 + "data.settings";
 
         // Labels are reset before reading so loaded cls_name entries never add to the labels
         // already in memory.

@@ -11,17 +11,17 @@ class RecentFiles
     /// </summary>
     public static void SaveRecentFiles()
     {
-        if (Paths.bwl.Contains(Paths.bwn()))
-            Paths.bwl.Remove(Paths.bwn());
+        if (Paths.bwl.Contains(Paths.GetProjectFile()))
+            Paths.bwl.Remove(Paths.GetProjectFile());
 
-        Paths.bwl.Insert(0, Paths.bwn());
+        Paths.bwl.Insert(0, Paths.GetProjectFile());
 
         // Only a count of exactly 7 is trimmed. The list grows by one per call, so it never goes
         // past seven.
         if (Paths.bwl.Count == 7)
             Paths.bwl.RemoveAt(6);
 
-        string url = Paths.bwp() + "\\LastAccess.txt";
+        string url = Paths.GetApplicationFolder() + "\\LastAccess.txt";
         if (File.Exists(url)) File.Delete(url);
         // The menu is cleared before reloading, because LoadRecentFiles only adds items.
         Owner.SettingsMenuItem.DropDownItems.Clear();
@@ -43,7 +43,7 @@ class RecentFiles
         Paths.bwl.Clear();
         try
         {
-            StreamReader tr = new StreamReader(Paths.bwp() + "\\LastAccess.txt");
+            StreamReader tr = new StreamReader(Paths.GetApplicationFolder() + "\\LastAccess.txt");
 
             string line;
             while ((line = tr.ReadLine()) != null)

@@ -189,7 +189,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
 
     private void DeleteRegionItem_Click(object sender, System.EventArgs e)
     {
-        if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123364160), Messages.gww,
+        if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123364160), Messages.Title,
                 System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) ==
             System.Windows.Forms.DialogResult.Yes)
         {
@@ -220,7 +220,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
     //Batch deletion
     private void DeleteAllRegionsItem_Click(object sender, System.EventArgs e)
     {
-        if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123364104), Messages.gww,
+        if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123364104), Messages.Title,
                 System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) ==
             System.Windows.Forms.DialogResult.Yes)
         {
@@ -323,7 +323,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
 
     internal void ApplyRegionEdits(object sender, System.EventArgs e)
     {
-        if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123364152), Messages.gww,
+        if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123364152), Messages.Title,
                 System.Windows.Forms.MessageBoxButtons.YesNo,
                 System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
         {

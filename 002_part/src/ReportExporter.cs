@@ -21,7 +21,7 @@ public sealed class ReportExporter
     /// </summary>
     public static void WriteReport(int layerIndex, int partIndex)
     {
-        string folder = Paths.bwo() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + layerIndex;
+        string folder = Paths.GetWorkFolder() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + layerIndex;
 
         using (StreamWriter writer = File.CreateText(folder + ResourceStringCache.GetString(123386426) + layerIndex + partIndex + ResourceStringCache.GetString(123359207)))
         {

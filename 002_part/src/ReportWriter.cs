@@ -42,7 +42,7 @@ public sealed class ReportWriter
 
 		// The folder and file names both join layerIndex and runIndex with no separator, so layer
 		// 1 run 12 and layer 11 run 2 produce the same name.
-		var directory = Paths.GetOutputDirectory() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + layerIndex;
+		var directory = Paths.GetWorkFolder() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + layerIndex;
 		// The folder is created as needed; CreateText overwrites any file already there.
 		if (!Directory.Exists(directory))
 		{

@@ -44,7 +44,7 @@ public sealed partial class RibbonPanel : UserControl {
 	/// <param name="sender">Beinhaltet Verweise auf die Instanz der Steuerelementklasse, die den Event ausgelöst hat.</param>
 	/// <param name="e">Ereignisdaten</param>
 	public void OnRunClick(object sender, EventArgs e) {
-		if (MessageBox.Show(ResourceStringCache.GetString(123453104), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+		if (MessageBox.Show(ResourceStringCache.GetString(123453104), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			ResetResults();
 		}
 	}
@@ -91,19 +91,19 @@ public sealed partial class RibbonPanel : UserControl {
 
 		// Every subdirectory below this results path is deleted recursively. The Exists check
 		// skips entries that have already vanished between enumeration and deletion.
-		foreach (string dir in Directory.EnumerateDirectories(Paths.bwo() + StringTable.Text10)) {
+		foreach (string dir in Directory.EnumerateDirectories(Paths.GetWorkFolder() + StringTable.Text10)) {
 			if (Directory.Exists(dir)) {
 				Directory.Delete(dir, true);
 			}
 		}
-		foreach (string dir in Directory.EnumerateDirectories(Paths.bwo() + StringTable.Text08)) {
+		foreach (string dir in Directory.EnumerateDirectories(Paths.GetWorkFolder() + StringTable.Text08)) {
 			if (Directory.Exists(dir)) {
 				Directory.Delete(dir, true);
 			}
 		}
 		// This loop removes the loose files at the top of this folder, which the directory loop
 		// above does not touch.
-		foreach (string dir in Directory.EnumerateFiles(Paths.bwo() + StringTable.Text08)) {
+		foreach (string dir in Directory.EnumerateFiles(Paths.GetWorkFolder() + StringTable.Text08)) {
 			if (File.Exists(dir)) {
 				File.Delete(dir);
 			}
@@ -438,7 +438,7 @@ public sealed partial class RibbonPanel : UserControl {
 	private void Btn_clearMem(object sender, EventArgs e) {
 		// The whole folder is deleted recursively. Directory.Delete throws if the folder does not
 		// exist.
-		System.IO.Directory.Delete(Paths.bwo() + StringTable.Text12, true);
+		System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 		ChartViewModes.ResetView();
 	}
 	/// <summary>
@@ -450,7 +450,7 @@ public sealed partial class RibbonPanel : UserControl {
 	{
 		// This only runs after the user confirms. It returns the buttons to the state before a
 		// grid is created and removes all grid-editing mouse handlers.
-		if (MessageBox.Show(Messages.gwy, Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+		if (MessageBox.Show(Messages.ReloadConfirm, Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			runButton.Enabled = true;
 			stopButton.Enabled = false;
 			colorBtn.Enabled = true;
@@ -472,7 +472,7 @@ public sealed partial class RibbonPanel : UserControl {
 			// deleted from disk.
 			SessionManager.BeginNewSession();
 			GridHistory.BeginRestore();
-			System.IO.Directory.Delete(Paths.bwo() + StringTable.Text12, true);
+			System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 			ChartViewModes.ResetView();
 		}
 	}

@@ -369,7 +369,7 @@ public sealed class WorkerDialog : Form
 
 	private void OnDialogLoad(object sender, EventArgs e)
 	{
-		this.Text = Messages.gww;
+		this.Text = Messages.Title;
 		// A new worker is created each time the dialog loads, replacing the static instance.
 		Worker = new BackgroundWorker();
 		Worker.DoWork += new DoWorkEventHandler(Worker_DoWork);
@@ -387,8 +387,8 @@ public sealed class WorkerDialog : Form
 	{
 		// This runs on the worker thread. Loose files are deleted first, then each subfolder with
 		// everything inside it, and the base folder itself is kept.
-		Array.ForEach<string>(Directory.GetFiles(Paths.bwo() + StringTable.Text08), new Action<string>(File.Delete));
-		string[] directories = Directory.GetDirectories(Paths.bwo() + StringTable.Text08);
+		Array.ForEach<string>(Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text08), new Action<string>(File.Delete));
+		string[] directories = Directory.GetDirectories(Paths.GetWorkFolder() + StringTable.Text08);
 		for (int i = 0; i < directories.Length; i++)
 		{
 			string directory = directories[i];
@@ -413,7 +413,7 @@ public sealed class WorkerDialog : Form
 				this.mainForm.TabControl.TabPages.Remove(tabPage);
 			}
 		}
-		MessageBox.Show(ResourceStringCache.GetString(123372269), Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(ResourceStringCache.GetString(123372269), Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		base.Close();
 	}
 

@@ -29,7 +29,7 @@ internal sealed class SaveFileStore
 			// The StreamWriter constructor overwrites an existing file of the same name instead of
 			// appending. It throws if the folder does not exist or the variable name holds
 			// characters that are not allowed in a path.
-			StreamWriter streamWriter = new StreamWriter(Paths.GetBaseDirectory() + StringTable.Text04 + ResourceStringCache.GetString(123386426) + index + ResourceStringCache.GetString(123377856) + variable.Name + ResourceStringCache.GetString(123366524));
+			StreamWriter streamWriter = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text04 + ResourceStringCache.GetString(123386426) + index + ResourceStringCache.GetString(123377856) + variable.Name + ResourceStringCache.GetString(123366524));
 			try
 			{
 				// The loaders split each line on '|' and compare the first piece with a fixed key.
@@ -165,7 +165,7 @@ internal sealed class SaveFileStore
 		/// </summary>
 		public static void LoadWorkspace(MainForm mainForm)
 		{
-			string path = Paths.GetBaseDirectory() + StringTable.Text04;
+			string path = Paths.GetWorkFolder() + StringTable.Text04;
 			List<FileEntry> list = new List<FileEntry>();
 			// Directory.EnumerateFiles throws if the folder does not exist. All file names are
 			// collected before any file is read, so a file written during the read loop is not

@@ -60,7 +60,7 @@ private void ComboBox_DrawItem(object sender, DrawItemEventArgs e) {
 private void okButton_Click(object sender, EventArgs e) {
         // Both combo boxes must have a selection; SelectedItem is null when ReportItems
         // contributed no names.
-        if (MessageBox.Show(ResourceStringCache.GetString(123392856) + SourceComboBox.SelectedItem.ToString() + ResourceStringCache.GetString(123392873) + TargetComboBox.SelectedItem.ToString() + ResourceStringCache.GetString(123400340), Messages.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+        if (MessageBox.Show(ResourceStringCache.GetString(123392856) + SourceComboBox.SelectedItem.ToString() + ResourceStringCache.GetString(123392873) + TargetComboBox.SelectedItem.ToString() + ResourceStringCache.GetString(123400340), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             // Indices are looked up by name, so duplicate names resolve to the first match.
             BatchRunner.SourceIndex = mainForm.ReportItems.FindIndex(new Predicate<StochasticVariable>(IsSourceItem));
             BatchRunner.TargetIndex = mainForm.ReportItems.FindIndex(new Predicate<StochasticVariable>(IsTargetItem));

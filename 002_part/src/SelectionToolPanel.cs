@@ -207,7 +207,7 @@ public sealed class SelectionToolPanel : UserControl
 	//	全てほかす
 	void OnDisableAllClicked(object sender, EventArgs e)
 	{
-		if(MessageBox.Show(ResourceStringCache.GetString(123452649), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
+		if(MessageBox.Show(ResourceStringCache.GetString(123452649), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
 		{
 			UncheckOtherTools(null);
 			var pp = new PointF(Editor.cew.fyx, Editor.cew.fyy);
@@ -224,7 +224,7 @@ public sealed class SelectionToolPanel : UserControl
 
 	void OnEnableAllClicked(object sender, EventArgs e)
 	{
-		if(MessageBox.Show(ResourceStringCache.GetString(123452657), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
+		if(MessageBox.Show(ResourceStringCache.GetString(123452657), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
 		{
 			UncheckOtherTools(null);
 			var pp = new PointF(Editor.cew.fyx, Editor.cew.fyy);
@@ -274,19 +274,19 @@ public sealed class SelectionToolPanel : UserControl
 	{
 		UncheckOtherTools(null);
 		// Deletes the working folder and everything in it; this button asks for no confirmation.
-		Directory.Delete(Paths.bwo() + StringTable.Text12, true);
+		Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 		ChartViewModes.ResetView();
 	}
 
 	void OnReloadClicked(object sender, EventArgs e)
 	{
-		if(MessageBox.Show(Messages.gwy, Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
+		if(MessageBox.Show(Messages.ReloadConfirm, Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
 		{
 			UncheckOtherTools(null);
 			// Loading starts before the folder is deleted; swapping these would change what the
 			// load finds.
 			CellStateStore.StartLoad();
-			Directory.Delete(Paths.bwo() + StringTable.Text12, true);
+			Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 			ChartViewModes.ResetView();
 		}
 	}
@@ -298,7 +298,7 @@ public sealed class SelectionToolPanel : UserControl
 		switch(Editor.ceo)
 		{
 			case MainForm.EditMode.Measure :
-				m = MessageBox.Show(ResourceStringCache.GetString(123452736), Messages.gww, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+				m = MessageBox.Show(ResourceStringCache.GetString(123452736), Messages.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				if(m==DialogResult.Yes)
 				{
 					ViewResetter.gdk(Editor,-1);

@@ -81,7 +81,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		}
 		if (BatchRunner.elf == 0 && hasResults != false)
 		{
-			System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450501), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+			System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450501), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			if (answer == System.Windows.Forms.DialogResult.Yes)
 			{
 				clearResultsOnApply = true;
@@ -194,7 +194,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 	
 	private void OnSelectAllClick(object sender, System.EventArgs e)
 	{
-		if (BatchRunner.elf != -1 && System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450741), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+		if (BatchRunner.elf != -1 && System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450741), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 		{
 			SelectToolButton(selectAllButton);
 			BatchRunner.elo(BatchRunner.jg.All);
@@ -204,7 +204,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 	
 	private void OnSelectNotNullClick(object sender, System.EventArgs e)
 	{
-		if (BatchRunner.elf != -1 && System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450667), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+		if (BatchRunner.elf != -1 && System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450667), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 		{
 			SelectToolButton(selectNotNullButton);
 			BatchRunner.elo(BatchRunner.jg.NotNull);
@@ -222,7 +222,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		Document.ceb = gridModeButton.Checked;
 		if (gridModeButton.Checked)
 		{
-			DialogResult answer = System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450816), Messages.gww, MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
+			DialogResult answer = System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450816), Messages.Title, MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
 			if (answer == System.Windows.Forms.DialogResult.Yes)
 			{
 				if (Document.cew.fyn.Count > 0)
@@ -232,7 +232,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 				Document.cew.fyn = new System.Collections.Generic.List<Cell>();
 				Document.cew.fys = new System.Collections.Generic.List<AnalysisResult>();
 				Document.TabGroups.RemoveRange(1, Document.TabGroups.Count - 1);
-				foreach (string directory in System.IO.Directory.EnumerateDirectories(Paths.bwo() + StringTable.Text10))
+				foreach (string directory in System.IO.Directory.EnumerateDirectories(Paths.GetWorkFolder() + StringTable.Text10))
 				{
 					if (System.IO.Directory.Exists(directory))
 					{
@@ -309,16 +309,16 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		{
 			PostProcessor.ApplyElementStates(Document);
 		}
-		if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text12))
+		if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
 		{
-			System.IO.Directory.Delete(Paths.bwo() + StringTable.Text12, true);
+			System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 		}
 		ChartViewModes.ResetView();
 	}
 	
 	private void OnNewSessionClick(object sender, System.EventArgs e)
 	{
-		if (System.Windows.Forms.MessageBox.Show(Messages.gwy, Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+		if (System.Windows.Forms.MessageBox.Show(Messages.ReloadConfirm, Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 		{
 			ResetSelection();
 			if (Document.ceh)
@@ -326,9 +326,9 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 				PostProcessor.ApplyElementStates(Document);
 			}
 			SessionManager.BeginNewSession();
-			if (System.IO.Directory.Exists(Paths.bwo() + StringTable.Text12))
+			if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
 			{
-				System.IO.Directory.Delete(Paths.bwo() + StringTable.Text12, true);
+				System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 			}
 			ChartViewModes.ResetView();
 		}

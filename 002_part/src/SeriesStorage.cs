@@ -13,7 +13,7 @@ sealed class SeriesStorage
     {
         // The file name is the curve's position, an underscore, then its name; LoadSeries parses
         // the part before the first underscore back into an integer sort key.
-        using (StreamWriter writer = new StreamWriter(Paths.bwo() + StringTable.Text06 + "\\" + index.ToString() + "_" + curve.name + ResourceStringCache.GetString(123366524)))
+        using (StreamWriter writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text06 + "\\" + index.ToString() + "_" + curve.name + ResourceStringCache.GetString(123366524)))
         {
             //写入对象名称
             writer.WriteLine("+Name|" + curve.name);
@@ -55,7 +55,7 @@ sealed class SeriesStorage
             if (form.Markers[index].useLogScale == true)
             {
                 //____________________________________________
-                string path0 = Paths.bwo() + StringTable.Text06 + "\\" + index.ToString() + "\\";
+                string path0 = Paths.GetWorkFolder() + StringTable.Text06 + "\\" + index.ToString() + "\\";
                 //路径文件夹如果没有，就创建
                 System.IO.Directory.CreateDirectory(path0);
                 //---------------------------------------------------------保存节点数据
@@ -94,7 +94,7 @@ sealed class SeriesStorage
         // position one; the saved index keeps each curve's position across save and load.
         form.Markers.Add(new SoilCurve("标配喷嘴液滴特征"));
         //---------------------------------------------------------读取文件夹
-        string path0 = Paths.bwo() + StringTable.Text06;
+        string path0 = Paths.GetWorkFolder() + StringTable.Text06;
         // Creating the folder here keeps the enumeration below from throwing on first run; with no
         // files only the built-in curve is loaded.
         if (!Directory.Exists(path0))
@@ -199,7 +199,7 @@ sealed class SeriesStorage
             {
                 // The folder number is the curve's position in Markers, so it only matches what
                 // SaveSeriesPoints wrote while curves keep the same order.
-                foreach (var path in Directory.EnumerateFiles(Paths.bwo() + StringTable.Text06 + "\\" + index.ToString() + "\\", "*.txt"))
+                foreach (var path in Directory.EnumerateFiles(Paths.GetWorkFolder() + StringTable.Text06 + "\\" + index.ToString() + "\\", "*.txt"))
                 {
                     //读取ij
                     var filenames = Path.GetFileNameWithoutExtension(path).Split('_');

@@ -19,7 +19,7 @@ internal class SessionIO
         int i;
         int j;
 
-        using (StreamWriter writer = new StreamWriter(Paths.bwo() + StringTable.Text01 + "\\Info.txt"))
+        using (StreamWriter writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text01 + "\\Info.txt"))
         {
             writer.WriteLine("Chromatograms|" + asd.cew.fxq);
             writer.WriteLine("ChromatogramNumber|Peaks");
@@ -28,7 +28,7 @@ internal class SessionIO
             writer.Close();
         }
 
-        using (StreamWriter writer1 = new StreamWriter(Paths.bwo() + StringTable.Text01 + "\\Chromatograms.ch4m"))
+        using (StreamWriter writer1 = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text01 + "\\Chromatograms.ch4m"))
         {
             for (i = 0; i < asd.cew.fxq; i++)
                 for (j = 0; j < asd.cew.fyj[i].Count(); j++)
@@ -43,7 +43,7 @@ internal class SessionIO
     /// </summary>
     public static void LoadProject(MainForm asd, string str)
     {
-        if (Directory.GetFiles(Paths.bwo() + str).Select(s => Path.GetFileName(s)).ToList().Contains("Info.txt"))
+        if (Directory.GetFiles(Paths.GetWorkFolder() + str).Select(s => Path.GetFileName(s)).ToList().Contains("Info.txt"))
             LoadIndexedProject(asd, str);
         else
             LoadLegacyProject(asd, str);
@@ -58,7 +58,7 @@ internal class SessionIO
     {
         int i; int j;
         string[] words;
-        using (StreamReader reader = new StreamReader(Paths.bwo() + str + "\\Info.txt"))
+        using (StreamReader reader = new StreamReader(Paths.GetWorkFolder() + str + "\\Info.txt"))
         {
             while (reader.Peek() > -1)
             {
@@ -81,7 +81,7 @@ internal class SessionIO
             reader.Close();
         }
 
-        using (StreamReader reader1 = new StreamReader(Paths.bwo() + str + "\\Chromatograms.ch4m"))
+        using (StreamReader reader1 = new StreamReader(Paths.GetWorkFolder() + str + "\\Chromatograms.ch4m"))
         {
             asd.cew.fyl = new List<Cell>();
             asd.cew.fzo = new float[(int)asd.cew.fxo];
@@ -132,7 +132,7 @@ internal class SessionIO
     {
         string[] words;
         Cell ch;
-        using (StreamReader reader = new StreamReader(Paths.bwo() + str + "\\Info.txt"))
+        using (StreamReader reader = new StreamReader(Paths.GetWorkFolder() + str + "\\Info.txt"))
         {
             while (reader.Peek() > -1)
             {
@@ -165,7 +165,7 @@ internal class SessionIO
             reader.Close();
         }
 
-        using (StreamReader reader1 = new StreamReader(Paths.bwo() + str + "\\Chromatograms.ch4m"))
+        using (StreamReader reader1 = new StreamReader(Paths.GetWorkFolder() + str + "\\Chromatograms.ch4m"))
         {
             asd.cew.fyj = new List<Cell>[asd.cew.fxq];
             asd.cew.fyl = new List<Cell>();

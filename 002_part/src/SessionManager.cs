@@ -22,7 +22,7 @@ internal sealed partial class SessionManager
 
     public SessionManager()
     {
-        Directory.CreateDirectory(Paths.appDataDirectory() + StringTable.Text12);
+        Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text12);
         backgroundWorker1 = new BackgroundWorker();
         backgroundWorker1.DoWork += new DoWorkEventHandler(this.backgroundWorker1_DoWork);
         backgroundWorker2 = new BackgroundWorker();
@@ -84,7 +84,7 @@ internal sealed partial class SessionManager
             // The first file holds one point count per point set and the second holds one
             // "group|index|x|y|shifted" line per point; the loader reads the counts first to size
             // the lists.
-            using (var writer = new StreamWriter(Paths.appDataDirectory() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463400), append: true,
+            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463400), append: true,
                           encoding: Encoding.UTF8, bufferSize: 65536))
             {
                 // Both files open in append mode, so writing the same snapshot number again adds
@@ -94,7 +94,7 @@ internal sealed partial class SessionManager
                     writer.WriteLine(MainForm.s2.listOfSurfacePoints[i].Count());
                 }
             }
-            using (var writer = new StreamWriter(Paths.appDataDirectory() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463417), append: true,
+            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463417), append: true,
                           encoding: Encoding.UTF8, bufferSize: 65536))
             {
                 for (int i = 0; i < MainForm.s2.numberOfPointSets; i++)
@@ -116,7 +116,7 @@ internal sealed partial class SessionManager
     {
         if (ExportRegions == true)
         {
-            using (var writer = new StreamWriter(Paths.appDataDirectory() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463413),
+            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463413),
                             append: true, encoding: Encoding.UTF8, bufferSize: 65536))
             {
                 for (int i = 0; i < MainForm.s2.numberOfSurfaces; i++)
@@ -124,7 +124,7 @@ internal sealed partial class SessionManager
                     writer.WriteLine(MainForm.s2.listOfSurfaces[i].Count());
                 }
             }
-            using (var writer = new StreamWriter(Paths.appDataDirectory() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463302),
+            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463302),
                             append: true, encoding: Encoding.UTF8, bufferSize: 65536))
             {
                 for (int i = 0; i < MainForm.s2.numberOfSurfaces; i++)
@@ -158,14 +158,14 @@ internal sealed partial class SessionManager
         {
             // These writers do not append, so the mesh files are replaced on each save, unlike the
             // region and point files.
-            using (var writer = new StreamWriter(Paths.appDataDirectory() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463314)))
+            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463314)))
             {
                 for (int i = 0; i < MainForm.s2.numberOfSurfaces; i++)
                 {
                     writer.WriteLine(MainForm.s2.listOfMeshSurfaces[i].Count());
                 }
             }
-            using (var writer = new StreamWriter(Paths.appDataDirectory() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463331)))
+            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463331)))
             {
                 for (int i = 0; i < MainForm.s2.numberOfSurfaces; i++)
                 {
@@ -219,7 +219,7 @@ internal sealed partial class SessionManager
         float avgProgress = 0;
         // All snapshot files share this prefix plus the snapshot number; ver must be set before
         // the worker starts.
-        string filePrefix = Paths.appDataDirectory() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver;
+        string filePrefix = Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver;
 
         // Nothing is loaded unless both the point count file and the region count file exist for
         // this snapshot.

@@ -394,7 +394,7 @@ public sealed class SettingsDialog2 : Form
 		catch (Exception)
 		{
 			flag = true;
-			MessageBox.Show(Messages.gxb, Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(Messages.InvalidNumber, Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		bool flag2 = !flag;
 		if (flag2)

@@ -234,7 +234,7 @@ public sealed class SettingsDialog3 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show("Incorrect Slope for Crosswind Limits!", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show("Incorrect Slope for Crosswind Limits!", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             this.rangeLowBox.Text = (this.defaultCrosswind).ToString("#.## ");
             this.rangeHighBox.Text = (this.defaultCrosswind).ToString("#.## ");
         }
@@ -294,7 +294,7 @@ public sealed class SettingsDialog3 : Form
         catch (Exception)
         {
             hasError = true;
-            MessageBox.Show(Messages.gxb, Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(Messages.InvalidNumber, Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         if (!hasError)
         {

@@ -131,7 +131,7 @@ public sealed class SettingsForm3 : Form
         {
             // The same path expression is rebuilt in okButton_Click and OnDeleteSettings. All
             // three must stay identical, or save, load and delete will act on different files.
-            this.LoadSettings(Paths.bwp() + ResourceStringCache.GetString(123386426) + Paths.bvi);
+            this.LoadSettings(Paths.GetApplicationFolder() + ResourceStringCache.GetString(123386426) + Paths.SettingsFileName);
         }
         catch (Exception)
         {
@@ -338,26 +338,26 @@ public sealed class SettingsForm3 : Form
 
     public void LoadLayoutDefaults()
     {
-        this.firstDetailNumeric.Value = Defaults.frv;
-        this.secondDetailNumeric.Value = Defaults.frw;
-        this.thirdDetailNumeric.Value = Defaults.frx;
-        this.fourthDetailNumeric.Value = Defaults.fry;
+        this.firstDetailNumeric.Value = Defaults.Value1;
+        this.secondDetailNumeric.Value = Defaults.Value2;
+        this.thirdDetailNumeric.Value = Defaults.Value3;
+        this.fourthDetailNumeric.Value = Defaults.Value4;
     }
 
     public void LoadZoomDefaults()
     {
-        this.firstValueNumeric.Value = Constants.kzx;
-        this.secondValueNumeric.Value = Constants.kzy;
-        this.thirdValueNumeric.Value = Constants.kzz;
-        this.fourthValueNumeric.Value = Constants.laa;
+        this.firstValueNumeric.Value = Constants.DefaultMinimum;
+        this.secondValueNumeric.Value = Constants.DefaultMaximum;
+        this.thirdValueNumeric.Value = Constants.DefaultCount;
+        this.fourthValueNumeric.Value = Constants.DefaultStep;
     }
 
     public void LoadValueDefaults()
     {
-        this.firstValueNumeric.Value = Constants.kzx;
-        this.secondValueNumeric.Value = Constants.kzy;
-        this.thirdValueNumeric.Value = Constants.kzz;
-        this.fourthValueNumeric.Value = Constants.laa;
+        this.firstValueNumeric.Value = Constants.DefaultMinimum;
+        this.secondValueNumeric.Value = Constants.DefaultMaximum;
+        this.thirdValueNumeric.Value = Constants.DefaultCount;
+        this.fourthValueNumeric.Value = Constants.DefaultStep;
     }
 
     public void LoadCurrentConfig()
@@ -411,9 +411,9 @@ public sealed class SettingsForm3 : Form
     {
         // The file is deleted and the dialog closed only after the user confirms and the file
         // exists. Otherwise the dialog stays open.
-        if (MessageBox.Show(ResourceStringCache.GetString(123353274), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && File.Exists(Paths.bwp() + ResourceStringCache.GetString(123386426) + Paths.bvi))
+        if (MessageBox.Show(ResourceStringCache.GetString(123353274), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && File.Exists(Paths.GetApplicationFolder() + ResourceStringCache.GetString(123386426) + Paths.SettingsFileName))
         {
-            File.Delete(Paths.bwp() + ResourceStringCache.GetString(123386426) + Paths.bvi);
+            File.Delete(Paths.GetApplicationFolder() + ResourceStringCache.GetString(123386426) + Paths.SettingsFileName);
             base.Close();
         }
     }
@@ -472,10 +472,10 @@ public sealed class SettingsForm3 : Form
     {
         try
         {
-            DialogResult dialogResult = MessageBox.Show(ResourceStringCache.GetString(123353441), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dialogResult = MessageBox.Show(ResourceStringCache.GetString(123353441), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                this.SaveSettings(Paths.bwp() + ResourceStringCache.GetString(123386426) + Paths.bvi);
+                this.SaveSettings(Paths.GetApplicationFolder() + ResourceStringCache.GetString(123386426) + Paths.SettingsFileName);
                 SettingsLoader.LoadSettings(this.mainForm);
                 if (this.settingsChanged)
                 {
@@ -491,14 +491,14 @@ public sealed class SettingsForm3 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(ResourceStringCache.GetString(123353371), Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(ResourceStringCache.GetString(123353371), Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }
 
     private void resetButton_Click(object sender, EventArgs e)
     {
         // Nothing is written until OK. Closing with Cancel after a reset keeps the file unchanged.
-        if (MessageBox.Show(ResourceStringCache.GetString(123353403), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(ResourceStringCache.GetString(123353403), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             this.LoadDefaultOptions();
             this.LoadLayoutDefaults();

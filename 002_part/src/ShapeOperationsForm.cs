@@ -319,7 +319,7 @@ public sealed partial class ShapeOperationsForm : Form {
                 }
                 StatusUpdater.UpdateStatusText();
             } else {
-                MessageBox.Show(ResourceStringCache.GetString(123345605), Messages.AppTitle, 
+                MessageBox.Show(ResourceStringCache.GetString(123345605), Messages.Title, 
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -380,7 +380,7 @@ public sealed partial class ShapeOperationsForm : Form {
                 }
                 StatusUpdater.UpdateStatusText();
             } else {
-                MessageBox.Show(ResourceStringCache.GetString(123345640), Messages.AppTitle,
+                MessageBox.Show(ResourceStringCache.GetString(123345640), Messages.Title,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -391,7 +391,7 @@ public sealed partial class ShapeOperationsForm : Form {
         // Blank names are refused because the text becomes the shape name and is stored in
         // UsedNames.
         if (string.IsNullOrWhiteSpace(shapeNameCombo.Text)) {
-            MessageBox.Show(ResourceStringCache.GetString(123345566), Messages.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(ResourceStringCache.GetString(123345566), Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
@@ -451,7 +451,7 @@ public sealed partial class ShapeOperationsForm : Form {
                 StatusUpdater.UpdateStatusText();
 
             } else {
-                MessageBox.Show(ResourceStringCache.GetString(123345651), Messages.AppTitle,
+                MessageBox.Show(ResourceStringCache.GetString(123345651), Messages.Title,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // After a failed close, shapes left with no segments are handed to ExDel.

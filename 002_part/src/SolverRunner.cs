@@ -197,7 +197,7 @@ public sealed class SolverRunner
                 else
                 {
                     // 충분히 연산되지 않은거면 
-                    if (JobGridForm.cellResults[row][sample].QValues.Count < Paths.MaxIterations)
+                    if (JobGridForm.cellResults[row][sample].QValues.Count < Paths.MaxCount)
                     {
                         Retry(row, sample, untilConverged);
                     }
@@ -322,7 +322,7 @@ public sealed class SolverRunner
         // display final state of it
         try
         {
-            GetResultGrid().Rows[row].Cells["colbQVC"].Value = Messages.ErrorText;
+            GetResultGrid().Rows[row].Cells["colbQVC"].Value = Messages.ErrorTitle;
             GetResultGrid().Rows[row].Cells["colbResult"].Value = "Error occured";
             GetResultGrid().Rows[row].Cells["colbProgress"].Value = 100;
 

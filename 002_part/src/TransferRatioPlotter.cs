@@ -26,7 +26,7 @@ internal sealed class TransferRatioPlotter
             int i = Ratios.IndexOf(Ratios.Max());
             // Shows the peak at its period and at its reciprocal; a period of exactly 0 would give
             // an infinite reciprocal.
-            zedGraph.GraphPane.Title.Text = Paths.bwk + ResourceStringCache.GetString(123443186) + (1 / Periods[i]).ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439409) + Periods[i].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439558);
+            zedGraph.GraphPane.Title.Text = Paths.Position + ResourceStringCache.GetString(123443186) + (1 / Periods[i]).ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439409) + Periods[i].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439558);
             zedGraph.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123373821);
             zedGraph.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123352822);
             zedGraph.AxisChange();
@@ -54,11 +54,11 @@ internal sealed class TransferRatioPlotter
                 // Every entry is gathered for index k in parallel; each task writes its own slot,
                 // so no locking is needed.
                 Parallel.For(0, s.Count, (i) => vs[i] = s[i].GetBuffer19()[k]);
-                // Exactly one of the three branches adds a value; if Paths.bwk is none of them,
+                // Exactly one of the three branches adds a value; if Paths.Position is none of them,
                 // the lists stay shorter and the ratio loop would read past their end.
-                if (Paths.bwk == Statistics.position.Mean) listIn_0.Add(Statistics.Mean(vs.ToList()));
-                if (Paths.bwk == Statistics.position.Median) listIn_0.Add(Statistics.Median2(vs.ToList()));
-                if (Paths.bwk == Statistics.position.Mode) listIn_0.Add(Statistics.Mode2(vs.ToList()));
+                if (Paths.Position == Statistics.position.Mean) listIn_0.Add(Statistics.Mean(vs.ToList()));
+                if (Paths.Position == Statistics.position.Median) listIn_0.Add(Statistics.Median2(vs.ToList()));
+                if (Paths.Position == Statistics.position.Mode) listIn_0.Add(Statistics.Mode2(vs.ToList()));
                 // The period at index k is added before this check, so the first period above
                 // Cutoff is still included. With Cutoff 25 and periods 24, 26, 30, the list ends
                 // with 26.
@@ -69,9 +69,9 @@ internal sealed class TransferRatioPlotter
             {
                 double[] vs = new double[xx.Count];
                 Parallel.For(0, xx.Count, (i) => vs[i] = xx[i].GetBuffer19()[k]);
-                if (Paths.bwk == Statistics.position.Mean) lo_1.Add(Statistics.Mean(vs.ToList()));
-                if (Paths.bwk == Statistics.position.Median) lo_1.Add(Statistics.Median2(vs.ToList()));
-                if (Paths.bwk == Statistics.position.Mode) lo_1.Add(Statistics.Mode2(vs.ToList()));
+                if (Paths.Position == Statistics.position.Mean) lo_1.Add(Statistics.Mean(vs.ToList()));
+                if (Paths.Position == Statistics.position.Median) lo_1.Add(Statistics.Median2(vs.ToList()));
+                if (Paths.Position == Statistics.position.Mode) lo_1.Add(Statistics.Mode2(vs.ToList()));
                 if (s[0].GetBuffer3()[k] > Cutoff) break;
             }
 
@@ -115,7 +115,7 @@ internal sealed class TransferRatioPlotter
             zedGraph.GraphPane.Tag = zedGraph.Name + nx.ToString();
             zedGraph.GraphPane.CurveList = BuildRatioCurvesSwapped(list, s, c);
             int i = Ratios.IndexOf(Ratios.Max());
-            zedGraph.GraphPane.Title.Text = Paths.bwk + ResourceStringCache.GetString(123443186) + (1 / Periods[i]).ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439409) + Periods[i].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439558);
+            zedGraph.GraphPane.Title.Text = Paths.Position + ResourceStringCache.GetString(123443186) + (1 / Periods[i]).ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439409) + Periods[i].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439558);
             zedGraph.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123373821);
             zedGraph.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123352822);
             zedGraph.AxisChange();
@@ -139,9 +139,9 @@ internal sealed class TransferRatioPlotter
             {
                 double[] vs = new double[s.Count];
                 Parallel.For(0, s.Count, (i) => vs[i] = s[i].GetBuffer19()[k]);
-                if (Paths.bwk == Statistics.position.Mean) listIn_0.Add(Statistics.Mean(vs.ToList()));
-                if (Paths.bwk == Statistics.position.Median) listIn_0.Add(Statistics.Median2(vs.ToList()));
-                if (Paths.bwk == Statistics.position.Mode) listIn_0.Add(Statistics.Mode2(vs.ToList()));
+                if (Paths.Position == Statistics.position.Mean) listIn_0.Add(Statistics.Mean(vs.ToList()));
+                if (Paths.Position == Statistics.position.Median) listIn_0.Add(Statistics.Median2(vs.ToList()));
+                if (Paths.Position == Statistics.position.Mode) listIn_0.Add(Statistics.Mode2(vs.ToList()));
                 if (s[0].GetBuffer3()[k] > Cutoff) break;
             }
             lo_1 = new List<double>();
@@ -149,9 +149,9 @@ internal sealed class TransferRatioPlotter
             {
                 double[] vs = new double[xx.Count];
                 Parallel.For(0, xx.Count, (i) => vs[i] = xx[i].GetBuffer19()[k]);
-                if (Paths.bwk == Statistics.position.Mean) lo_1.Add(Statistics.Mean(vs.ToList()));
-                if (Paths.bwk == Statistics.position.Median) lo_1.Add(Statistics.Median2(vs.ToList()));
-                if (Paths.bwk == Statistics.position.Mode) lo_1.Add(Statistics.Mode2(vs.ToList()));
+                if (Paths.Position == Statistics.position.Mean) lo_1.Add(Statistics.Mean(vs.ToList()));
+                if (Paths.Position == Statistics.position.Median) lo_1.Add(Statistics.Median2(vs.ToList()));
+                if (Paths.Position == Statistics.position.Mode) lo_1.Add(Statistics.Mode2(vs.ToList()));
                 if (s[0].GetBuffer3()[k] > Cutoff) break;
             }
 

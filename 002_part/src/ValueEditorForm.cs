@@ -250,7 +250,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         // left by a preset or loaded from the item also asks.
         if ((this.ValueTextBox.Text != string.Empty))
         {
-            var answer = System.Windows.Forms.MessageBox.Show("¿desea descartar los cambios?", Messages.AppTitle, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
+            var answer = System.Windows.Forms.MessageBox.Show("¿desea descartar los cambios?", Messages.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
             if (answer == System.Windows.Forms.DialogResult.Yes)
             {
                 Close();
@@ -296,7 +296,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         }
         catch (ErrorCodeException ex)
         {
-            System.Windows.Forms.MessageBox.Show(ex.Message, Messages.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(ex.Message, Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             // The exception's code is used as a character offset and moves the caret there with
             // zero length. The call after this one gives the box focus so the caret is visible.
             ValueTextBox.Select(ex.GetCode(), 0);
@@ -305,7 +305,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         }
         catch (Exception ex)
         {
-            System.Windows.Forms.MessageBox.Show(ex.Message, Messages.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(ex.Message, Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             return false;
         }
     }

@@ -63,7 +63,7 @@ internal sealed partial class BackgroundDataIo {
 			// both give "112".
 			for (int j = 0; j < form.Layers[i].GetMultiplier(); j++)
 			{
-				using (System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(Paths.GetDataFolder() + StringTable.Text08 + ResourceStringCache.GetString(123386426) + i.ToString() + ResourceStringCache.GetString(123386426) + i.ToString() + j.ToString() + ResourceStringCache.GetString(123356406)))
+				using (System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(Paths.GetWorkFolder() + StringTable.Text08 + ResourceStringCache.GetString(123386426) + i.ToString() + ResourceStringCache.GetString(123386426) + i.ToString() + j.ToString() + ResourceStringCache.GetString(123356406)))
 				{
 					foreach (float value in form.CurveGroups[i][j].Values)
 					{
@@ -91,7 +91,7 @@ internal sealed partial class BackgroundDataIo {
 			for (int j = 0; j < form.Layers[i].GetMultiplier(); j++)
 			{
 				form.CurveGroups[i].Add(new CellValue());
-				string text = Paths.GetDataFolder() + StringTable.Text08 + ResourceStringCache.GetString(123386426) + i.ToString() + ResourceStringCache.GetString(123386426) + i.ToString() + j.ToString() + ResourceStringCache.GetString(123356406);
+				string text = Paths.GetWorkFolder() + StringTable.Text08 + ResourceStringCache.GetString(123386426) + i.ToString() + ResourceStringCache.GetString(123386426) + i.ToString() + j.ToString() + ResourceStringCache.GetString(123356406);
 				// A missing or empty file clears that step's flag instead of failing, leaving an
 				// empty value list in place.
 				if (System.IO.File.Exists(text) && System.Linq.Enumerable.Count<string>(System.IO.File.ReadLines(text)) > 0)

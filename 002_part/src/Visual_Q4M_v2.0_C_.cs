@@ -192,7 +192,7 @@ public sealed class ExportDialog : Form
             // The results are taken only when the importer reports it has finished; otherwise pd
             // and pu stay the empty lists created above. pd receives the loaded segments and pu
             // the created ones.
-            DataImporter.StartFullLoad(currentUnitForceCaseIndex, jointsIsChecked, "Processing stripform load groups " + (currentUnitForceCaseIndex + 1) + ": " + Paths.bwk + " analysis", true);
+            DataImporter.StartFullLoad(currentUnitForceCaseIndex, jointsIsChecked, "Processing stripform load groups " + (currentUnitForceCaseIndex + 1) + ": " + Paths.Position + " analysis", true);
             if (!DataImporter.isLoading)
             {
                 pd = DataImporter.loadedSegments;
@@ -213,15 +213,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer7()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -243,15 +243,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer8()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -269,15 +269,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer9()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -295,15 +295,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer10()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -321,15 +321,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer11()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -351,15 +351,15 @@ public sealed class ExportDialog : Form
                     {
                         d3[k] = pd[k].GetBuffer10()[j];
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         dx.Add(Statistics.Mean(d3.ToList()));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         dx.Add(Statistics.Median2(d3.ToList()));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         dx.Add(Statistics.Mode2(d3.ToList()));
                     }
@@ -379,15 +379,15 @@ public sealed class ExportDialog : Form
                     {
                         d3[k] = pu[k].GetBuffer10()[j];
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         dy.Add(Statistics.Mean(d3.ToList()));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         dy.Add(Statistics.Median2(d3.ToList()));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         dy.Add(Statistics.Mode2(d3.ToList()));
                     }
@@ -443,15 +443,15 @@ public sealed class ExportDialog : Form
                             sd.Add(pu[k].GetBuffer7()[j] / pd[k].GetBuffer7()[j]);
                         }
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -933,7 +933,7 @@ public sealed class ExportDialog : Form
 
             pd1 = new List<SeriesSettings>();
             pd = new List<SeriesSettings>();
-            DataImporter.StartFullLoad(currentUnitForceCaseIndex, jointsIsChecked, "Processing stripform load groups " + (currentUnitForceCaseIndex + 1) + ": " + Paths.bwk + " analysis", true);
+            DataImporter.StartFullLoad(currentUnitForceCaseIndex, jointsIsChecked, "Processing stripform load groups " + (currentUnitForceCaseIndex + 1) + ": " + Paths.Position + " analysis", true);
             if (!DataImporter.isLoading)
             {
                 pd1 = DataImporter.loadedSegments;
@@ -953,15 +953,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer16()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -979,15 +979,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer17()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -1005,15 +1005,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer18()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -1031,15 +1031,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer19()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -1057,15 +1057,15 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer20()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -1086,15 +1086,15 @@ public sealed class ExportDialog : Form
                     {
                         d3[k] = pd1[k].GetBuffer19()[j];
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         dx.Add(Statistics.Mean(d3.ToList()));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         dx.Add(Statistics.Median2(d3.ToList()));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         dx.Add(Statistics.Mode2(d3.ToList()));
                     }
@@ -1110,15 +1110,15 @@ public sealed class ExportDialog : Form
                     {
                         d3[k] = pd[k].GetBuffer19()[j];
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         dy.Add(Statistics.Mean(d3.ToList()));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         dy.Add(Statistics.Median2(d3.ToList()));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         dy.Add(Statistics.Mode2(d3.ToList()));
                     }
@@ -1166,15 +1166,15 @@ public sealed class ExportDialog : Form
                             sd.Add(pd[k].GetBuffer16()[j] / pd1[k].GetBuffer16()[j]);
                         }
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.Position == Statistics.position.Mean)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Median)
+                    if (Paths.Position == Statistics.position.Median)
                     {
                         data.Add(Statistics.Median2(sd));
                     }
-                    if (Paths.bwk == Statistics.position.Mode)
+                    if (Paths.Position == Statistics.position.Mode)
                     {
                         data.Add(Statistics.Mode2(sd));
                     }
@@ -1656,7 +1656,7 @@ public sealed class ExportDialog : Form
             }
             else
             {
-                MessageBox.Show("File is already open.", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                MessageBox.Show("File is already open.", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             }
         }
     }

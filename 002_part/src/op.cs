@@ -152,7 +152,7 @@ public sealed class SelectionToolbar2 : UserControl
 
     private void OnDeleteClick(object sender, EventArgs e)
     {
-        if (MessageBox.Show(ResourceStringCache.GetString(123452649), Messages.ConfirmTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(ResourceStringCache.GetString(123452649), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             UncheckOthers(null);
             PointF pointF = new PointF(Host.Model.MinX, Host.Model.MinY);
@@ -168,7 +168,7 @@ public sealed class SelectionToolbar2 : UserControl
 
     private void OnInvertClick(object sender, EventArgs e)
     {
-        if (MessageBox.Show(ResourceStringCache.GetString(123452657), Messages.ConfirmTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(ResourceStringCache.GetString(123452657), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             UncheckOthers(null);
             PointF pointF = new PointF(Host.Model.MinX, Host.Model.MinY);
@@ -217,7 +217,7 @@ public sealed class SelectionToolbar2 : UserControl
 
     private void OnReloadClick(object sender, EventArgs e)
     {
-        if (MessageBox.Show(Messages.ReloadConfirm, Messages.ConfirmTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(Messages.ReloadConfirm, Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             UncheckOthers(null);
             DocumentCommands.Reload();

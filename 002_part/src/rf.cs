@@ -13,14 +13,14 @@ sealed class GridStorage {
 
     public static void Save(MainForm espera) {
 
-        using (StreamWriter sw1 = new StreamWriter(Paths.GetDataFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356132)))
+        using (StreamWriter sw1 = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356132)))
         {
             sw1.WriteLine(ResourceStringCache.GetString(123356047) + espera.Grid.Rows);
             sw1.WriteLine(ResourceStringCache.GetString(123356036) + espera.Grid.Columns);
             sw1.Close();
         }
 
-        using (StreamWriter sw2 = new StreamWriter(Paths.GetDataFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356049)))
+        using (StreamWriter sw2 = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356049)))
         {
             Cell2[][] plataforma;
             plataforma = espera.Grid.Cells;
@@ -56,7 +56,7 @@ sealed class GridStorage {
 
         string[] ulqSplit;
 
-        using (StreamReader sr1 = new StreamReader(Paths.GetDataFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356132)))
+        using (StreamReader sr1 = new StreamReader(Paths.GetWorkFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356132)))
         {
             while (sr1.Peek() > -1)
             {
@@ -76,7 +76,7 @@ sealed class GridStorage {
             sr1.Close();
         }
 
-        using (StreamReader sr2 = new StreamReader(Paths.GetDataFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356049)))
+        using (StreamReader sr2 = new StreamReader(Paths.GetWorkFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356049)))
         {
             espera.Grid.Cells = new Cell2[espera.Grid.Rows][];
             // Rows and Columns must already be read from the first file, because they size the

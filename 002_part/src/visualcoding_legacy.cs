@@ -386,7 +386,7 @@ internal sealed class CacheFileLoader
 {
     public static void LoadCacheLine(MainForm form)
     {
-        string path = Paths.Data() + ResourceStringCache.GetString(123364593);
+        string path = Paths.GetApplicationFolder() + ResourceStringCache.GetString(123364593);
         if (File.Exists(path))
         {
             using (StreamReader reader = new StreamReader(path))
@@ -438,9 +438,9 @@ public sealed class ZipExtractor
                 {
                     // The full path is resolved first so that ".." segments cannot leave the
                     // working folder unnoticed.
-                    string fullPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(Paths.Working(), entry.FullName));
+                    string fullPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(Paths.GetWorkFolder(), entry.FullName));
 
-                    if (IsInsideFolder(Paths.Working(), fullPath))
+                    if (IsInsideFolder(Paths.GetWorkFolder(), fullPath))
                     {
                         System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fullPath));
 
@@ -500,7 +500,7 @@ public sealed class ZipExtractor
     {
         try
         {
-            string tempZip = Paths.Data() + ResourceStringCache.GetString(123364518);
+            string tempZip = Paths.GetApplicationFolder() + ResourceStringCache.GetString(123364518);
             if (File.Exists(tempZip))
             {
                 File.Delete(tempZip);
@@ -508,7 +508,7 @@ public sealed class ZipExtractor
             FileCrypto.DecryptAesFile(encryptedPath, tempZip);
             using (System.IO.Compression.ZipArchive archive = System.IO.Compression.ZipFile.OpenRead(tempZip))
             {
-                Directory.CreateDirectory(Paths.Working() + StringTable.Text12);
+                Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text12);
                 foreach (System.IO.Compression.ZipArchiveEntry entry in archive.Entries)
                 {
                     // Only backslash-separated names are split; parts[1] is taken as the file
@@ -516,8 +516,8 @@ public sealed class ZipExtractor
                     string[] parts = entry.FullName.Split(new char[] { '\\' });
                     if (parts[0] == folderName)
                     {
-                        string target = Paths.Working() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + parts[1];
-                        if (entry.Name != string.Empty && IsInsideFolder(Paths.Working() + StringTable.Text12, Path.GetFullPath(target)))
+                        string target = Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + parts[1];
+                        if (entry.Name != string.Empty && IsInsideFolder(Paths.GetWorkFolder() + StringTable.Text12, Path.GetFullPath(target)))
                         {
                             System.IO.Compression.ZipFileExtensions.ExtractToFile(entry, target);
                         }
