@@ -718,8 +718,8 @@ public sealed class CurveSelectionForm : Form
             }
         }
 
-        GridExporter3.jij();
-        CacheFlusher.kzp();
+        GridExporter3.Export();
+        CacheFlusher.Flush();
 
         ChartChannelUpdater.ApplyAllSettings(Source);
 

@@ -217,7 +217,7 @@ using System.Windows.Forms;
                 // Replaced, not appended to, so only the outline of the current element is kept.
                 // It holds exactly one four-point polygon made from nodes 0 to 3 in order.
                 HistoryCleaner
-                    .lxf
+                    .Outlines
                     = new List<List<PointF>>();
                 List<PointF> outline
                     = new List<PointF>
@@ -227,7 +227,7 @@ using System.Windows.Forms;
                         , selectedElement.GetNodes()[2].mmr()
                         , selectedElement.GetNodes()[3].mmr()
                     };
-                HistoryCleaner.lxf.Add(outline
+                HistoryCleaner.Outlines.Add(outline
                     );
                 // MaterialIndex is used directly as a list index. It must be in range, or the
                 // indexer throws before the null check below.
@@ -895,7 +895,7 @@ using System.Windows.Forms;
             // Cleared so the outline of the last element is no longer drawn once the window is
             // gone. The Invalidate call below makes the canvas repaint without it.
             HistoryCleaner
-                    .lxf
+                    .Outlines
                     = new List<List<PointF>>();
             ModelPart.SetItemValue(
                 0,

@@ -58,7 +58,7 @@ public sealed class DrawToolPanel : UserControl
 		PolylineEditor.ActiveDocument = owner;
 		PointSetEditorForm.SharedState = owner;
 		DataPreview.fbn = owner;
-		Recorder.bln = owner;
+		Recorder.Owner = owner;
 		owner.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.Tolerance;
 	}
 
@@ -231,13 +231,13 @@ public sealed class DrawToolPanel : UserControl
 
 	public void Undo(object sender, EventArgs e)
 	{
-		Recorder.blu();
+		Recorder.Undo();
 		this.mainForm.Canvas.Invalidate();
 	}
 
 	private void Redo(object sender, EventArgs e)
 	{
-		Recorder.blv();
+		Recorder.Redo();
 		this.mainForm.Canvas.Invalidate();
 	}
 
@@ -256,7 +256,7 @@ public sealed class DrawToolPanel : UserControl
 		{
 			this.mainForm.PointsBuffer = new System.Collections.Generic.List<PointF>();
 			this.SetActiveTool(null);
-			Recorder.bls();
+			Recorder.SaveState();
 			ChartViewModes.ResetView();
 		}
 		PolygonOverlay2.Disable();

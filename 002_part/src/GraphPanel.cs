@@ -58,7 +58,7 @@ public sealed partial class GraphPanel : UserControl
 	/// </summary>
 	public void ClearGraph()
 	{
-		HistoryCleaner.lxf = new List<List<PointF>>();
+		HistoryCleaner.Outlines = new List<List<PointF>>();
 		this.zedGraph.ContextMenuStrip = null;
 		this.zedGraph.GraphPane.CurveList.Clear();
 		this.zedGraph.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123372088);

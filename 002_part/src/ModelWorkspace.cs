@@ -347,8 +347,8 @@ public sealed class ModelWorkspace : UserControl
                 PostProcessor.ApplyElementStates(Context);
             } // End if
 
-            new CellStateStore();
-            CellStateStore.RunWriter();
+            new GridPersistence();
+            GridPersistence.StartWriteWorker();
             ModelPart.SetItemValue(0, ToolKind.OutNum, true, 100);
             ModelPart.SetItemValue(0, ToolKind.SliceNum, true, 100);
             Context.Viewer.Redraw(0);

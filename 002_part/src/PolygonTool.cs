@@ -81,7 +81,7 @@ public sealed partial class PolygonTool
         switch (currentMode)
         {
             case InputMode.Line:
-                HistoryHelper.SetToolState(true, true);
+                HistoryHelper.Start(true, true);
                 Editor.SelectionPoints = new List<PointF>();
                 Editor.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.NearestItem;
                 Editor.Canvas.MouseDown += OnCanvasMouseDown;
@@ -90,7 +90,7 @@ public sealed partial class PolygonTool
                 break;
 
             case InputMode.Polygon:
-                HistoryHelper.SetToolState(true, true);
+                HistoryHelper.Start(true, true);
                 Editor.SelectionPoints = new List<PointF>();
                 Editor.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.NearestItem;
                 Editor.Canvas.MouseDown += OnCanvasMouseDown;
@@ -99,7 +99,7 @@ public sealed partial class PolygonTool
                 break;
 
             case InputMode.Parametric:
-                HistoryHelper.SetToolState(false, true);
+                HistoryHelper.Start(false, true);
                 BuildShapeFromInputs();
                 break;
         }

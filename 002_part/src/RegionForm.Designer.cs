@@ -174,7 +174,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
             owner.ViewPresets.Add(q);
         }
 
-        DrawingExporter.bxs(owner);
+        DrawingExporter.InitializeViews(owner);
     }
 
     private void AddRegionItem_Click(object sender, System.EventArgs e)

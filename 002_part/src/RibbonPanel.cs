@@ -368,7 +368,7 @@ public sealed partial class RibbonPanel : UserControl {
 		if (dialog.ShowDialog() == DialogResult.OK) {
 			try {
 				// The import and view fitting run only after the user picks a file in the dialog.
-				HistoryHelper.kbw(false, true);
+				HistoryHelper.Start(false, true);
 				PolygonTool.ImportFile(dialog.FileName);
 				ViewFitter.FitViewToData();
 			} catch (Exception ) {

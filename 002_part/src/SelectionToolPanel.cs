@@ -59,11 +59,11 @@ public sealed class SelectionToolPanel : UserControl
 	/// </summary>
 	public SelectionToolPanel(MainForm editor)
 	{
-		// Designer controls must exist before Editor is used; CellStateStore is static, so every
+		// Designer controls must exist before Editor is used; GridPersistence is static, so every
 		// panel created points it at the latest editor.
 		InitializeComponent();
 		Editor = editor;
-		CellStateStore.Host = editor;
+		GridPersistence.Document = editor;
 	}
 
 	/// <summary>
@@ -163,7 +163,7 @@ public sealed class SelectionToolPanel : UserControl
 			}
 		}
 		// The store is written once after the whole rectangle, not once per cell.
-		CellStateStore.RunWriter();
+		GridPersistence.StartWriteWorker();
 		// fyn is kept sorted by state after every change; the list is replaced, not sorted in
 		// place.
 		Editor.cew.fyn = Editor.cew.fyn.OrderBy(f => f.lcw).ToList();
@@ -191,7 +191,7 @@ public sealed class SelectionToolPanel : UserControl
 						break;
 				}
 				ActiveSelection.fji.lcw = MouseSelectionModeCounter;
-				CellStateStore.RunWriter();
+				GridPersistence.StartWriteWorker();
 			}
 		}
 		// Runs on every mouse down, even when nothing was toggled.
@@ -257,17 +257,17 @@ public sealed class SelectionToolPanel : UserControl
 			}
 		}
 
-		CellStateStore.RunWriter();
+		GridPersistence.StartWriteWorker();
 	}
 
 	public void OnUndoClicked(object sender, EventArgs e)
 	{
-		CellStateStore.PreviousFile();
+		GridPersistence.StepBack();
 	}
 
 	void OnRedoClicked(object sender, EventArgs e)
 	{
-		CellStateStore.NextFile();
+		GridPersistence.StepForward();
 	}
 
 	void OnClearWorkClicked(object sender, EventArgs e)
@@ -285,7 +285,7 @@ public sealed class SelectionToolPanel : UserControl
 			UncheckOtherTools(null);
 			// Loading starts before the folder is deleted; swapping these would change what the
 			// load finds.
-			CellStateStore.StartLoad();
+			GridPersistence.BeginRead();
 			Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 			ChartViewModes.ResetView();
 		}

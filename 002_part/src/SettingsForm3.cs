@@ -479,8 +479,8 @@ public sealed class SettingsForm3 : Form
                 SettingsLoader.LoadSettings(this.mainForm);
                 if (this.settingsChanged)
                 {
-                    CacheFlusher.kzp();
-                    GridExporter3.jij();
+                    CacheFlusher.Flush();
+                    GridExporter3.Export();
                 }
                 base.Close();
             }

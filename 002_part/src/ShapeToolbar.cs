@@ -729,7 +729,7 @@ public sealed partial class ShapeToolbar : UserControl
             try
             {
                 // History is reset before importing, so the imported data starts a clean history.
-                HistoryHelper.Reset(false, true);
+                HistoryHelper.Start(false, true);
                 PolygonTool.ImportFile(openFileDialog1.FileName);
                 ViewFitter.FitViewToData();
             }

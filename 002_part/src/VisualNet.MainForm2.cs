@@ -914,8 +914,8 @@ public sealed partial class MainForm2 : Form
             int next = cursor.rowIndex;
             cursor.rowIndex = next + 1;
         }
-        GridExporter3.jij();
-        CacheFlusher.kzp();
+        GridExporter3.Export();
+        CacheFlusher.Flush();
         ChartChannelUpdater.ApplyAllSettings(mainForm);
     }
 
