@@ -33,6 +33,10 @@ internal sealed class SeriesSettingsStore
     public static void Load(MainForm form)
     {
         form.Layers = new List<SeriesSettings>();
+        if (!Directory.Exists(Paths.GetWorkFolder() + StringTable.Text05))
+        {
+            return;
+        }
         foreach (string path in Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text05, "*.layer").OrderBy(p => Convert.ToInt32(Path.GetFileNameWithoutExtension(p))))
         {
             SeriesSettings settings = new SeriesSettings();

@@ -12,16 +12,16 @@ internal sealed class StartupSequence
     public static void RunStartupSteps()
     {
         GridStorage.Load(Project);
-        agz.lwg(Project);
+        SeriesSettingsStore.Load(Project);
         ElementFileStore.LoadElements(Project);
-        lq.fij(Project);
+        PointsFileStore.Load(Project);
         SeriesStorage.LoadSeries(Project);
         SaveFileStore.LoadWorkspace(Project);
         // The progress bar advances at fixed percentages between load steps.
         ZipExtractor.ProgressDialog.bfl.Value = 50;
         SessionIO.LoadProject(Project, StringTable.Text01);
         ZipExtractor.ProgressDialog.bfl.Value = 55;
-        xj.jey(Project, StringTable.Text01);
+        ExtraDataStore.Load(Project, StringTable.Text01);
         ZipExtractor.ProgressDialog.bfl.Value = 60;
         ResultFileIO.LoadResults(Project);
         ZipExtractor.ProgressDialog.bfl.Value = 80;

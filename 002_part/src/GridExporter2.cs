@@ -1,0 +1,36 @@
+using System.Drawing;
+using System.Linq;
+using netDxf;
+
+/// <summary>
+/// The grid layer of the DXF sheet: its legend title and the grid lines through the grid
+/// markers, row by row and column by column.
+/// </summary>
+internal sealed class GridExporter2
+{
+    public static MainForm gsc;
+
+    public GridExporter2()
+    {
+    }
+
+    public static void gsd(DxfDocument document)
+    {
+        ModelExporter.WriteTitle(document, gsc, ToolKind.Grid);
+    }
+
+    public static void gsd(DxfDocument document, Catalog series)
+    {
+        netDxf.Tables.Layer layer = ModelExporter.LayerOf(ToolKind.Grid);
+        AciColor color = new AciColor(series.Style.ColorStart);
+        GridNode[][] markers = gsc.ModelData.Markers;
+        foreach (GridNode[] row in markers)
+        {
+            ModelExporter.AddOutline(document, layer, color, row.Select(m => new PointF(m.X, m.Y)), false);
+        }
+        for (int column = 0; column < markers.Min(r => r.Length); column++)
+        {
+            ModelExporter.AddOutline(document, layer, color, markers.Select(r => new PointF(r[column].X, r[column].Y)), false);
+        }
+    }
+}
