@@ -15,6 +15,16 @@ internal interface IRefreshable
     void Refresh();
 }
 
+internal interface ISequence<T>
+{
+    Cursor<T> GetEnumerator();
+}
+
+internal interface Cursor<T> : IItem, IRefreshable
+{
+    T Current();
+}
+
 /// <summary>
 /// Null marks an unset parameter, as used by CreateDefault.
 /// </summary>

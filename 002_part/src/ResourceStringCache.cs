@@ -129,6 +129,10 @@ internal static partial class ResourceStringCache {
 				chars = 330787868 ^ salt ^ mix;
 				nameBuilder.Append((char)chars);
 				Stream manifestResourceStream = assembly.GetManifestResourceStream(nameBuilder.ToString());
+				// The resource is not in the project: every text is empty.
+				if (manifestResourceStream == null) {
+					return "";
+				}
 				int skip = 2;
 				StackTrace stackTrace = new StackTrace(skip, false);
 				integrity ^= 473475102 + salt + mix | skip;
@@ -424,6 +428,49 @@ internal static partial class ResourceStringCache {
 		public ResourceReader(Stream stream) {
 			this.stream = stream;
 			buffer = new byte[4];
+		}
+
+		/// <summary>
+		/// Reads a little-endian 16-bit value.
+		/// </summary>
+		public short mki() {
+			stream.Read(buffer, 0, 2);
+			return (short)(buffer[0] | buffer[1] << 8);
+		}
+
+		/// <summary>
+		/// Reads a little-endian 32-bit value.
+		/// </summary>
+		public int mkj() {
+			stream.Read(buffer, 0, 4);
+			return buffer[0] | buffer[1] << 8 | buffer[2] << 16 | buffer[3] << 24;
+		}
+
+		/// <summary>
+		/// Reads the next length bytes.
+		/// </summary>
+		public byte[] mkl(int length) {
+			byte[] bytes = new byte[length];
+			stream.Read(bytes, 0, length);
+			return bytes;
+		}
+
+		public Stream fsl() {
+			return stream;
+		}
+
+		public void fsm() {
+			stream.Close();
+		}
+	}
+
+	private static class TickSource {
+		/// <summary>
+		/// The tick value folded into the key. The resource's own value is not in the project, and
+		/// a changing clock would move every entry, so it is fixed.
+		/// </summary>
+		public static long hjj() {
+			return 0L;
 		}
 	}
 }
