@@ -15,8 +15,10 @@ namespace netDxf.Entities
 
         internal override void WriteData(Action<int, object> pair)
         {
+            pair(100, "AcDbCircle");
             DxfDocument.WritePoint(pair, 10, Center);
             pair(40, Radius);
+            pair(100, "AcDbArc");
             pair(50, StartAngle);
             pair(51, EndAngle);
         }

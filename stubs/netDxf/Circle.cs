@@ -12,6 +12,7 @@ namespace netDxf.Entities
 
         internal override void WriteData(Action<int, object> pair)
         {
+            pair(100, "AcDbCircle");
             DxfDocument.WritePoint(pair, 10, Center);
             pair(40, Radius);
         }

@@ -47,33 +47,36 @@ namespace netDxf
                 pair(0, "ENDSEC");
                 pair(0, "SECTION");
                 pair(2, "TABLES");
-                pair(0, "TABLE");
-                pair(2, "VPORT");
-                pair(70, 1);
-                pair(0, "VPORT");
-                pair(2, "*Active");
-                pair(70, 0);
+                Action<string, int> table = (name, count) =>
+                {
+                    pair(0, "TABLE");
+                    pair(2, name);
+                    pair(100, "AcDbSymbolTable");
+                    pair(70, count);
+                };
+                Action<string, string, string> entry = (kind, subclass, name) =>
+                {
+                    pair(0, kind);
+                    pair(100, "AcDbSymbolTableRecord");
+                    pair(100, subclass);
+                    pair(2, name);
+                    pair(70, 0);
+                };
+                table("VPORT", 1);
+                entry("VPORT", "AcDbViewportTableRecord", "*Active");
                 pair(76, Viewport.ShowGrid ? 1 : 0);
                 pair(0, "ENDTAB");
-                pair(0, "TABLE");
-                pair(2, "LAYER");
-                pair(70, Layers.Items.Count());
+                table("LAYER", Layers.Items.Count());
                 foreach (Layer layer in Layers.Items)
                 {
-                    pair(0, "LAYER");
-                    pair(2, layer.Name);
-                    pair(70, 0);
+                    entry("LAYER", "AcDbLayerTableRecord", layer.Name);
                     layer.Color.Write(pair);
                 }
                 pair(0, "ENDTAB");
-                pair(0, "TABLE");
-                pair(2, "STYLE");
-                pair(70, styles.Count);
+                table("STYLE", styles.Count);
                 foreach (TextStyle style in styles)
                 {
-                    pair(0, "STYLE");
-                    pair(2, style.Name);
-                    pair(70, 0);
+                    entry("STYLE", "AcDbTextStyleTableRecord", style.Name);
                     pair(40, 0.0);
                     pair(41, 1.0);
                     pair(3, style.FontFile);

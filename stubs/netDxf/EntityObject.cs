@@ -16,6 +16,7 @@ namespace netDxf.Entities
         internal void Write(Action<int, object> pair)
         {
             pair(0, DxfName);
+            pair(100, "AcDbEntity");
             pair(8, Layer.Name);
             Color.Write(pair);
             if (Transparency.Value >= 0)

@@ -22,6 +22,7 @@ namespace netDxf.Entities
 
         internal override void WriteData(Action<int, object> pair)
         {
+            pair(100, "AcDbLine");
             DxfDocument.WritePoint(pair, 10, StartPoint);
             DxfDocument.WritePoint(pair, 11, EndPoint);
         }

@@ -14,6 +14,7 @@ namespace netDxf.Entities
 
         internal override void WriteData(Action<int, object> pair)
         {
+            pair(100, "AcDbPolyline");
             pair(90, Vertexes.Count);
             pair(70, IsClosed ? 1 : 0);
             foreach (Polyline2DVertex vertex in Vertexes)

@@ -14,6 +14,7 @@ namespace netDxf.Entities
 
         internal override void WriteData(Action<int, object> pair)
         {
+            pair(100, "AcDb3dPolyline");
             pair(66, 1);
             pair(10, 0.0);
             pair(20, 0.0);
@@ -22,13 +23,17 @@ namespace netDxf.Entities
             foreach (Vector3 vertex in Vertexes)
             {
                 pair(0, "VERTEX");
+                pair(100, "AcDbEntity");
                 pair(8, Layer.Name);
+                pair(100, "AcDbVertex");
+                pair(100, "AcDb3dPolylineVertex");
                 pair(10, vertex.X);
                 pair(20, vertex.Y);
                 pair(30, vertex.Z);
                 pair(70, 32);
             }
             pair(0, "SEQEND");
+            pair(100, "AcDbEntity");
             pair(8, Layer.Name);
         }
 

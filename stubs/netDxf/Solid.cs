@@ -15,6 +15,7 @@ namespace netDxf.Entities
 
         internal override void WriteData(Action<int, object> pair)
         {
+            pair(100, "AcDbTrace");
             DxfDocument.WritePoint(pair, 10, FirstVertex);
             DxfDocument.WritePoint(pair, 11, SecondVertex);
             DxfDocument.WritePoint(pair, 12, ThirdVertex);

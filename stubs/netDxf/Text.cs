@@ -27,10 +27,12 @@ namespace netDxf.Entities
 
         internal override void WriteData(Action<int, object> pair)
         {
+            pair(100, "AcDbText");
             DxfDocument.WritePoint(pair, 10, Position);
             pair(40, Height);
             pair(1, Value);
             pair(7, Style.Name);
+            pair(100, "AcDbText");
         }
 
         internal override void ReadData(int code, string value)
