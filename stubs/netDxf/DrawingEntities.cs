@@ -2,10 +2,11 @@
 // order added, each put on the document's layer of its layer's name.
 using System.Collections.Generic;
 using System.Linq;
-using netDxf.Entities;
 
 namespace netDxf.Collections
 {
+    using netDxf.Entities;
+
     public class DrawingEntities
     {
         readonly Layers layers;

@@ -7,13 +7,14 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
-using netDxf.Collections;
-using netDxf.Entities;
-using netDxf.Header;
-using netDxf.Tables;
 
 namespace netDxf
 {
+    using netDxf.Collections;
+    using netDxf.Entities;
+    using netDxf.Header;
+    using netDxf.Tables;
+
     public class DxfDocument
     {
         public Layers Layers { get; } = new Layers();

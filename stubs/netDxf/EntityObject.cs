@@ -1,10 +1,11 @@
 // Replacement for the netDxf library, written for this project: what every drawing entity has
 // (layer, colour, transparency), and the writing and reading of those group codes.
 using System;
-using netDxf.Tables;
 
 namespace netDxf.Entities
 {
+    using netDxf.Tables;
+
     public abstract class EntityObject
     {
         public Layer Layer { get; set; } = new Layer("0");

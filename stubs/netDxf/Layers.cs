@@ -2,10 +2,11 @@
 // name (names compare without case), layer "0" always among them.
 using System;
 using System.Collections.Generic;
-using netDxf.Tables;
 
 namespace netDxf.Collections
 {
+    using netDxf.Tables;
+
     public class Layers
     {
         readonly List<Layer> items = new List<Layer> { new Layer("0") };

@@ -1,9 +1,10 @@
 // Replacement for the netDxf library, written for this project: a single-line TEXT entity.
 using System;
-using netDxf.Tables;
 
 namespace netDxf.Entities
 {
+    using netDxf.Tables;
+
     public class Text : EntityObject
     {
         internal string Value = "";
