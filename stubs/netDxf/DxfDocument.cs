@@ -7,6 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace netDxf
 {
@@ -33,13 +34,16 @@ namespace netDxf
             foreach (Text text in Entities.All.OfType<Text>())
                 if (!styles.Exists(s => string.Equals(s.Name, text.Style.Name, StringComparison.OrdinalIgnoreCase)))
                     styles.Add(text.Style);
-            using (StreamWriter writer = new StreamWriter(file, false, new UTF8Encoding(false)))
+            // Before AutoCAD 2007 a DXF is in the ANSI code page (Latin-1 here), other characters as \U+XXXX.
+            bool ansi = DrawingVariables.AcadVer < DxfVersion.AutoCad2007;
+            using (StreamWriter writer = new StreamWriter(file, false, ansi ? Encoding.GetEncoding(28591) : new UTF8Encoding(false)))
             {
                 writer.NewLine = "\r\n";
                 Action<int, object> pair = (code, value) =>
                 {
                     writer.WriteLine(code.ToString(CultureInfo.InvariantCulture).PadLeft(3));
-                    writer.WriteLine(value is double d ? d.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(value, CultureInfo.InvariantCulture));
+                    string text = value is double d ? d.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(value, CultureInfo.InvariantCulture);
+                    writer.WriteLine(ansi ? Regex.Replace(text, @"[^\x00-\xFF]", m => "\\U+" + ((int)m.Value[0]).ToString("X4")) : text);
                 };
                 pair(0, "SECTION");
                 pair(2, "HEADER");
@@ -95,10 +99,19 @@ namespace netDxf
 
         public static DxfDocument Load(string file)
         {
-            string[] lines = File.ReadAllLines(file);
+            byte[] bytes = File.ReadAllBytes(file);
+            string content;
             try
             {
-                return Read(lines);
+                content = new UTF8Encoding(false, true).GetString(bytes);
+            }
+            catch (DecoderFallbackException)
+            {
+                content = Encoding.GetEncoding(28591).GetString(bytes);
+            }
+            try
+            {
+                return Read(content.TrimStart('\uFEFF').Split('\n'));
             }
             catch (FormatException)
             {
@@ -119,7 +132,8 @@ namespace netDxf
                 int code = int.Parse(lines[i].Trim(), CultureInfo.InvariantCulture);
                 if (code == 0 || records.Count == 0)
                     records.Add(new List<KeyValuePair<int, string>>());
-                records[records.Count - 1].Add(new KeyValuePair<int, string>(code, lines[i + 1]));
+                string value = Regex.Replace(lines[i + 1].TrimEnd('\r'), @"\\U\+([0-9A-Fa-f]{4})", m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
+                records[records.Count - 1].Add(new KeyValuePair<int, string>(code, value));
             }
             if (!records.Exists(r => r[0].Key == 0 && r[0].Value.Trim() == "SECTION"))
                 return null;
