@@ -2,12 +2,13 @@
 // Index (1-255, 0 by block, 256 by layer) with its RGB, or a true colour kept with its nearest index.
 using System;
 using System.Drawing;
+using System.Linq;
 
 namespace netDxf
 {
     public class AciColor
     {
-        static readonly byte[] Values = { 255, 204, 153, 127, 76 };
+        static readonly Color[] Palette = Enumerable.Range(0, 257).Select(Standard).ToArray();
 
         public byte R { get; private set; }
         public byte G { get; private set; }
@@ -28,10 +29,10 @@ namespace netDxf
         internal AciColor(short index)
         {
             Index = index;
-            int[] c = IndexRgb(index);
-            R = (byte)c[0];
-            G = (byte)c[1];
-            B = (byte)c[2];
+            Color c = index >= 0 && index <= 256 ? Palette[index] : System.Drawing.Color.Black;
+            R = c.R;
+            G = c.G;
+            B = c.B;
         }
 
         // Reads a colour group code (62 index, 420 true colour) into a new colour; other codes keep it.
@@ -60,8 +61,8 @@ namespace netDxf
             int best = int.MaxValue;
             for (short i = 1; i < 256; i++)
             {
-                int[] c = IndexRgb(i);
-                int d = (c[0] - R) * (c[0] - R) + (c[1] - G) * (c[1] - G) + (c[2] - B) * (c[2] - B);
+                Color c = Palette[i];
+                int d = (c.R - R) * (c.R - R) + (c.G - G) * (c.G - G) + (c.B - B) * (c.B - B);
                 if (d < best)
                 {
                     best = d;
@@ -72,25 +73,19 @@ namespace netDxf
 
         // The standard palette: 1-9 named colours, 10-249 hue in 15 degree steps (tens) with five
         // values, each full and half saturated (units), 250-255 greys. 0 and 256 give black.
-        static int[] IndexRgb(short index)
+        static Color Standard(int index)
         {
+            int[] named = { 0xFF0000, 0xFFFF00, 0x00FF00, 0x00FFFF, 0x0000FF, 0xFF00FF, 0xFFFFFF, 0x808080, 0xC0C0C0 };
             if (index >= 1 && index <= 9)
-                return new[] { new[] { 255, 0, 0 }, new[] { 255, 255, 0 }, new[] { 0, 255, 0 }, new[] { 0, 255, 255 }, new[] { 0, 0, 255 }, new[] { 255, 0, 255 }, new[] { 255, 255, 255 }, new[] { 128, 128, 128 }, new[] { 192, 192, 192 } }[index - 1];
+                return System.Drawing.Color.FromArgb(named[index - 1] >> 16, named[index - 1] >> 8 & 255, named[index - 1] & 255);
             if (index >= 250 && index <= 255)
-            {
-                int g = (int)(51 + (index - 250) * 40.8);
-                return new[] { g, g, g };
-            }
+                return System.Drawing.Color.FromArgb((int)(51 + (index - 250) * 40.8), (int)(51 + (index - 250) * 40.8), (int)(51 + (index - 250) * 40.8));
             if (index < 10 || index > 249)
-                return new[] { 0, 0, 0 };
-            double h = (index / 10 - 1) * 15 / 60.0, v = Values[index % 10 / 2], f = h - Math.Floor(h);
+                return System.Drawing.Color.Black;
+            double h = (index / 10 - 1) * 15 / 60.0, v = new[] { 255, 204, 153, 127, 76 }[index % 10 / 2], f = h - Math.Floor(h);
             double[] s = { 1, 1 - f, 0, 0, f, 1 };
-            int k = (int)h;
-            double[] c = { s[k % 6], s[(k + 4) % 6], s[(k + 2) % 6] };
-            int[] rgb = new int[3];
-            for (int i = 0; i < 3; i++)
-                rgb[i] = (int)(index % 2 == 1 ? v - (v - c[i] * v) / 2 : c[i] * v);
-            return rgb;
+            Func<int, int> channel = n => (int)(index % 2 == 1 ? v - (v - s[((int)h + n) % 6] * v) / 2 : s[((int)h + n) % 6] * v);
+            return System.Drawing.Color.FromArgb(channel(0), channel(4), channel(2));
         }
     }
 }
