@@ -10,7 +10,7 @@ namespace netDxf.Entities
     {
         public Layer Layer { get; set; } = new Layer("0");
         public AciColor Color { get; set; } = new AciColor((short)256);
-        public Transparency Transparency { get; set; } = new Transparency();
+        public Transparency Transparency { get; } = new Transparency();
 
         internal abstract string DxfName { get; }
 
