@@ -164,7 +164,7 @@ internal sealed class DocumentResetter
         StatisticsCalculator.Points = new System.Collections.Generic.List<PointF>();
         DocumentResetter.Editor.ceh = false;
         DocumentResetter.Editor.cei = false;
-        Overlay.ctm();
+        Overlay.Clear();
         DocumentResetter.Editor.ChartControl.Visible = false;
         // Only the tab named "Nest" is meant to remain.
         foreach (System.Windows.Forms.TabPage page in DocumentResetter.Editor.TabControl.TabPages)

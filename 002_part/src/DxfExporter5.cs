@@ -54,7 +54,7 @@ internal sealed class DxfExporter5
 						Solid solid = new Solid();
 						solid.Layer = layer;
 						solid.Color.UseTrueColor = true;
-						solid.Color = new AciColor(ColorMapper.ToColor(element.Preload));
+						solid.Color = new AciColor(ColorMapper.GetColor(element.Preload));
 						solid.FirstVertex = first;
 						// DXF solids fill vertices in Z order, so nodes 0,1,2,3 go in as 0,3,1,2
 						// to keep the quad from crossing itself.

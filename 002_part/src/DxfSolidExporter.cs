@@ -29,7 +29,7 @@ internal sealed partial class DxfSolidExporter
                     netDxf.Entities.Solid dxfEntity = new netDxf.Entities.Solid();
                     dxfEntity.Layer = layer;
                     dxfEntity.Color.UseTrueColor = true;
-                    dxfEntity.Color = new netDxf.AciColor(ColorMapper.fru((float)element.GetLayer()));
+                    dxfEntity.Color = new netDxf.AciColor(ColorMapper.GetColor((float)element.GetLayer()));
                     dxfEntity.FirstVertex = SOldStart;
                     dxfEntity.SecondVertex = fourthVertex;
                     dxfEntity.ThirdVertex = secondVertex;

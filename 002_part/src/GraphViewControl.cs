@@ -912,10 +912,10 @@ public sealed partial class GraphViewControl : UserControl {
         if (RelativeDisplacement != null && RelativeDisplacement.Count > 0) {
             if (xModeItem.Checked && comparisonListCheckChanged) {
                 DisplacementCurves.PlotX(particleBeingPlotted, PrimaryGraph, color1, ToolKind.XDIS);
-                RelativeDisplacementPlotter.Plot(particleBeingPlotted[0].GetBuffer1(), RelativeDisplacement, SecondaryGraph, color2, ToolKind.XRelDISsl);
+                CurveChartBuilder.PlotAverageCurve(particleBeingPlotted[0].GetBuffer1(), RelativeDisplacement, SecondaryGraph, color2, ToolKind.XRelDISsl);
             } else if (yModeItem.Checked && comparisonListCheckChanged) {
                 DisplacementCurves.PlotY(particleBeingPlotted, PrimaryGraph, color1, ToolKind.YDIS);
-                RelativeDisplacementPlotter.Plot(particleBeingPlotted[0].GetBuffer1(), RelativeDisplacement, SecondaryGraph, color2, ToolKind.YRelDISsl);
+                CurveChartBuilder.PlotAverageCurve(particleBeingPlotted[0].GetBuffer1(), RelativeDisplacement, SecondaryGraph, color2, ToolKind.YRelDISsl);
             }
             uncheckComparisonOptions(relativeDisplacementItem);
         } else {

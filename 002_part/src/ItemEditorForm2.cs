@@ -802,18 +802,18 @@ public sealed class ItemEditorForm2 : Form
 
 
     // KeyUp
-    void DensityBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
+    void DensityBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
 
-    void RatioSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void HeightBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void DepthSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void DiameterBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void VelocityBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
+    void RatioSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void HeightBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void DepthSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void DiameterBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void VelocityBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
 
-    void LengthBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void CoefficientSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void FactorSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void CountSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
+    void LengthBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void CoefficientSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void FactorSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void CountSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
 
     // -- Event -> Lancement formulaire CALCULATEUR DE VALEURS -> VelocityEditButton
     void VelocityEditButton_Click(object @as, EventArgs by)

@@ -290,7 +290,15 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         CacheFlusher.Owner = this;
         ParallelRowRunner.Model = this;
         RowScanner.Model = this;
-        GridRefresher.Owner = this;
+        GridOverlay.Editor = this;
+        Overlay.Owner = this;
+        NodeNumberOverlay.Owner = this;
+        OutputNumberOverlay.Owner = this;
+        SliceNumberOverlay.Owner = this;
+        FixPointOverlay.Owner = this;
+        NodeHighlighter.Owner = this;
+        PointOverlay.Owner = this;
+        CirclePreview.Owner = this;
         int factor = 2;
         int scale = 5;
         // Integer arithmetic runs left to right: (2 + 5) * 8 = 56, / 2 = 28, * 5 = 140, * 5 = 700,

@@ -319,20 +319,20 @@ internal sealed class MeshBuilder {
 
     /// <summary>
     /// Overwrites ColorMapper's static state from style before any mapping happens. These
-    /// assignments must come before the fru calls in the loop.
+    /// assignments must come before the GetColor calls in the loop.
     /// </summary>
     public static System.Collections.Generic.List<int> BuildLegendColorData(SeriesStyle style) {
         System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
-        ColorMapper.frl = style.MaxX;
-        ColorMapper.frm = style.MaxY;
-        ColorMapper.frn = style.ColorScale;
-        ColorMapper.frs = style.ShowLegend;
-        ColorMapper.fro = style.ColorEnd;
-        ColorMapper.frp = style.LineColor;
-        ColorMapper.frt = ColorMapper.fru(style.ColorScale, 256);
+        ColorMapper.MinValue = style.MaxX;
+        ColorMapper.MaxValue = style.MaxY;
+        ColorMapper.ColorScale = style.ColorScale;
+        ColorMapper.ShowLegend = style.ShowLegend;
+        ColorMapper.StartColor = style.ColorEnd;
+        ColorMapper.EndColor = style.LineColor;
+        ColorMapper.Gradient = ColorMapper.CreateGradient(style.ColorScale, 256);
         if (style.Errors.Count > 0) {
             foreach (float num in style.Errors) {
-                System.Drawing.Color color = ColorMapper.fru(num);
+                System.Drawing.Color color = ColorMapper.GetColor(num);
                 list.Add((int) color.R);
                 list.Add((int) color.G);
                 list.Add((int) color.B);

@@ -377,12 +377,12 @@ internal sealed class ContourBuilder
 
     public static List<ColoredPath> BuildContourLines(Catalog data, bool skip)
     {
-        // The colour mapper is set up before any colour is computed, because fru reads these
+        // The colour mapper is set up before any colour is computed, because GetColor reads these
         // static settings.
-        ColorMapper.frl = data.bys.mfy;
-        ColorMapper.frm = data.bys.mgb;
-        ColorMapper.frn = data.bys.mfo;
-        ColorMapper.frs = data.bys.mfw;
+        ColorMapper.MinValue = data.bys.mfy;
+        ColorMapper.MaxValue = data.bys.mgb;
+        ColorMapper.ColorScale = data.bys.mfo;
+        ColorMapper.ShowLegend = data.bys.mfw;
 
         // Evenly spaced levels: with min 0, max 10 and mge = 3, the step is 5 and the levels are
         // 0, 5 and 10. An mge of 1 divides by zero.
@@ -406,7 +406,7 @@ internal sealed class ContourBuilder
                 for (int j = 0; j < Model.cew.fxo; j++)
                 {
                     ColoredPath path = new ColoredPath();
-                    path.Color = ColorMapper.fru(coord[i]);
+                    path.Color = ColorMapper.GetColor(coord[i]);
                     path.Points = new List<PointF>();
 
                     List<PointF> points = new List<PointF>();

@@ -209,4 +209,33 @@ internal sealed class PlotHelper
             zgc.Invalidate();
         }
     }
+
+    /// <summary>
+    /// Builds the curve of the first series' y buffer over its x buffer; values receives those y
+    /// values so the caller can search the peak without rebuilding the curve.
+    /// </summary>
+    public static CurveList CreateCurves(List<SeriesSettings> series, Func<SeriesSettings, List<float>> x, Func<SeriesSettings, List<float>> y, Color color, out double[] values)
+    {
+        values = new double[0];
+        if (series == null || series.Count == 0)
+        {
+            return new CurveList();
+        }
+        values = Array.ConvertAll(y(series[0]).ToArray(), v => (double)v);
+        return CurveBuilder.CreateStatCurves(color, Array.ConvertAll(x(series[0]).ToArray(), v => (double)v), values, null, null, null, null);
+    }
+
+    /// <summary>
+    /// Replaces the pane's curves and titles, then rescales and repaints.
+    /// </summary>
+    public static void ShowCurves(ZedGraphControl zgc, ToolKind kind, CurveList curves, string title, string xTitle, string yTitle)
+    {
+        zgc.GraphPane.Tag = zgc.Name.ToString() + kind.ToString();
+        zgc.GraphPane.CurveList = curves;
+        zgc.GraphPane.Title.Text = title;
+        zgc.GraphPane.XAxis.Title.Text = xTitle;
+        zgc.GraphPane.YAxis.Title.Text = yTitle;
+        zgc.AxisChange();
+        zgc.Invalidate();
+    }
 }

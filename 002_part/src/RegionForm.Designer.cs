@@ -148,7 +148,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
 
         if (owner.ceh)
         {
-            Overlay.ctm(true, System.Drawing.Color.Black, owner.cej, owner.cek);
+            Overlay.SetRectangle(true, System.Drawing.Color.Black, owner.cej, owner.cek);
             owner.Canvas.Invalidate();
         }
 
@@ -165,7 +165,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
         owner.Canvas.MouseUp -= Canvas_MouseUp;
 
         PostProcessor.ApplyElementStates(owner);
-        Overlay.ctm();
+        Overlay.Clear();
 
         //Record the grouping of the subspace region
         owner.ViewPresets = new List<ModelPart>();
@@ -413,7 +413,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
             YMaxBox.Text = System.Math.Max(selectStart.Y, selectEnd.Y).ToString();
 
             owner.ceh = true;
-            Overlay.ctm(true, System.Drawing.Color.Black, selectStart, selectEnd);
+            Overlay.SetRectangle(true, System.Drawing.Color.Black, selectStart, selectEnd);
 
             selectedNames = new List<string>();
             foreach (DataGridViewRow dr in LayerGrid.Rows)
@@ -438,7 +438,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
         owner.ceh = true;
         if (ShowRegionCheck.Checked)
         {
-            Overlay.ctm(true, System.Drawing.Color.Black, start, end);
+            Overlay.SetRectangle(true, System.Drawing.Color.Black, start, end);
         }
 
         selectedNames = new List<string>();
@@ -470,7 +470,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
             owner.Canvas.MouseUp += Canvas_MouseUp;
 
             owner.ceh = true;
-            Overlay.ctm(true, System.Drawing.Color.Black, start, end);
+            Overlay.SetRectangle(true, System.Drawing.Color.Black, start, end);
         }
         else if (!ShowRegionCheck.Checked) //Hidden
         {
@@ -480,7 +480,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
             owner.Canvas.MouseUp -= Canvas_MouseUp;
 
             owner.ceh = false;
-            Overlay.ctm();
+            Overlay.Clear();
         }
 
         owner.Canvas.Invalidate();
