@@ -282,7 +282,7 @@ public sealed partial class PolygonEditForm : Form
                 break;
             case 4:
                 PolygonSelector.Deactivate();
-                ToolReset.Reset();
+                PointTool.ResetTool();
                 break;
         }
     }

@@ -98,7 +98,7 @@ public sealed partial class ShapeToolbar : UserControl
         PointSetEditorForm.SharedState = form;
         DataPreview.MainForm = form;
         CalculationRunner.MainForm = form;
-        ToolReset.MainForm = form;
+        PointTool.SetMode(form, ModeKind.Normal);
         MouseSelectionTool.host = form;
         PolygonSelector.CurrentProject = form;
         StatusUpdater.ActiveProject = form;

@@ -1,0 +1,21 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+/// <summary>
+/// Legend rows of a result map: the name of its kind, then the colour scale of the shown series
+/// of that kind. cqk must be set before the first paint.
+/// </summary>
+internal sealed class CurveRenderer
+{
+    public static MainForm cqk;
+
+    public static void cql(PaintEventArgs e, ToolKind kind)
+    {
+        // Single throws unless exactly one label entry has this kind.
+        Catalog.LayerEntry entry = Catalog.Labels.Single(x => x.Kind == kind);
+        e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8f, FontStyle.Bold), ChartViewModes.BlackBrush, 0f, (float)cqk.PendingUpdates);
+        cqk.PendingUpdates += cqk.DefaultPointSize;
+        LegendPainter2.DrawLegend(e, cqk.ChartSeries.First(s => s.Style.Mode == kind));
+    }
+}
