@@ -53,7 +53,9 @@ internal sealed class ColorMapper
             float t = count > 1 ? (float)i / (count - 1) * (stops.Length - 1) : 0f;
             int k = Math.Min((int)t, stops.Length - 2);
             float f = t - k;
-            colors.Add(Color.FromArgb((int)(stops[k].R + (stops[k + 1].R - stops[k].R) * f), (int)(stops[k].G + (stops[k + 1].G - stops[k].G) * f), (int)(stops[k].B + (stops[k + 1].B - stops[k].B) * f)));
+            Color a = stops[k];
+            Color b = stops[k + 1];
+            colors.Add(Color.FromArgb((int)Math.Round(a.R + (b.R - a.R) * f), (int)Math.Round(a.G + (b.G - a.G) * f), (int)Math.Round(a.B + (b.B - a.B) * f)));
         }
         return colors;
     }
