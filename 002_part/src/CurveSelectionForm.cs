@@ -49,7 +49,7 @@ public sealed class CurveSelectionForm : Form
     private ComboBox cmb_Q_Plot;
     private System.Windows.Forms.Label label_Mode;
     private ComboBox cmb_XAxis;
-    internal SuffixNumericUpDown centerSpin;
+    internal UnitNumericUpDown centerSpin;
     internal NumericUpDown rangeSpin;
     private ComboBox cmb_XAxis2;
     private System.Windows.Forms.Label label_XAxis2;
@@ -62,7 +62,7 @@ public sealed class CurveSelectionForm : Form
     private ToolStripStatusLabel l_statusPointy;
     private ToolStripStatusLabel l_statusLabel;
     private ToolStripStatusLabel l_statusPointx;
-    internal CheckableTreeView treeView;
+    internal TreeView treeView;
 
     private ChartOptions chartOptions = new ChartOptions();
 
@@ -751,7 +751,7 @@ public sealed class CurveSelectionForm : Form
         this.label_XAxis2 = new System.Windows.Forms.Label();
         this.label_PlotType = new System.Windows.Forms.Label();
         this.cmb_XAxis2 = new System.Windows.Forms.ComboBox();
-        this.centerSpin = new SuffixNumericUpDown();
+        this.centerSpin = new UnitNumericUpDown();
         this.label_Mode = new System.Windows.Forms.Label();
         this.rangeSpin = new System.Windows.Forms.NumericUpDown();
         this.cmb_Q_Plot = new System.Windows.Forms.ComboBox();
@@ -765,7 +765,7 @@ public sealed class CurveSelectionForm : Form
         this.l_statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
         this.l_statusPointx = new System.Windows.Forms.ToolStripStatusLabel();
         this.l_statusPointy = new System.Windows.Forms.ToolStripStatusLabel();
-        this.treeView = new CheckableTreeView();
+        this.treeView = new TreeView();
         this.groupBox_Boundary.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.centerSpin)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.rangeSpin)).BeginInit();
@@ -997,7 +997,7 @@ public sealed class CurveSelectionForm : Form
         // treeView
         // 
         this.treeView.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.treeView.daf(true);
+        this.treeView.CheckBoxes = true;
         this.treeView.Location = new System.Drawing.Point(577, 12);
         this.treeView.Name = ResourceStringCache.GetString(123398140);
         this.treeView.Size = new System.Drawing.Size(175, 300);

@@ -140,12 +140,12 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		this.tabs.SelectedIndex = 1;
 		this.preview.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.contentPanel.Controls.Add(this.preview);
-		this.preview.fbq.Clear();
-		this.preview.fbq.AppendText(System.IO.File.ReadAllText(this.filePath));
-		this.preview.fbq.SelectionStart = 0;
+		this.preview.TextView.Clear();
+		this.preview.TextView.AppendText(System.IO.File.ReadAllText(this.filePath));
+		this.preview.TextView.SelectionStart = 0;
 		// The sample count defaults to the file's line count, and ImportFile subtracts the header
 		// lines from it.
-		long lineTotal = (long)this.preview.fbq.Lines.Length;
+		long lineTotal = (long)this.preview.TextView.Lines.Length;
 		if (lineTotal > 0L)
 		{
 			this.sampleCountBox.Value = lineTotal;
@@ -408,7 +408,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 				this.radioKilo.Checked = false;
 				this.importButton.Enabled = false;
 				this.seriesNameBox.Clear();
-				this.preview.fbq.Clear();
+				this.preview.TextView.Clear();
 				CurvePlotter2.cqw.Clear();
 				this.graph.Invalidate();
 				base.Close();
@@ -476,7 +476,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		this.radioKilo.Checked = false;
 		this.importButton.Enabled = false;
 		this.seriesNameBox.Clear();
-		this.preview.fbq.Clear();
+		this.preview.TextView.Clear();
 		this.graph.Invalidate();
 		base.Close();
 	}

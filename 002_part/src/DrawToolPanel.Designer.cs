@@ -57,7 +57,7 @@ public sealed class DrawToolPanel : UserControl
 		this.mainForm = owner;
 		PolylineEditor.ActiveDocument = owner;
 		PointSetEditorForm.SharedState = owner;
-		DataPreview.fbn = owner;
+		DataPreview.MainForm = owner;
 		Recorder.bln = owner;
 		owner.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.Tolerance;
 	}

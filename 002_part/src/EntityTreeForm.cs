@@ -29,10 +29,10 @@ public sealed class EntityTreeForm : Form
     private Label label3;
     private Label label2;
     private Label label4;
-    private RangeSpinner numericUpDown1;
+    private NumericUpDown numericUpDown1;
     private Label label5;
     private NumericUpDown numericUpDown2;
-    internal EntityTreeView entityTree;
+    internal TreeView entityTree;
     private ContextMenuStrip contextMenuStrip1;
     private ToolStripMenuItem toolStripMenuItem_addNode;
     private ToolStripMenuItem toolStripMenuItem_removeNode2;
@@ -667,11 +667,11 @@ public sealed class EntityTreeForm : Form
         this.toolStripMenuItem3 = new ToolStripMenuItem();
         this.tabControl1 = new TabControl();
         this.tabPage1 = new TabPage();
-        this.entityTree = new EntityTreeView();
+        this.entityTree = new TreeView();
         this.tabControl2 = new TabControl();
         this.tabPage2 = new TabPage();
         this.panel3 = new ColorPicker2();
-        this.numericUpDown1 = new RangeSpinner();
+        this.numericUpDown1 = new NumericUpDown();
         ((ISupportInitialize)this.numericUpDown2).BeginInit();
         ((ISupportInitialize)this.pictureBox1).BeginInit();
         this.contextMenuStrip1.SuspendLayout();

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 [ToolboxBitmap(typeof(ProgressBar))]
-[Designer(typeof(xz))]
+[Designer(typeof(System.Windows.Forms.Design.ControlDesigner))]
 public sealed class GradientProgressBar : Control {
 	public enum ProgressStyle {
 		Solid,

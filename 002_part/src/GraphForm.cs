@@ -783,8 +783,8 @@ public sealed partial class GraphForm : Form
 
     private void DetailsButton_Click(object sender, EventArgs e)
     {
-        SeriesInfoForm infoForm;
-        infoForm = new SeriesInfoForm(mainForm, Dataset);
+        ResultsForm infoForm;
+        infoForm = new ResultsForm(mainForm, Dataset);
         infoForm.FormLocation = new System.Drawing.Point(Location.X + this.Width + 2, Location.Y);
         infoForm.ShowDialog(this);
     }

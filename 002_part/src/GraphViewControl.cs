@@ -108,7 +108,7 @@ public sealed partial class GraphViewControl : UserControl {
     private ToolStripMenuItem relativeAccelerationItem;
     private ToolStripMenuItem relativeVelocityItem;
     private ToolStripMenuItem relativeDisplacementItem;
-    internal EntityTreeView seriesTree;
+    internal TreeView seriesTree;
     private ToolStripMenuItem exportItem;
     internal ToolStripMenuItem xModeItem;
     internal ToolStripMenuItem yModeItem;
@@ -1536,7 +1536,7 @@ public sealed partial class GraphViewControl : UserControl {
         this.treeSplitter = new SplitContainer();
         this.treeTabs = new TabControl();
         this.treeTabPage = new TabPage();
-        this.seriesTree = new EntityTreeView();
+        this.seriesTree = new TreeView();
         this.treeStatusStrip = new StatusStrip();
         this.treeGraphTypeButton = new ToolStripDropDownButton();
         this.treeLinearItem = new ToolStripMenuItem();

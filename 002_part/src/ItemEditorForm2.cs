@@ -21,7 +21,7 @@ public sealed class ItemEditorForm2 : Form
 
     /// <summary>
     /// The static CurrentProject and MainForm must be assigned before construction. The constructor
-    /// reads CurrentProject.Markers and CurrentProject.cev, and saving writes to MainForm.eaz.
+    /// reads CurrentProject.Markers and CurrentProject.cev, and saving writes to MainForm.MaterialList.
     /// </summary>
     public ItemEditorForm2(int @as = -1)
     {
@@ -596,9 +596,9 @@ public sealed class ItemEditorForm2 : Form
         }
         else if (this.SectionKindComboBox.SelectedIndex == 2 || this.SectionKindComboBox.SelectedIndex == 3 || this.SectionKindComboBox.SelectedIndex == 4)
         {
-            CircularForm.hbx = this;
+            SettingsDialog3.MainForm = this;
 
-            var dialog = new CircularForm(CurrentProject, this.DensityBox.Text, this.RatioSpin.Value.ToString(), this.HeightBox.Text, this.VelocityBox.Text,
+            var dialog = new SettingsDialog3(CurrentProject, this.DensityBox.Text, this.RatioSpin.Value.ToString(), this.HeightBox.Text, this.VelocityBox.Text,
                 this.DepthSpin.Value.ToString())
             {
                 StartPosition = FormStartPosition.Manual,
@@ -777,17 +777,17 @@ public sealed class ItemEditorForm2 : Form
         // from Enum.GetNames.
         this.CurrentItem.Distribution = Geometry.dnx<StochasticVariable.dstType>(this.SectionKindComboBox.SelectedItem.ToString());
 
-        // A new item is appended to both the project list and the list in MainForm.eaz, keeping
+        // A new item is appended to both the project list and the list in MainForm.MaterialList, keeping
         // the two lists aligned by index. An edit replaces the entry at the same index in both.
         if (EditIndex == -1)
         {
             CurrentProject.ReportItems.Add(this.CurrentItem);
-            MainForm.eaz.Items.Add(this.CurrentItem.Name());
+            MainForm.MaterialList.Items.Add(this.CurrentItem.Name());
         }
         else if (EditIndex > -1)
         {
             CurrentProject.ReportItems[EditIndex] = this.CurrentItem;
-            MainForm.eaz.Items[EditIndex] = this.CurrentItem.Name();
+            MainForm.MaterialList.Items[EditIndex] = this.CurrentItem.Name();
         }
 
         // -- Création d'un contenant vierge

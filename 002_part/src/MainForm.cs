@@ -42,7 +42,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     internal InfoPanel2 InfoPanel;
     internal GraphViewControl GraphView;
     internal GraphPanel GraphPanelView;
-    internal HistoryPanel History;
+    internal GraphPanel History;
     internal string[][] NodeTable;
     internal string[][] ElementTable;
     internal string[][] ZoneTable;
@@ -632,7 +632,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
             RecentFiles.SaveRecentFiles();
             // The series list opens only when extraction left pending series.
             if (PendingSeriesCount > 0) {
-                SeriesListForm seriesList = new SeriesListForm(this);
+                PageListForm seriesList = new PageListForm(this);
                 seriesList.ShowDialog(this);
             }
             this.Text = BaseTitle + "_" + System.IO.Path.GetFileName(Paths.GetProjectFile());
@@ -861,8 +861,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.OnPrintPage);
         // Preview uses landscape; direct printing keeps the printer's default orientation.
         document.DefaultPageSettings.Landscape = true;
-        PrintPreviewForm preview = new PrintPreviewForm();
-        preview.SetDocument(document);
+        System.Windows.Forms.PrintPreviewDialog preview = new System.Windows.Forms.PrintPreviewDialog();
+        preview.Document = document;
         preview.ShowDialog(this);
     }
     /// <summary>
@@ -1030,13 +1030,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         System.Diagnostics.Process.Start("https://lab.vendor.example/#Product");
     }
     private void OnAbout(object sender, System.EventArgs e) {
-        AboutDialog dialog = new AboutDialog();
+        AboutDialog2 dialog = new AboutDialog2(this);
         dialog.ShowDialog(this);
     }
     private void OnCheckUpdate(object sender, System.EventArgs e) {
         // Only one update window of either kind may be open. The check matches on form Name.
         foreach (System.Windows.Forms.Form openForm in System.Windows.Forms.Application.OpenForms) {
-            if (openForm.Name == nameof(UpdateForm) || openForm.Name == nameof(UpdateNoticeForm)) {
+            if (openForm.Name == nameof(UpdateForm) || openForm.Name == nameof(AboutDialog2)) {
                 return;
             }
         }
@@ -1057,7 +1057,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     }
     private void OnUpdateButtonClick(object sender, System.EventArgs e) {
         foreach (System.Windows.Forms.Form openForm in System.Windows.Forms.Application.OpenForms) {
-            if (openForm.Name == nameof(UpdateForm) || openForm.Name == nameof(UpdateNoticeForm)) {
+            if (openForm.Name == nameof(UpdateForm) || openForm.Name == nameof(AboutDialog2)) {
                 return;
             }
         }
@@ -1501,7 +1501,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         }
     }
     private void OnProgressSettings(object sender, System.EventArgs e) {
-        ChartSettingsForm settingsForm = new ChartSettingsForm(this);
+        SettingsForm3 settingsForm = new SettingsForm3(this);
         settingsForm.ShowDialog(this);
     }
     private void OnGridSnapChanged(object sender, System.EventArgs e) {

@@ -505,7 +505,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void ToggleHistoryPanel(object sender, EventArgs e)
     {
-        Context.HistoryView = new HistoryPanel(Context);
+        Context.History = new GraphPanel(Context);
         if (!this.IsHistoryPanelOpen)
         {
             this.IsHistoryPanelOpen = true;
@@ -518,8 +518,8 @@ public sealed class ModelWorkspace : UserControl
             this.PropertyTabControl.Enabled = false;
             this.GridTabControl.Enabled = false;
             this.BlockTabControl.Enabled = false;
-            Context.HistoryView.Dock = DockStyle.Fill;
-            Context.SplitterLower.Panel2.Controls.Add(Context.HistoryView);
+            Context.History.Dock = DockStyle.Fill;
+            Context.SplitterLower.Panel2.Controls.Add(Context.History);
             Context.SplitterLower.Panel2Collapsed = false;
             // Here the splitter distance is set after the pane is shown, whereas the detail panel
             // sets it before. Either way the result is 60% of the height.

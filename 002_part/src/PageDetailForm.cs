@@ -78,7 +78,7 @@ public sealed class PageDetailForm : Form
         {
             // Cleared before reading, so a read that fails part way leaves only the lines appended
             // so far.
-            dataPreview.fbq.Clear();
+            dataPreview.TextView.Clear();
             using StreamReader streamReader = new StreamReader(openFileDialog.FileName);
             new AnalysisResult();
             while (streamReader.Peek() > -1)
@@ -92,7 +92,7 @@ public sealed class PageDetailForm : Form
                 // dropped.
                 if (array.Count() == 2)
                 {
-                    dataPreview.fbq.AppendText(array[0] + ResourceStringCache.GetString(123381839) + array[1] + ResourceStringCache.GetString(123380152));
+                    dataPreview.TextView.AppendText(array[0] + ResourceStringCache.GetString(123381839) + array[1] + ResourceStringCache.GetString(123380152));
                 }
             }
 
@@ -113,7 +113,7 @@ public sealed class PageDetailForm : Form
         saveFileDialog.RestoreDirectory = true;
         if (saveFileDialog.ShowDialog() == DialogResult.OK)
         {
-            dataPreview.fbq.SaveFile(saveFileDialog.FileName, RichTextBoxStreamType.PlainText);
+            dataPreview.TextView.SaveFile(saveFileDialog.FileName, RichTextBoxStreamType.PlainText);
         }
     }
 
@@ -136,7 +136,7 @@ public sealed class PageDetailForm : Form
                 ',',
                 ' '
             };
-            foreach (string text in dataPreview.fbq.Lines)
+            foreach (string text in dataPreview.TextView.Lines)
             {
                 if (text != string.Empty)
                 {

@@ -71,7 +71,7 @@ public sealed partial class PointSetEditorForm : Form
 
     private ToolStripMenuItem setActiveGroupMenuItem;
 
-    internal CheckableTreeView TreeView;
+    internal TreeView TreeView;
 
     /// <summary>
     /// kind decides which menu items start enabled. In ViewOnly mode adding groups or shapes,
@@ -220,7 +220,7 @@ public sealed partial class PointSetEditorForm : Form
         this.TreeView.Nodes[0].Expand();
         // Checkboxes are turned on again after the insert, as AddEntryNode also does after
         // changing the node set.
-        this.TreeView.SetCheckBoxes(true);
+        this.TreeView.CheckBoxes = true;
         PointSetEditorForm.SharedState.UsedNames.Add(enteredName);
     }
 
@@ -482,7 +482,7 @@ public sealed partial class PointSetEditorForm : Form
     /// </summary>
     public void AddEntryNode(Shape shape)
     {
-        this.TreeView.SetCheckBoxes(true);
+        this.TreeView.CheckBoxes = true;
         TreeNode treeNode = new TreeNode(shape.GroupName);
         treeNode.Name = shape.GroupName;
         treeNode.ImageIndex = 0;
@@ -880,7 +880,7 @@ public sealed partial class PointSetEditorForm : Form
         this.deleteMenuItem = new ToolStripMenuItem();
         this.renameMenuItem = new ToolStripMenuItem();
         this.splitContainer = new SplitContainer();
-        this.TreeView = new CheckableTreeView();
+        this.TreeView = new TreeView();
         this.pointsTextBox = new RichTextBox();
         this.pointsMenu = new ContextMenuStrip(this.components);
         this.addShapeMenuItem = new ToolStripMenuItem();
@@ -976,7 +976,7 @@ public sealed partial class PointSetEditorForm : Form
         this.splitContainer.SplitterDistance = 178;
         this.splitContainer.TabIndex = 144;
         this.TreeView.AllowDrop = true;
-        this.TreeView.SetCheckBoxes(true);
+        this.TreeView.CheckBoxes = true;
         this.TreeView.ContextMenuStrip = this.treeMenu;
         this.TreeView.Dock = DockStyle.Fill;
         this.TreeView.Font = new Font(ResourceStringCache.GetString(123384327), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);

@@ -14,13 +14,13 @@ public sealed class RangeDialog : Form
 
 	private System.ComponentModel.IContainer components;
 
-	private DecimalUpDown lowerUpDown;
+	private NumericUpDown lowerUpDown;
 
 	private Label lowerLabel;
 
 	private Label upperLabel;
 
-	private DecimalUpDown upperUpDown;
+	private NumericUpDown upperUpDown;
 
 	private Label hintLabel;
 
@@ -106,8 +106,8 @@ public sealed class RangeDialog : Form
 		this.upperLabel = new Label();
 		this.hintLabel = new Label();
 		this.rangeGroupBox = new GroupBox();
-		this.lowerUpDown = new DecimalUpDown();
-		this.upperUpDown = new DecimalUpDown();
+		this.lowerUpDown = new NumericUpDown();
+		this.upperUpDown = new NumericUpDown();
 		this.rangeGroupBox.SuspendLayout();
 		((ISupportInitialize)this.lowerUpDown).BeginInit();
 		((ISupportInitialize)this.upperUpDown).BeginInit();

@@ -66,7 +66,7 @@ public sealed partial class MainForm2 : Form
     private ToolStripStatusLabel positionStatusLabel;
     private ContextMenuStrip groupMenu;
     private ToolStripMenuItem toggleGroupItem;
-    internal CheckableTreeView groupTree;
+    internal TreeView groupTree;
     private System.Windows.Forms.Label infoLabel;
     private GroupBox infoGroup;
     private GroupBox groupsBox;
@@ -218,12 +218,12 @@ public sealed partial class MainForm2 : Form
     {
         if (tabControl.SelectedIndex == 0) { CurveDataForm f = new CurveDataForm(mainForm, profileGraph.GraphPane.CurveList, ResultKind.Average, null) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this); }
         if (tabControl.SelectedIndex == 1) { CurveDataForm f = new CurveDataForm(mainForm, comparisonGraph.GraphPane.CurveList, ResultKind.Average, null) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this); }
-        if (tabControl.SelectedIndex == 2) { OptionsForm f = new OptionsForm(mainForm, sectionGraph) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this); }
+        if (tabControl.SelectedIndex == 2) { CurveDataForm f = new CurveDataForm(mainForm, sectionGraph.GraphPane.CurveList, ResultKind.Average, null) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this); }
     }
 
     void curveSettingsItem_Click(object sender, EventArgs e)
     {
-        CurveSettingsForm f = new CurveSettingsForm(mainForm, sectionGraph) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this);
+        CurveEditForm f = new CurveEditForm(sectionGraph, ResultKind.Average, false) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this);
     }
 
     void graphSettingsItem_Click(object sender, EventArgs e)
@@ -1043,7 +1043,7 @@ public sealed partial class MainForm2 : Form
         this.groupMenu = new ContextMenuStrip(this.components);
         this.toggleGroupItem = new ToolStripMenuItem();
         this.toolTip = new ToolTip(this.components);
-        this.groupTree = new CheckableTreeView();
+        this.groupTree = new TreeView();
         this.tabControl.SuspendLayout();
         this.profileTab.SuspendLayout();
         this.groupsBox.SuspendLayout();

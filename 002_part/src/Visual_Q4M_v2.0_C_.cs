@@ -30,7 +30,7 @@ public sealed class ExportDialog : Form
     private ToolStripMenuItem writeAnalysisMenuItem;
     private ComboBox quantityComboBox;
     private SaveFileDialog saveFileDialog;
-    internal EntityTreeView groupTree;
+    internal TreeView groupTree;
     private ListView seriesListView;
     private ColumnHeader seriesColumnHeader;
     private ToolStripMenuItem writeAllMenuItem;
@@ -1692,7 +1692,7 @@ public sealed class ExportDialog : Form
         this.saveFileDialog = new SaveFileDialog();
         this.seriesListView = new ListView();
         this.seriesColumnHeader = new ColumnHeader();
-        this.groupTree = new EntityTreeView();
+        this.groupTree = new TreeView();
         this.menuStrip.SuspendLayout();
         this.SuspendLayout();
         // 
