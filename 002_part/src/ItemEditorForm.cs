@@ -37,7 +37,7 @@ internal sealed class ItemEditorForm : Form
         CurrentItems = this.mainForm.TabGroups[this.mode == EditMode.Add ? 0 : this.mainForm.TabControl.SelectedIndex];
         foreach (Catalog item in CurrentItems)
         {
-            this.layerList.Items.Add(item.Attributes.Title, item.IsDraw);
+            this.layerList.Items.Add(item.Style.Title, item.IsDraw);
         }
         this.layerList.ItemCheck += new ItemCheckEventHandler(this.LayerList_ItemCheck);
     }
@@ -56,7 +56,7 @@ internal sealed class ItemEditorForm : Form
             return;
         }
         Point location = new Point(this.Location.X + this.Width + 2, this.Location.Y);
-        if (CurrentItems[index].Attributes.Mode == ToolKind.DXF)
+        if (CurrentItems[index].Style.Mode == ToolKind.DXF)
         {
             new EntityTreeForm(this.mainForm, CurrentItems[index], index) { formLocation = location }.ShowDialog(this);
         }

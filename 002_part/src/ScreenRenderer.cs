@@ -13,12 +13,12 @@ internal sealed class ScreenRenderer
 
     public void ShowPage(int tabIndex)
     {
-        bool isChart = tabIndex > 0 && tabIndex < this.mainForm.TabGroups.Count && this.mainForm.TabGroups[tabIndex].Count > 0 && this.mainForm.TabGroups[tabIndex][0].Kind == SelectionTarget.Chart;
+        bool isChart = tabIndex > 0 && tabIndex < this.mainForm.TabGroups.Count && this.mainForm.TabGroups[tabIndex].Count > 0 && this.mainForm.TabGroups[tabIndex][0].Target == SelectionTarget.Chart;
         this.mainForm.ChartControl.Visible = isChart;
         this.mainForm.Canvas.Visible = !isChart;
         if (isChart)
         {
-            this.mainForm.ActivePane = this.mainForm.TabGroups[tabIndex][0].Pane;
+            this.mainForm.ActivePane = this.mainForm.TabGroups[tabIndex][0].PaneState;
             GraphPaneState.Restore(this.mainForm.ActivePane, this.mainForm.ChartControl);
             this.mainForm.ChartControl.AxisChange();
             this.mainForm.ChartControl.Invalidate();
