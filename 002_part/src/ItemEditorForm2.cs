@@ -577,7 +577,7 @@ public sealed class ItemEditorForm2 : Form
     // -- BOUTON POPUP COMBINAISON DE FLUIDES
     void SectionKindButton_Click(object @as, EventArgs by) //-- SectionKindButton
     {
-        // Index 1 opens SettingsDialog2, indices 2 to 4 share CircularForm, and 5 opens
+        // Index 1 opens SettingsDialog2, indices 2 to 4 share SettingsDialog3, and 5 opens
         // SettingsDialog3. Index 0 opens nothing.
         if (this.SectionKindComboBox.SelectedIndex == 1)
         {
