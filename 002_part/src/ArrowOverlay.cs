@@ -50,7 +50,7 @@ internal sealed partial class ArrowOverlay {
 				float scale;
 				// The arrow length on screen is the cell's vector times this scale, so the zoom
 				// stretches every arrow by the same factor.
-				scale = GeometryHelper.jfi(10000f) * zoom;
+				scale = GeometryHelper.ToWorld(10000f) * zoom;
 				Host.cgc = new string[Host.cew.fxq][];
 				// Parallel.For returns only after every row has been processed, so the per-row
 				// work is finished before the drawing loop below runs.

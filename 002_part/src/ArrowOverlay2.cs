@@ -57,7 +57,7 @@ internal sealed class ArrowOverlay2
             PointF P1, P2, P3T, P4T;
             // Arrow length is a 1000-unit display length times the style scale, and every active
             // cell uses the same length.
-            float platDiam = GeometryHelper.ToDisplayLength(1000f) * scale;
+            float platDiam = GeometryHelper.ToWorld(1000f) * scale;
 
             // Rebuilt on every render with one row per layer, each row sized to that layer's edge
             // count. Entries for inactive edges stay null.

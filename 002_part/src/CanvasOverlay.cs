@@ -81,8 +81,8 @@ internal sealed class CanvasOverlay
                 {
                     // The radius is converted from 10 pixels to world units so the markers stay
                     // the same screen size at any zoom.
-                    e.Graphics.FillEllipse(sp, GeometryHelper.PixelsToWorld(10), Color.FromArgb(35, 120, 200));
-                    e.Graphics.DrawEllipse(sp, GeometryHelper.PixelsToWorld(10), Color.FromArgb(100, Color.Black));
+                    e.Graphics.FillEllipse(sp, GeometryHelper.ToSize(10), Color.FromArgb(35, 120, 200));
+                    e.Graphics.DrawEllipse(sp, GeometryHelper.ToSize(10), Color.FromArgb(100, Color.Black));
                 }
             }
         }

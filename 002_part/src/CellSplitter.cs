@@ -70,24 +70,24 @@ internal sealed class CellSplitter
                     PointF nuclu = Workspace.SelectionPoints[pqz];
                     PointF nuna = Workspace.SelectionPoints[pqz + 1];
 
-                    if (Geometry.mja(nuclu, nuna, pqq, pqr))
+                    if (Geometry.IsIntersection(nuclu, nuna, pqq, pqr))
                     {
-                        PointF nune = Geometry.dnx(nuclu, nuna, pqq, pqr);
+                        PointF nune = Geometry.Intersect(nuclu, nuna, pqq, pqr);
                         SnapNode(nune, numo.GetNodes()[0], numo.GetNodes()[1]);
                     }
-                    if (Geometry.mja(nuclu, nuna, pqr, nucle))
+                    if (Geometry.IsIntersection(nuclu, nuna, pqr, nucle))
                     {
-                        PointF nunu = Geometry.dnx(nuclu, nuna, pqr, nucle);
+                        PointF nunu = Geometry.Intersect(nuclu, nuna, pqr, nucle);
                         SnapNode(nunu, numo.GetNodes()[1], numo.GetNodes()[2]);
                     }
-                    if (Geometry.mja(nuclu, nuna, nucle, nuclo))
+                    if (Geometry.IsIntersection(nuclu, nuna, nucle, nuclo))
                     {
-                        PointF nuna2 = Geometry.dnx(nuclu, nuna, nucle, nuclo);
+                        PointF nuna2 = Geometry.Intersect(nuclu, nuna, nucle, nuclo);
                         SnapNode(nuna2, numo.GetNodes()[2], numo.GetNodes()[3]);
                     }
-                    if (Geometry.mja(nuclu, nuna, nuclo, pqq))
+                    if (Geometry.IsIntersection(nuclu, nuna, nuclo, pqq))
                     {
-                        PointF nune2 = Geometry.dnx(nuclu, nuna, nuclo, pqq);
+                        PointF nune2 = Geometry.Intersect(nuclu, nuna, nuclo, pqq);
                         SnapNode(nune2, numo.GetNodes()[3], numo.GetNodes()[0]);
                     }
                 }
@@ -172,7 +172,7 @@ internal sealed class CellSplitter
                             {
                                 // Only halves whose centre lies inside the selection polygon take
                                 // the new layer and colour. pqb records whether this happened.
-                                pqb = Geometry.mix(kwy.Center, Workspace.SelectionPoints.ToArray());
+                                pqb = Geometry.IsInPolygon(kwy.Center, Workspace.SelectionPoints.ToArray());
 
                                 if (pqb)
                                 {
@@ -197,7 +197,7 @@ internal sealed class CellSplitter
 
                             if (RandomizeColors)
                             {
-                                pqc = Geometry.mix(elj.Center, Workspace.SelectionPoints.ToArray());
+                                pqc = Geometry.IsInPolygon(elj.Center, Workspace.SelectionPoints.ToArray());
 
                                 if (pqc)
                                 {
@@ -255,7 +255,7 @@ internal sealed class CellSplitter
 
                             if (RandomizeColors)
                             {
-                                pqb = Geometry.mix(nujouo.Center, Workspace.SelectionPoints.ToArray());
+                                pqb = Geometry.IsInPolygon(nujouo.Center, Workspace.SelectionPoints.ToArray());
 
                                 if (pqb)
                                 {
@@ -280,7 +280,7 @@ internal sealed class CellSplitter
 
                             if (RandomizeColors)
                             {
-                                pqc = Geometry.mix(nujop.Center, Workspace.SelectionPoints.ToArray());
+                                pqc = Geometry.IsInPolygon(nujop.Center, Workspace.SelectionPoints.ToArray());
 
                                 if (pqc)
                                 {
@@ -319,7 +319,7 @@ internal sealed class CellSplitter
                 // its material.
                 if (RandomizeColors)
                 {
-                    if (Geometry.mix(numo.Center, Workspace.SelectionPoints.ToArray()))
+                    if (Geometry.IsInPolygon(numo.Center, Workspace.SelectionPoints.ToArray()))
                     {
                         numo.SetLayer(Workspace.cep);
                         numo.SetFillColor(pqs);
@@ -354,8 +354,8 @@ internal sealed class CellSplitter
     private static void SnapNode(PointF malo, Cell nulo, Cell nuna)
     {
         Cell nute = new Cell();
-        float cwr = Geometry.dnz(malo, new PointF(nulo.lct, nulo.lcu));
-        float nuti = Geometry.dnz(malo, new PointF(nuna.lct, nuna.lcu));
+        float cwr = Geometry.Distance(malo, new PointF(nulo.lct, nulo.lcu));
+        float nuti = Geometry.Distance(malo, new PointF(nuna.lct, nuna.lcu));
 
         if (cwr <= nuti)
         {
@@ -381,8 +381,8 @@ internal sealed class CellSplitter
     /// </summary>
     private static void SnapNode(Cell maria, Cell nulo, Cell nuna)
     {
-        float cwr = Geometry.dnz(maria.mmr(), nulo.mmr());
-        float nuti = Geometry.dnz(maria.mmr(), nuna.mmr());
+        float cwr = Geometry.Distance(maria.mmr(), nulo.mmr());
+        float nuti = Geometry.Distance(maria.mmr(), nuna.mmr());
 
         if (cwr <= nuti)
         {
@@ -490,7 +490,7 @@ internal sealed class CellSplitter
                 // not the element is moved.
                 NeighborLinker.AddBackReferences(numo);
 
-                if (Geometry.mix(numo.Center, micorrope.ToArray()))
+                if (Geometry.IsInPolygon(numo.Center, micorrope.ToArray()))
                 {
                     numo.MoveToBucket(pqu);
                 }
@@ -541,7 +541,7 @@ internal sealed class CellSplitter
 
                 NeighborLinker.AddBackReferences(numo);
 
-                if (Geometry.mix(numo.Center, micorrope.ToArray()))
+                if (Geometry.IsInPolygon(numo.Center, micorrope.ToArray()))
                 {
                     numo.MoveToBucket(pqu);
                 }

@@ -23,7 +23,7 @@ internal sealed class CentroidCalculator {
         System.Drawing.PointF result = default(System.Drawing.PointF);
         List<System.Drawing.PointF> list = new List<System.Drawing.PointF>();
         // This corner average is stored in result but not returned. The value returned comes from
-        // Geometry.dnx over the four corners in node order.
+        // Geometry.GetCentroid over the four corners in node order.
         float num = (element.GetNodes()[0].lct + element.GetNodes()[1].lct + element.GetNodes()[2].lct + element.GetNodes()[3].lct) / 4f;
         result.X = num;
         float num2 = (element.GetNodes()[0].lcu + element.GetNodes()[1].lcu + element.GetNodes()[2].lcu + element.GetNodes()[3].lcu) / 4f;
@@ -40,11 +40,11 @@ internal sealed class CentroidCalculator {
         List<System.Drawing.PointF> list5 = list;
         PointF pointF3 = new PointF(element.GetNodes()[3].lct, element.GetNodes()[3].lcu);
         list5.Add(pointF3);
-        return Geometry.dnx(list);
+        return Geometry.GetCentroid(list);
     }
 
     /// <summary>
-    /// Same as ComputeCentroid for raw coordinates. Points are passed to dnx in the order 1..4.
+    /// Same as ComputeCentroid for raw coordinates. Points are passed to GetCentroid in the order 1..4.
     /// </summary>
     public static System.Drawing.PointF ComputeCentroidFromCoords(float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4) {
         PointF result = default(PointF);
@@ -65,6 +65,6 @@ internal sealed class CentroidCalculator {
         List<System.Drawing.PointF> list5 = list;
         PointF pointF3 = new PointF(x4, y4);
         list5.Add(pointF3);
-        return Geometry.dnx(list);
+        return Geometry.GetCentroid(list);
     }
 }

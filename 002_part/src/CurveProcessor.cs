@@ -63,13 +63,13 @@ internal sealed partial class CurveProcessor
                 }
                 else if (start.Y < threshold && end.Y > threshold)
                 {
-                    PointF crossing = Geometry.dnx(lineStart, lineEnd, start, end);
+                    PointF crossing = Geometry.Intersect(lineStart, lineEnd, start, end);
                     clipped.Add(crossing);
                     clipped.Add(end);
                 }
                 else if (start.Y > threshold && end.Y < threshold)
                 {
-                    PointF crossing2 = Geometry.dnx(lineStart, lineEnd, start, end);
+                    PointF crossing2 = Geometry.Intersect(lineStart, lineEnd, start, end);
                     clipped.Add(start);
                     clipped.Add(crossing2);
                 }
@@ -86,13 +86,13 @@ internal sealed partial class CurveProcessor
             }
             else if (start.Y > threshold && end.Y < threshold)
             {
-                PointF crossing3 = Geometry.dnx(lineStart, lineEnd, start, end);
+                PointF crossing3 = Geometry.Intersect(lineStart, lineEnd, start, end);
                 clipped.Add(crossing3);
                 clipped.Add(end);
             }
             else if (start.Y < threshold && end.Y > threshold)
             {
-                PointF crossing4 = Geometry.dnx(lineStart, lineEnd, start, end);
+                PointF crossing4 = Geometry.Intersect(lineStart, lineEnd, start, end);
                 clipped.Add(start);
                 clipped.Add(crossing4);
             }

@@ -56,8 +56,8 @@ sealed class DistanceMeasure
         // zero length.
         if (IsMeasuring && !StartPoint.Equals(EndPoint))
         {
-            e.Graphics.FillEllipse(StartPoint, GeometryHelper.PointSize(6f), Color.Black);
-            e.Graphics.FillEllipse(EndPoint, GeometryHelper.PointSize(6f), Color.Black);
+            e.Graphics.FillEllipse(StartPoint, GeometryHelper.ToSize(6f), Color.Black);
+            e.Graphics.FillEllipse(EndPoint, GeometryHelper.ToSize(6f), Color.Black);
             e.Graphics.DrawLine(StartPoint, EndPoint, Color.Black);
             // The label shows Distance as set by the previous frame's arrow pass, since
             // DrawArrowForLine sets it after this call.
@@ -78,7 +78,7 @@ sealed class DistanceMeasure
         len_x /= Distance;
         len_y /= Distance;
         float tip_x = len_x, tip_y = len_y;
-        float normal_length = GeometryHelper.CanvasUnits(10.0f);
+        float normal_length = GeometryHelper.ToWorld(10.0f);
         len_x *= normal_length;
         len_y *= normal_length;
         // Rotating the scaled direction 90 degrees gives the two barb offsets: (-y, x) here and
@@ -87,8 +87,8 @@ sealed class DistanceMeasure
         float normal_y = (len_x);
         float last_y = len_y;
         normal_length = (-len_x);
-        float point_x = end.X - tip_x * GeometryHelper.CanvasUnits(3);
-        float point_y = end.Y - tip_y * GeometryHelper.CanvasUnits(3);
+        float point_x = end.X - tip_x * GeometryHelper.ToWorld(3);
+        float point_y = end.Y - tip_y * GeometryHelper.ToWorld(3);
 
 
         PointF[] points = {
@@ -97,7 +97,7 @@ sealed class DistanceMeasure
                               new PointF(point_x - len_x + last_y, point_y - len_y + normal_length)
                           };
         // Offsetting by 6 canvas units on both axes keeps the label clear of the line's midpoint.
-        LabelLocation = new PointF(GeometryHelper.CanvasUnits(6) + (StartPoint.X + EndPoint.X) / 2f, GeometryHelper.CanvasUnits(6) + (StartPoint.Y + EndPoint.Y) / 2.0f);
+        LabelLocation = new PointF(GeometryHelper.ToWorld(6) + (StartPoint.X + EndPoint.X) / 2f, GeometryHelper.ToWorld(6) + (StartPoint.Y + EndPoint.Y) / 2.0f);
         e.Graphics.FillPolygon(points, Color.Black);
     }
     #endregion

@@ -121,7 +121,7 @@ partial class EditorToolsPanel
         {
 			for (int index = 0; index < this.Project.cew.fyj[layer].Count; index++)
 			{
-				if (region.IntersectsWith(new RectangleF(GeometryHelper.jfi(this.Project.cew.fyj[layer][index].mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth))))
+				if (region.IntersectsWith(new RectangleF(GeometryHelper.GetCorner(this.Project.cew.fyj[layer][index].mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth))))
 				{
 					this.Project.cew.fyj[layer][index].lcz = true;
 				}
@@ -170,9 +170,9 @@ partial class EditorToolsPanel
     {
         if (e.Button == MouseButtons.Left && ActiveSelection.fji != null)
         {
-            RectangleF bounds = new RectangleF(GeometryHelper.jfi(ActiveSelection.fji.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth));
+            RectangleF bounds = new RectangleF(GeometryHelper.GetCorner(ActiveSelection.fji.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
 
-            if (Geometry.dnx(this.Project.CursorWorldPoint, bounds))
+            if (Geometry.Contains(this.Project.CursorWorldPoint, bounds))
             {
                 ActiveSelection.fji.lcv = ToolMode;
 
@@ -276,7 +276,7 @@ partial class EditorToolsPanel
         {
 			for (int index = 0; index < this.Project.cew.fyj[layer].Count; index++)
 			{
-				if (region.IntersectsWith(new RectangleF(GeometryHelper.jfi(this.Project.cew.fyj[layer][index].mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth))))
+				if (region.IntersectsWith(new RectangleF(GeometryHelper.GetCorner(this.Project.cew.fyj[layer][index].mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth))))
 				{
 					this.Project.cew.fyj[layer][index].lcz = true;
 				}
@@ -366,7 +366,7 @@ partial class EditorToolsPanel
     private void OnMeasureMouseDown(object sender, MouseEventArgs e)
     {
         float scale;
-        scale = GeometryHelper.jfi(1.0F);
+        scale = GeometryHelper.ToWorld(1.0F);
 
         List<Shape> items = this.Project.ExtraSections.Where(shape => shape.lem == 1).ToList();
         if (items.Count > 0)

@@ -65,7 +65,7 @@ public sealed class GraphPaneState
     {
         GraphPaneState gpp = new GraphPaneState();
 
-        gpp.Template = Geometry.StrToEnum<ToolKind>((zgc.GraphPane.Tag).ToString());
+        gpp.Template = Geometry.ParseEnum<ToolKind>((zgc.GraphPane.Tag).ToString());
         // Kind is left at its default when the pane has no curves; when the first curve is both
         // line and bar, Bar wins because it is tested last.
         if (zgc.GraphPane.CurveList.Count > 0)

@@ -26,7 +26,7 @@ internal sealed class GridInterpolator
                         new PointF(data.Markers[j + 1][k + 1].X, data.Markers[j + 1][k + 1].Y),
                         new PointF(data.Markers[j + 1][k].X, data.Markers[j + 1][k].Y)
                 };
-                data.Cells[j][k].gcl = Geometry.dnx(corners);
+                data.Cells[j][k].gcl = Geometry.GetCentroid(corners);
                 int rowSpan = data.Cells[j][k].gcn;
                 int columnSpan = data.Cells[j][k].gco;
                 int rowStart = data.Markers[j][k].Index.GetIndex();

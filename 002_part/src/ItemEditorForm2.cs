@@ -775,7 +775,7 @@ public sealed class ItemEditorForm2 : Form
         this.CurrentItem.Count(Convert.ToInt32(this.CountSpin.Value));
         // The enum value is recovered from its name, which matches because the combo was filled
         // from Enum.GetNames.
-        this.CurrentItem.Distribution = Geometry.dnx<StochasticVariable.dstType>(this.SectionKindComboBox.SelectedItem.ToString());
+        this.CurrentItem.Distribution = Geometry.ParseEnum<StochasticVariable.dstType>(this.SectionKindComboBox.SelectedItem.ToString());
 
         // A new item is appended to both the project list and the list in MainForm.eaz, keeping
         // the two lists aligned by index. An edit replaces the entry at the same index in both.

@@ -732,7 +732,7 @@ internal static class PointTool
     }
     static bool IsNearCenter()
     {
-        if (Geometry.Distance(mainForm.CursorWorldPoint, AnchorPoint) < GeometryHelper.ScreenToWorldSize(10f).Height)
+        if (Geometry.Distance(mainForm.CursorWorldPoint, AnchorPoint) < GeometryHelper.ToSize(10f).Height)
         {
             return true;
         }
@@ -779,9 +779,9 @@ internal static class PointTool
         float distance = Geometry.Distance(mainForm.CursorWorldPoint, AnchorPoint);
         // Counts as near when the cursor is within 10 screen pixels of the rim, converted to world
         // units, on either side.
-        if (distance > radius - GeometryHelper.ScreenToWorldSize(10f).Height)
+        if (distance > radius - GeometryHelper.ToSize(10f).Height)
         {
-            if (distance < radius + GeometryHelper.ScreenToWorldSize(10f).Height)
+            if (distance < radius + GeometryHelper.ToSize(10f).Height)
             {
                 return true;
             }
@@ -850,7 +850,7 @@ internal static class PointTool
     {
         foreach (PointF point in mainForm.Model.Points)
         {
-            if (Geometry.Distance(mainForm.CursorWorldPoint, point) < GeometryHelper.ScreenToWorldSize(10f).Height)
+            if (Geometry.Distance(mainForm.CursorWorldPoint, point) < GeometryHelper.ToSize(10f).Height)
             {
                 vertexIndex = mainForm.Model.Points.IndexOf(point);
                 return true;

@@ -35,8 +35,8 @@ internal sealed class MarkerOverlay
 			PointF pointF = ActiveSelection.fji.mmr();
 			// The active point uses a fixed size of 10 through mlp. The selected point below uses
 			// 0.25 through GetScaledSize.
-			e.Graphics.FillEllipse(pointF, GeometryHelper.mlp(10f), ChartViewModes.AccentColor);
-            e.Graphics.DrawEllipse(pointF, GeometryHelper.mlp(10f), ChartViewModes.GreenColor);
+			e.Graphics.FillEllipse(pointF, GeometryHelper.ToSize(10f), ChartViewModes.AccentColor);
+            e.Graphics.DrawEllipse(pointF, GeometryHelper.ToSize(10f), ChartViewModes.GreenColor);
 		}
 	}
 

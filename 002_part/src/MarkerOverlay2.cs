@@ -49,13 +49,13 @@ internal sealed class MarkerOverlay2
 					// Loads refer to nodes by row and column; members refer to elements by Kind
 					// and Role.
 					PointF point = new PointF(State.model.Nodes[cell.Row][cell.Column].X, State.model.Nodes[cell.Row][cell.Column].Y);
-					size = GeometryHelper.GetPixelSize(1f);
+					size = GeometryHelper.ToSize(1f);
 					e.Graphics.DrawCircle(point, 0.25f, size.Height, Color.Blue, false);
 				}
 				foreach (Element element in result.Members)
 				{
 					PointF center = State.model.Elements[element.Kind][element.Role].Center;
-					size = GeometryHelper.GetPixelSize(1f);
+					size = GeometryHelper.ToSize(1f);
 					e.Graphics.DrawCircle(center, 0.25f, size.Height, Color.Red, false);
 				}
 			}

@@ -103,7 +103,7 @@ internal sealed class MeshEditor
         int column = ActiveSelection.MarkerColumn;
         if (e.Button == System.Windows.Forms.MouseButtons.Left) {
             System.Drawing.PointF marker = new System.Drawing.PointF(Session.Chart.Markers[row][column].X, Session.Chart.Markers[row][column].Y);
-            System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetHandleOrigin(marker, DrawingDefaults.DefaultWidth), GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth));
+            System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(marker, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, handle)) {
                 Session.SelectedMarkerRow = row;
                 Session.SelectedMarkerColumn = column;
@@ -113,7 +113,7 @@ internal sealed class MeshEditor
         // A right press on the handle selects the marker as well, then opens a modal dialog.
         if (e.Button == System.Windows.Forms.MouseButtons.Right) {
             System.Drawing.PointF menuMarker = new System.Drawing.PointF(Session.Chart.Markers[row][column].X, Session.Chart.Markers[row][column].Y);
-            System.Drawing.RectangleF menuHandle = new System.Drawing.RectangleF(GeometryHelper.GetHandleOrigin(menuMarker, DrawingDefaults.DefaultWidth), GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth));
+            System.Drawing.RectangleF menuHandle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(menuMarker, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, menuHandle)) {
                 Session.SelectedMarkerRow = row;
                 Session.SelectedMarkerColumn = column;
@@ -240,7 +240,7 @@ internal sealed class MeshEditor
         // A value of -1 in ActiveSelection means no cell is under the cursor.
         if (e.Button == System.Windows.Forms.MouseButtons.Left && row != -1 && column != -1) {
             center = Session.Chart.Cells[row][column].Center;
-            System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetHandleOrigin(center, DrawingDefaults.DefaultWidth), GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth));
+            System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(center, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, handle)) {
                 Session.SelectedCellRow = row;
                 Session.SelectedCellColumn = column;
@@ -262,7 +262,7 @@ internal sealed class MeshEditor
         }
         if (e.Button == System.Windows.Forms.MouseButtons.Right && row != -1 && column != -1) {
             menuCenter = Session.Chart.Cells[row][column].Center;
-            System.Drawing.RectangleF menuHandle = new System.Drawing.RectangleF(GeometryHelper.GetHandleOrigin(menuCenter, DrawingDefaults.DefaultWidth), GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth));
+            System.Drawing.RectangleF menuHandle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(menuCenter, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, menuHandle)) {
                 Session.SelectedCellRow = row;
                 Session.SelectedCellColumn = column;
@@ -300,7 +300,7 @@ internal sealed class MeshEditor
     {
         if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.Canvas.SelectionMode == GLView.GLCanvas2D.SelectMode.Add) {
             System.Drawing.PointF marker = new System.Drawing.PointF(Session.Chart.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].X, Session.Chart.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].Y);
-            System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetHandleOrigin(marker, DrawingDefaults.DefaultWidth), GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth));
+            System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(marker, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, handle)) {
                 System.Collections.Generic.List<System.Drawing.PointF> points = new System.Collections.Generic.List<System.Drawing.PointF>();
                 System.Collections.Generic.List<Shape> shapes = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(Session.ExtraSections, shape => shape.IsSelected && !shape.IsHidden));
@@ -401,7 +401,7 @@ internal sealed class MeshEditor
     {
         if (e.Button == System.Windows.Forms.MouseButtons.Left) {
             System.Drawing.PointF marker = new System.Drawing.PointF(Session.Chart.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].X, Session.Chart.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].Y);
-            System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetHandleOrigin(marker, DrawingDefaults.DefaultWidth), GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth));
+            System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(marker, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, handle)) {
                 System.Collections.Generic.List<System.Drawing.PointF> points = new System.Collections.Generic.List<System.Drawing.PointF>();
                 System.Collections.Generic.List<Shape> shapes = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(Session.ExtraSections, shape => shape.IsHighlighted && !shape.IsHidden));

@@ -43,8 +43,8 @@ sealed class NodeMarkOverlay
 		if(NodeMarkOverlay.isActive && !editor.cel)
 		{
 			// Half the diagonal factor, √2/2 ≈ 0.707, times a 5-unit width.
-			var s  = (float)(Math.Sqrt(2) / 2) * GeometryHelper.mlp(5f).Width;
-			e.Graphics.DrawNodeMark(samples, s, GeometryHelper.mlp(1f).Width, Color.Yellow);
+			var s  = (float)(Math.Sqrt(2) / 2) * GeometryHelper.ToSize(5f).Width;
+			e.Graphics.DrawNodeMark(samples, s, GeometryHelper.ToSize(1f).Width, Color.Yellow);
 		}
 	}
 }

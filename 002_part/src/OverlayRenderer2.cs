@@ -65,7 +65,7 @@ internal sealed class OverlayRenderer2
                 {
                     // Width is a fixed 2 scaled, so lineWidth has no effect here. Null lines are
                     // skipped.
-                    e.Graphics.DrawLine(line.Start, line.End, GeometryHelper.ScaleWidth(2f), Color.FromArgb(LineAlpha, LineColor));
+                    e.Graphics.DrawLine(line.Start, line.End, GeometryHelper.ToWorld(2f), Color.FromArgb(LineAlpha, LineColor));
                 }
             }
         }

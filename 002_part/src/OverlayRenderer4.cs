@@ -48,8 +48,8 @@ internal sealed class OverlayRenderer4
                             if (j.IsVisible == true) {
                                 // A wide translucent stroke is drawn first, then a 1-pixel black
                                 // line over it; reversing the order would hide the black line.
-                                e.Graphics.DrawLine(j.Start, j.End, GeometryHelper.TransPix(3f), Color.FromArgb(50, ChartViewModes.GreenColor));
-                        e.Graphics.DrawLine(j.Start, j.End, GeometryHelper.TransPix(1f), Color.Black);
+                                e.Graphics.DrawLine(j.Start, j.End, GeometryHelper.ToWorld(3f), Color.FromArgb(50, ChartViewModes.GreenColor));
+                        e.Graphics.DrawLine(j.Start, j.End, GeometryHelper.ToWorld(1f), Color.Black);
                             }
                         }
                     }

@@ -64,7 +64,7 @@ internal sealed class OverlayRenderer5
         {
             foreach (Shape shape in Viewer.LoadedSections)
             {
-                e.Graphics.DrawPolygon(shape.Points.ToArray(), GeometryHelper.ScaledWidth(2), Color.IndianRed);
+                e.Graphics.DrawPolygon(shape.Points.ToArray(), GeometryHelper.ToWorld(2), Color.IndianRed);
                 foreach (Triangle triangle in shape.Triangles)
                 {
                     e.Graphics.FillTriangle(triangle.Vertices[0], triangle.Vertices[1], triangle.Vertices[2], Color.FromArgb(10, ChartViewModes.GreenColor));
@@ -73,8 +73,8 @@ internal sealed class OverlayRenderer5
                 // in the blinkOn phase.
                 if (shape.IsClosed == false && blinkOn == true && shape.Points.Count != 0)
                 {
-                    e.Graphics.DrawEllipse(shape.Points[0], GeometryHelper.ScaledSize(20), Color.CadetBlue);
-                    e.Graphics.DrawEllipse(shape.Points[shape.Points.Count - 1], GeometryHelper.ScaledSize(20), Color.CadetBlue);
+                    e.Graphics.DrawEllipse(shape.Points[0], GeometryHelper.ToSize(20), Color.CadetBlue);
+                    e.Graphics.DrawEllipse(shape.Points[shape.Points.Count - 1], GeometryHelper.ToSize(20), Color.CadetBlue);
                 }
             }
 

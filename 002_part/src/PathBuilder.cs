@@ -71,7 +71,7 @@ internal sealed class PathBuilder
 	{
 		// One pixel in world units; each segment is widened into a band 2 pixels to each side, 4
 		// pixels across.
-		float halfWidth = GeometryHelper.ToWorldUnits(1f);
+		float halfWidth = GeometryHelper.ToWorld(1f);
 		List<Cell> cells = new List<Cell>();
 
 		if (State.model.BoundaryPoints.Count > 0)
@@ -100,7 +100,7 @@ internal sealed class PathBuilder
 						polygon[3] = new PointF(x2 - dx, y2 + dy);
 						polygon[4] = new PointF(x1 - dx, y1 + dy);
 						polygon[5] = new PointF(x1 + dx, y1 - dy);
-						if (Geometry.IsPointInPolygon(State.model.Nodes[row][col].GetPoint(), polygon))
+						if (Geometry.IsInPolygon(State.model.Nodes[row][col].GetPoint(), polygon))
 						{
 							cells.Add(State.model.Nodes[row][col]);
 						}

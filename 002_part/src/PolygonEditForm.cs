@@ -371,7 +371,7 @@ public sealed partial class PolygonEditForm : Form
     {
         if (e.Button == MouseButtons.Left)
         {
-            var handleWidth = GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth).Width / 1f;
+            var handleWidth = GeometryHelper.ToSize(DrawingDefaults.DefaultWidth).Width / 1f;
             // With fewer than two selection points, there is no segment and nothing is inserted.
             for (var i = 0; i < Document.SelectionPoints.Count - 1; i++)
             {
@@ -394,7 +394,7 @@ public sealed partial class PolygonEditForm : Form
                 polygon[3] = new PointF(x2 - offsetX, y2 + offsetY);
                 polygon[4] = new PointF(x1 - offsetX, y1 + offsetY);
                 polygon[5] = new PointF(x1 + offsetX, y1 - offsetY);
-                if (Geometry.PointInPolygon(Document.CursorWorldPoint, polygon))
+                if (Geometry.IsInPolygon(Document.CursorWorldPoint, polygon))
                 {
                     // The new vertex goes after the segment's start point, so it lands between
                     // vertices i and i + 1. The index shown to the user is this index plus one.
@@ -564,8 +564,8 @@ public sealed partial class PolygonEditForm : Form
         {
             foreach (var point in CurrentShape.Points)
             {
-                var bounds = new RectangleF(GeometryHelper.GetHandleOrigin(point, DrawingDefaults.DefaultWidth), GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth));
-                if (Geometry.PointInRect(Document.CursorWorldPoint, bounds))
+                var bounds = new RectangleF(GeometryHelper.GetCorner(point, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
+                if (Geometry.Contains(Document.CursorWorldPoint, bounds))
                 {
                     index = CurrentShape.Points.IndexOf(point);
                     break;

@@ -29,7 +29,7 @@ using System.Drawing;
             // Polygon may be replaced or set to null between renders, so both checks run on every
             // frame.
             if (isVisible && Polygon!=null) {
-                e.Graphics.DrawPolygon(Polygon.ToArray(),GeometryHelper.jfi(2f),Color.Red);
+                e.Graphics.DrawPolygon(Polygon.ToArray(),GeometryHelper.ToWorld(2f),Color.Red);
             }
         }
     }

@@ -40,9 +40,9 @@ internal sealed class PolygonOverlay2
         {
             if (ShowPreview && Host.PointsBuffer.Count > 0)
             {
-                e.Graphics.DrawPolygon(Host.PointsBuffer.ToArray(), GeometryHelper.jfi(2f), OutlineColor);
+                e.Graphics.DrawPolygon(Host.PointsBuffer.ToArray(), GeometryHelper.ToWorld(2f), OutlineColor);
                 System.Drawing.PointF lastPoint = new System.Drawing.PointF(Host.PointsBuffer[Host.PointsBuffer.Count - 1].X, Host.PointsBuffer[Host.PointsBuffer.Count - 1].Y);
-                e.Graphics.DrawLine(Host.CursorWorldPoint, lastPoint, GeometryHelper.jfi(2f), OutlineColor);
+                e.Graphics.DrawLine(Host.CursorWorldPoint, lastPoint, GeometryHelper.ToWorld(2f), OutlineColor);
             }
             if (Host.ceg && Host.PointsBuffer.Count > 0)
             {
@@ -50,9 +50,9 @@ internal sealed class PolygonOverlay2
                 {
                     foreach (System.Drawing.PointF vertex in section.exp)
                     {
-                        if (Geometry.dnz(Host.CursorWorldPoint, vertex) < GeometryHelper.jfi(20f))
+                        if (Geometry.Distance(Host.CursorWorldPoint, vertex) < GeometryHelper.ToWorld(20f))
                         {
-                            e.Graphics.FillEllipse(vertex, GeometryHelper.mlp(10f), System.Drawing.Color.Green);
+                            e.Graphics.FillEllipse(vertex, GeometryHelper.ToSize(10f), System.Drawing.Color.Green);
                             Host.CursorWorldPoint = vertex;
                             break;
                         }
@@ -60,21 +60,21 @@ internal sealed class PolygonOverlay2
                 }
                 foreach (System.Drawing.PointF point in Host.PointsBuffer)
                 {
-                    if (Geometry.dnz(Host.CursorWorldPoint, point) < GeometryHelper.jfi(20f))
+                    if (Geometry.Distance(Host.CursorWorldPoint, point) < GeometryHelper.ToWorld(20f))
                     {
-                        e.Graphics.FillEllipse(point, GeometryHelper.mlp(10f), System.Drawing.Color.Green);
+                        e.Graphics.FillEllipse(point, GeometryHelper.ToSize(10f), System.Drawing.Color.Green);
                         Host.CursorWorldPoint = point;
                         break;
                     }
                 }
             }
-            e.Graphics.DrawPolygon(Host.PointsBuffer.ToArray(), GeometryHelper.jfi(2f), OutlineColor);
+            e.Graphics.DrawPolygon(Host.PointsBuffer.ToArray(), GeometryHelper.ToWorld(2f), OutlineColor);
             if (ShowVertices)
             {
                 foreach (System.Drawing.PointF point in Host.PointsBuffer)
                 {
                     float size = DrawingDefaults.DefaultMargin;
-                    System.Drawing.RectangleF marker = new System.Drawing.RectangleF(GeometryHelper.jfi(point, size), GeometryHelper.mlp(size));
+                    System.Drawing.RectangleF marker = new System.Drawing.RectangleF(GeometryHelper.GetCorner(point, size), GeometryHelper.ToSize(size));
                     e.Graphics.FillRectangle(marker, OutlineColor);
                     e.Graphics.DrawRectangle(marker, ChartViewModes.OutlineColor);
                 }

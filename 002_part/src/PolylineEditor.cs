@@ -183,7 +183,7 @@ internal sealed partial class PolylineEditor
         {
             pointsSnapshot = ActiveDocument.PointsBuffer.Distinct().ToList();
             // Band half-width is half the handle width, so segments are as easy to hit as points.
-            float handleWidth = GeometryHelper.GetHandleSize(DrawingDefaults.DefaultMargin).Width / 1f;
+            float handleWidth = GeometryHelper.ToSize(DrawingDefaults.DefaultMargin).Width / 1f;
             for (int i = 0; i < ActiveDocument.PointsBuffer.Count - 1; i++)
             {
                 PointF pointF = ActiveDocument.PointsBuffer[i];
@@ -208,7 +208,7 @@ internal sealed partial class PolylineEditor
                     new PointF(x - offsetX, y + offsetY),
                     new PointF(x + offsetX, y - offsetY)
                 };
-                if (Geometry.IsPointInPolygon(ActiveDocument.CursorWorldPoint, path))
+                if (Geometry.IsInPolygon(ActiveDocument.CursorWorldPoint, path))
                 {
                     // The new point becomes the selection so the same press can drag it into
                     // place.
@@ -259,7 +259,7 @@ internal sealed partial class PolylineEditor
         int result = -1;
         foreach (PointF point in ActiveDocument.PointsBuffer)
         {
-            if (Geometry.IsPointInRectangle(ActiveDocument.CursorWorldPoint, new RectangleF(GeometryHelper.GetHandleOrigin(point, DrawingDefaults.DefaultMargin), GeometryHelper.GetHandleSize(DrawingDefaults.DefaultMargin))))
+            if (Geometry.Contains(ActiveDocument.CursorWorldPoint, new RectangleF(GeometryHelper.GetCorner(point, DrawingDefaults.DefaultMargin), GeometryHelper.ToSize(DrawingDefaults.DefaultMargin))))
             {
                 // IndexOf returns the first equal point, so with duplicate coordinates the
                 // earliest one is chosen.

@@ -57,12 +57,12 @@ internal sealed class QuadAngleCalculator {
 		BottomLeft = new PointF(form.cew.fyj[row + 1][column].lct, form.cew.fyj[row + 1][column].lcu);
 		DiagonalMidA = new PointF(0.5f * (TopLeft.X + BottomRight.X), 0.5f * (TopLeft.Y + BottomRight.Y));
 		DiagonalMidB = new PointF(0.5f * (TopRight.X + BottomLeft.X), 0.5f * (TopRight.Y + BottomLeft.Y));
-		SideAB = Geometry.dnz(TopLeft, TopRight);
-		SideBC = Geometry.dnz(TopRight, BottomRight);
-		SideCD = Geometry.dnz(BottomRight, BottomLeft);
-		SideDA = Geometry.dnz(BottomLeft, TopLeft);
-		DiagonalAC = Geometry.dnz(TopLeft, BottomRight);
-		DiagonalBD = Geometry.dnz(TopRight, BottomLeft);
+		SideAB = Geometry.Distance(TopLeft, TopRight);
+		SideBC = Geometry.Distance(TopRight, BottomRight);
+		SideCD = Geometry.Distance(BottomRight, BottomLeft);
+		SideDA = Geometry.Distance(BottomLeft, TopLeft);
+		DiagonalAC = Geometry.Distance(TopLeft, BottomRight);
+		DiagonalBD = Geometry.Distance(TopRight, BottomLeft);
 		CrossingA = Geometry.mit(TopLeft, BottomRight);
 		CrossingB = Geometry.mit(TopRight, BottomLeft);
 		// Each corner angle is the sum of the two triangle angles on either side of a diagonal,

@@ -251,7 +251,7 @@ public sealed partial class RibbonPanel : UserControl {
 			for (int j = 0; j < MainWindow.cew.fxt; j++) {
 				// Each cell is tested through its gcl value against the world rectangle, and the
 				// cell's (i, j) position is stored as the node.
-				if (Geometry.dnx(MainWindow.cew.fyf[i][j].gcl, Rect)) {
+				if (Geometry.Contains(MainWindow.cew.fyf[i][j].gcl, Rect)) {
 					SelectionList.Add(new MeshNode(i, j));
 				}
 			}

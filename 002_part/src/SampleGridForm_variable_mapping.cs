@@ -305,8 +305,8 @@ internal sealed class PathRenderer
 			PointF start = new PointF(PathPoints[i].X, PathPoints[i].Y);
 			PointF end = new PointF(PathPoints[i + 1].X, PathPoints[i + 1].Y);
 			float width = DrawingDefaults.DefaultWidth;
-			RectangleF startRect = new RectangleF(GeometryHelper.jfi(start, width), GeometryHelper.mlp(width));
-			RectangleF endRect = new RectangleF(GeometryHelper.jfi(end, width), GeometryHelper.mlp(width));
+			RectangleF startRect = new RectangleF(GeometryHelper.GetCorner(start, width), GeometryHelper.ToSize(width));
+			RectangleF endRect = new RectangleF(GeometryHelper.GetCorner(end, width), GeometryHelper.ToSize(width));
 			e.Graphics.DrawRectangle(startRect, ChartViewModes.FallbackColor);
 			e.Graphics.DrawRectangle(endRect, ChartViewModes.FallbackColor);
 			// The label is the point's zero-based position in the list.

@@ -9,7 +9,7 @@ internal sealed class ScaleHelper {
     /// and the height.
     /// </summary>
     public static SizeF GetScaledSize(double scale) {
-        return new SizeF(GeometryHelper.GetSize(DrawingDefaults.DefaultWidth).Width * (float)scale, GeometryHelper.GetSize(DrawingDefaults.DefaultWidth).Height * (float)scale);
+        return new SizeF(GeometryHelper.ToSize(DrawingDefaults.DefaultWidth).Width * (float)scale, GeometryHelper.ToSize(DrawingDefaults.DefaultWidth).Height * (float)scale);
     }
 
     public static bool ScaleEnabled;

@@ -50,8 +50,8 @@ internal sealed class SelectionOverlay
                         {
                             // A wide translucent green stroke under a thin black one gives the
                             // selected segment a halo.
-                            e.Graphics.DrawLine(sample.Start, sample.End, GeometryHelper.jfi(4f), Color.FromArgb(50, ChartViewModes.GreenColor));
-                            e.Graphics.DrawLine(sample.Start, sample.End, GeometryHelper.jfi(2f), Color.Black);
+                            e.Graphics.DrawLine(sample.Start, sample.End, GeometryHelper.ToWorld(4f), Color.FromArgb(50, ChartViewModes.GreenColor));
+                            e.Graphics.DrawLine(sample.Start, sample.End, GeometryHelper.ToWorld(2f), Color.Black);
                         }
 
                         // Locked segments get filled and outlined end markers, independent of

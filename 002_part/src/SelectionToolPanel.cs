@@ -141,7 +141,7 @@ public sealed class SelectionToolPanel : UserControl
 	{
 		foreach (Cell cell in Editor.cew.fyl)
 		{
-			if (Geometry.dnx(cell.mmr(), area))
+			if (Geometry.Contains(cell.mmr(), area))
 			{
 				// State 3 cells are in fyn; removing such a cell makes it 0, and a 0 cell becomes
 				// 3 and is added, so a cell moves between the two states.
@@ -175,8 +175,8 @@ public sealed class SelectionToolPanel : UserControl
 		{
 			// The hit box is built around the active cell with DrawingDefaults.DefaultWidth, so a
 			// click counts only near that cell.
-			var pp2 = new RectangleF(GeometryHelper.jfi(ActiveSelection.fji.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth));
-			if (Geometry.dnx(Editor.CursorWorldPoint, pp2))
+			var pp2 = new RectangleF(GeometryHelper.GetCorner(ActiveSelection.fji.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
+			if (Geometry.Contains(Editor.CursorWorldPoint, pp2))
 			{
 				switch (ActiveSelection.fji.lcw)
 				{
@@ -245,7 +245,7 @@ public sealed class SelectionToolPanel : UserControl
 		Editor.cew.fyn = new List<Cell>();
 		foreach (var g in Editor.cew.fyl)
 		{
-			if (Geometry.dnx(g.mmr(), area))
+			if (Geometry.Contains(g.mmr(), area))
 			{
 				g.lcw = MouseSelectionModeCounter;
 

@@ -138,7 +138,7 @@ sealed class SeriesStorage
                     {
                         // Every field line is checked against each tag in turn; an unknown tag is
                         // ignored and a repeated tag keeps the last value read.
-                        curve.modelKind = Geometry.dnx<SoilCurve.SoilModelKind>(tokens[1]);
+                        curve.modelKind = Geometry.ParseEnum<SoilCurve.SoilModelKind>(tokens[1]);
                     }
                     if (tokens.Count() > 1 && tokens[0] == "+FontSizeX")
                     {
@@ -270,7 +270,7 @@ sealed class SeriesStorage
                     }
                     if (tokens.Count() > 1 && tokens[0] == "+DisplayModel")
                     {
-                        curve.modelKind = Geometry.dnx<SoilCurve.SoilModelKind>(tokens[1]);
+                        curve.modelKind = Geometry.ParseEnum<SoilCurve.SoilModelKind>(tokens[1]);
                     }
                     if (tokens.Count() > 1 && tokens[0] == "+FontSizeX")
                     {

@@ -268,7 +268,7 @@ public sealed class SettingsForm3 : Form
                 {
                     // The enum's numeric value is used as the list index. That matches the
                     // Enum.GetNames DataSource only while the values run 0, 1, 2 … without gaps.
-                    this.positionCombo.SelectedIndex = Convert.ToInt32((object)Geometry.dnx<Statistics.position>(parts[1]));
+                    this.positionCombo.SelectedIndex = Convert.ToInt32((object)Geometry.ParseEnum<Statistics.position>(parts[1]));
                 }
             }
             streamReader.Close();

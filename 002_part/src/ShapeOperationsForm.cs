@@ -221,7 +221,7 @@ public sealed partial class ShapeOperationsForm : Form {
                 // is not counted as a crossing.
                 if (cd.Index != line.Index && !cd.End.Equals(line.Start)
                     && Geometry.IsIntersection(cd.Start, cd.End, line.Start, line.End)) {
-                    k = Geometry.Crosspoint(cd.Start, cd.End, line.Start, line.End);
+                    k = Geometry.Intersect(cd.Start, cd.End, line.Start, line.End);
                     // Rounding to 4 decimals lets the same crossing computed from both segments
                     // compare equal for Distinct.
                     cross.Add(new PointF((float)Math.Round(k.X, 4), (float)Math.Round(k.Y, 4)));

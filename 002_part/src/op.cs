@@ -133,7 +133,7 @@ public sealed class SelectionToolbar2 : UserControl
         {
             // The hit box is centred on the current item's location and sized from
             // DrawingDefaults.DefaultWidth. The click only counts inside that box.
-            RectangleF rect = new RectangleF(GeometryHelper.BoxOrigin(ActiveSelection.Current.GetLocation(), DrawingDefaults.DefaultWidth), GeometryHelper.BoxSize(DrawingDefaults.DefaultWidth));
+            RectangleF rect = new RectangleF(GeometryHelper.GetCorner(ActiveSelection.Current.GetLocation(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Host.CursorWorldPoint, rect))
             {
                 ActiveSelection.Current.IsCut = !ActiveSelection.Current.IsCut;
