@@ -659,8 +659,8 @@ public sealed class CurveSettingsBuilder
         // The averaged series is computed from the extracted list, so extraction must run first.
         if (config.Template == ToolKind.xSuperficialAmp)
         {
-            var ListAmp = SeriesHelper.ExtractSeries(form);
-            var ListPlus = SeriesHelper.AverageSeries(form, ListAmp);
+            var ListAmp = SeriesBuilder.BuildSeries(form);
+            var ListPlus = SeriesBuilder.AverageSeries(form, ListAmp);
             CurvePlotter.PlotAverageCurves(form.ChartControl, ListAmp, ListPlus);
         }
         if (config.Template == ToolKind.ySuperficialAmp)
@@ -677,8 +677,8 @@ public sealed class CurveSettingsBuilder
         }
         if (config.Template == ToolKind.ySuperficialAcc)
         {
-            var ListAmp = SuperficialAccelerationsY.ExtractSeries(form);
-            var ListPlus = SuperficialAccelerationsY.AverageSeries(form, ListAmp);
+            var ListAmp = SeriesExtractor.ExtractSeries(form);
+            var ListPlus = SeriesExtractor.AverageSeries(form, ListAmp);
             CurvePlotter.PlotAverageCurves(form.ChartControl, ListAmp, ListPlus);
         }
 

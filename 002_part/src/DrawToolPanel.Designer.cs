@@ -243,8 +243,8 @@ public sealed class DrawToolPanel : UserControl
 
 	private void ApplyButton_Click(object sender, EventArgs e)
 	{
-		Ordering.crr(this.mainForm.PointsBuffer);
-		Ordering.crq(this.mainForm.PointsBuffer);
+		Ordering.Sort(this.mainForm.PointsBuffer);
+		Ordering.Reorder(this.mainForm.PointsBuffer);
 		this.SetActiveTool(null);
 		ChartViewModes.ResetView();
 		PolygonOverlay2.Disable();

@@ -163,4 +163,50 @@ internal sealed partial class StatisticsCalculator
         // remove duplicates
         Chart.Data.Connections = Chart.Data.Connections.GroupBy(PointGroupKeySelector).Select(h => h.First()).ToList();
     }
+
+    /// <summary>
+    /// Area of each placed element, kept in Offset.
+    /// </summary>
+    private static void BoundsTask()
+    {
+        foreach (Element element in Chart.Data.Nodes)
+        {
+            element.Offset = LayoutUpdater.Evaluate(element);
+        }
+    }
+
+    /// <summary>
+    /// Von Mises and principal stresses of each placed element.
+    /// </summary>
+    private static void StatisticsTask()
+    {
+        foreach (Element element in Chart.Data.Nodes)
+        {
+            StressMath.ComputePrincipalStress(element);
+        }
+    }
+
+    /// <summary>
+    /// Orders the surface connections from left to right, the order the surface curves plot them.
+    /// </summary>
+    private static void SegmentTask()
+    {
+        Chart.Data.Connections = Chart.Data.Connections.OrderBy(cell => cell.X).ToList();
+    }
+
+    /// <summary>
+    /// Without a drawn line no layer carries an extra load.
+    /// </summary>
+    private static void ParallelTask(int layer)
+    {
+        Chart.Data.Coefficients[layer] = 0f;
+    }
+
+    /// <summary>
+    /// Connections at the same point are one.
+    /// </summary>
+    private static PointF PointGroupKeySelector(Cell cell)
+    {
+        return cell.ToPointF();
+    }
 }
