@@ -59,7 +59,7 @@ public sealed class AnalysisRunner
         CurveRelaxer.PropagateColumnCurves(mainForm.cew);
         CentroidCalculator.UpdateCentroids();
         LayoutUpdater.UpdateAll();
-        Scaler.ctd();
+        ViewFitter.FitViewToData();
         StatisticsCalculator.UpdateStatistics();
     }
 

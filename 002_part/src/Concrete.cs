@@ -65,7 +65,7 @@ internal sealed class LevelAdjuster
         // Get all constraints
         //
         /////////////////////////////////////////////
-        List<Constraint> constraints = BedrockOps.gsb(Model.SelectionPoints, false, true);
+        List<Constraint> constraints = BedrockOps.BuildConstraints(Model.SelectionPoints, false, true);
 
         /////////////////////////////////////////////
         //

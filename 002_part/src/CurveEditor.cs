@@ -24,13 +24,13 @@ internal sealed class CurveEditor
 
     private static void OnCanvasMouseDown(object sender, MouseEventArgs e)
     {
-        if (ActiveSelection.SelectedElement != null)
+        if (ActiveSelection.CurrentElement != null)
         {
-            SegmentKind kind = ActiveSelection.SelectedElement.Owner;
+            SegmentKind kind = ActiveSelection.CurrentElement.Owner;
             if (kind == SegmentKind.Whole)
             {
                 List<Element> updated = new List<Element>();
-                int groupIndex = ActiveSelection.SelectedElement.Kind;
+                int groupIndex = ActiveSelection.CurrentElement.Kind;
                 // Every element of the group is visited once; each source is added to the new list
                 // before Detach so that Detach can act on it there.
                 for (int i = 0; i < Enumerable.Count<Element>((IEnumerable<Element>)CurveEditor.Document.Project.ElementGroups[groupIndex]); i++)

@@ -203,10 +203,10 @@ using System.Windows.Forms;
             // Only a left click that actually hit an element updates the window. Any other click
             // leaves the last element shown.
             if ((e.Button == MouseButtons.Left)
-                && (ActiveSelection.fjj != null))
+                && (ActiveSelection.CurrentElement != null))
             {
                 this.selectedElement
-                    = ActiveSelection.fjj;
+                    = ActiveSelection.CurrentElement;
                  // An open curve window follows the new selection before the tree is refilled. If
                  // none has been opened, nothing happens here.
                  if (curveForm != null) 

@@ -168,13 +168,13 @@ partial class EditorToolsPanel
 
     private void OnCanvasMouseDown(object sender, MouseEventArgs e)
     {
-        if (e.Button == MouseButtons.Left && ActiveSelection.fji != null)
+        if (e.Button == MouseButtons.Left && ActiveSelection.Current != null)
         {
-            RectangleF bounds = new RectangleF(GeometryHelper.GetCorner(ActiveSelection.fji.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
+            RectangleF bounds = new RectangleF(GeometryHelper.GetCorner(ActiveSelection.Current.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
 
             if (Geometry.Contains(this.Project.CursorWorldPoint, bounds))
             {
-                ActiveSelection.fji.lcv = ToolMode;
+                ActiveSelection.Current.lcv = ToolMode;
 
                 GridPersistence.StartWriteWorker();
             }

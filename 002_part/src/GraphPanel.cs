@@ -307,7 +307,7 @@ public sealed partial class GraphPanel : UserControl
 	/// </summary>
 	public void OnGraphMouseDown(object sender, MouseEventArgs e)
 	{
-		if (e.Button == MouseButtons.Left && ActiveSelection.fjj != null)
+		if (e.Button == MouseButtons.Left && ActiveSelection.CurrentElement != null)
 		{
 			this.zedGraph.ContextMenuStrip = this.graphContextMenu;
 			this.clickX = this.mainForm.CursorWorldPoint.X;

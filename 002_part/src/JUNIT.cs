@@ -642,10 +642,10 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             radius = Geometry.Distance(AnchorPoint, mainForm.CursorWorldPoint);
             float diameter = radius * 2;
@@ -664,10 +664,10 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             AnchorPoint = new PointF((diameterStart.X + mainForm.CursorWorldPoint.X) / 2, (diameterStart.Y + mainForm.CursorWorldPoint.Y) / 2);
             radius = Geometry.Distance(AnchorPoint, mainForm.CursorWorldPoint);
@@ -720,10 +720,10 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left && draggingCenter)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             AnchorPoint = mainForm.CursorWorldPoint;
             CirclePreview.Update(AnchorPoint, radius * 2, false); 
@@ -756,10 +756,10 @@ internal static class PointTool
         // the mouse only updates the rim highlight.
         if (e.Button == MouseButtons.Left && draggingCenter == false && draggingRadius)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             radius = Geometry.Distance(mainForm.CursorWorldPoint, AnchorPoint);
             CirclePreview.Update(AnchorPoint, radius * 2, true);
@@ -797,10 +797,10 @@ internal static class PointTool
     }
     public static void UpdateCursor(object sender, MouseEventArgs e)
     {
-        if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+        if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
         {
-            mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-            mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+            mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+            mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
         }
         mainForm.Canvas.Invalidate();
     }
@@ -829,10 +829,10 @@ internal static class PointTool
     {
         if ((e.Button == MouseButtons.Left) && (draggingVertex))
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             mainForm.Model.Points[vertexIndex] = mainForm.CursorWorldPoint;
             mainForm.Canvas.Invalidate();

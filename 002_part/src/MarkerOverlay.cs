@@ -30,9 +30,9 @@ internal sealed class MarkerOverlay
 
 	public static void DrawActivePoint(object sender, Canvas2DRenderEventArgs e)
 	{
-		if (ActiveSelection.fji != null)
+		if (ActiveSelection.Current != null)
 		{
-			PointF pointF = ActiveSelection.fji.mmr();
+			PointF pointF = ActiveSelection.Current.mmr();
 			// The active point uses a fixed size of 10 through mlp. The selected point below uses
 			// 0.25 through GetScaledSize.
 			e.Graphics.FillEllipse(pointF, GeometryHelper.ToSize(10f), ChartViewModes.AccentColor);

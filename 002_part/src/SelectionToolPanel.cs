@@ -171,26 +171,26 @@ public sealed class SelectionToolPanel : UserControl
 
 	void OnCanvasMouseDown(object sender, MouseEventArgs e)
 	{
-		if (e.Button == MouseButtons.Left && ActiveSelection.fji != null)
+		if (e.Button == MouseButtons.Left && ActiveSelection.Current != null)
 		{
 			// The hit box is built around the active cell with DrawingDefaults.DefaultWidth, so a
 			// click counts only near that cell.
-			var pp2 = new RectangleF(GeometryHelper.GetCorner(ActiveSelection.fji.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
+			var pp2 = new RectangleF(GeometryHelper.GetCorner(ActiveSelection.Current.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
 			if (Geometry.Contains(Editor.CursorWorldPoint, pp2))
 			{
-				switch (ActiveSelection.fji.lcw)
+				switch (ActiveSelection.Current.lcw)
 				{
 					case 3:
-						Editor.cew.fyn.Remove(ActiveSelection.fji);
+						Editor.cew.fyn.Remove(ActiveSelection.Current);
 						MouseSelectionModeCounter = 0;
 						break;
 					case 0:
-						ActiveSelection.fji.lcy = true;
-						Editor.cew.fyn.Add(ActiveSelection.fji);
+						ActiveSelection.Current.lcy = true;
+						Editor.cew.fyn.Add(ActiveSelection.Current);
 						MouseSelectionModeCounter = 3;
 						break;
 				}
-				ActiveSelection.fji.lcw = MouseSelectionModeCounter;
+				ActiveSelection.Current.lcw = MouseSelectionModeCounter;
 				CellStateStore.RunWriter();
 			}
 		}

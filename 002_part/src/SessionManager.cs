@@ -368,7 +368,7 @@ internal sealed partial class SessionManager
                 }
             }
             SegmentBuilder.BuildSegments();
-            Scaler.UpdateScale();
+            ViewFitter.FitViewToData();
         }
     }
     private static void loadData(object sender,

@@ -1,0 +1,6 @@
+/// <summary>
+/// Holds the main window for the code that reaches it through this class.
+/// </summary>
+internal sealed class LayerProfile {
+    public static MainForm Owner;
+}
