@@ -207,6 +207,6 @@ internal sealed partial class StatisticsCalculator
     /// </summary>
     private static PointF PointGroupKeySelector(Cell cell)
     {
-        return cell.ToPointF();
+        return cell.GetPoint();
     }
 }
