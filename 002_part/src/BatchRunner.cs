@@ -27,7 +27,7 @@ internal sealed class BatchRunner {
     public static int SourceIndex;
     public static int TargetIndex;
     public static BackgroundWorker Worker = CreateWorker();
-    private static jg armed;
+    private static jg armed = jg.All;
 
     /// <summary>
     /// All and NotNull assign at once; Zone, Region and Rectangle wait for picks on the canvas.
