@@ -12,11 +12,11 @@ internal sealed partial class ArrowOverlay {
 	/// added to the chart series only when it is enabled.
 	/// </summary>
 	public static void Configure(Catalog catalog) {
-			enabled = catalog.byp;
-			zoom = catalog.bys.Zoom;
-			Alpha = catalog.bys.Samples;
-			mode = catalog.bys.Mode;
-			ArrowColor = catalog.bys.ColorStart;
+			enabled = catalog.IsDraw;
+			zoom = catalog.Style.Zoom;
+			Alpha = catalog.Style.Samples;
+			mode = catalog.Style.Mode;
+			ArrowColor = catalog.Style.ColorStart;
 			Host.Canvas.Render += new GLView.GLCanvas2D.RenderHandler(OnRender);
 		if (enabled) {
 				Host.ChartSeries.Add(catalog);
@@ -57,9 +57,9 @@ internal sealed partial class ArrowOverlay {
 				System.Threading.Tasks.Parallel.For(0, Host.cew.fxq, RowWorker.Body ?? (RowWorker.Body = new System.Action<int>(RowWorker.Instance.ProcessRow)));
 			for (row = 0; row < Host.cew.fxq; row++) {
 				for (col = 0; col < System.Linq.Enumerable.Count<Cell>((System.Collections.Generic.IEnumerable<Cell>)Host.cew.fyj[row]); col++) {
-					if (Host.cew.fyj[row][col].ldc) {
-							origin = new System.Drawing.PointF(Host.cew.fyj[row][col].lct, 
-							Host.cew.fyj[row][col].lcu);
+					if (Host.cew.fyj[row][col].IsActive) {
+							origin = new System.Drawing.PointF(Host.cew.fyj[row][col].X, 
+							Host.cew.fyj[row][col].Y);
 							tip = new System.Drawing.PointF(origin.X + scale * Host.cew.fyj[row][col].ldt, 
 							origin.Y + scale * Host.cew.fyj[row][col].ldw);
 							System.Drawing.PointF headBase;

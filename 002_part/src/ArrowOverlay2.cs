@@ -20,7 +20,7 @@ internal sealed class ArrowOverlay2
 
     public static void EnqueueArrow(Catalog catalog)
     {
-        isRendering = catalog.IsVisible;
+        isRendering = catalog.IsDraw;
         scale = catalog.Style.Scale;
         Alpha = catalog.Style.Opacity;
         toolKind = catalog.Style.Tool;

@@ -57,10 +57,10 @@ internal sealed class CellSplitter
                 pqc = false;
                 mueope.Add(numo);
 
-                pqq = numo.GetNodes()[0].mmr();
-                pqr = numo.GetNodes()[1].mmr();
-                PointF nucle = numo.GetNodes()[2].mmr();
-                PointF nuclo = numo.GetNodes()[3].mmr();
+                pqq = numo.GetNodes()[0].GetPoint();
+                pqr = numo.GetNodes()[1].GetPoint();
+                PointF nucle = numo.GetNodes()[2].GetPoint();
+                PointF nuclo = numo.GetNodes()[3].GetPoint();
 
                 
                 // Each polyline segment is tested against all four edges in node order 0-1, 1-2,
@@ -100,35 +100,35 @@ internal sealed class CellSplitter
                 int q = 0;
                 for (int p = 0; p < 4; p++)
                 {
-                    if (numo.GetNodes()[p].lcz)
+                    if (numo.GetNodes()[p].IsVisible)
                     {
                         q++;
                     }
                 }
-                if (numo.GetNodes()[0].lcz && numo.GetNodes()[1].lcz & numo.GetNodes()[2].lcz)
+                if (numo.GetNodes()[0].IsVisible && numo.GetNodes()[1].IsVisible & numo.GetNodes()[2].IsVisible)
                 {
-                    if (numo.GetNodes()[1].lel < Paths.bvw || numo.GetNodes()[1].lel > Paths.bvx)
+                    if (numo.GetNodes()[1].Angle < Paths.bvw || numo.GetNodes()[1].Angle > Paths.bvx)
                     {
                         pqt = true;
                     }
                 }
-                else if (numo.GetNodes()[1].lcz && numo.GetNodes()[2].lcz & numo.GetNodes()[3].lcz)
+                else if (numo.GetNodes()[1].IsVisible && numo.GetNodes()[2].IsVisible & numo.GetNodes()[3].IsVisible)
                 {
-                    if (numo.GetNodes()[2].lel < Paths.bvw || numo.GetNodes()[2].lel > Paths.bvx)
+                    if (numo.GetNodes()[2].Angle < Paths.bvw || numo.GetNodes()[2].Angle > Paths.bvx)
                     {
                         pqt = true;
                     }
                 }
-                else if (numo.GetNodes()[2].lcz && numo.GetNodes()[3].lcz & numo.GetNodes()[0].lcz)
+                else if (numo.GetNodes()[2].IsVisible && numo.GetNodes()[3].IsVisible & numo.GetNodes()[0].IsVisible)
                 {
-                    if (numo.GetNodes()[3].lel < Paths.bvw || numo.GetNodes()[3].lel > Paths.bvx)
+                    if (numo.GetNodes()[3].Angle < Paths.bvw || numo.GetNodes()[3].Angle > Paths.bvx)
                     {
                         pqt = true;
                     }
                 }
-                else if (numo.GetNodes()[3].lcz && numo.GetNodes()[0].lcz & numo.GetNodes()[1].lcz)
+                else if (numo.GetNodes()[3].IsVisible && numo.GetNodes()[0].IsVisible & numo.GetNodes()[1].IsVisible)
                 {
-                    if (numo.GetNodes()[0].lel < Paths.bvw || numo.GetNodes()[0].lel > Paths.bvx)
+                    if (numo.GetNodes()[0].Angle < Paths.bvw || numo.GetNodes()[0].Angle > Paths.bvx)
                     {
                         pqt = true;
                     }
@@ -141,15 +141,15 @@ internal sealed class CellSplitter
 
                         // Corners 0 and 2 are snapped, so the cut runs along diagonal 0-2. The new
                         // node sits at its midpoint, for example (0,0) and (2,4) give (1,2).
-                        if (numo.GetNodes()[0].lcz && numo.GetNodes()[2].lcz)
+                        if (numo.GetNodes()[0].IsVisible && numo.GetNodes()[2].IsVisible)
                         {
                             pqb = false;
                             pqc = false;
                             nujoju = new Cell();
-                            nujoju.ldc = true;
-                            nujoju.lcz = true;
-                            nujoju.lct = (numo.GetNodes()[0].lct + numo.GetNodes()[2].lct) / 2;
-                            nujoju.lcu = (numo.GetNodes()[0].lcu + numo.GetNodes()[2].lcu) / 2;
+                            nujoju.IsActive = true;
+                            nujoju.IsVisible = true;
+                            nujoju.X = (numo.GetNodes()[0].X + numo.GetNodes()[2].X) / 2;
+                            nujoju.Y = (numo.GetNodes()[0].Y + numo.GetNodes()[2].Y) / 2;
 
                             // The first half repeats corner 0-2 on both sides of the new node. It
                             // inherits layer, colour and material from the original.
@@ -158,7 +158,7 @@ internal sealed class CellSplitter
                             kwy.SetLayer(numo.GetLayer());
                             kwy.SetFillColor(numo.GetFillColor());
                             kwy.MaterialIndex = numo.MaterialIndex;
-                            kwy.Owner = SegmentKind.leu;
+                            kwy.Owner = SegmentKind.FirstHalf;
 
 
                             kwy.GetNodes()[0] = numo.GetNodes()[0];
@@ -186,7 +186,7 @@ internal sealed class CellSplitter
                             elj.SetLayer(numo.GetLayer());
                             elj.SetFillColor(numo.GetFillColor());
                             elj.MaterialIndex = numo.MaterialIndex;
-                            elj.Owner = SegmentKind.lev;
+                            elj.Owner = SegmentKind.SecondHalf;
 
                             elj.GetNodes()[0] = numo.GetNodes()[0];
                             elj.GetNodes()[1] = numo.GetNodes()[1];
@@ -229,15 +229,15 @@ internal sealed class CellSplitter
                                 }
                             }
                         }
-                        else if (numo.GetNodes()[1].lcz && numo.GetNodes()[3].lcz)
+                        else if (numo.GetNodes()[1].IsVisible && numo.GetNodes()[3].IsVisible)
                         {
                             pqb = false;
                             pqc = false;
                             nujoju = new Cell();
-                            nujoju.ldc = true;
-                            nujoju.lcz = true;
-                            nujoju.lct = (numo.GetNodes()[1].lct + numo.GetNodes()[3].lct) / 2;
-                            nujoju.lcu = (numo.GetNodes()[1].lcu + numo.GetNodes()[3].lcu) / 2;
+                            nujoju.IsActive = true;
+                            nujoju.IsVisible = true;
+                            nujoju.X = (numo.GetNodes()[1].X + numo.GetNodes()[3].X) / 2;
+                            nujoju.Y = (numo.GetNodes()[1].Y + numo.GetNodes()[3].Y) / 2;
 
                             Element nujouo = new Element();
                             nujouo.IsPlaced = numo.IsPlaced;
@@ -354,24 +354,24 @@ internal sealed class CellSplitter
     private static void SnapNode(PointF malo, Cell nulo, Cell nuna)
     {
         Cell nute = new Cell();
-        float cwr = Geometry.dnz(malo, new PointF(nulo.lct, nulo.lcu));
-        float nuti = Geometry.dnz(malo, new PointF(nuna.lct, nuna.lcu));
+        float cwr = Geometry.dnz(malo, new PointF(nulo.X, nulo.Y));
+        float nuti = Geometry.dnz(malo, new PointF(nuna.X, nuna.Y));
 
         if (cwr <= nuti)
         {
-            if (!nulo.lcz)
+            if (!nulo.IsVisible)
             {
-                nulo.ler(malo);
-                nulo.lcz = true;
+                nulo.MoveTo(malo);
+                nulo.IsVisible = true;
             }
         }
 
         if (cwr > nuti)
         {
-            if (!nuna.lcz)
+            if (!nuna.IsVisible)
             {
-                nuna.ler(malo);
-                nuna.lcz = true;
+                nuna.MoveTo(malo);
+                nuna.IsVisible = true;
             }
         }
     }
@@ -381,24 +381,24 @@ internal sealed class CellSplitter
     /// </summary>
     private static void SnapNode(Cell maria, Cell nulo, Cell nuna)
     {
-        float cwr = Geometry.dnz(maria.mmr(), nulo.mmr());
-        float nuti = Geometry.dnz(maria.mmr(), nuna.mmr());
+        float cwr = Geometry.dnz(maria.GetPoint(), nulo.GetPoint());
+        float nuti = Geometry.dnz(maria.GetPoint(), nuna.GetPoint());
 
         if (cwr <= nuti)
         {
-            if (!maria.lcz)
+            if (!maria.IsVisible)
             {
-                maria.ler(nulo);
-                maria.lcz = true;
+                maria.MoveTo(nulo);
+                maria.IsVisible = true;
             }
         }
 
         if (cwr > nuti)
         {
-            if (!maria.lcz)
+            if (!maria.IsVisible)
             {
-                maria.ler(nuna);
-                maria.lcz = true;
+                maria.MoveTo(nuna);
+                maria.IsVisible = true;
             }
         }
     }
@@ -416,11 +416,11 @@ internal sealed class CellSplitter
 
                 foreach (Cell munas in manas)
                 {
-                    if (!munas.lcz)
+                    if (!munas.IsVisible)
                     {
-                        munas.lct = micorrope.X;
-                        munas.lcu = micorrope.Y;
-                        munas.lcz = true;
+                        munas.X = micorrope.X;
+                        munas.Y = micorrope.Y;
+                        munas.IsVisible = true;
                         return;
                     }
                 }
@@ -440,11 +440,11 @@ internal sealed class CellSplitter
 
             foreach (Cell munas in manas)
             {
-                if (!munas.lcz)
+                if (!munas.IsVisible)
                 {
-                    munas.lct = ipuntf.X;
-                    munas.lcu = ipuntf.Y;
-                    munas.lcz = true;
+                    munas.X = ipuntf.X;
+                    munas.Y = ipuntf.Y;
+                    munas.IsVisible = true;
                     return;
                 }
             }

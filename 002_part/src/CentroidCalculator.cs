@@ -24,21 +24,21 @@ internal sealed class CentroidCalculator {
         List<System.Drawing.PointF> list = new List<System.Drawing.PointF>();
         // This corner average is stored in result but not returned. The value returned comes from
         // Geometry.dnx over the four corners in node order.
-        float num = (element.GetNodes()[0].lct + element.GetNodes()[1].lct + element.GetNodes()[2].lct + element.GetNodes()[3].lct) / 4f;
+        float num = (element.GetNodes()[0].X + element.GetNodes()[1].X + element.GetNodes()[2].X + element.GetNodes()[3].X) / 4f;
         result.X = num;
-        float num2 = (element.GetNodes()[0].lcu + element.GetNodes()[1].lcu + element.GetNodes()[2].lcu + element.GetNodes()[3].lcu) / 4f;
+        float num2 = (element.GetNodes()[0].Y + element.GetNodes()[1].Y + element.GetNodes()[2].Y + element.GetNodes()[3].Y) / 4f;
         result.Y = num2;
         List<System.Drawing.PointF> list2 = list;
-        System.Drawing.PointF item = new System.Drawing.PointF(element.GetNodes()[0].lct, element.GetNodes()[0].lcu);
+        System.Drawing.PointF item = new System.Drawing.PointF(element.GetNodes()[0].X, element.GetNodes()[0].Y);
         list2.Add(item);
         List<System.Drawing.PointF> list3 = list;
-        PointF pointF = new PointF(element.GetNodes()[1].lct, element.GetNodes()[1].lcu);
+        PointF pointF = new PointF(element.GetNodes()[1].X, element.GetNodes()[1].Y);
         list3.Add(pointF);
         List<System.Drawing.PointF> list4 = list;
-        PointF pointF2 = new PointF(element.GetNodes()[2].lct, element.GetNodes()[2].lcu);
+        PointF pointF2 = new PointF(element.GetNodes()[2].X, element.GetNodes()[2].Y);
         list4.Add(pointF2);
         List<System.Drawing.PointF> list5 = list;
-        PointF pointF3 = new PointF(element.GetNodes()[3].lct, element.GetNodes()[3].lcu);
+        PointF pointF3 = new PointF(element.GetNodes()[3].X, element.GetNodes()[3].Y);
         list5.Add(pointF3);
         return Geometry.dnx(list);
     }

@@ -14,27 +14,27 @@ internal sealed class ChartChannelUpdater
         {
             foreach (Catalog io in xma1.TabGroups[k])
             {
-                switch (io.byq)
+                switch (io.Target)
                 {
                     case SelectionTarget.Node:
                         // The same summary is written to both value fields and both min/max pairs,
                         // which resets any narrower range that was set before.
-                        SampleSummary xox = SampleSummary.ComputeRange(io.bys.mfj);
-                        io.bys.mfl = xox.Values;
-                        io.bys.mfm = xox.Values;
-                        io.bys.mfx = xox.Minimum;
-                        io.bys.mga = xox.Maximum;
-                        io.bys.mfy = xox.Minimum;
-                        io.bys.mgb = xox.Maximum;
+                        SampleSummary xox = SampleSummary.ComputeRange(io.Style.mfj);
+                        io.Style.mfl = xox.Values;
+                        io.Style.mfm = xox.Values;
+                        io.Style.mfx = xox.Minimum;
+                        io.Style.mga = xox.Maximum;
+                        io.Style.mfy = xox.Minimum;
+                        io.Style.mgb = xox.Maximum;
                         break;
-                    case SelectionTarget.Soil:
-                        StatisticsResult zs = StatisticsResult.ComputeSummary(io.bys.mfj);
-                        io.bys.mfl = zs.Values;
-                        io.bys.mfm = zs.Values;
-                        io.bys.mfx = zs.Minimum;
-                        io.bys.mga = zs.Maximum;
-                        io.bys.mfy = zs.Minimum;
-                        io.bys.mgb = zs.Maximum;
+                    case SelectionTarget.Zone:
+                        StatisticsResult zs = StatisticsResult.ComputeSummary(io.Style.mfj);
+                        io.Style.mfl = zs.Values;
+                        io.Style.mfm = zs.Values;
+                        io.Style.mfx = zs.Minimum;
+                        io.Style.mga = zs.Maximum;
+                        io.Style.mfy = zs.Minimum;
+                        io.Style.mgb = zs.Maximum;
                         break;
                     case SelectionTarget.Chart:
                         // One flag list per layer, sized by that layer's multiplier; Flags must
@@ -53,11 +53,11 @@ internal sealed class ChartChannelUpdater
 
                         // Input and output charts reload their data with the layer flags; vertical
                         // and surface charts only reapply their curve settings.
-                        if (InputCharts.Contains(io.byr.ddt)) UpdateChart(xma1, io, ax);
-                        if (OutputCharts.Contains(io.byr.ddt)) UpdateChart(xma1, io, ax);
+                        if (InputCharts.Contains(io.PaneState.ddt)) UpdateChart(xma1, io, ax);
+                        if (OutputCharts.Contains(io.PaneState.ddt)) UpdateChart(xma1, io, ax);
 
-                        if (VerticalCharts.Contains(io.byr.ddt)) UpdateChart(xma1, io);
-                        if (SurfaceCharts.Contains(io.byr.ddt)) UpdateChart(xma1, io);
+                        if (VerticalCharts.Contains(io.PaneState.ddt)) UpdateChart(xma1, io);
+                        if (SurfaceCharts.Contains(io.PaneState.ddt)) UpdateChart(xma1, io);
 
                         break;
                     default:
@@ -75,21 +75,21 @@ internal sealed class ChartChannelUpdater
         {
             // The index is used before the -1 check on the next line, so a ddw of -1 throws here
             // and ends up in the catch below.
-            var selected = xma1.cew.fyn[Convert.ToInt32(xoo.byr.ddw)].lcs;
+            var selected = xma1.cew.fyn[Convert.ToInt32(xoo.PaneState.ddw)].Number;
             // Only a non-negative ddw triggers a full data load.
-            if (xoo.byr.ddw > -1) DataImporter.StartFullLoad(xoo.byr.ddw, xb, ResourceStringCache.GetString(123441509), true);
-            CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.byr);
+            if (xoo.PaneState.ddw > -1) DataImporter.StartFullLoad(xoo.PaneState.ddw, xb, ResourceStringCache.GetString(123441509), true);
+            CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);
             // The chart is marked done only when loading and the settings both succeeded.
-            xoo.byr.den = true;
+            xoo.PaneState.den = true;
         }
         catch (Exception ex)
         {
             // On any failure the chart's entries and text fields are cleared instead of leaving
             // them half-applied.
-            xoo.byr.dex.Clear();
-            xoo.byr.ddy = string.Empty;
-            xoo.byr.ddz = string.Empty;
-            xoo.byr.dea = string.Empty;
+            xoo.PaneState.dex.Clear();
+            xoo.PaneState.ddy = string.Empty;
+            xoo.PaneState.ddz = string.Empty;
+            xoo.PaneState.dea = string.Empty;
         }
     }
 
@@ -97,15 +97,15 @@ internal sealed class ChartChannelUpdater
     {
         try
         {
-            CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.byr);
-            xoo.byr.den = true;
+            CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);
+            xoo.PaneState.den = true;
         }
         catch (Exception ex)
         {
             // Unlike the overload that loads data, this one leaves ddy untouched on failure.
-            xoo.byr.dex.Clear();
-            xoo.byr.ddz = string.Empty;
-            xoo.byr.dea = string.Empty;
+            xoo.PaneState.dex.Clear();
+            xoo.PaneState.ddz = string.Empty;
+            xoo.PaneState.dea = string.Empty;
         }
     }
 

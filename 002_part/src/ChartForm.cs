@@ -176,27 +176,27 @@ public sealed partial class ChartForm : Form
         // nonzero state is counted without turning the icon green.
         foreach (Cell cell in mainForm.Chart.Edges)
         {
-            if (cell.State != 0)
+            if (cell.BoundaryFlag != 0)
             {
                 activeCount++;
             }
 
-            if (cell.State == 1)
+            if (cell.BoundaryFlag == 1)
             {
                 hasActiveCells = true;
             }
 
-            if (cell.State == 2)
+            if (cell.BoundaryFlag == 2)
             {
                 hasActiveCells = true;
             }
 
-            if (cell.State == 3)
+            if (cell.BoundaryFlag == 3)
             {
                 hasActiveCells = true;
             }
 
-            if (cell.State == 4)
+            if (cell.BoundaryFlag == 4)
             {
                 hasActiveCells = true;
             }

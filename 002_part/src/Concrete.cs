@@ -89,7 +89,7 @@ internal sealed class LevelAdjuster
             {
                 div++;
                 if (z == float.MaxValue)
-                    z = Model.cew.fyj[n_patch][i].lcu;
+                    z = Model.cew.fyj[n_patch][i].Y;
 
                 last = i;
             }
@@ -104,13 +104,13 @@ internal sealed class LevelAdjuster
                     // the levels become 10, 8, 6 and 4 going from the last entry to the first.
                     float delta = (z - r.isr.Y) / div;
                     for (int j = Model.cew.fyj[n_patch].Count() - 1; j >= 0; j--)
-                        Model.cew.fyj[n_patch][j].lcu = z - delta * (Model.cew.fyj[n_patch].Count() - 1 - j);
+                        Model.cew.fyj[n_patch][j].Y = z - delta * (Model.cew.fyj[n_patch].Count() - 1 - j);
                     break;
                 }
             }
 
             // The entry at index 0 is flagged whether or not a constraint was applied.
-            Model.cew.fyj[n_patch][last].lcz = true;
+            Model.cew.fyj[n_patch][last].IsVisible = true;
         }
 
         // Centroids depend on the levels, so they are recomputed after every patch has been

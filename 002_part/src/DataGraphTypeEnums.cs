@@ -12,7 +12,10 @@ public enum ResultKind
     EnvUp,
     EnvDw,
     CheckRun,
-    Property
+    Property,
+    Magnitude,
+    Phase,
+    Imag
 }
 
 /// <summary>
@@ -250,7 +253,8 @@ public enum SelectionTarget
 {
     Zone,
     Node,
-    Chart
+    Chart,
+    Default
 }
 
 public enum ChartKind
@@ -265,5 +269,6 @@ public enum ShapeKind
     Line,
     Polyline,
     Circle,
-    Arc
+    Arc,
+    Sphere
 }

@@ -66,7 +66,7 @@ internal sealed class DataImporter
     /// </summary>
     static void FullLoad_DoWork(object sender, DoWorkEventArgs e)
     {
-        int seriesIndex = Document.cew.fyn[System.Convert.ToInt32(e.Argument)].lcs;
+        int seriesIndex = Document.cew.fyn[System.Convert.ToInt32(e.Argument)].Number;
 
         int j = 0;
         int total = 0;
@@ -342,7 +342,7 @@ internal sealed class DataImporter
 
                             lines = File.ReadAllLines(file).ToList();
                             var words = lines[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList();
-                            int selectedCol = words.FindIndex(item => item == Document.cew.fyn[i].lcs.ToString());
+                            int selectedCol = words.FindIndex(item => item == Document.cew.fyn[i].Number.ToString());
 
                             if (selectedCol > -1)
                             {

@@ -222,10 +222,10 @@ using System.Windows.Forms;
                 List<PointF> outline
                     = new List<PointF>
                 { 
-                        selectedElement.GetNodes()[0].mmr()
-                        , selectedElement.GetNodes()[1].mmr()
-                        , selectedElement.GetNodes()[2].mmr()
-                        , selectedElement.GetNodes()[3].mmr()
+                        selectedElement.GetNodes()[0].GetPoint()
+                        , selectedElement.GetNodes()[1].GetPoint()
+                        , selectedElement.GetNodes()[2].GetPoint()
+                        , selectedElement.GetNodes()[3].GetPoint()
                     };
                 HistoryCleaner.lxf.Add(outline
                     );
@@ -488,18 +488,18 @@ using System.Windows.Forms;
                     this.infoTree.
                         Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[0].Text
                         = ResourceStringCache.GetString(123399586)
-                        + selectedElement.GetNodes()[0].lcs
+                        + selectedElement.GetNodes()[0].Number
                         + ResourceStringCache.GetString(123378676)
-                        + selectedElement.GetNodes()[0].lct
+                        + selectedElement.GetNodes()[0].X
                         .ToString(ResourceStringCache.GetString(123381830))
                         + ResourceStringCache.GetString(123375652)
-                        + selectedElement.GetNodes()[0].lcu
+                        + selectedElement.GetNodes()[0].Y
                         .ToString(ResourceStringCache.GetString(123381830))
                         + ResourceStringCache.GetString(123399613);
                     // Only codes 0 to 4 have a label. Any other value leaves the text from the
                     // previous selection in place.
                     if (
-                        selectedElement.GetNodes()[0].lcv
+                        selectedElement.GetNodes()[0].BoundaryFlag
                         == 0
                         )
                     {
@@ -508,7 +508,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398731);
                     }
                     if (
-                        selectedElement.GetNodes()[0].lcv
+                        selectedElement.GetNodes()[0].BoundaryFlag
                         == 1
                         )
                     {
@@ -517,7 +517,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398745);
                     }
                     if (
-                        selectedElement.GetNodes()[0].lcv
+                        selectedElement.GetNodes()[0].BoundaryFlag
                         == 2
                         )
                     {
@@ -526,7 +526,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398753);
                     }
                     if (
-                        selectedElement.GetNodes()[0].lcv
+                        selectedElement.GetNodes()[0].BoundaryFlag
                         == 3
                         )
                     {
@@ -535,7 +535,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398665);
                     }
                     if (
-                        selectedElement.GetNodes()[0].lcv
+                        selectedElement.GetNodes()[0].BoundaryFlag
                         == 4
                         )
                     {
@@ -544,13 +544,13 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398672);
                     }
                     //------------------------
-                    if (selectedElement.GetNodes()[0].lcw == 0)
+                    if (selectedElement.GetNodes()[0].Marker == 0)
                     {
                         this.infoTree.
                             Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[0].Nodes[1].Text
                             = ResourceStringCache.GetString(123398711);
                     }
-                    if (selectedElement.GetNodes()[0].lcw != 0)
+                    if (selectedElement.GetNodes()[0].Marker != 0)
                     {
                         this.infoTree.
                             Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[0].Nodes[1].Text
@@ -572,18 +572,18 @@ using System.Windows.Forms;
                     this.infoTree.
                         Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[1].Text
                         = ResourceStringCache.GetString(123399586)
-                        + selectedElement.GetNodes()[1].lcs
+                        + selectedElement.GetNodes()[1].Number
                         + ResourceStringCache.GetString(123378676)
-                        + selectedElement.GetNodes()[1].lct
+                        + selectedElement.GetNodes()[1].X
                         .ToString(ResourceStringCache.GetString(123381830))
                         + ResourceStringCache.GetString(123375652)
-                        + selectedElement.GetNodes()[1].lcu
+                        + selectedElement.GetNodes()[1].Y
                         .ToString(ResourceStringCache.GetString(123381830))
                         + ResourceStringCache.GetString(123399613);
                     // Same code-to-label mapping as node 0. Codes outside 0 to 4 keep the stale
                     // text.
                     if (
-                        selectedElement.GetNodes()[1].lcv == 0
+                        selectedElement.GetNodes()[1].BoundaryFlag == 0
                         )
                     {
                         this.infoTree.
@@ -591,7 +591,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398731);
                     }
                     if (
-                        selectedElement.GetNodes()[1].lcv == 1
+                        selectedElement.GetNodes()[1].BoundaryFlag == 1
                         )
                     {
                         this.infoTree.
@@ -599,7 +599,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398745);
                     }
                     if (
-                        selectedElement.GetNodes()[1].lcv == 2
+                        selectedElement.GetNodes()[1].BoundaryFlag == 2
                         )
                     {
                         this.infoTree.
@@ -607,7 +607,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398753);
                     }
                     if (
-                        selectedElement.GetNodes()[1].lcv == 3
+                        selectedElement.GetNodes()[1].BoundaryFlag == 3
                         )
                     {
                         this.infoTree.
@@ -615,7 +615,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398665);
                     }
                     if (
-                        selectedElement.GetNodes()[1].lcv == 4
+                        selectedElement.GetNodes()[1].BoundaryFlag == 4
                         )
                     {
                         this.infoTree.
@@ -623,13 +623,13 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398672);
                     }
                     //------------------------
-                    if (selectedElement.GetNodes()[1].lcw == 0)
+                    if (selectedElement.GetNodes()[1].Marker == 0)
                     {
                         this.infoTree.
                             Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[1].Nodes[1].Text
                             = ResourceStringCache.GetString(123398711);
                     }
-                    if (selectedElement.GetNodes()[1].lcw != 0)
+                    if (selectedElement.GetNodes()[1].Marker != 0)
                     {
                         this.infoTree.
                             Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[1].Nodes[1].Text
@@ -651,18 +651,18 @@ using System.Windows.Forms;
                     this.infoTree.
                         Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[2].Text
                         = ResourceStringCache.GetString(123399586)
-                        + selectedElement.GetNodes()[2].lcs
+                        + selectedElement.GetNodes()[2].Number
                         + ResourceStringCache.GetString(123378676)
-                        + selectedElement.GetNodes()[2].lct
+                        + selectedElement.GetNodes()[2].X
                         .ToString(ResourceStringCache.GetString(123381830))
                         + ResourceStringCache.GetString(123375652)
-                        + selectedElement.GetNodes()[2].lcu
+                        + selectedElement.GetNodes()[2].Y
                         .ToString(ResourceStringCache.GetString(123381830))
                         + ResourceStringCache.GetString(123399613);
                     // Same code-to-label mapping as node 0. Codes outside 0 to 4 keep the stale
                     // text.
                     if (
-                        selectedElement.GetNodes()[2].lcv == 0
+                        selectedElement.GetNodes()[2].BoundaryFlag == 0
                         )
                     {
                         this.infoTree.
@@ -670,7 +670,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398731);
                     }
                     if (
-                        selectedElement.GetNodes()[2].lcv == 1
+                        selectedElement.GetNodes()[2].BoundaryFlag == 1
                         )
                     {
                         this.infoTree.
@@ -678,7 +678,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398745);
                     }
                     if (
-                        selectedElement.GetNodes()[2].lcv == 2
+                        selectedElement.GetNodes()[2].BoundaryFlag == 2
                         )
                     {
                         this.infoTree.
@@ -686,7 +686,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398753);
                     }
                     if (
-                        selectedElement.GetNodes()[2].lcv == 3
+                        selectedElement.GetNodes()[2].BoundaryFlag == 3
                         )
                     {
                         this.infoTree.
@@ -694,7 +694,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398665);
                     }
                     if (
-                        selectedElement.GetNodes()[2].lcv == 4
+                        selectedElement.GetNodes()[2].BoundaryFlag == 4
                         )
                     {
                         this.infoTree.
@@ -702,13 +702,13 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398672);
                     }
                     //------------------------
-                    if (selectedElement.GetNodes()[2].lcw == 0)
+                    if (selectedElement.GetNodes()[2].Marker == 0)
                     {
                         this.infoTree.
                             Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[2].Nodes[1].Text
                             = ResourceStringCache.GetString(123398711);
                     }
-                    if (selectedElement.GetNodes()[2].lcw != 0)
+                    if (selectedElement.GetNodes()[2].Marker != 0)
                     {
                         this.infoTree.
                             Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[2].Nodes[1].Text
@@ -730,18 +730,18 @@ using System.Windows.Forms;
                     this.infoTree.
                         Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[3].Text
                         = ResourceStringCache.GetString(123399586)
-                        + selectedElement.GetNodes()[3].lcs
+                        + selectedElement.GetNodes()[3].Number
                         + ResourceStringCache.GetString(123378676)
-                        + selectedElement.GetNodes()[3].lct
+                        + selectedElement.GetNodes()[3].X
                         .ToString(ResourceStringCache.GetString(123381830))
                         + ResourceStringCache.GetString(123375652)
-                        + selectedElement.GetNodes()[3].lcu
+                        + selectedElement.GetNodes()[3].Y
                         .ToString(ResourceStringCache.GetString(123381830))
                         + ResourceStringCache.GetString(123399613);
                     // Same code-to-label mapping as node 0. Codes outside 0 to 4 keep the stale
                     // text.
                     if (
-                        selectedElement.GetNodes()[3].lcv == 0
+                        selectedElement.GetNodes()[3].BoundaryFlag == 0
                         )
                     {
                         this.infoTree.
@@ -749,7 +749,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398731);
                     }
                     if (
-                        selectedElement.GetNodes()[3].lcv == 1
+                        selectedElement.GetNodes()[3].BoundaryFlag == 1
                         )
                     {
                         this.infoTree.
@@ -757,7 +757,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398745);
                     }
                     if (
-                        selectedElement.GetNodes()[3].lcv == 2
+                        selectedElement.GetNodes()[3].BoundaryFlag == 2
                         )
                     {
                         this.infoTree.
@@ -765,7 +765,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398753);
                     }
                     if (
-                        selectedElement.GetNodes()[3].lcv == 3
+                        selectedElement.GetNodes()[3].BoundaryFlag == 3
                         )
                     {
                         this.infoTree.
@@ -773,7 +773,7 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398665);
                     }
                     if (
-                        selectedElement.GetNodes()[3].lcv == 4
+                        selectedElement.GetNodes()[3].BoundaryFlag == 4
                         )
                     {
                         this.infoTree.
@@ -781,13 +781,13 @@ using System.Windows.Forms;
                             = ResourceStringCache.GetString(123398672);
                     }
                     //------------------------
-                    if (selectedElement.GetNodes()[3].lcw == 0)
+                    if (selectedElement.GetNodes()[3].Marker == 0)
                     {
                         this.infoTree.
                             Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[3].Nodes[1].Text
                             = ResourceStringCache.GetString(123398711);
                     }
-                    if (selectedElement.GetNodes()[3].lcw != 0)
+                    if (selectedElement.GetNodes()[3].Marker != 0)
                     {
                         this.infoTree.
                             Nodes[0].Nodes[ResourceStringCache.GetString(123384830)].Nodes[3].Nodes[1].Text
@@ -884,7 +884,7 @@ using System.Windows.Forms;
                     = Icons.jpz();
             // Selection tools are reactivated only when the main window is in that edit mode.
             if (this.Context.ceo
-                == MainForm.EditMode.cey)
+                == MainForm.EditMode.Region)
             {
                 PolygonSelector.Activate(
                     true

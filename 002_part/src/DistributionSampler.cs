@@ -40,10 +40,10 @@ public sealed class DistributionSampler
         if (useSlope)
         {
             List<float> list = new List<float>();
-            list.Add(element.GetNodes()[0].lcu);
-            list.Add(element.GetNodes()[1].lcu);
-            list.Add(element.GetNodes()[2].lcu);
-            list.Add(element.GetNodes()[3].lcu);
+            list.Add(element.GetNodes()[0].Y);
+            list.Add(element.GetNodes()[1].Y);
+            list.Add(element.GetNodes()[2].Y);
+            list.Add(element.GetNodes()[3].Y);
             float span = Convert.ToSingle(list.Max<float>() - list.Min<float>());
             maximum = minimum + rate * span / reference + DistributionSampler.carry;
             mean = ((minimum + maximum) / 2f);

@@ -49,10 +49,10 @@ public sealed class DistributionSampler2
 		if (useRange)
 		{
 			list = new List<float>();
-			list.Add(element.GetNodes()[0].lcu);
-			list.Add(element.GetNodes()[1].lcu);
-			list.Add(element.GetNodes()[2].lcu);
-			list.Add(element.GetNodes()[3].lcu);
+			list.Add(element.GetNodes()[0].Y);
+			list.Add(element.GetNodes()[1].Y);
+			list.Add(element.GetNodes()[2].Y);
+			list.Add(element.GetNodes()[3].Y);
 			// Spread of the four node values, e.g. 2, 5, 3, 4 gives 3.
 			float spread = Convert.ToSingle(Enumerable.Max(list) - Enumerable.Min(list));
 			// With lower 10, slope 2, spread 3, divisor 6 and no carry-over, upper is 11 and mean

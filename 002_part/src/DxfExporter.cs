@@ -14,13 +14,13 @@ class DxfExporter
     /// </summary>
     public static void WriteTextLabels(netDxf.DxfDocument doc, Catalog def)
     {
-        string colName = Catalog.Labels.Single(q => q.byu == ToolKind.Bandwidth).byu;
+        string colName = Catalog.Labels.Single(q => q.Kind == ToolKind.SliceLine).Name;
         netDxf.Tables.TextStyle style = new netDxf.Tables.TextStyle("Consolas", "consolas.ttf");
         netDxf.Entities.Text txt = new netDxf.Entities.Text();
 
-        for (int i = 0; i < def.bys.mgr.Count; i++)
+        for (int i = 0; i < def.Style.mgr.Count; i++)
         {
-            if (def.bys.mgr[i])
+            if (def.Style.mgr[i])
             {
                 // The x position is left of fyx by the margin plus CharWidth*LabelWidth, and y
                 // drops by TextHeight*LabelHeight from fza+MarginY. The text height is 0.3 of
@@ -74,19 +74,19 @@ class DxfExporter
     /// </summary>
     public static void WriteGeometry(netDxf.DxfDocument doc, Catalog def)
     {
-        string colName = Catalog.Labels.Single(q => q.byu == ToolKind.SliceLine).byv;
+        string colName = Catalog.Labels.Single(q => q.Kind == ToolKind.SliceLine).Name;
         netDxf.Tables.Layer column = new netDxf.Tables.Layer(colName);
         // When the configured color is black, the layer color is set to (255,255,255) instead.
-        if (def.bys.mfp == System.Drawing.Color.Black)
+        if (def.Style.mfp == System.Drawing.Color.Black)
             column.Color = new netDxf.AciColor((byte)255, (byte)255, (byte)255);
         else
-            column.Color = new netDxf.AciColor(def.bys.mfp);
+            column.Color = new netDxf.AciColor(def.Style.mfp);
         netDxf.Tables.TextStyle style = new netDxf.Tables.TextStyle("Consolas", "consolas.ttf");
 
         netDxf.Entities.Line line = new netDxf.Entities.Line();
-        for (int i = 0; i < def.bys.mgr.Count; i++)
+        for (int i = 0; i < def.Style.mgr.Count; i++)
         {
-            if (def.bys.mgr[i])
+            if (def.Style.mgr[i])
             {
                 for (int j = 0; j < Owner.cew.fys[i].lhc.Count; j++)
                 {
@@ -95,23 +95,23 @@ class DxfExporter
 
                     line = new netDxf.Entities.Line(new netDxf.Vector2(pt.X, pt.Y), new netDxf.Vector2(pt2.X, pt2.Y));
                     line.Layer = column;
-                    line.Color = new netDxf.AciColor(def.bys.mfp);
+                    line.Color = new netDxf.AciColor(def.Style.mfp);
                     doc.Entities.Add(line);
                 }
 
                 foreach (Element sp in Owner.cew.fys[i].lhe)
                 {
-                    netDxf.Vector2 ptA = new netDxf.Vector2(sp.GetNodes()[0].mmr().X, sp.GetNodes()[0].mmr().Y);
-                    netDxf.Vector2 ptB = new netDxf.Vector2(sp.GetNodes()[1].mmr().X, sp.GetNodes()[1].mmr().Y);
-                    netDxf.Vector2 ptC = new netDxf.Vector2(sp.GetNodes()[2].mmr().X, sp.GetNodes()[2].mmr().Y);
-                    netDxf.Vector2 ptD = new netDxf.Vector2(sp.GetNodes()[3].mmr().X, sp.GetNodes()[3].mmr().Y);
+                    netDxf.Vector2 ptA = new netDxf.Vector2(sp.GetNodes()[0].GetPoint().X, sp.GetNodes()[0].GetPoint().Y);
+                    netDxf.Vector2 ptB = new netDxf.Vector2(sp.GetNodes()[1].GetPoint().X, sp.GetNodes()[1].GetPoint().Y);
+                    netDxf.Vector2 ptC = new netDxf.Vector2(sp.GetNodes()[2].GetPoint().X, sp.GetNodes()[2].GetPoint().Y);
+                    netDxf.Vector2 ptD = new netDxf.Vector2(sp.GetNodes()[3].GetPoint().X, sp.GetNodes()[3].GetPoint().Y);
 
                     netDxf.Entities.Solid solid = new netDxf.Entities.Solid();
                     solid.Layer = column;
                     solid.Color.UseTrueColor = true;
-                    solid.Color = new netDxf.AciColor(def.bys.mfs);
+                    solid.Color = new netDxf.AciColor(def.Style.mfs);
                     // The transparency is 100 minus mft. For example, mft 30 gives 70.
-                    solid.Transparency.Value = Convert.ToInt16(100 - def.bys.mft);
+                    solid.Transparency.Value = Convert.ToInt16(100 - def.Style.mft);
                     // The vertices go in order 0,3,1,2. DXF solids take their third and fourth
                     // corners crosswise, so this ordering gives a filled quad rather than a
                     // bow-tie.
@@ -122,7 +122,7 @@ class DxfExporter
                     doc.Entities.Add(solid);
                 }
             }
-            netDxf.Entities.Text txt = new netDxf.Entities.Text("X" + (i + 1), new netDxf.Vector2(Owner.cew.fys[i].lha.X, Owner.cew.fys[i].lha.Y), 4d * def.bys.mfu, style);
+            netDxf.Entities.Text txt = new netDxf.Entities.Text("X" + (i + 1), new netDxf.Vector2(Owner.cew.fys[i].lha.X, Owner.cew.fys[i].lha.Y), 4d * def.Style.mfu, style);
             txt.Layer = new netDxf.Tables.Layer(colName);
             txt.Color = DxfExporter2.FrameLayer.Color;
             doc.Entities.Add(txt);

@@ -56,7 +56,7 @@ internal sealed partial class DxfExporter2
 
         //create document, initial entities
         var document = new DxfDocument();
-        var line = new Line();
+        var line = new netDxf.Entities.Line();
         var text = new Text();
         float tickSpacing;
         var textStyle = new TextStyle("Calibri", "Calibri.ttf");
@@ -73,7 +73,7 @@ internal sealed partial class DxfExporter2
 
         foreach (Catalog series in context.Model.ChartSeries)
         {
-            if (series.bys.mfj == ToolKind.Boundary)
+            if (series.Style.mfj == ToolKind.Boundary)
             {
                 context.HasBoundary = true;
             }
@@ -124,24 +124,24 @@ internal sealed partial class DxfExporter2
         // The title block fills whatever width is left after the square framed area. Its left edge
         // is drawn at MinX - MarginX - titleBlockWidth.
         float titleBlockWidth = sheetWidth - (context.MaxX - context.MinX + 2 * MarginX);
-        line = new Line(new Vector2(context.MinX - MarginX, context.MinY - MarginY), new Vector2(context.MaxX + MarginX, context.MinY - MarginY));
+        line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX, context.MinY - MarginY), new Vector2(context.MaxX + MarginX, context.MinY - MarginY));
         line.Layer = FrameLayer; document.Entities.Add(line);
         // The top edge and bottom strip reach 1.5 character widths beyond the right margin,
         // leaving a column for the Y axis labels.
-        line = new Line(new Vector2(context.MinX - MarginX, context.MaxY + MarginY), new Vector2(context.MaxX + MarginX + 1.5 * CharWidth, context.MaxY + MarginY));
+        line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX, context.MaxY + MarginY), new Vector2(context.MaxX + MarginX + 1.5 * CharWidth, context.MaxY + MarginY));
         line.Layer = FrameLayer; document.Entities.Add(line);
-        line = new Line(new Vector2(context.MinX - MarginX, context.MaxY + MarginY), new Vector2(context.MinX - MarginX, context.MinY - MarginY - TextHeight));
+        line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX, context.MaxY + MarginY), new Vector2(context.MinX - MarginX, context.MinY - MarginY - TextHeight));
         line.Layer = FrameLayer; document.Entities.Add(line);
-        line = new Line(new Vector2(context.MaxX + MarginX, context.MaxY + MarginY), new Vector2(context.MaxX + MarginX, context.MinY - MarginY));
+        line = new netDxf.Entities.Line(new Vector2(context.MaxX + MarginX, context.MaxY + MarginY), new Vector2(context.MaxX + MarginX, context.MinY - MarginY));
         line.Layer = FrameLayer; document.Entities.Add(line);
-        line = new Line(new Vector2(context.MinX - MarginX, context.MinY - MarginY - TextHeight), new Vector2(context.MaxX + MarginX + 1.5 * CharWidth, context.MinY - MarginY - TextHeight));
+        line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX, context.MinY - MarginY - TextHeight), new Vector2(context.MaxX + MarginX + 1.5 * CharWidth, context.MinY - MarginY - TextHeight));
         line.Layer = FrameLayer; document.Entities.Add(line);
 
         for (int i = 1; i < 6; i++)
         {
             // Major ticks on the bottom edge sit at whole tick steps measured from the lower left
             // corner of the frame.
-            line = new Line(new Vector2(context.MinX - MarginX + tickSpacing * i, context.MinY - MarginY), new Vector2(context.MinX - MarginX + tickSpacing * i, context.MinY - MarginY - TextHeight * 0.4));
+            line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX + tickSpacing * i, context.MinY - MarginY), new Vector2(context.MinX - MarginX + tickSpacing * i, context.MinY - MarginY - TextHeight * 0.4));
             line.Layer = FrameLayer; document.Entities.Add(line);
         }
 
@@ -149,26 +149,26 @@ internal sealed partial class DxfExporter2
         {
             // Labels sit at half-step positions between the major ticks, and each label shows the
             // X coordinate of its own position.
-            line = new Line(new Vector2(context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i, context.MinY - MarginY), new Vector2(context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i, context.MinY - MarginY - TextHeight * 0.2));
+            line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i, context.MinY - MarginY), new Vector2(context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i, context.MinY - MarginY - TextHeight * 0.2));
             line.Layer = FrameLayer; document.Entities.Add(line);
             text = new Text((context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i).ToString("0.0"), new Vector2(context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i - 0.3 * CharWidth, context.MinY - MarginY - TextHeight * 0.75), TextHeight * 0.25, textStyle);
             text.Layer = FrameLayer; document.Entities.Add(text);
         }
 
-        line = new Line(new Vector2(context.MaxX + MarginX + 1.5 * CharWidth, context.MaxY + MarginY), new Vector2(context.MaxX + MarginX + 1.5 * CharWidth, context.MinY - MarginY - TextHeight));
+        line = new netDxf.Entities.Line(new Vector2(context.MaxX + MarginX + 1.5 * CharWidth, context.MaxY + MarginY), new Vector2(context.MaxX + MarginX + 1.5 * CharWidth, context.MinY - MarginY - TextHeight));
         line.Layer = FrameLayer; document.Entities.Add(line);
 
         for (int i = 1; i < 6; i++)
         {
             // Draws the same half-step ticks as the loop above for i from 1 to 5, so those ticks
             // are added to the document twice.
-            line = new Line(new Vector2(context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i, context.MinY - MarginY), new Vector2(context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i, context.MinY - MarginY - TextHeight * 0.2));
+            line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i, context.MinY - MarginY), new Vector2(context.MinX - MarginX + tickSpacing / 2f + tickSpacing * i, context.MinY - MarginY - TextHeight * 0.2));
             line.Layer = FrameLayer; document.Entities.Add(line);
         }
 
         for (int i = 0; i < 6; i++)
         {
-            line = new Line(new Vector2(context.MaxX + MarginX, context.MinY - MarginY + tickSpacing / 2f + tickSpacing * i), new Vector2(context.MaxX + MarginX + 0.2 * CharWidth, context.MinY - MarginY + tickSpacing / 2f + tickSpacing * i));
+            line = new netDxf.Entities.Line(new Vector2(context.MaxX + MarginX, context.MinY - MarginY + tickSpacing / 2f + tickSpacing * i), new Vector2(context.MaxX + MarginX + 0.2 * CharWidth, context.MinY - MarginY + tickSpacing / 2f + tickSpacing * i));
             line.Layer = FrameLayer; document.Entities.Add(line);
             float labelY = context.MinY - MarginY + tickSpacing / 2f + tickSpacing * i; 
             // Non-negative values get a leading space so their digits line up with negative
@@ -184,14 +184,14 @@ internal sealed partial class DxfExporter2
             text.Layer = FrameLayer; document.Entities.Add(text);
         }
         
-        line = new Line(new Vector2(context.MinX - MarginX - titleBlockWidth, context.MaxY + MarginY), new Vector2(context.MinX - MarginX - titleBlockWidth, context.MinY - MarginY - TextHeight));
+        line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX - titleBlockWidth, context.MaxY + MarginY), new Vector2(context.MinX - MarginX - titleBlockWidth, context.MinY - MarginY - TextHeight));
         line.Layer = FrameLayer; document.Entities.Add(line);
-        line = new Line(new Vector2(context.MinX - MarginX - titleBlockWidth, context.MinY - MarginY - TextHeight), new Vector2(context.MinX - MarginX, context.MinY - MarginY - TextHeight));
+        line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX - titleBlockWidth, context.MinY - MarginY - TextHeight), new Vector2(context.MinX - MarginX, context.MinY - MarginY - TextHeight));
         line.Layer = FrameLayer; document.Entities.Add(line);
-        line = new Line(new Vector2(context.MinX - MarginX - titleBlockWidth, context.MaxY + MarginY), new Vector2(context.MinX - MarginX, context.MaxY + MarginY));
+        line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX - titleBlockWidth, context.MaxY + MarginY), new Vector2(context.MinX - MarginX, context.MaxY + MarginY));
         line.Layer = FrameLayer; document.Entities.Add(line);
         // The title band is one twelfth of the sheet height, measured down from the top edge.
-        line = new Line(new Vector2(context.MinX - MarginX - titleBlockWidth, context.MaxY + MarginY - sheetHeight / 12), new Vector2(context.MinX - MarginX, context.MaxY + MarginY - sheetHeight / 12));
+        line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX - titleBlockWidth, context.MaxY + MarginY - sheetHeight / 12), new Vector2(context.MinX - MarginX, context.MaxY + MarginY - sheetHeight / 12));
         line.Layer = FrameLayer; document.Entities.Add(line);
         text = new Text(@"Research Group", new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 1.25), TextHeight * 0.75, textStyle);
         text.Layer = FrameLayer; document.Entities.Add(text);
@@ -211,14 +211,14 @@ internal sealed partial class DxfExporter2
         text.Layer = FrameLayer; document.Entities.Add(text);
         text = new Text(@"No. of Days: " + context.Model.cew.fzh.ToString("0.000"), new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 5.2), TextHeight * 0.35, textStyle);
         text.Layer = FrameLayer; document.Entities.Add(text);
-        line = new Line(new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 5.5), new Vector2(context.MinX - MarginX - CharWidth, context.MaxY + MarginY - TextHeight * 5.5));
+        line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 5.5), new Vector2(context.MinX - MarginX - CharWidth, context.MaxY + MarginY - TextHeight * 5.5));
         line.Layer = FrameLayer; document.Entities.Add(line);
 
         // The events summary is added only when the preview box is exactly 480 high; any other
         // height leaves it out of the sheet.
         if (context.Model.PreviewBox.Size.Height == 480)
         {
-            line = new Line(new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 19.7), new Vector2(context.MinX - MarginX - CharWidth, context.MaxY + MarginY - TextHeight * 19.7));
+            line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 19.7), new Vector2(context.MinX - MarginX - CharWidth, context.MaxY + MarginY - TextHeight * 19.7));
             line.Layer = FrameLayer; document.Entities.Add(line);
             text = new Text(@"Periodic Events Summary", new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 20.35), TextHeight * 0.35, textStyle);
             text.Layer = FrameLayer; document.Entities.Add(text);
@@ -237,161 +237,161 @@ internal sealed partial class DxfExporter2
         // for each layer kind.
         foreach (Catalog series in context.Model.ChartSeries)
         {
-            if (series.bys.mfj == ToolKind.Grid)
+            if (series.Style.mfj == ToolKind.Grid)
             {
                 GridExporter2.gsd(document);
             }
-            if (series.bys.mfj == ToolKind.Model)
+            if (series.Style.mfj == ToolKind.Model)
             {
                 ModelExporter.fjt(document);
             }
-            if (series.bys.mfj == ToolKind.Distortion)
+            if (series.Style.mfj == ToolKind.Distortion)
             {
                 DistortionExporter.isu(document);
             }
-            if (series.bys.mfj == ToolKind.Limits)
+            if (series.Style.mfj == ToolKind.Limits)
             {
                 LimitsExporter.koo(document);
             }
             // Boundary layers get their text here, and their lines are added in the reverse pass
             // below.
-            if (series.bys.mfj == ToolKind.Boundary)
+            if (series.Style.mfj == ToolKind.Boundary)
             {
                 DxfExporter3.AddTitleText(document);
             }
-            if (series.bys.mfj == ToolKind.Lithology)
+            if (series.Style.mfj == ToolKind.Lithology)
             {
                 LithologyLegendWriter.WriteLithologyLegend(document);
             }
-            if (series.bys.mfj == ToolKind.SliceLine)
+            if (series.Style.mfj == ToolKind.SliceLine)
             {
                 DxfExporter.WriteTextLabels(document, series);
             }
-            if (series.bys.mfj == ToolKind.UserDefinedData)
+            if (series.Style.mfj == ToolKind.UserDefinedData)
             {
                 UserDataExporter.bws(document);
             }
-            if (series.bys.mfj == ToolKind.ResXDisp)
+            if (series.Style.mfj == ToolKind.ResXDisp)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.ResYDisp)
+            if (series.Style.mfj == ToolKind.ResYDisp)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.ResXVel)
+            if (series.Style.mfj == ToolKind.ResXVel)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.ResYVel)
+            if (series.Style.mfj == ToolKind.ResYVel)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.ResXAcc)
+            if (series.Style.mfj == ToolKind.ResXAcc)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.ResYAcc)
+            if (series.Style.mfj == ToolKind.ResYAcc)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.VectorDis)
+            if (series.Style.mfj == ToolKind.VectorDis)
             {
                 DxfExporter4.WriteLabels(document, series);
             }
-            if (series.bys.mfj == ToolKind.VectorVel)
+            if (series.Style.mfj == ToolKind.VectorVel)
             {
                 DxfSheetWriter.WriteLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.VectorAcc)
+            if (series.Style.mfj == ToolKind.VectorAcc)
             {
                 LegendWriter.WriteLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.PeakXAcc)
+            if (series.Style.mfj == ToolKind.PeakXAcc)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.PeakXAccTime)
+            if (series.Style.mfj == ToolKind.PeakXAccTime)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.PeakYAcc)
+            if (series.Style.mfj == ToolKind.PeakYAcc)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.PeakYAccTime)
+            if (series.Style.mfj == ToolKind.PeakYAccTime)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.AFx)
+            if (series.Style.mfj == ToolKind.AFx)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.AFy)
+            if (series.Style.mfj == ToolKind.AFy)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.StrXX)
+            if (series.Style.mfj == ToolKind.StrXX)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.StrYY)
+            if (series.Style.mfj == ToolKind.StrYY)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.StrXY)
+            if (series.Style.mfj == ToolKind.StrXY)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.EpsMax)
+            if (series.Style.mfj == ToolKind.EpsMax)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.StrVM)
+            if (series.Style.mfj == ToolKind.StrVM)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.StrMax)
+            if (series.Style.mfj == ToolKind.StrMax)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.StrMin)
+            if (series.Style.mfj == ToolKind.StrMin)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.ThetaP)
+            if (series.Style.mfj == ToolKind.ThetaP)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.TensionCompression)
+            if (series.Style.mfj == ToolKind.TensionCompression)
             {
                 TensionExporter.lxk(document);
             }
-            if (series.bys.mfj == ToolKind.WaterTable)
+            if (series.Style.mfj == ToolKind.WaterTable)
             {
                 WaterTableExporter.gxd(document);
             }
-            if (series.bys.mfj == ToolKind.PorePressure)
+            if (series.Style.mfj == ToolKind.PorePressure)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.Density)
+            if (series.Style.mfj == ToolKind.Density)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.Poisson)
+            if (series.Style.mfj == ToolKind.Poisson)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.Shear)
+            if (series.Style.mfj == ToolKind.Shear)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.Vs)
+            if (series.Style.mfj == ToolKind.Vs)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.bys.mfj == ToolKind.Damping)
+            if (series.Style.mfj == ToolKind.Damping)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
@@ -407,166 +407,166 @@ internal sealed partial class DxfExporter2
         reversedSeries.Reverse();
         foreach (Catalog series in reversedSeries)
         {
-            if (series.bys.mfj == ToolKind.Grid)
+            if (series.Style.mfj == ToolKind.Grid)
             {
                 GridExporter2.gsd(document, series);
             }
-            if (series.bys.mfj == ToolKind.Distortion)
+            if (series.Style.mfj == ToolKind.Distortion)
             {
                 DistortionExporter.isu(document, series);
             }
-            if (series.bys.mfj == ToolKind.Limits)
+            if (series.Style.mfj == ToolKind.Limits)
             {
                 LimitsExporter.koo(document, series);
             }
-            if (series.bys.mfj == ToolKind.Boundary)
+            if (series.Style.mfj == ToolKind.Boundary)
             {
                 DxfExporter3.AddGridLines(document, series);
             }
-            if (series.bys.mfj == ToolKind.Lithology)
+            if (series.Style.mfj == ToolKind.Lithology)
             {
                 LithologyLegendWriter.WriteLithologyBlocks(document);
             }
-            if (series.bys.mfj == ToolKind.SliceLine)
+            if (series.Style.mfj == ToolKind.SliceLine)
             {
                 DxfExporter.WriteGeometry(document, series);
             }
-            if (series.bys.mfj == ToolKind.UserDefinedData)
+            if (series.Style.mfj == ToolKind.UserDefinedData)
             {
                 UserDataExporter.bws(document, series);
             }
-            if (series.bys.mfj == ToolKind.Model)
+            if (series.Style.mfj == ToolKind.Model)
             {
                 ModelExporter.fju(document);
             }
             // Region appears only in this pass, so it gets geometry and no legend.
-            if (series.bys.mfj == ToolKind.Region)
+            if (series.Style.mfj == ToolKind.Region)
             {
                 DxfSolidExporter.AddSolids(document);
             }
-            if (series.bys.mfj == ToolKind.VectorDis)
+            if (series.Style.mfj == ToolKind.VectorDis)
             {
                 DxfExporter4.WriteGeometry(document, series);
             }
-            if (series.bys.mfj == ToolKind.VectorVel)
+            if (series.Style.mfj == ToolKind.VectorVel)
             {
                 DxfSheetWriter.WriteGeometry(document, series);
             }
-            if (series.bys.mfj == ToolKind.VectorAcc)
+            if (series.Style.mfj == ToolKind.VectorAcc)
             {
                 LegendWriter.WriteGridLines(document, series);
             }
-            if (series.bys.mfj == ToolKind.TensionCompression)
+            if (series.Style.mfj == ToolKind.TensionCompression)
             {
                 TensionExporter.lxl(document);
             }
-            if (series.bys.mfj == ToolKind.WaterTable)
+            if (series.Style.mfj == ToolKind.WaterTable)
             {
                 WaterTableExporter.gxe(document);
             }
-            if (series.bys.mfj == ToolKind.PorePressure)
+            if (series.Style.mfj == ToolKind.PorePressure)
             {
                 DxfExporter5.ExportToDxf(document, series);
             }
             // Every Res, Peak, Str and material kind adds its geometry through dos, which is told
             // the kind explicitly.
-            if (series.bys.mfj == ToolKind.ResXDisp)
+            if (series.Style.mfj == ToolKind.ResXDisp)
             {
                 ResultsExporter.dos(document, ToolKind.ResXDisp, series);
             }
-            if (series.bys.mfj == ToolKind.ResYDisp)
+            if (series.Style.mfj == ToolKind.ResYDisp)
             {
                 ResultsExporter.dos(document, ToolKind.ResYDisp, series);
             }
-            if (series.bys.mfj == ToolKind.ResXVel)
+            if (series.Style.mfj == ToolKind.ResXVel)
             {
                 ResultsExporter.dos(document, ToolKind.ResXVel, series);
             }
-            if (series.bys.mfj == ToolKind.ResYVel)
+            if (series.Style.mfj == ToolKind.ResYVel)
             {
                 ResultsExporter.dos(document, ToolKind.ResYVel, series);
             }
-            if (series.bys.mfj == ToolKind.ResXAcc)
+            if (series.Style.mfj == ToolKind.ResXAcc)
             {
                 ResultsExporter.dos(document, ToolKind.ResXAcc, series);
             }
-            if (series.bys.mfj == ToolKind.ResYAcc)
+            if (series.Style.mfj == ToolKind.ResYAcc)
             {
                 ResultsExporter.dos(document, ToolKind.ResYAcc, series);
             }
-            if (series.bys.mfj == ToolKind.PeakXAcc)
+            if (series.Style.mfj == ToolKind.PeakXAcc)
             {
                 ResultsExporter.dos(document, ToolKind.PeakXAcc, series);
             }
-            if (series.bys.mfj == ToolKind.PeakXAccTime)
+            if (series.Style.mfj == ToolKind.PeakXAccTime)
             {
                 ResultsExporter.dos(document, ToolKind.PeakXAccTime, series);
             }
-            if (series.bys.mfj == ToolKind.PeakYAcc)
+            if (series.Style.mfj == ToolKind.PeakYAcc)
             {
                 ResultsExporter.dos(document, ToolKind.PeakYAcc, series);
             }
-            if (series.bys.mfj == ToolKind.PeakYAccTime)
+            if (series.Style.mfj == ToolKind.PeakYAccTime)
             {
                 ResultsExporter.dos(document, ToolKind.PeakYAccTime, series);
             }
-            if (series.bys.mfj == ToolKind.AFx)
+            if (series.Style.mfj == ToolKind.AFx)
             {
                 ResultsExporter.dos(document, ToolKind.AFx, series);
             }
-            if (series.bys.mfj == ToolKind.AFy)
+            if (series.Style.mfj == ToolKind.AFy)
             {
                 ResultsExporter.dos(document, ToolKind.AFy, series);
             }
-            if (series.bys.mfj == ToolKind.StrXX)
+            if (series.Style.mfj == ToolKind.StrXX)
             {
                 ResultsExporter.dos(document, ToolKind.StrXX, series);
             }
-            if (series.bys.mfj == ToolKind.StrYY)
+            if (series.Style.mfj == ToolKind.StrYY)
             {
                 ResultsExporter.dos(document, ToolKind.StrYY, series);
             }
-            if (series.bys.mfj == ToolKind.StrXY)
+            if (series.Style.mfj == ToolKind.StrXY)
             {
                 ResultsExporter.dos(document, ToolKind.StrXY, series);
             }
-            if (series.bys.mfj == ToolKind.EpsMax)
+            if (series.Style.mfj == ToolKind.EpsMax)
             {
                 ResultsExporter.dos(document, ToolKind.EpsMax, series);
             }
-            if (series.bys.mfj == ToolKind.StrVM)
+            if (series.Style.mfj == ToolKind.StrVM)
             {
                 ResultsExporter.dos(document, ToolKind.StrVM, series);
             }
-            if (series.bys.mfj == ToolKind.StrMax)
+            if (series.Style.mfj == ToolKind.StrMax)
             {
                 ResultsExporter.dos(document, ToolKind.StrMax, series);
             }
-            if (series.bys.mfj == ToolKind.StrMin)
+            if (series.Style.mfj == ToolKind.StrMin)
             {
                 ResultsExporter.dos(document, ToolKind.StrMin, series);
             }
-            if (series.bys.mfj == ToolKind.ThetaP)
+            if (series.Style.mfj == ToolKind.ThetaP)
             {
                 ResultsExporter.dos(document, ToolKind.ThetaP, series);
             }
-            if (series.bys.mfj == ToolKind.Density)
+            if (series.Style.mfj == ToolKind.Density)
             {
                 ResultsExporter.dos(document, ToolKind.Density, series);
             }
-            if (series.bys.mfj == ToolKind.Poisson)
+            if (series.Style.mfj == ToolKind.Poisson)
             {
                 ResultsExporter.dos(document, ToolKind.Poisson, series);
             }
-            if (series.bys.mfj == ToolKind.Shear)
+            if (series.Style.mfj == ToolKind.Shear)
             {
                 ResultsExporter.dos(document, ToolKind.Shear, series);
             }
-            if (series.bys.mfj == ToolKind.Vs)
+            if (series.Style.mfj == ToolKind.Vs)
             {
                 ResultsExporter.dos(document, ToolKind.Vs, series);
             }
-            if (series.bys.mfj == ToolKind.Damping)
+            if (series.Style.mfj == ToolKind.Damping)
             {
                 ResultsExporter.dos(document, ToolKind.Damping, series);
             }

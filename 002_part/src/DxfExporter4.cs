@@ -27,7 +27,7 @@ internal sealed class DxfExporter4
         // one before, and the text height is 2.8.
         Text text = new Text(nameLayer, new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer2;
-        text.Color = new AciColor(item.Settings.Color);
+        text.Color = new AciColor(item.Style.ColorStart);
         documento.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
         text = new Text(layerEntry.Description, new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
@@ -35,11 +35,11 @@ internal sealed class DxfExporter4
         text.Color = DxfExporter2.FrameLayer.Color;
         documento.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new Text(ResourceStringCache.GetString(123382163) + item.Settings.Start.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new Text(ResourceStringCache.GetString(123382163) + item.Style.MinX.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer2;
         documento.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new Text(ResourceStringCache.GetString(123382182) + item.Settings.End.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new Text(ResourceStringCache.GetString(123382182) + item.Style.MaxX.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer2;
         documento.Entities.Add(text);
         // After the end value the gap is 1.5 times LabelGap, so the next block is set apart from
@@ -47,9 +47,9 @@ internal sealed class DxfExporter4
         DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
         // Scale is printed only when it differs from exactly 1.0. The caption is then followed by
         // the same 1.5-gap spacing.
-        if (item.Settings.Scale != 1.0)
+        if (item.Style.Zoom != 1.0)
         {
-            text = new Text(ResourceStringCache.GetString(123385417) + item.Settings.Scale.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+            text = new Text(ResourceStringCache.GetString(123385417) + item.Style.Zoom.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
             text.Layer = layer2;
             documento.Entities.Add(text);
             DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
@@ -65,14 +65,14 @@ internal sealed class DxfExporter4
         Catalog.LayerEntry layerEntry = System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, (Catalog.LayerEntry entry) => entry.Kind == kind);
         string nameLayer = layerEntry.Name;
         Layer layer = new Layer(nameLayer);
-        Line line = new Line();
+        netDxf.Entities.Line line = new netDxf.Entities.Line();
         _ = DxfExporter4.CurrentProject.Mesh.Nodes;
         List<Cell>[] cells = DxfExporter4.CurrentProject.Mesh.Cells;
         for (int i = 0; i < DxfExporter4.CurrentProject.Mesh.RowCount; i++)
         {
             for (int j = 0; j < System.Linq.Enumerable.Count<Cell>(DxfExporter4.CurrentProject.Mesh.Cells[i]); j++)
             {
-                if (cells[i][j].Active)
+                if (cells[i][j].IsActive)
                 {
                     string[] array = DxfExporter4.CurrentProject.CellCoordinates[i][j].Split(new char[]
                     {
@@ -83,12 +83,12 @@ internal sealed class DxfExporter4
                     // as different.
                     if (array[0] != array[2] || array[1] != array[3])
                     {
-                        line = new Line(new Vector2(System.Convert.ToDouble(array[0]), System.Convert.ToDouble(array[1])), new Vector2(System.Convert.ToDouble(array[4]), System.Convert.ToDouble(array[5])));
+                        line = new netDxf.Entities.Line(new Vector2(System.Convert.ToDouble(array[0]), System.Convert.ToDouble(array[1])), new Vector2(System.Convert.ToDouble(array[4]), System.Convert.ToDouble(array[5])));
                         line.Layer = layer;
-                        line.Color = new AciColor(item.Settings.Color);
+                        line.Color = new AciColor(item.Style.ColorStart);
                         // Opacity 0 to 100 maps to transparency 100 to 0. For example, opacity 70
                         // gives transparency 30.
-                        line.Transparency.Value = System.Convert.ToInt16(100 - item.Settings.Opacity);
+                        line.Transparency.Value = System.Convert.ToInt16(100 - item.Style.Samples);
                         documento.Entities.Add(line);
                         Solid solid = new Solid();
                         solid.FirstVertex = new Vector2(System.Convert.ToDouble(array[2]), System.Convert.ToDouble(array[3]));
@@ -98,8 +98,8 @@ internal sealed class DxfExporter4
                         // drawn as a triangle.
                         solid.FourthVertex = new Vector2(System.Convert.ToDouble(array[8]), System.Convert.ToDouble(array[9]));
                         solid.Layer = layer;
-                        solid.Transparency.Value = System.Convert.ToInt16(100 - item.Settings.Opacity);
-                        solid.Color = new AciColor(item.Settings.Color);
+                        solid.Transparency.Value = System.Convert.ToInt16(100 - item.Style.Samples);
+                        solid.Color = new AciColor(item.Style.ColorStart);
                         documento.Entities.Add(solid);
                     }
                 }

@@ -28,8 +28,8 @@ internal sealed partial class DxfLegendExporter {
 		// Enumerable.Single throws when there is no matching entry or more than one.
 		entry = System.Linq.Enumerable.Single<Catalog.LayerEntry>((System.Collections.Generic.IEnumerable<Catalog.LayerEntry>)Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(context.Matches));
 		string layerName, subtitle;
-		layerName = entry.byv;
-		subtitle = entry.byw;
+		layerName = entry.Name;
+		subtitle = entry.Description;
 		layer = new netDxf.Tables.Layer(layerName);
 		// The layer colour is white. The colour-scale entities set their own colours below.
 		layer.Color = new netDxf.AciColor((byte)255, (byte)255, (byte)255);
@@ -62,43 +62,43 @@ internal sealed partial class DxfLegendExporter {
 		// to the subtitle.
 		offset += gap / 2f;
 		int count, k;
-		count = context.Source.bys.Precision;
+		count = context.Source.Style.Precision;
 		values = new float[count];
 		// count values are spaced evenly from MinX to MinY, both ends included. Example: MinX 0,
 		// MinY 10 and count 5 give 0, 2.5, 5, 7.5, 10.
 		for (k = 0; k < count; k++) {
-				values[k] = context.Source.bys.MinX + k * (context.Source.bys.MinY - context.Source.bys.MinX) / (count - 1);
+				values[k] = context.Source.Style.MinX + k * (context.Source.Style.MinY - context.Source.Style.MinX) / (count - 1);
 			}
 		// Each step moves down 0.5 × textHeight.
 		for (i = 0; i < count; i++) {
-			if (context.Source.bys.FillStyle == SeriesStyle.FillKind.Line) {
+			if (context.Source.Style.FillStyle == SeriesStyle.FillKind.Line) {
 				// The two end values get a split tick made of two short segments. Inner values get
 				// one continuous tick over the same width.
-				if (values[i] == context.Source.bys.MinY || values[i] == context.Source.bys.MinX ) {
+				if (values[i] == context.Source.Style.MinY || values[i] == context.Source.Style.MinX ) {
 						netDxf.Entities.Line endTickA;
 						endTickA = new netDxf.Entities.Line(new netDxf.Vector2(left - marginX - charWidth * 7.4, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)), new netDxf.Vector2(left - marginX - charWidth * 7.6, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)));
 						((netDxf.Entities.EntityObject)endTickA).Layer = layer;
-						((netDxf.Entities.EntityObject)endTickA).Color.FromColor(ColorMapper.fru(values[i], context.Source.bys.MinX, context.Source.bys.MinY));
+						((netDxf.Entities.EntityObject)endTickA).Color.FromColor(ColorMapper.fru(values[i], context.Source.Style.MinX, context.Source.Style.MinY));
 						document.Entities.Add((netDxf.Entities.EntityObject)endTickA);
 						netDxf.Entities.Line endTickB;
 						endTickB = new netDxf.Entities.Line(new netDxf.Vector2(left - marginX - charWidth * 7.7, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)), new netDxf.Vector2(left - marginX - charWidth * 7.9, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)));
 						((netDxf.Entities.EntityObject)endTickB).Layer = layer;
-						((netDxf.Entities.EntityObject)endTickB).Color.FromColor(ColorMapper.fru(values[i], context.Source.bys.MinX, context.Source.bys.MinY));
+						((netDxf.Entities.EntityObject)endTickB).Color.FromColor(ColorMapper.fru(values[i], context.Source.Style.MinX, context.Source.Style.MinY));
 						document.Entities.Add((netDxf.Entities.EntityObject)endTickB);
 					} else {
 						netDxf.Entities.Line tick;
 						tick = new netDxf.Entities.Line(new netDxf.Vector2(left - marginX - charWidth * 7.4, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)), new netDxf.Vector2(left - marginX - charWidth * 7.9, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)));
 						((netDxf.Entities.EntityObject)tick).Layer = layer;
-						((netDxf.Entities.EntityObject)tick).Color.FromColor(ColorMapper.fru(values[i], context.Source.bys.MinX, context.Source.bys.MinY));
+						((netDxf.Entities.EntityObject)tick).Color.FromColor(ColorMapper.fru(values[i], context.Source.Style.MinX, context.Source.Style.MinY));
 						document.Entities.Add((netDxf.Entities.EntityObject)tick);
 					}
 			}
 			// In Solid mode each value gets a filled quad one gap tall plus four border lines.
 			// Adjacent boxes overlap when gap is more than 0.5.
-			if (context.Source.bys.FillStyle == SeriesStyle.FillKind.Solid) {
+			if (context.Source.Style.FillStyle == SeriesStyle.FillKind.Solid) {
 					solid = new netDxf.Entities.Solid();
 					((netDxf.Entities.EntityObject)solid).Color.UseTrueColor = true;
-					((netDxf.Entities.EntityObject)solid).Color = new netDxf.AciColor(ColorMapper.fru(values[i], context.Source.bys.MinX, context.Source.bys.MinY));
+					((netDxf.Entities.EntityObject)solid).Color = new netDxf.AciColor(ColorMapper.fru(values[i], context.Source.Style.MinX, context.Source.Style.MinY));
 					solid.FirstVertex = new netDxf.Vector2(left - marginX - charWidth * 7.4, top + marginY - textHeight * (offset + i * 0.5));
 					solid.SecondVertex = new netDxf.Vector2(left - marginX - charWidth * 7.9, top + marginY - textHeight * (offset + i * 0.5));
 					solid.ThirdVertex = new netDxf.Vector2(left - marginX - charWidth * 7.4, top + marginY - textHeight * (offset + gap + i * 0.5));
@@ -138,7 +138,7 @@ internal sealed partial class DxfLegendExporter {
 		((netDxf.Entities.EntityObject)text).Layer = layer;
 		document.Entities.Add((netDxf.Entities.EntityObject)text);
 		offset += gap;
-		text = new netDxf.Entities.Text(entry.byx, new netDxf.Vector2(left - marginX - charWidth * 7.9, (double)(Host.cew.fza + marginY - textHeight * offset)), textHeight * 0.3, style);
+		text = new netDxf.Entities.Text(entry.Description, new netDxf.Vector2(left - marginX - charWidth * 7.9, (double)(Host.cew.fza + marginY - textHeight * offset)), textHeight * 0.3, style);
 		((netDxf.Entities.EntityObject)text).Layer = layer;
 		document.Entities.Add((netDxf.Entities.EntityObject)text);
 		offset += gap;

@@ -48,7 +48,7 @@ internal sealed class DxfLoader {
     MinPoint = new PointF(float.MaxValue, float.MaxValue);
     MaxPoint = new PointF(float.MinValue, float.MinValue);
     try {
-      foreach(Line line in document.Entities.Lines) {
+      foreach(netDxf.Entities.Line line in document.Entities.Lines) {
         shape = new Shape();
         if(layerNames.Contains(line.Layer.Name)) {
           shape.Points.Add(new PointF((float)line.StartPoint.X, (float)line.StartPoint.Y));

@@ -13,35 +13,35 @@ internal sealed partial class DxfSheetWriter
 		legendFilter.Velocity = ToolKind.VectorVel;
 		// Single throws unless exactly one catalog label matches the filter.
 		Catalog.LayerEntry layerEntry = System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(legendFilter.jat));
-		string layerName = layerEntry.byu;
+		string layerName = layerEntry.Name;
 		netDxf.Tables.Layer layer = new netDxf.Tables.Layer(layerName);
 		netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
-		text.Color = new netDxf.AciColor(catalog.bys.mfp);
+		text.Color = new netDxf.AciColor(catalog.Style.mfp);
 		document.Entities.Add(text);
 		// LabelHeight is shared state that moves each legend line down the sheet; later legend
 		// writers continue from where this one leaves it, so the order of these increments
 		// matters.
 		DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-		text = new netDxf.Entities.Text(layerEntry.byv, new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+		text = new netDxf.Entities.Text(layerEntry.Description, new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
 		text.Color = DxfExporter2.FrameLayer.Color;
 		document.Entities.Add(text);
 		DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.bys.mfy.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.mfy.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
 		document.Entities.Add(text);
 		DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.bys.mgb.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.mgb.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
 		document.Entities.Add(text);
 		// An extra half gap separates the scale values from whatever follows.
 		DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
 		// The multiplier line is written only when it differs from 1, and only then does the
 		// legend advance by another gap and a half.
-		if (catalog.bys.mfu != 1.0)
+		if (catalog.Style.mfu != 1.0)
 		{
-			text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.bys.mfu.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+			text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.mfu.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 			text.Layer = layer;
 			document.Entities.Add(text);
 			DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
@@ -52,14 +52,14 @@ internal sealed partial class DxfSheetWriter
 	{
 		DxfSheetWriter.GeometryFilter geometryFilter = new DxfSheetWriter.GeometryFilter();
 		geometryFilter.Velocity = ToolKind.VectorVel;
-		netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(geometryFilter.jav)).byu);
+		netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(geometryFilter.jav)).Name);
 		netDxf.Entities.Line line = new netDxf.Entities.Line();
 		System.Collections.Generic.List<Cell>[] cells = Sheet.cew.fyj;
 		for (int i = 0; i < Sheet.cew.fxq; i++)
 		{
 			for (int j = 0; j < System.Linq.Enumerable.Count<Cell>(Sheet.cew.fyj[i]); j++)
 			{
-				if (cells[i][j].ldc)
+				if (cells[i][j].IsActive)
 				{
 					string[] takes = Sheet.cgd[i][j].Split(new char[]
 					{
@@ -74,11 +74,11 @@ internal sealed partial class DxfSheetWriter
 						// the line ends where the triangular head begins.
 						line = new netDxf.Entities.Line(new netDxf.Vector2(System.Convert.ToDouble(takes[0]), System.Convert.ToDouble(takes[1])), new netDxf.Vector2(System.Convert.ToDouble(takes[4]), System.Convert.ToDouble(takes[5])));
 						line.Layer = layer;
-						line.Color = new netDxf.AciColor(catalog.bys.mfp);
+						line.Color = new netDxf.AciColor(catalog.Style.mfp);
 						// DXF transparency is the inverse of the layer's opacity value: an mft of
 						// 80 gives a transparency of 20. Convert.ToInt16 throws if the difference
 						// falls outside the Int16 range.
-						line.Transparency.Value = System.Convert.ToInt16(100 - catalog.bys.mft);
+						line.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.mft);
 						document.Entities.Add(line);
 						netDxf.Entities.Solid solid = new netDxf.Entities.Solid();
 						// The head is a triangle: tip at fields 2,3, base corners at fields 6-7
@@ -88,8 +88,8 @@ internal sealed partial class DxfSheetWriter
 						solid.ThirdVertex = new netDxf.Vector2(System.Convert.ToDouble(takes[8]), System.Convert.ToDouble(takes[9]));
 						solid.FourthVertex = new netDxf.Vector2(System.Convert.ToDouble(takes[8]), System.Convert.ToDouble(takes[9]));
 						solid.Layer = layer;
-						solid.Transparency.Value = System.Convert.ToInt16(100 - catalog.bys.mft);
-						solid.Color = new netDxf.AciColor(catalog.bys.mfp);
+						solid.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.mft);
+						solid.Color = new netDxf.AciColor(catalog.Style.mfp);
 						document.Entities.Add(solid);
 					}
 				}

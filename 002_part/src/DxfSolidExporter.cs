@@ -13,7 +13,7 @@ internal sealed partial class DxfSolidExporter
     {
         LayerFilter filter = new LayerFilter();
         filter.Region = ToolKind.Region;
-        netDxf.Tables.Layer layer = new netDxf.Tables.Layer(Catalog.Labels.Single(filter.gvf).byu);
+        netDxf.Tables.Layer layer = new netDxf.Tables.Layer(Catalog.Labels.Single(filter.gvf).Name);
         for (int l = 0; l < Host.cew.fxo; l++)
         {
             for (int i = 0; i < Host.cew.fyh[l].Count(); i++)
@@ -21,10 +21,10 @@ internal sealed partial class DxfSolidExporter
                 Element element = Host.cew.fyh[l][i];
                 if (element.IsPlaced)
                 {
-                    netDxf.Vector2 SOldStart = new netDxf.Vector2((double)element.GetNodes()[0].lct, (double)element.GetNodes()[0].lcu);
-                    netDxf.Vector2 secondVertex = new netDxf.Vector2((double)element.GetNodes()[1].lct, (double)element.GetNodes()[1].lcu);
-                    netDxf.Vector2 thirdVertex = new netDxf.Vector2((double)element.GetNodes()[2].lct, (double)element.GetNodes()[2].lcu);
-                    netDxf.Vector2 fourthVertex = new netDxf.Vector2((double)element.GetNodes()[3].lct, (double)element.GetNodes()[3].lcu);
+                    netDxf.Vector2 SOldStart = new netDxf.Vector2((double)element.GetNodes()[0].X, (double)element.GetNodes()[0].Y);
+                    netDxf.Vector2 secondVertex = new netDxf.Vector2((double)element.GetNodes()[1].X, (double)element.GetNodes()[1].Y);
+                    netDxf.Vector2 thirdVertex = new netDxf.Vector2((double)element.GetNodes()[2].X, (double)element.GetNodes()[2].Y);
+                    netDxf.Vector2 fourthVertex = new netDxf.Vector2((double)element.GetNodes()[3].X, (double)element.GetNodes()[3].Y);
 
                     netDxf.Entities.Solid dxfEntity = new netDxf.Entities.Solid();
                     dxfEntity.Layer = layer;

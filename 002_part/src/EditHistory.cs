@@ -74,9 +74,9 @@ public sealed class EditHistory
 
             if (udo != null)
             {
-                document.cew.fyj[udo.groupIndex][udo.pointIndex].lct = udo.oldPosition.X;
-                document.cew.fyj[udo.groupIndex][udo.pointIndex].lcu = udo.oldPosition.Y;
-                document.cew.fyj[udo.groupIndex][udo.pointIndex].lcz = udo.oldState;
+                document.cew.fyj[udo.groupIndex][udo.pointIndex].X = udo.oldPosition.X;
+                document.cew.fyj[udo.groupIndex][udo.pointIndex].Y = udo.oldPosition.Y;
+                document.cew.fyj[udo.groupIndex][udo.pointIndex].IsVisible = udo.oldState;
             }
 
             // Rebuilds both the mesh and the marked-point data after each change so the canvas
@@ -95,9 +95,9 @@ public sealed class EditHistory
 
             if (udo != null)
             {
-                document.cew.fyj[udo.groupIndex][udo.pointIndex].lct = udo.newPosition.X;
-                document.cew.fyj[udo.groupIndex][udo.pointIndex].lcu = udo.newPosition.Y;
-                document.cew.fyj[udo.groupIndex][udo.pointIndex].lcz = udo.newState;
+                document.cew.fyj[udo.groupIndex][udo.pointIndex].X = udo.newPosition.X;
+                document.cew.fyj[udo.groupIndex][udo.pointIndex].Y = udo.newPosition.Y;
+                document.cew.fyj[udo.groupIndex][udo.pointIndex].IsVisible = udo.newState;
             }
 
             document.StepIndices = MeshBuilder.BuildIndexAndCoords();

@@ -384,7 +384,7 @@ public sealed class EditWindow : Form
             for (int column = 0; column < Document.Mesh.Rows[row].Count(); column++)
             {
                 Cell cell = Document.Mesh.Rows[row][column];
-                if (cell.IsSelectable && Geometry.Contains(cell.GetPoint(), area))
+                if (cell.IsActive && Geometry.Contains(cell.GetPoint(), area))
                 {
                     // This is a toggle: a cell inside the rectangle that is already listed is
                     // removed, otherwise it is added. Dragging the same area twice restores the

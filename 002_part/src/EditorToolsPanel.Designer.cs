@@ -121,13 +121,13 @@ partial class EditorToolsPanel
         {
 			for (int index = 0; index < this.Project.cew.fyj[layer].Count; index++)
 			{
-				if (region.IntersectsWith(new RectangleF(GeometryHelper.jfi(this.Project.cew.fyj[layer][index].mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth))))
+				if (region.IntersectsWith(new RectangleF(GeometryHelper.jfi(this.Project.cew.fyj[layer][index].GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth))))
 				{
-					this.Project.cew.fyj[layer][index].lcz = true;
+					this.Project.cew.fyj[layer][index].IsVisible = true;
 				}
 				else
 				{
-					this.Project.cew.fyj[layer][index].lcz = false;
+					this.Project.cew.fyj[layer][index].IsVisible = false;
 				}
 			}
 
@@ -170,11 +170,11 @@ partial class EditorToolsPanel
     {
         if (e.Button == MouseButtons.Left && ActiveSelection.fji != null)
         {
-            RectangleF bounds = new RectangleF(GeometryHelper.jfi(ActiveSelection.fji.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth));
+            RectangleF bounds = new RectangleF(GeometryHelper.jfi(ActiveSelection.fji.GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth));
 
             if (Geometry.dnx(this.Project.CursorWorldPoint, bounds))
             {
-                ActiveSelection.fji.lcv = ToolMode;
+                ActiveSelection.fji.BoundaryFlag = ToolMode;
 
                 GridPersistence.StartWriteWorker();
             }
@@ -245,7 +245,7 @@ partial class EditorToolsPanel
     private void OnOpenEditorClicked(object sender, EventArgs e)
     {
         Project.PolylineModeItem.Checked = true;
-        Project.ColorSettings = new PointSetEditorForm(PointSetEditorForm.PanelKind.mhn);
+        Project.ColorSettings = new PointSetEditorForm(PointSetEditorForm.PanelKind.Default);
         Project.ColorSettings.Show(this);
     }
 
@@ -276,18 +276,18 @@ partial class EditorToolsPanel
         {
 			for (int index = 0; index < this.Project.cew.fyj[layer].Count; index++)
 			{
-				if (region.IntersectsWith(new RectangleF(GeometryHelper.jfi(this.Project.cew.fyj[layer][index].mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth))))
+				if (region.IntersectsWith(new RectangleF(GeometryHelper.jfi(this.Project.cew.fyj[layer][index].GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth))))
 				{
-					this.Project.cew.fyj[layer][index].lcz = true;
+					this.Project.cew.fyj[layer][index].IsVisible = true;
 				}
 				else
 				{
-					this.Project.cew.fyj[layer][index].lcz = false;
+					this.Project.cew.fyj[layer][index].IsVisible = false;
 				}
 
-				if (this.Project.cew.fyj[layer][index].lcz)
+				if (this.Project.cew.fyj[layer][index].IsVisible)
 				{
-					this.Project.cew.fyj[layer][index].lcv = mode;
+					this.Project.cew.fyj[layer][index].BoundaryFlag = mode;
 				}
 			}
 
@@ -375,11 +375,11 @@ partial class EditorToolsPanel
             {
 				for (int index = 0; index < this.Project.cew.fyj[layer].Count; index++)
 				{
-					if (this.Project.cew.fyj[layer][index].lcz)
+					if (this.Project.cew.fyj[layer][index].IsVisible)
 					{
 						for (int item = 0; item < items.Count; item++)
 						{
-							if (this.Project.cew.fyj[layer][index].lcv >= items[item].lcv)
+							if (this.Project.cew.fyj[layer][index].BoundaryFlag >= items[item].lcv)
 							{
 								if (Math.Round(this.Project.cew.fyj[layer][index].md1, 3) == Math.Round(items[item].mt1, 3) && Math.Round(this.Project.cew.fyj[layer][index].md2, 3) == Math.Round(items[item].mt2, 3) && Math.Round(this.Project.cew.fyj[layer][index].md3, 3) == Math.Round(items[item].mt3, 3))
 								{
@@ -389,7 +389,7 @@ partial class EditorToolsPanel
 										{
 											if (Math.Round(this.Project.cew.fyj[layer][index].mf3(this.Project), 3) == Math.Round(items[item].ml3(this.Project), 3) && Math.Round(this.Project.cew.fyj[layer][index].mg3(this.Project), 3) == Math.Round(items[item].mm3(this.Project), 3))
 											{
-												this.Project.cew.fyj[layer][index].lcz = true;
+												this.Project.cew.fyj[layer][index].IsVisible = true;
 
 												break;
 											}
@@ -399,7 +399,7 @@ partial class EditorToolsPanel
 							}
 							else
 							{
-								this.Project.cew.fyj[layer][index].lcz = false;
+								this.Project.cew.fyj[layer][index].IsVisible = false;
 							}
 						}
 					}
@@ -886,9 +886,9 @@ partial class EditorToolsPanel
     {
         for (int index = 0; index < this.Project.cew.fyj[layer].Count(); index++)
         {
-            if (this.Project.cew.fyj[layer][index].lcz)
+            if (this.Project.cew.fyj[layer][index].IsVisible)
             {
-                this.Project.cew.fyj[layer][index].lcv = ToolMode;
+                this.Project.cew.fyj[layer][index].BoundaryFlag = ToolMode;
             }
         }
     }

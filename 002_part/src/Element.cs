@@ -313,23 +313,23 @@ public sealed class Element
         // against EdgesByLayer, which is the list being added to.
         if (!Workspace.Data.Edges.Contains(this.GetNodes()[0]))
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[0].LayerIndex].Add(this.GetNodes()[0]);
+            Workspace.Data.EdgesByLayer[this.GetNodes()[0].Row].Add(this.GetNodes()[0]);
 
         }
 
         if (!Workspace.Data.Edges.Contains(this.GetNodes()[1]))
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[1].LayerIndex].Add(this.GetNodes()[1]);
+            Workspace.Data.EdgesByLayer[this.GetNodes()[1].Row].Add(this.GetNodes()[1]);
         }
 
         if (!Workspace.Data.Edges.Contains(this.GetNodes()[2]))
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[2].LayerIndex].Add(this.GetNodes()[2]);
+            Workspace.Data.EdgesByLayer[this.GetNodes()[2].Row].Add(this.GetNodes()[2]);
         }
 
         if (!Workspace.Data.Edges.Contains(this.GetNodes()[3]))
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[3].LayerIndex].Add(this.GetNodes()[3]);
+            Workspace.Data.EdgesByLayer[this.GetNodes()[3].Row].Add(this.GetNodes()[3]);
         }
 
         elements.Add(this);
@@ -396,44 +396,44 @@ public sealed class Element
         // element is judged on its final count.
         if (this.GetNodes()[0].Elements.Count == 0)
         {
-            this.GetNodes()[0].IsOccupied = false;
+            this.GetNodes()[0].IsAttached = false;
         }
 
         if (this.GetNodes()[1].Elements.Count == 0)
         {
-            this.GetNodes()[1].IsOccupied = false;
+            this.GetNodes()[1].IsAttached = false;
         }
 
         if (this.GetNodes()[2].Elements.Count == 0)
         {
-            this.GetNodes()[2].IsOccupied = false;
+            this.GetNodes()[2].IsAttached = false;
         }
 
         if (this.GetNodes()[3].Elements.Count == 0)
         {
-            this.GetNodes()[3].IsOccupied = false;
+            this.GetNodes()[3].IsAttached = false;
         }
 
         // A cell drops out of its layer's edge list only once no element references it, so cells
         // still shared with neighbours stay.
         if (this.GetNodes()[0].Elements.Count == 0)
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[0].LayerIndex].Remove(this.GetNodes()[0]);
+            Workspace.Data.EdgesByLayer[this.GetNodes()[0].Row].Remove(this.GetNodes()[0]);
         }
 
         if (this.GetNodes()[1].Elements.Count == 0)
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[1].LayerIndex].Remove(this.GetNodes()[1]);
+            Workspace.Data.EdgesByLayer[this.GetNodes()[1].Row].Remove(this.GetNodes()[1]);
         }
 
         if (this.GetNodes()[2].Elements.Count == 0)
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[2].LayerIndex].Remove(this.GetNodes()[2]);
+            Workspace.Data.EdgesByLayer[this.GetNodes()[2].Row].Remove(this.GetNodes()[2]);
         }
 
         if (this.GetNodes()[3].Elements.Count == 0)
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[3].LayerIndex].Remove(this.GetNodes()[3]);
+            Workspace.Data.EdgesByLayer[this.GetNodes()[3].Row].Remove(this.GetNodes()[3]);
         }
 
         Workspace.Data.NodesByGroup[bucket].Add(this);

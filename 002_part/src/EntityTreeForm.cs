@@ -67,13 +67,13 @@ public sealed class EntityTreeForm : Form
         this.Location = this.formLocation;
 
         // Show the label of the current entry
-        string Iterator = Catalog.Labels.Single(x => x.Value == Project.Drawing.LabelValue).Name;
+        string Iterator = Catalog.Labels.Single(x => x.Kind == Project.Style.Mode).Name;
         this.label2.Text = Iterator;
 
         PopulateTree();
     }
     /// <summary>
-    /// Rebuilds the layer and shape levels under the root from Project.Drawing.Shapes. Layer nodes
+    /// Rebuilds the layer and shape levels under the root from Project.Style.Entries. Layer nodes
     /// are keyed by the shape's Label and shape nodes by the shape's Id as text. Every handler
     /// later finds a shape again by parsing that Id back from node.Name.
     /// </summary>
@@ -86,7 +86,7 @@ public sealed class EntityTreeForm : Form
         TreeNode ap2, ap1;
         SortedSet<String> temporary = new SortedSet<String>();
 
-        foreach (Shape2 ia in this.Project.Drawing.Shapes)
+        foreach (Shape2 ia in this.Project.Style.Entries)
         {
             // The SortedSet only tracks which layers already have a node. Layer nodes are added in
             // the order their labels first appear in Shapes, not sorted.
@@ -138,7 +138,7 @@ public sealed class EntityTreeForm : Form
                 {
                     // New shapes are appended, so importing the same file twice duplicates its
                     // entities.
-                    this.Project.Drawing.Shapes.AddRange(this.LoadEntitiesFromFile(OK.FileName));
+                    this.Project.Style.Entries.AddRange(this.LoadEntitiesFromFile(OK.FileName));
                     PopulateTree();
                 }
             }
@@ -156,7 +156,7 @@ public sealed class EntityTreeForm : Form
         {
             List<PointF> Points;
             Color temp;
-            foreach (Line line in Obj.Entities.Lines)
+            foreach (netDxf.Entities.Line line in Obj.Entities.Lines)
             {
                 Points = new List<PointF>();
                 Points.Add(new PointF((float)line.StartPoint.X, (float)line.StartPoint.Y));
@@ -433,20 +433,20 @@ public sealed class EntityTreeForm : Form
                 {
                     // FindIndex returns -1 if no shape has this Id, so the tree must stay in step
                     // with Shapes. PopulateTree after every structural change keeps it so.
-                    int foreach_temp_18 = this.Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
-                    this.Project.Drawing.Shapes[foreach_temp_18].Color = this.panel3.GetSelectedColor();
+                    int foreach_temp_18 = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
+                    this.Project.Style.Entries[foreach_temp_18].Color = this.panel3.GetSelectedColor();
                     // Opacity is limited by the spinner to 10–255 and width to at least 1.
-                    this.Project.Drawing.Shapes[foreach_temp_18].Opacity = Convert.ToInt32(this.numericUpDown1.Value);
-                    this.Project.Drawing.Shapes[foreach_temp_18].Width = Convert.ToInt32(this.numericUpDown2.Value);
+                    this.Project.Style.Entries[foreach_temp_18].Opacity = Convert.ToInt32(this.numericUpDown1.Value);
+                    this.Project.Style.Entries[foreach_temp_18].Width = Convert.ToInt32(this.numericUpDown2.Value);
                     node.ForeColor = this.panel3.GetSelectedColor();
                 }
             }
             else if (selchild.Level == 2)
             {
-                int foreach_temp_18 = this.Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(selchild.Name));
-                this.Project.Drawing.Shapes[foreach_temp_18].Color = this.panel3.GetSelectedColor();
-                this.Project.Drawing.Shapes[foreach_temp_18].Opacity = Convert.ToInt32(this.numericUpDown1.Value);
-                this.Project.Drawing.Shapes[foreach_temp_18].Width = Convert.ToInt32(this.numericUpDown2.Value);
+                int foreach_temp_18 = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(selchild.Name));
+                this.Project.Style.Entries[foreach_temp_18].Color = this.panel3.GetSelectedColor();
+                this.Project.Style.Entries[foreach_temp_18].Opacity = Convert.ToInt32(this.numericUpDown1.Value);
+                this.Project.Style.Entries[foreach_temp_18].Width = Convert.ToInt32(this.numericUpDown2.Value);
                 selchild.ForeColor = this.panel3.GetSelectedColor();
             }
         }
@@ -483,8 +483,8 @@ public sealed class EntityTreeForm : Form
                 // Otherwise the picker shows white.
                 foreach (TreeNode node in e.Node.Nodes)
                 {
-                    temp = this.Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
-                    if (this.Project.Drawing.Shapes[temp].Color != temp_18)
+                    temp = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
+                    if (this.Project.Style.Entries[temp].Color != temp_18)
                     {
                         temp_19 = false;
                         break;
@@ -502,13 +502,13 @@ public sealed class EntityTreeForm : Form
 
                 // Change the width value of the NumericUpDown2
                 bool temp_17 = true;
-                temp = this.Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(e.Node.Nodes[0].Name));
-                float temp_16 = this.Project.Drawing.Shapes[temp].Width;
+                temp = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(e.Node.Nodes[0].Name));
+                float temp_16 = this.Project.Style.Entries[temp].Width;
 
                 foreach (TreeNode node in e.Node.Nodes)
                 {
-                    temp = this.Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
-                    if (this.Project.Drawing.Shapes[temp].Width != temp_16)
+                    temp = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
+                    if (this.Project.Style.Entries[temp].Width != temp_16)
                     {
                         temp_17 = false;
                         break;
@@ -528,13 +528,13 @@ public sealed class EntityTreeForm : Form
 
                 // Change the opacity value of the NumericUpDown1
                 bool temp_15 = true;
-                temp = this.Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(e.Node.Nodes[0].Name));
-                int temp_14 = this.Project.Drawing.Shapes[temp].Opacity;
+                temp = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(e.Node.Nodes[0].Name));
+                int temp_14 = this.Project.Style.Entries[temp].Opacity;
 
                 foreach (TreeNode node in e.Node.Nodes)
                 {
-                    temp = this.Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
-                    if (this.Project.Drawing.Shapes[temp].Opacity != temp_14)
+                    temp = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
+                    if (this.Project.Style.Entries[temp].Opacity != temp_14)
                     {
                         temp_15 = false;
                         break;
@@ -553,11 +553,11 @@ public sealed class EntityTreeForm : Form
         // If a child is selected
         else if (e.Node.Level == 2)
         {
-            temp = this.Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(e.Node.Name));
+            temp = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(e.Node.Name));
             this.panel3.SetSelectedColor(e.Node.ForeColor);
             this.panel3.Refresh();
-            numericUpDown2.Value = Convert.ToDecimal(this.Project.Drawing.Shapes[temp].Width);
-            numericUpDown1.Value = this.Project.Drawing.Shapes[temp].Opacity;
+            numericUpDown2.Value = Convert.ToDecimal(this.Project.Style.Entries[temp].Width);
+            numericUpDown1.Value = this.Project.Style.Entries[temp].Opacity;
         }
     }
     private void entityTree_AfterCheck(object sender, TreeViewEventArgs e)
@@ -571,8 +571,8 @@ public sealed class EntityTreeForm : Form
             foreach (TreeNode node in this.entityTree.Nodes[0].Nodes[e.Node.Index].Nodes)
             {
                 node.Checked = e.Node.Checked;
-                int temp = this.Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
-                this.Project.Drawing.Shapes[temp].Visible = node.Checked;
+                int temp = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(node.Name));
+                this.Project.Style.Entries[temp].Visible = node.Checked;
             }
             this.entityTree.EndUpdate();
         }
@@ -600,7 +600,7 @@ public sealed class EntityTreeForm : Form
                 // Clearing everything replaces the shape list rather than clearing it in place, so
                 // other holders of the old list keep their contents.
                 layerNames = new SortedSet<string>();
-                Project.Drawing.Shapes = new List<Shape2>();
+                Project.Style.Entries = new List<Shape2>();
             }
         }
         else if (selectedNode.Level == 1)
@@ -610,17 +610,17 @@ public sealed class EntityTreeForm : Form
             {
                 // Copies the current shapes, then rebuilds the list keeping only those whose Label
                 // differs from the layer's node name.
-                List<Shape2> temporary = Project.Drawing.Shapes.Select(x => x).ToList();
+                List<Shape2> temporary = Project.Style.Entries.Select(x => x).ToList();
                 if (layerNames != null)
                 {
                     layerNames.Remove(selectedNode.Name);
                 }
-                Project.Drawing.Shapes = new List<Shape2>();
+                Project.Style.Entries = new List<Shape2>();
                 for (int i = 0; i < temporary.Count; i++)
                 {
                     if (temporary[i].Label != selectedNode.Name)
                     {
-                        Project.Drawing.Shapes.Add(temporary[i]);
+                        Project.Style.Entries.Add(temporary[i]);
                     }
                 }
             }
@@ -631,8 +631,8 @@ public sealed class EntityTreeForm : Form
                 + ResourceStringCache.GetString(123400340), Messages.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The shape node's Name holds its Id, which is parsed to find the shape to remove.
-                int failure_ST = Project.Drawing.Shapes.FindIndex(x => x.Id == Convert.ToInt32(selectedNode.Name));
-                this.Project.Drawing.Shapes.RemoveAt(failure_ST);
+                int failure_ST = Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(selectedNode.Name));
+                this.Project.Style.Entries.RemoveAt(failure_ST);
             }
         }
         // Rebuilds the tree after every branch, including a declined confirmation.

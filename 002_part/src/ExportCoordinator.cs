@@ -204,7 +204,7 @@ internal sealed class ExportCoordinator
             {
                 // An empty group makes list[0] throw, which the catch swallows and which stops all
                 // later groups from being saved.
-                if (list[0].Settings.Kind != ToolKind.Model)
+                if (list[0].Style.Mode != ToolKind.Model)
                 {
                     TabGroupStore.SaveTabGroup(list, num++);
                 }

@@ -24,10 +24,10 @@ internal sealed class ForceDiagramOverlay
     /// </summary>
     public static void ShowLoadCase(Catalog loadCase)
     {
-        isVisible = loadCase.byp;
-        fillColor = loadCase.bys.mfp;
-        alpha = loadCase.bys.mft;
-        loadMagnitude = loadCase.bys.mfu;
+        isVisible = loadCase.IsDraw;
+        fillColor = loadCase.Style.mfp;
+        alpha = loadCase.Style.mft;
+        loadMagnitude = loadCase.Style.mfu;
         if (loadMagnitude != 0f)
         {
             mainForm.ZValues = MeshBuilder.BuildMarkedPointCoordsScaled(loadMagnitude);

@@ -62,7 +62,7 @@ internal sealed partial class GraphDataBuilder
         {
             // Moves the cut off a cell's exact x-coordinate by 0.001, which keeps the line off
             // shared edges.
-            if (cutX == cell.lct)
+            if (cutX == cell.X)
             {
                 cutX = cutX + 0.001f;
                 break;
@@ -79,7 +79,7 @@ internal sealed partial class GraphDataBuilder
             {
                 continue;
             }
-            List<PointF> corners = new List<PointF>() { element.GetNodes()[0].mmr(), element.GetNodes()[1].mmr(), element.GetNodes()[2].mmr(), element.GetNodes()[3].mmr() };
+            List<PointF> corners = new List<PointF>() { element.GetNodes()[0].GetPoint(), element.GetNodes()[1].GetPoint(), element.GetNodes()[2].GetPoint(), element.GetNodes()[3].GetPoint() };
             if (!Geometry.dnx(lineStart, lineEnd, corners))
             {
                 continue;

@@ -57,9 +57,9 @@ internal sealed class HighlightOverlay
     private static List<PointF> BuildCellPolygon(MainForm form, int row, int column)
     {
         return new List<PointF>() { 
-			new PointF(form.cew.fyj[row][column].lct, form.cew.fyj[row][column].lcu), 
-			new PointF(form.cew.fyj[row][column + 1].lct, form.cew.fyj[row][column + 1].lcu), 
-			new PointF(form.cew.fyj[row + 1][column + 1].lct, form.cew.fyj[row + 1][column + 1].lcu), 
-			new PointF(form.cew.fyj[row + 1][column].lct, form.cew.fyj[row + 1][column].lcu) };
+			new PointF(form.cew.fyj[row][column].X, form.cew.fyj[row][column].Y), 
+			new PointF(form.cew.fyj[row][column + 1].X, form.cew.fyj[row][column + 1].Y), 
+			new PointF(form.cew.fyj[row + 1][column + 1].X, form.cew.fyj[row + 1][column + 1].Y), 
+			new PointF(form.cew.fyj[row + 1][column].X, form.cew.fyj[row + 1][column].Y) };
     }
 }

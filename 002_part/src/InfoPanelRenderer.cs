@@ -29,7 +29,7 @@ internal sealed class InfoPanelRenderer
 
 		// FindIndex gives -1 when no series has the layer's name, and the indexer below then
 		// throws.
-		int index = State.ChartSeries.FindIndex(series => series.Name == selected.Name);
+		int index = State.ChartSeries.FindIndex(series => series.Style.Title == selected.Name);
 
 		e.Graphics.DrawString(ResourceStringCache.GetString(123442239) + State.ChartSeries[index].Section.Area.ToString(ResourceStringCache.GetString(123382140)), new Font(ResourceStringCache.GetString(123400955), 8f, FontStyle.Regular), Brushes.Black, 10f, State.PendingUpdates);
 		State.PendingUpdates += State.DefaultPointSize;

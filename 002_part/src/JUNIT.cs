@@ -238,7 +238,7 @@ internal static class SummaryPainter2
         // Single throws unless exactly one label and one series named "OK" exist, so painting
         // fails loudly rather than drawing the wrong series.
         Catalog.Labels.Single(label => label.Name == "OK");
-        Catalog catalog = MainForm.ChartSeries.Single(item => item.Name == "OK");
+        Catalog catalog = MainForm.ChartSeries.Single(item => item.Style.Title == "OK");
 
         // Rebuilds the per-result visibility flags, all shown, whenever the result count changes.
         // This keeps the indexing below in range.

@@ -10,7 +10,7 @@ internal partial class LabelPainter
         // Single throws unless exactly one label matches. The predicate is created once and
         // cached.
         Catalog.LayerEntry entry = Catalog.Labels.Single(PredicateCache.MatchPredicate ?? (PredicateCache.MatchPredicate = new Func<Catalog.LayerEntry, bool>(PredicateCache.Instance.Matches)));
-        e.Graphics.DrawString(entry.byu, new System.Drawing.Font(ResourceStringCache.GetString(123400955), 8, System.Drawing.FontStyle.Regular), ChartViewModes.BlackBrush, 0f, Sheet.PendingUpdates);
+        e.Graphics.DrawString(entry.Name, new System.Drawing.Font(ResourceStringCache.GetString(123400955), 8, System.Drawing.FontStyle.Regular), ChartViewModes.BlackBrush, 0f, Sheet.PendingUpdates);
         // Moves the next label down by one point-size step so labels stack.
         Sheet.PendingUpdates = Sheet.PendingUpdates + Sheet.DefaultPointSize;
     }

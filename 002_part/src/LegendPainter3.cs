@@ -15,18 +15,18 @@ internal sealed class LegendPainter3
     {
         
         // Single throws unless exactly one catalog entry has this key.
-        Catalog.LayerEntry sbw = Catalog.Labels.Single(p => p.cus == "Mesh Area:");
+        Catalog.LayerEntry sbw = Catalog.Labels.Single(p => p.Kind == ToolKind.Grid);
 
-        pbf.Graphics.DrawString(sbw.byv, new Font("Tahoma", 8), ChartViewModes.BlackBrush, 0,
+        pbf.Graphics.DrawString(sbw.Name, new Font("Tahoma", 8), ChartViewModes.BlackBrush, 0,
                 (float)Model.PendingUpdates);
         Model.PendingUpdates = Model.PendingUpdates + Model.DefaultPointSize;
 
         // FindIndex returns -1 when no series matches, and the next index would then throw.
-        int bft = Model.ChartSeries.FindIndex(p => p.cgk == sbw.byv);
+        int bft = Model.ChartSeries.FindIndex(p => p.Style.Title == sbw.Name);
 
-        if (Model.ChartSeries[bft].bys.mfu > 0)
+        if (Model.ChartSeries[bft].Style.mfu > 0)
         {
-            pbf.Graphics.DrawString("Mesh Area / Total Area: " + Model.ChartSeries[bft].bys.mfu.ToString("0.00"),
+            pbf.Graphics.DrawString("Mesh Area / Total Area: " + Model.ChartSeries[bft].Style.mfu.ToString("0.00"),
             new Font("Tahoma", 8), System.Drawing.Brushes.Black, 10, (float)Model.PendingUpdates);
             Model.PendingUpdates = Model.PendingUpdates + Model.DefaultPointSize;
         }

@@ -14,12 +14,12 @@ internal sealed class LegendPainter4
     public static void DrawLegend(PaintEventArgs e)
     {
         // Single throws unless exactly one label has Id 1.
-        var entry = Catalog.Labels.Single(k => k.Id == 1);
+        var entry = Catalog.Labels.Single(k => k.Kind == ToolKind.TensionCompression);
 
-        e.Graphics.DrawString(entry.Title, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, Workspace.PendingUpdates);
+        e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, Workspace.PendingUpdates);
         Workspace.PendingUpdates = Workspace.PendingUpdates + Workspace.DefaultPointSize;
 
-        e.Graphics.DrawString(ResourceStringCache.GetString(123359208) + entry.Detail, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, Workspace.PendingUpdates);
+        e.Graphics.DrawString(ResourceStringCache.GetString(123359208) + entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, Workspace.PendingUpdates);
         Workspace.PendingUpdates = Workspace.PendingUpdates + Workspace.DefaultPointSize;
 
         e.Graphics.DrawString(ResourceStringCache.GetString(123382103), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, Workspace.PendingUpdates);

@@ -18,8 +18,8 @@ internal sealed class LegendRenderer
 	/// </summary>
 	public static void DrawLegend(PaintEventArgs e)
 	{
-		Catalog.LayerEntry entry = Enumerable.Single(Catalog.Labels, (Catalog.LayerEntry label) => label.bys == '#');
-		e.Graphics.DrawString(entry.byu, new Font("Microsoft Sans Serif", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, ActiveModel.PendingUpdates);
+		Catalog.LayerEntry entry = Enumerable.Single(Catalog.Labels, (Catalog.LayerEntry label) => label.Kind == ToolKind.Lithology);
+		e.Graphics.DrawString(entry.Name, new Font("Microsoft Sans Serif", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, ActiveModel.PendingUpdates);
 		ActiveModel.PendingUpdates += ActiveModel.DefaultPointSize;
 		e.Graphics.DrawString("Sample units", new Font("Microsoft Sans Serif", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, ActiveModel.PendingUpdates);
 		ActiveModel.PendingUpdates += ActiveModel.DefaultPointSize;

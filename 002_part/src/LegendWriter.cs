@@ -18,29 +18,29 @@ internal sealed partial class LegendWriter
         netDxf.Tables.TextStyle textStyle = new netDxf.Tables.TextStyle(ResourceStringCache.GetString(123381948), ResourceStringCache.GetString(123382087));
         state.VectorKind = ToolKind.VectorAcc;
         Catalog.LayerEntry entry = System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(state.ean));
-        string layerName = entry.byu;
+        string layerName = entry.Name;
         netDxf.Tables.Layer layer = new netDxf.Tables.Layer(layerName);
         netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
-        text.Color = new netDxf.AciColor(catalog.bys.mfp);
+        text.Color = new netDxf.AciColor(catalog.Style.mfp);
         document.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new netDxf.Entities.Text(entry.byv, new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new netDxf.Entities.Text(entry.Description, new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
         text.Color = DxfExporter2.FrameLayer.Color;
         document.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.bys.mfy.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.mfy.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
         document.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.bys.mgb.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.mgb.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
         document.Entities.Add(text);
         DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
-        if (catalog.bys.mfu != 1d)
+        if (catalog.Style.mfu != 1d)
         {
-            text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.bys.mfu.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+            text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.mfu.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
             text.Layer = layer;
             document.Entities.Add(text);
             DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
@@ -55,22 +55,22 @@ internal sealed partial class LegendWriter
         int column;
         LegendWriter.GridState state = new LegendWriter.GridState();
         state.VectorKind = ToolKind.VectorAcc;
-        netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(state.eap)).byu);
+        netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(state.eap)).Name);
         line = new netDxf.Entities.Line();
         List<Cell>[] cells = Context.cew.fyj;
         for (row = 0; row < Context.cew.fxq; row++)
         {
             for (column = 0; column < System.Linq.Enumerable.Count<Cell>(Context.cew.fyj[row]); column++)
             {
-                if (cells[row][column].ldc)
+                if (cells[row][column].IsActive)
                 {
                     parts = Context.cge[row][column].Split(new char[] { '|' });
                     if (parts[0] != parts[2] || parts[1] != parts[3])
                     {
                         line = new netDxf.Entities.Line(new netDxf.Vector2(System.Convert.ToDouble(parts[0]), System.Convert.ToDouble(parts[1])), new netDxf.Vector2(System.Convert.ToDouble(parts[4]), System.Convert.ToDouble(parts[5])));
                         line.Layer = layer;
-                        line.Color = new netDxf.AciColor(catalog.bys.mfp);
-                        line.Transparency.Value = System.Convert.ToInt16(100 - catalog.bys.mft);
+                        line.Color = new netDxf.AciColor(catalog.Style.mfp);
+                        line.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.mft);
                         document.Entities.Add(line);
                         arrowHead = new netDxf.Entities.Solid();
                         arrowHead.FirstVertex = new netDxf.Vector2(System.Convert.ToDouble(parts[2]), System.Convert.ToDouble(parts[3]));
@@ -78,8 +78,8 @@ internal sealed partial class LegendWriter
                         arrowHead.ThirdVertex = new netDxf.Vector2(System.Convert.ToDouble(parts[8]), System.Convert.ToDouble(parts[9]));
                         arrowHead.FourthVertex = new netDxf.Vector2(System.Convert.ToDouble(parts[8]), System.Convert.ToDouble(parts[9]));
                         arrowHead.Layer = layer;
-                        arrowHead.Transparency.Value = System.Convert.ToInt16(100 - catalog.bys.mft);
-                        arrowHead.Color = new netDxf.AciColor(catalog.bys.mfp);
+                        arrowHead.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.mft);
+                        arrowHead.Color = new netDxf.AciColor(catalog.Style.mfp);
                         document.Entities.Add(arrowHead);
                     }
                 }

@@ -1099,7 +1099,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     private void OnShowSummary(object sender, System.EventArgs e) {
         int tabIndex = TabControl.SelectedIndex;
         if (TabGroups[tabIndex].Count > 0) {
-            if (TabGroups[tabIndex][0].Kind == SelectionTarget.Chart) {
+            if (TabGroups[tabIndex][0].Target == SelectionTarget.Chart) {
                 DetailDialog detail = new DetailDialog(this, ActivePane, tabIndex);
                 detail.ShowDialog(this);
                 return;
@@ -1405,7 +1405,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     private void OnChartExport(object sender, System.EventArgs e) {
         // Uses the template of the first catalog in the current tab's group, so that group must
         // not be empty.
-        ToolKind kind = TabGroups[TabControl.SelectedIndex][0].Pane.Template;
+        ToolKind kind = TabGroups[TabControl.SelectedIndex][0].PaneState.Template;
         if (kind == ToolKind.VertDensity || kind == ToolKind.VertPoisson || kind == ToolKind.VertShear || kind == ToolKind.VertVs || kind == ToolKind.VertDamping || kind == ToolKind.VertXAcc || kind == ToolKind.VertYAcc || kind == ToolKind.VertSxx || kind == ToolKind.VertSyy || kind == ToolKind.VertSxy || kind == ToolKind.VertEps) {
             VerticalProfileForm profileForm = new VerticalProfileForm(this);
             profileForm.ShowDialog(this);
@@ -1415,7 +1415,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         curveForm.ShowDialog(this);
     }
     private void OnChartFit(object sender, System.EventArgs e) {
-        ToolKind kind = TabGroups[TabControl.SelectedIndex][0].Pane.Template;
+        ToolKind kind = TabGroups[TabControl.SelectedIndex][0].PaneState.Template;
         if (kind == ToolKind.VertDensity || kind == ToolKind.VertPoisson || kind == ToolKind.VertShear || kind == ToolKind.VertVs || kind == ToolKind.VertDamping || kind == ToolKind.VertXAcc || kind == ToolKind.VertYAcc || kind == ToolKind.VertSxx || kind == ToolKind.VertSyy || kind == ToolKind.VertSxy || kind == ToolKind.VertEps) {
             CurveDataForm2 curveForm = new CurveDataForm2(this);
             curveForm.ShowDialog(this);

@@ -32,7 +32,7 @@ internal sealed class MarkerOverlay
 	{
 		if (ActiveSelection.fji != null)
 		{
-			PointF pointF = ActiveSelection.fji.mmr();
+			PointF pointF = ActiveSelection.fji.GetPoint();
 			// The active point uses a fixed size of 10 through mlp. The selected point below uses
 			// 0.25 through GetScaledSize.
 			e.Graphics.FillEllipse(pointF, GeometryHelper.mlp(10f), ChartViewModes.AccentColor);
@@ -44,7 +44,7 @@ internal sealed class MarkerOverlay
 	{
 		if (MarkerOverlay.selectedTarget != null)
 		{
-			PointF pointF = MarkerOverlay.selectedTarget.mmr();
+			PointF pointF = MarkerOverlay.selectedTarget.GetPoint();
 			e.Graphics.FillEllipse(pointF, ScaleHelper.GetScaledSize(0.25), ChartViewModes.HighlightColor);
 			e.Graphics.DrawEllipse(pointF, ScaleHelper.GetScaledSize(0.25), Color.Black);
 		}

@@ -21,14 +21,14 @@ internal sealed class MeshBuilder {
             for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.cew.fyh[i]) - 1; j >= 0; j--) {
                 Element element = CurrentWorkspace.cew.fyh[i][j];
                 if (element.IsPlaced) {
-                    list.Add(element.GetNodes()[0].lct + element.GetNodes()[0].ldt * 1000f * scale);
-                    list.Add(element.GetNodes()[0].lcu + element.GetNodes()[0].ldw * 1000f * scale);
-                    list.Add(element.GetNodes()[1].lct + element.GetNodes()[1].ldt * 1000f * scale);
-                    list.Add(element.GetNodes()[1].lcu + element.GetNodes()[1].ldw * 1000f * scale);
-                    list.Add(element.GetNodes()[2].lct + element.GetNodes()[2].ldt * 1000f * scale);
-                    list.Add(element.GetNodes()[2].lcu + element.GetNodes()[2].ldw * 1000f * scale);
-                    list.Add(element.GetNodes()[3].lct + element.GetNodes()[3].ldt * 1000f * scale);
-                    list.Add(element.GetNodes()[3].lcu + element.GetNodes()[3].ldw * 1000f * scale);
+                    list.Add(element.GetNodes()[0].X + element.GetNodes()[0].ldt * 1000f * scale);
+                    list.Add(element.GetNodes()[0].Y + element.GetNodes()[0].ldw * 1000f * scale);
+                    list.Add(element.GetNodes()[1].X + element.GetNodes()[1].ldt * 1000f * scale);
+                    list.Add(element.GetNodes()[1].Y + element.GetNodes()[1].ldw * 1000f * scale);
+                    list.Add(element.GetNodes()[2].X + element.GetNodes()[2].ldt * 1000f * scale);
+                    list.Add(element.GetNodes()[2].Y + element.GetNodes()[2].ldw * 1000f * scale);
+                    list.Add(element.GetNodes()[3].X + element.GetNodes()[3].ldt * 1000f * scale);
+                    list.Add(element.GetNodes()[3].Y + element.GetNodes()[3].ldw * 1000f * scale);
                 }
             }
         }
@@ -215,14 +215,14 @@ internal sealed class MeshBuilder {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
         for (int i = 0; i < CurrentWorkspace.cew.fxo; i++) {
             foreach (Element element in CurrentWorkspace.cew.fyi[i]) {
-                list.Add(element.GetNodes()[0].lct);
-                list.Add(element.GetNodes()[0].lcu);
-                list.Add(element.GetNodes()[1].lct);
-                list.Add(element.GetNodes()[1].lcu);
-                list.Add(element.GetNodes()[2].lct);
-                list.Add(element.GetNodes()[2].lcu);
-                list.Add(element.GetNodes()[3].lct);
-                list.Add(element.GetNodes()[3].lcu);
+                list.Add(element.GetNodes()[0].X);
+                list.Add(element.GetNodes()[0].Y);
+                list.Add(element.GetNodes()[1].X);
+                list.Add(element.GetNodes()[1].Y);
+                list.Add(element.GetNodes()[2].X);
+                list.Add(element.GetNodes()[2].Y);
+                list.Add(element.GetNodes()[3].X);
+                list.Add(element.GetNodes()[3].Y);
             }
         }
         return list;
@@ -240,18 +240,18 @@ internal sealed class MeshBuilder {
                 Element element = CurrentWorkspace.cew.fyh[i][j];
                 if (element.IsPlaced) {
                     // lcs is treated as one-based; subtracting 1 gives a zero-based index.
-                    list.Add(element.GetNodes()[2].lcs - 1);
-                    list.Add(element.GetNodes()[1].lcs - 1);
-                    list.Add(element.GetNodes()[0].lcs - 1);
-                    list.Add(element.GetNodes()[3].lcs - 1);
-                    CurrentWorkspace.XValues.Add(element.GetNodes()[0].lct);
-                    CurrentWorkspace.XValues.Add(element.GetNodes()[0].lcu);
-                    CurrentWorkspace.XValues.Add(element.GetNodes()[1].lct);
-                    CurrentWorkspace.XValues.Add(element.GetNodes()[1].lcu);
-                    CurrentWorkspace.XValues.Add(element.GetNodes()[2].lct);
-                    CurrentWorkspace.XValues.Add(element.GetNodes()[2].lcu);
-                    CurrentWorkspace.XValues.Add(element.GetNodes()[3].lct);
-                    CurrentWorkspace.XValues.Add(element.GetNodes()[3].lcu);
+                    list.Add(element.GetNodes()[2].Number - 1);
+                    list.Add(element.GetNodes()[1].Number - 1);
+                    list.Add(element.GetNodes()[0].Number - 1);
+                    list.Add(element.GetNodes()[3].Number - 1);
+                    CurrentWorkspace.XValues.Add(element.GetNodes()[0].X);
+                    CurrentWorkspace.XValues.Add(element.GetNodes()[0].Y);
+                    CurrentWorkspace.XValues.Add(element.GetNodes()[1].X);
+                    CurrentWorkspace.XValues.Add(element.GetNodes()[1].Y);
+                    CurrentWorkspace.XValues.Add(element.GetNodes()[2].X);
+                    CurrentWorkspace.XValues.Add(element.GetNodes()[2].Y);
+                    CurrentWorkspace.XValues.Add(element.GetNodes()[3].X);
+                    CurrentWorkspace.XValues.Add(element.GetNodes()[3].Y);
                 }
             }
         }
@@ -265,9 +265,9 @@ internal sealed class MeshBuilder {
     public static System.Collections.Generic.List<float> BuildMarkedPointCoords() {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
         foreach (Cell cell in CurrentWorkspace.cew.fyl) {
-            if (cell.ldc) {
-                list.Add(cell.lct);
-                list.Add(cell.lcu);
+            if (cell.IsActive) {
+                list.Add(cell.X);
+                list.Add(cell.Y);
             }
         }
         return list;
@@ -279,9 +279,9 @@ internal sealed class MeshBuilder {
     public static System.Collections.Generic.List<float> BuildMarkedPointCoordsScaled(float scale) {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
         foreach (Cell cell in CurrentWorkspace.cew.fyl) {
-            if (cell.ldc) {
-                list.Add(cell.lct + cell.ldt * 1000f * scale);
-                list.Add(cell.lcu + cell.ldw * 1000f * scale);
+            if (cell.IsActive) {
+                list.Add(cell.X + cell.ldt * 1000f * scale);
+                list.Add(cell.Y + cell.ldw * 1000f * scale);
             }
         }
         return list;
@@ -294,10 +294,10 @@ internal sealed class MeshBuilder {
     public static System.Collections.Generic.List<float> BuildSelectedPointCoords() {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
         foreach (Cell cell in CurrentWorkspace.cew.fyl) {
-            if (cell.ldc) {
-                if (cell.lcz) {
-                    list.Add(cell.lct);
-                    list.Add(cell.lcu);
+            if (cell.IsActive) {
+                if (cell.IsVisible) {
+                    list.Add(cell.X);
+                    list.Add(cell.Y);
                 }
             }
         }
@@ -307,7 +307,7 @@ internal sealed class MeshBuilder {
     public static System.Collections.Generic.List<int> BuildMarkedPointColorData(System.Drawing.Color color, int alpha) {
         System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
         foreach (Cell cell in CurrentWorkspace.cew.fyl) {
-            if (cell.ldc) {
+            if (cell.IsActive) {
                 list.Add((int) color.R);
                 list.Add((int) color.G);
                 list.Add((int) color.B);

@@ -134,59 +134,59 @@ internal sealed class ModelEvaluator
     #region functions
 
     /// <summary>
-    /// Handler for constant lookup. Each branch writes its value back through e.ctq, and names that
-    /// are not recognised are marked UnknownVariable.
+    /// Handler for constant lookup. Each branch writes its value back through e.SetValue, and names that
+    /// are not recognised are marked Undefined.
     /// </summary>
     internal void EvaluateConstant(object sender, PropertyBag e)
     {
-        string name = e.ctq();
+        string name = e.GetName();
 
         // The comparisons run in order and the first match wins, so a name listed twice only ever
         // returns its first value.
         if (string.Compare(name, ResourceStringCache.GetString(123462286), true) == 0)
-            e.ctq((double)Scale);
+            e.SetValue((double)Scale);
         else if (string.Compare(name, ResourceStringCache.GetString(123462299), true) == 0)
-            e.ctq(10000d);
+            e.SetValue(10000d);
         else if (string.Compare(name, ResourceStringCache.GetString(123462295), true) == 0)
-            e.ctq((double)Offset);
+            e.SetValue((double)Offset);
         else if (string.Compare(name, ResourceStringCache.GetString(123462318), true) == 0)
-            e.ctq((double)Gain);
+            e.SetValue((double)Gain);
         else if (string.Compare(name, ResourceStringCache.GetString(123462309), true) == 0)
-            e.ctq((double)Bias);
+            e.SetValue((double)Bias);
         else if (string.Compare(name, ResourceStringCache.GetString(123462322), true) == 0)
-            e.ctq((double)Threshold);
+            e.SetValue((double)Threshold);
         else if (string.Compare(name, ResourceStringCache.GetString(123462479), true) == 0)
-            e.ctq((double)Damping);
+            e.SetValue((double)Damping);
         else if (string.Compare(name, ResourceStringCache.GetString(123462469), true) == 0)
-            e.ctq((double)Stiffness);
+            e.SetValue((double)Stiffness);
         else if (string.Compare(name, ResourceStringCache.GetString(123462493), true) == 0)
-            e.ctq((double)Mass);
+            e.SetValue((double)Mass);
         else if (string.Compare(name, ResourceStringCache.GetString(123462484), true) == 0)
-            e.ctq((double)Pressure);
+            e.SetValue((double)Pressure);
         else if (string.Compare(name, ResourceStringCache.GetString(123462498), true) == 0)
-            e.ctq((double)Density);
+            e.SetValue((double)Density);
         else if (string.Compare(name, ResourceStringCache.GetString(123462527), true) == 0)
-            e.ctq((double)Width);
+            e.SetValue((double)Width);
         else if (string.Compare(name, ResourceStringCache.GetString(123462517), true) == 0)
-            e.ctq((double)Height);
+            e.SetValue((double)Height);
         else if (string.Compare(name, ResourceStringCache.GetString(123462402), true) == 0)
-            e.ctq((double)((Pressure + 2f * Width) / 3f));
+            e.SetValue((double)((Pressure + 2f * Width) / 3f));
         else if (string.Compare(name, ResourceStringCache.GetString(123462425), true) == 0)
-            e.ctq((double)((Density + 2f * Height) / 3f));
+            e.SetValue((double)((Density + 2f * Height) / 3f));
         else if (string.Compare(name, ResourceStringCache.GetString(123462423), true) == 0)
-            e.ctq((double)Speed);
+            e.SetValue((double)Speed);
         else if (string.Compare(name, ResourceStringCache.GetString(123462446), true) == 0)
-            e.ctq((double)Angle);
+            e.SetValue((double)Angle);
         else if (string.Compare(name, ResourceStringCache.GetString(123391692), true) == 0)
-            e.ctq((double)Weight);
+            e.SetValue((double)Weight);
         else if (string.Compare(name, ResourceStringCache.GetString(123462459), true) == 0)
-            e.ctq(101325d);
+            e.SetValue(101325d);
         else if (string.Compare(name, ResourceStringCache.GetString(123388748), true) == 0)
-            e.ctq(Math.PI);
+            e.SetValue(Math.PI);
         else if (string.Compare(name, ResourceStringCache.GetString(123349379), true) == 0)
-            e.ctq(9.80665);
+            e.SetValue(9.80665);
         else
-            e.ctq(VariableStatus.UnknownVariable);
+            e.SetStatus(VariableStatus.Undefined);
     }
 
     /// <summary>
@@ -308,7 +308,7 @@ internal sealed class ModelEvaluator
             else e.SetSource(FunctionStatus.WrongArgumentCount);
         }
         else
-            e.SetSource(FunctionStatus.UnknownFunction);
+            e.SetSource(FunctionStatus.Undefined);
     }
 
     /// <summary>
@@ -379,20 +379,20 @@ internal sealed class ContourBuilder
     {
         // The colour mapper is set up before any colour is computed, because fru reads these
         // static settings.
-        ColorMapper.frl = data.bys.mfy;
-        ColorMapper.frm = data.bys.mgb;
-        ColorMapper.frn = data.bys.mfo;
-        ColorMapper.frs = data.bys.mfw;
+        ColorMapper.frl = data.Style.mfy;
+        ColorMapper.frm = data.Style.mgb;
+        ColorMapper.frn = data.Style.mfo;
+        ColorMapper.frs = data.Style.mfw;
 
         // Evenly spaced levels: with min 0, max 10 and mge = 3, the step is 5 and the levels are
         // 0, 5 and 10. An mge of 1 divides by zero.
-        float step = (data.bys.mgb - data.bys.mfy) / (data.bys.mge - 1);
+        float step = (data.Style.mgb - data.Style.mfy) / (data.Style.mge - 1);
         List<float> coord = new List<float>();
         // A leading 0 is placed ahead of the computed levels, so the first band runs from 0 up to
         // the minimum.
         coord.Add(0f);
-        for (int i = 0; i < data.bys.mge; i++)
-            coord.Add(data.bys.mfy + i * step);
+        for (int i = 0; i < data.Style.mge; i++)
+            coord.Add(data.Style.mfy + i * step);
 
         // Cleared on every call, even when skip is true.
         Model.ExtraSegments = new List<Triangle>();
@@ -419,24 +419,24 @@ internal sealed class ContourBuilder
                         // The lcs node numbers start at 1, hence the -1 when indexing mfm. Both
                         // ends are inclusive, so a value exactly on a level counts in both
                         // neighbouring bands.
-                        if (data.bys.mfm[nodes[0].lcs - 1] >= coord[i] && data.bys.mfm[nodes[0].lcs - 1] <= coord[i + 1])
+                        if (data.Style.mfm[nodes[0].Number - 1] >= coord[i] && data.Style.mfm[nodes[0].Number - 1] <= coord[i + 1])
                         {
-                            points.Add(nodes[0].mmr());
+                            points.Add(nodes[0].GetPoint());
                             fstLoc++;
                         }
-                        if (data.bys.mfm[nodes[1].lcs - 1] >= coord[i] && data.bys.mfm[nodes[1].lcs - 1] <= coord[i + 1])
+                        if (data.Style.mfm[nodes[1].Number - 1] >= coord[i] && data.Style.mfm[nodes[1].Number - 1] <= coord[i + 1])
                         {
-                            points.Add(nodes[1].mmr());
+                            points.Add(nodes[1].GetPoint());
                             fstLoc++;
                         }
-                        if (data.bys.mfm[nodes[2].lcs - 1] >= coord[i] && data.bys.mfm[nodes[2].lcs - 1] <= coord[i + 1])
+                        if (data.Style.mfm[nodes[2].Number - 1] >= coord[i] && data.Style.mfm[nodes[2].Number - 1] <= coord[i + 1])
                         {
-                            points.Add(nodes[2].mmr());
+                            points.Add(nodes[2].GetPoint());
                             fstLoc++;
                         }
-                        if (data.bys.mfm[nodes[3].lcs - 1] >= coord[i] && data.bys.mfm[nodes[3].lcs - 1] <= coord[i + 1])
+                        if (data.Style.mfm[nodes[3].Number - 1] >= coord[i] && data.Style.mfm[nodes[3].Number - 1] <= coord[i + 1])
                         {
-                            points.Add(nodes[3].mmr());
+                            points.Add(nodes[3].GetPoint());
                             fstLoc++;
                         }
 
@@ -473,10 +473,10 @@ internal sealed class ContourBuilder
     private static HashSet<PointF> ExtractPlane(Catalog data, Element element, float level)
     {
         var nodes = element.GetNodes();
-        float v0 = data.bys.mfm[nodes[0].lcs - 1];
-        float v1 = data.bys.mfm[nodes[1].lcs - 1];
-        float v2 = data.bys.mfm[nodes[2].lcs - 1];
-        float v3 = data.bys.mfm[nodes[3].lcs - 1];
+        float v0 = data.Style.mfm[nodes[0].Number - 1];
+        float v1 = data.Style.mfm[nodes[1].Number - 1];
+        float v2 = data.Style.mfm[nodes[2].Number - 1];
+        float v3 = data.Style.mfm[nodes[3].Number - 1];
         HashSet<PointF> result = new HashSet<PointF>();
         float t;
 
@@ -486,46 +486,46 @@ internal sealed class ContourBuilder
             // Linear interpolation along an edge: t = (level - v0)/(v1 - v0). For v0 = 2, v1 = 6
             // and level 3, t = 0.25, a quarter of the way from node 0 to node 1.
             t = (level - v0) / (v1 - v0);
-            result.Add(new PointF((1f - t) * nodes[0].lct + t * nodes[1].lct, (1f - t) * nodes[0].lcu + t * nodes[1].lcu));
+            result.Add(new PointF((1f - t) * nodes[0].X + t * nodes[1].X, (1f - t) * nodes[0].Y + t * nodes[1].Y));
             t = (level - v1) / (v2 - v1);
-            result.Add(new PointF((1f - t) * nodes[1].lct + t * nodes[2].lct, (1f - t) * nodes[1].lcu + t * nodes[2].lcu));
+            result.Add(new PointF((1f - t) * nodes[1].X + t * nodes[2].X, (1f - t) * nodes[1].Y + t * nodes[2].Y));
         }
         else if ((level >= v0 && level < v2 || level < v0 && level >= v2) && (level >= v1 && level < v2 || level < v1 && level >= v2))
         {
             t = (level - v0) / (v2 - v0);
-            result.Add(new PointF((1f - t) * nodes[0].lct + t * nodes[2].lct, (1f - t) * nodes[0].lcu + t * nodes[2].lcu));
+            result.Add(new PointF((1f - t) * nodes[0].X + t * nodes[2].X, (1f - t) * nodes[0].Y + t * nodes[2].Y));
             t = (level - v1) / (v2 - v1);
-            result.Add(new PointF((1f - t) * nodes[1].lct + t * nodes[2].lct, (1f - t) * nodes[1].lcu + t * nodes[2].lcu));
+            result.Add(new PointF((1f - t) * nodes[1].X + t * nodes[2].X, (1f - t) * nodes[1].Y + t * nodes[2].Y));
         }
         else if ((level >= v0 && level < v1 || level < v0 && level >= v1) && (level >= v0 && level < v1 || level < v0 && level >= v2))
         {
             t = (level - v0) / (v1 - v0);
-            result.Add(new PointF((1f - t) * nodes[0].lct + t * nodes[1].lct, (1f - t) * nodes[0].lcu + t * nodes[1].lcu));
+            result.Add(new PointF((1f - t) * nodes[0].X + t * nodes[1].X, (1f - t) * nodes[0].Y + t * nodes[1].Y));
             t = (level - v0) / (v2 - v0);
-            result.Add(new PointF((1f - t) * nodes[0].lct + t * nodes[2].lct, (1f - t) * nodes[0].lcu + t * nodes[2].lcu));
+            result.Add(new PointF((1f - t) * nodes[0].X + t * nodes[2].X, (1f - t) * nodes[0].Y + t * nodes[2].Y));
         }
 
         // Triangle of nodes 0, 3 and 2
         if ((level >= v0 && level < v3 || level < v0 && level >= v3) && (level >= v3 && level < v2 || level < v3 && level >= v2))
         {
             t = (level - v0) / (v3 - v0);
-            result.Add(new PointF((1f - t) * nodes[0].lct + t * nodes[3].lct, (1f - t) * nodes[0].lcu + t * nodes[3].lcu));
+            result.Add(new PointF((1f - t) * nodes[0].X + t * nodes[3].X, (1f - t) * nodes[0].Y + t * nodes[3].Y));
             t = (level - v3) / (v2 - v3);
-            result.Add(new PointF((1f - t) * nodes[3].lct + t * nodes[2].lct, (1f - t) * nodes[3].lcu + t * nodes[2].lcu));
+            result.Add(new PointF((1f - t) * nodes[3].X + t * nodes[2].X, (1f - t) * nodes[3].Y + t * nodes[2].Y));
         }
         else if ((level >= v0 && level < v2 || level < v0 && level >= v2) && (level >= v3 && level < v2 || level < v3 && level >= v2))
         {
             t = (level - v0) / (v2 - v0);
-            result.Add(new PointF((1f - t) * nodes[0].lct + t * nodes[2].lct, (1f - t) * nodes[0].lcu + t * nodes[2].lcu));
+            result.Add(new PointF((1f - t) * nodes[0].X + t * nodes[2].X, (1f - t) * nodes[0].Y + t * nodes[2].Y));
             t = (level - v3) / (v2 - v3);
-            result.Add(new PointF((1f - t) * nodes[3].lct + t * nodes[2].lct, (1f - t) * nodes[3].lcu + t * nodes[2].lcu));
+            result.Add(new PointF((1f - t) * nodes[3].X + t * nodes[2].X, (1f - t) * nodes[3].Y + t * nodes[2].Y));
         }
         else if ((level >= v0 && level < v3 || level < v0 && level >= v3) && (level >= v0 && level < v2 || level < v0 && level >= v2))
         {
             t = (level - v0) / (v3 - v0);
-            result.Add(new PointF((1f - t) * nodes[0].lct + t * nodes[3].lct, (1f - t) * nodes[0].lcu + t * nodes[3].lcu));
+            result.Add(new PointF((1f - t) * nodes[0].X + t * nodes[3].X, (1f - t) * nodes[0].Y + t * nodes[3].Y));
             t = (level - v0) / (v2 - v0);
-            result.Add(new PointF((1f - t) * nodes[0].lct + t * nodes[2].lct, (1f - t) * nodes[0].lcu + t * nodes[2].lcu));
+            result.Add(new PointF((1f - t) * nodes[0].X + t * nodes[2].X, (1f - t) * nodes[0].Y + t * nodes[2].Y));
         }
 
         return result;

@@ -72,10 +72,10 @@ public sealed class ModelPart
     {
         foreach (Catalog series in ActiveModel.TabGroups[tabIndex])
         {
-            if (series.bys.mfj == layerType)
+            if (series.Style.mfj == layerType)
             {
-                series.byp = state;
-                series.bys.mft = item;
+                series.IsDraw = state;
+                series.Style.mft = item;
             }
         }
     }
@@ -87,10 +87,10 @@ public sealed class ModelPart
     {
         foreach (Catalog series in ActiveModel.TabGroups[tabIndex])
         {
-            if (series.bys.mfj == layerType)
+            if (series.Style.mfj == layerType)
             {
-                series.byp = state;
-                series.bys.mfn = item;
+                series.IsDraw = state;
+                series.Style.mfn = item;
             }
         }
     }

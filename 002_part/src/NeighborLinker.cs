@@ -12,14 +12,14 @@ internal sealed class NeighborLinker
 	/// </summary>
 	public static void LinkNeighbors(Element element)
 	{
-		element.GetNodes()[0].lek.Add(element.GetNodes()[1]);
-		element.GetNodes()[0].lek.Add(element.GetNodes()[3]);
-		element.GetNodes()[1].lek.Add(element.GetNodes()[0]);
-		element.GetNodes()[1].lek.Add(element.GetNodes()[2]);
-		element.GetNodes()[2].lek.Add(element.GetNodes()[1]);
-		element.GetNodes()[2].lek.Add(element.GetNodes()[3]);
-		element.GetNodes()[3].lek.Add(element.GetNodes()[2]);
-		element.GetNodes()[3].lek.Add(element.GetNodes()[0]);
+		element.GetNodes()[0].LinkedCells.Add(element.GetNodes()[1]);
+		element.GetNodes()[0].LinkedCells.Add(element.GetNodes()[3]);
+		element.GetNodes()[1].LinkedCells.Add(element.GetNodes()[0]);
+		element.GetNodes()[1].LinkedCells.Add(element.GetNodes()[2]);
+		element.GetNodes()[2].LinkedCells.Add(element.GetNodes()[1]);
+		element.GetNodes()[2].LinkedCells.Add(element.GetNodes()[3]);
+		element.GetNodes()[3].LinkedCells.Add(element.GetNodes()[2]);
+		element.GetNodes()[3].LinkedCells.Add(element.GetNodes()[0]);
 	}
 
 	/// <summary>
@@ -27,9 +27,9 @@ internal sealed class NeighborLinker
 	/// </summary>
 	public static void AddBackReferences(Element element)
 	{
-		element.GetNodes()[0].lej.Add(element);
-		element.GetNodes()[1].lej.Add(element);
-		element.GetNodes()[2].lej.Add(element);
-		element.GetNodes()[3].lej.Add(element);
+		element.GetNodes()[0].Elements.Add(element);
+		element.GetNodes()[1].Elements.Add(element);
+		element.GetNodes()[2].Elements.Add(element);
+		element.GetNodes()[3].Elements.Add(element);
 	}
 }

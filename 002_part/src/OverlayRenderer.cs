@@ -23,10 +23,10 @@ internal sealed class OverlayRenderer
 
 	public static void ApplySettings(Catalog settings)
 	{
-		OverlayRenderer.RenderEnabled = settings.byp;
-		OverlayRenderer.OverlayColor = settings.bys.mfp;
-		OverlayRenderer.OverlayThickness = settings.bys.mft;
-		OverlayRenderer.OverlayScale = settings.bys.mfu;
+		OverlayRenderer.RenderEnabled = settings.IsDraw;
+		OverlayRenderer.OverlayColor = settings.Style.mfp;
+		OverlayRenderer.OverlayThickness = settings.Style.mft;
+		OverlayRenderer.OverlayScale = settings.Style.mfu;
 		// A scale of zero keeps the unscaled YValues; only a nonzero scale builds ZValues, so
 		// ZValues may be stale or unset when the scale is zero.
 		if (OverlayRenderer.OverlayScale != 0f)

@@ -19,7 +19,7 @@ internal sealed class OverlayRenderer2
     public static void DrawCurrentLabel(PaintEventArgs e)
     {
         // Single throws unless exactly one label is current.
-        var entry = Catalog.Labels.Single(item => item.IsCurrent); // current layer
+        var entry = Catalog.Labels.Single(item => item.IsSelected); // current layer
         e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8), ChartViewModes.BlackBrush, 0, Context.PendingUpdates);
         // Moves the next label's vertical position down by one DefaultPointSize.
         Context.PendingUpdates += Context.DefaultPointSize;
@@ -27,7 +27,7 @@ internal sealed class OverlayRenderer2
 
     public static void ApplyOptions(Catalog options)
     {
-        IsEnabled = options.Enabled;
+        IsEnabled = options.IsDraw;
         LineColor = options.Style.Color;
         lineWidth = options.Style.Width;
         LineAlpha = options.Style.Alpha;

@@ -24,11 +24,11 @@ internal sealed class OverlayRenderer6
     /// </summary>
     public static void Configure(Catalog graphPreferences)
     {
-        markerColor = graphPreferences.bys.mfp;
-        isEnabled = graphPreferences.byp;
-        showLabels = graphPreferences.bys.mgp;
-        markerSize = graphPreferences.bys.mfu;
-        selectedFlags = graphPreferences.bys.mgq;
+        markerColor = graphPreferences.Style.mfp;
+        isEnabled = graphPreferences.IsDraw;
+        showLabels = graphPreferences.Style.mgp;
+        markerSize = graphPreferences.Style.mfu;
+        selectedFlags = graphPreferences.Style.mgq;
 
         if (isEnabled)
         {
@@ -69,9 +69,9 @@ internal sealed class OverlayRenderer6
                     Cell savedNode = chart.cew.fyn[i];
                     // lem and len index fyj as outer then inner list; a marker appears only where
                     // that entry's ldc is true.
-                    if (selectedFlags[i] && chart.cew.fyj[savedNode.lem][savedNode.len].ldc)
+                    if (selectedFlags[i] && chart.cew.fyj[savedNode.Row][savedNode.Column].IsActive)
                     {
-                        PointF center = new PointF(chart.cew.fyj[savedNode.lem][savedNode.len].lct, chart.cew.fyj[savedNode.lem][savedNode.len].lcu);
+                        PointF center = new PointF(chart.cew.fyj[savedNode.Row][savedNode.Column].X, chart.cew.fyj[savedNode.Row][savedNode.Column].Y);
                         e.Graphics.FillEllipse(center, ScaleHelper.GetScaledSize(markerSize), markerColor);
                         if (showLabels) 
                         {

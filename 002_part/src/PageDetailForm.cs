@@ -45,11 +45,11 @@ public sealed class PageDetailForm : Form
         // The first node's gdd comes first, then every node's gde, so n nodes give n+1 points (for
         // example 3 nodes give 4). Nodes[0] throws on a profile with no nodes.
         System.Collections.Generic.List<PointF> list = new System.Collections.Generic.List<PointF>();
-        list.Add(mainForm.cew.fys[profileIndex].Nodes[0].gdd);
+        list.Add(mainForm.cew.fys[profileIndex].Nodes[0].Start);
         System.Collections.Generic.List<PointF> list2 = list;
         foreach (Line item in mainForm.cew.fys[profileIndex].Nodes)
         {
-            list2.Add(item.gde);
+            list2.Add(item.End);
         }
 
         dataPreview.fbs(list2);

@@ -14,10 +14,10 @@ sealed class PageRenderer
 	{
 		// Single throws unless exactly one catalog entry has this text, so the label must appear
 		// once in Catalog.Labels.
-		var label = Catalog.Labels.Single(entry => entry.byv.Equals(@"Качество"));
+		var label = Catalog.Labels.Single(entry => entry.Kind == ToolKind.Boundary);
 		// The label is drawn at the left edge, at the vertical offset currently held in
 		// PendingUpdates.
-		e.Graphics.DrawString(label.byv, new System.Drawing.Font(@"Arial", 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PageLayout.PendingUpdates);
+		e.Graphics.DrawString(label.Name, new System.Drawing.Font(@"Arial", 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PageLayout.PendingUpdates);
 		// Advancing the offset by DefaultPointSize after each draw stacks the next page line below
 		// this one, so the order of calls sets the line order.
 		PageLayout.PendingUpdates += PageLayout.DefaultPointSize;

@@ -129,110 +129,110 @@ internal sealed class PlotPainter
             // Only series targeted at Node or Default are dispatched. Series with any other target
             // are skipped here but can still get label rows from the Any checks below, because
             // those checks ignore byq.
-            if (layer.byq == SelectionTarget.Node || layer.byq == SelectionTarget.Default)
+            if (layer.Target == SelectionTarget.Node || layer.Target == SelectionTarget.Default)
             {
-                if (layer.bys.mfj == ToolKind.Boundary)
+                if (layer.Style.mfj == ToolKind.Boundary)
                     PageRenderer.DrawPageText(e);
-                if (layer.bys.mfj == ToolKind.Distortion)
+                if (layer.Style.mfj == ToolKind.Distortion)
                     jh.enr(e);
-                if (layer.bys.mfj == ToolKind.Grid)
+                if (layer.Style.mfj == ToolKind.Grid)
                     LegendPainter3.PaintLegend(e);
 
-                if (layer.bys.mfj == ToolKind.Model)
+                if (layer.Style.mfj == ToolKind.Model)
                     aeg.lcl(e);
-                if (layer.bys.mfj == ToolKind.Limits)
+                if (layer.Style.mfj == ToolKind.Limits)
                     LabelPainter.DrawLabel(e);
-                if (layer.bys.mfj == ToolKind.Lithology)
+                if (layer.Style.mfj == ToolKind.Lithology)
                     LegendRenderer.DrawLegend(e);
-                if (layer.bys.mfj == ToolKind.Output)
+                if (layer.Style.mfj == ToolKind.Output)
                     LegendPainter.DrawLegend(e);
-                if (layer.bys.mfj == ToolKind.SliceLine)
+                if (layer.Style.mfj == ToolKind.SliceLine)
                     SummaryPainter2.Paint(e);
-                if (layer.bys.mfj == ToolKind.UserDefinedData)
+                if (layer.Style.mfj == ToolKind.UserDefinedData)
                     nz.gcf(e);
-                if (layer.bys.mfj == ToolKind.Simulate)
+                if (layer.Style.mfj == ToolKind.Simulate)
                     et.crv(e);
-                if (layer.bys.mfj == ToolKind.VectorDis)
+                if (layer.Style.mfj == ToolKind.VectorDis)
                     SummaryPainter.DrawSummary(e);
-                if (layer.bys.mfj == ToolKind.VectorVel)
+                if (layer.Style.mfj == ToolKind.VectorVel)
                     InfoPanel.DrawInfoPanel(e);
-                if (layer.bys.mfj == ToolKind.VectorAcc)
+                if (layer.Style.mfj == ToolKind.VectorAcc)
                     ze.jpn(e);
-                if (layer.bys.mfj == ToolKind.TensionCompression)
+                if (layer.Style.mfj == ToolKind.TensionCompression)
                     LegendPainter4.DrawLegend(e);
-                if (layer.bys.mfj == ToolKind.WaterTable)
+                if (layer.Style.mfj == ToolKind.WaterTable)
                     fa.cst(e);
                 // All result-map kinds share one renderer, which receives the kind so it can pick
                 // the matching data.
-                if (layer.bys.mfj == ToolKind.PorePressure)
+                if (layer.Style.mfj == ToolKind.PorePressure)
                     CurveRenderer.cql(e, ToolKind.PorePressure);
-                if (layer.bys.mfj == ToolKind.ResXDisp)
+                if (layer.Style.mfj == ToolKind.ResXDisp)
                     CurveRenderer.cql(e, ToolKind.ResXDisp);
-                if (layer.bys.mfj == ToolKind.ResYDisp)
+                if (layer.Style.mfj == ToolKind.ResYDisp)
                     CurveRenderer.cql(e, ToolKind.ResYDisp);
-                if (layer.bys.mfj == ToolKind.ResXVel)
+                if (layer.Style.mfj == ToolKind.ResXVel)
                     CurveRenderer.cql(e, ToolKind.ResXVel);
-                if (layer.bys.mfj == ToolKind.ResYVel)
+                if (layer.Style.mfj == ToolKind.ResYVel)
                     CurveRenderer.cql(e, ToolKind.ResYVel);
-                if (layer.bys.mfj == ToolKind.ResXAcc)
+                if (layer.Style.mfj == ToolKind.ResXAcc)
                     CurveRenderer.cql(e, ToolKind.ResXAcc);
-                if (layer.bys.mfj == ToolKind.ResYAcc)
+                if (layer.Style.mfj == ToolKind.ResYAcc)
                     CurveRenderer.cql(e, ToolKind.ResYAcc);
-                if (layer.bys.mfj == ToolKind.PeakXAcc)
+                if (layer.Style.mfj == ToolKind.PeakXAcc)
                     CurveRenderer.cql(e, ToolKind.PeakXAcc);
-                if (layer.bys.mfj == ToolKind.PeakYAcc)
+                if (layer.Style.mfj == ToolKind.PeakYAcc)
                     CurveRenderer.cql(e, ToolKind.PeakYAcc);
-                if (layer.bys.mfj == ToolKind.PeakXAccTime)
+                if (layer.Style.mfj == ToolKind.PeakXAccTime)
                     CurveRenderer.cql(e, ToolKind.PeakXAccTime);
-                if (layer.bys.mfj == ToolKind.PeakYAccTime)
+                if (layer.Style.mfj == ToolKind.PeakYAccTime)
                     CurveRenderer.cql(e, ToolKind.PeakYAccTime);
-                if (layer.bys.mfj == ToolKind.StrTime)
+                if (layer.Style.mfj == ToolKind.StrTime)
                     CurveRenderer.cql(e, ToolKind.StrTime);
-                if (layer.bys.mfj == ToolKind.AFx)
+                if (layer.Style.mfj == ToolKind.AFx)
                     CurveRenderer.cql(e, ToolKind.AFx);
-                if (layer.bys.mfj == ToolKind.AFy)
+                if (layer.Style.mfj == ToolKind.AFy)
                     CurveRenderer.cql(e, ToolKind.AFy);
-                if (layer.bys.mfj == ToolKind.StrXX)
+                if (layer.Style.mfj == ToolKind.StrXX)
                     CurveRenderer.cql(e, ToolKind.StrXX);
-                if (layer.bys.mfj == ToolKind.StrYY)
+                if (layer.Style.mfj == ToolKind.StrYY)
                     CurveRenderer.cql(e, ToolKind.StrYY);
-                if (layer.bys.mfj == ToolKind.StrXY)
+                if (layer.Style.mfj == ToolKind.StrXY)
                     CurveRenderer.cql(e, ToolKind.StrXY);
-                if (layer.bys.mfj == ToolKind.StrVM)
+                if (layer.Style.mfj == ToolKind.StrVM)
                     CurveRenderer.cql(e, ToolKind.StrVM);
-                if (layer.bys.mfj == ToolKind.StrMax)
+                if (layer.Style.mfj == ToolKind.StrMax)
                     CurveRenderer.cql(e, ToolKind.StrMax);
-                if (layer.bys.mfj == ToolKind.StrMin)
+                if (layer.Style.mfj == ToolKind.StrMin)
                     CurveRenderer.cql(e, ToolKind.StrMin);
-                if (layer.bys.mfj == ToolKind.ThetaP)
+                if (layer.Style.mfj == ToolKind.ThetaP)
                     CurveRenderer.cql(e, ToolKind.ThetaP);
-                if (layer.bys.mfj == ToolKind.EpsMax)
+                if (layer.Style.mfj == ToolKind.EpsMax)
                     CurveRenderer.cql(e, ToolKind.EpsMax);
-                if (layer.bys.mfj == ToolKind.Density)
+                if (layer.Style.mfj == ToolKind.Density)
                     CurveRenderer.cql(e, ToolKind.Density);
-                if (layer.bys.mfj == ToolKind.Poisson)
+                if (layer.Style.mfj == ToolKind.Poisson)
                     CurveRenderer.cql(e, ToolKind.Poisson);
-                if (layer.bys.mfj == ToolKind.Shear)
+                if (layer.Style.mfj == ToolKind.Shear)
                     CurveRenderer.cql(e, ToolKind.Shear);
-                if (layer.bys.mfj == ToolKind.Vs)
+                if (layer.Style.mfj == ToolKind.Vs)
                     CurveRenderer.cql(e, ToolKind.Vs);
-                if (layer.bys.mfj == ToolKind.Damping)
+                if (layer.Style.mfj == ToolKind.Damping)
                     CurveRenderer.cql(e, ToolKind.Damping);
-                if (layer.bys.mfj == ToolKind.CRR)
+                if (layer.Style.mfj == ToolKind.CRR)
                     CurveRenderer.cql(e, ToolKind.CRR);
-                if (layer.bys.mfj == ToolKind.CSR)
+                if (layer.Style.mfj == ToolKind.CSR)
                     CurveRenderer.cql(e, ToolKind.CSR);
-                if (layer.bys.mfj == ToolKind.FsL)
+                if (layer.Style.mfj == ToolKind.FsL)
                     CurveRenderer.cql(e, ToolKind.FsL);
-                if (layer.bys.mfj == ToolKind.PrL)
+                if (layer.Style.mfj == ToolKind.PrL)
                     CurveRenderer.cql(e, ToolKind.PrL);
-                if (layer.bys.mfj == ToolKind.StaticSxxTotal)
+                if (layer.Style.mfj == ToolKind.StaticSxxTotal)
                     CurveRenderer.cql(e, ToolKind.StaticSxxTotal);
-                if (layer.bys.mfj == ToolKind.StaticSyyTotal)
+                if (layer.Style.mfj == ToolKind.StaticSyyTotal)
                     CurveRenderer.cql(e, ToolKind.StaticSyyTotal);
-                if (layer.bys.mfj == ToolKind.StaticSxxEffective)
+                if (layer.Style.mfj == ToolKind.StaticSxxEffective)
                     CurveRenderer.cql(e, ToolKind.StaticSxxEffective);
-                if (layer.bys.mfj == ToolKind.StaticSyyEffective)
+                if (layer.Style.mfj == ToolKind.StaticSyyEffective)
                     CurveRenderer.cql(e, ToolKind.StaticSyyEffective);
             }
 
@@ -242,7 +242,7 @@ internal sealed class PlotPainter
         // Every title block from here to line 904 uses the same condition. Once any
         // UserDefinedData or Simulate series is shown, all of those blocks draw. Each block's
         // Template test changes only the second row's wording, never whether the block appears.
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             // Each block draws two rows and then calls DrawXAxisLegend, which adds at least one
             // more row. That makes at least three rows per block.
@@ -269,7 +269,7 @@ internal sealed class PlotPainter
 
 
         //Velocity
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123442671);
@@ -289,7 +289,7 @@ internal sealed class PlotPainter
 
 
         //Displacement
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123442587);
@@ -308,7 +308,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441737);
@@ -327,7 +327,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441677);
@@ -346,7 +346,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441869);
@@ -366,7 +366,7 @@ internal sealed class PlotPainter
 
 
         //FFT
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441793);
@@ -385,12 +385,12 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             // The title is built from a one-based record number and the name of the selected
             // record. With Index 0 the title shows 1. Index must be a valid position in fyn,
             // because this block has no catch.
-            string inTitle = ResourceStringCache.GetString(123442015) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+            string inTitle = ResourceStringCache.GetString(123442015) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
             string xVariableName = ResourceStringCache.GetString(123442043);
             if (PlotForm.ces.Template == ToolKind.zgInputYPS)
             {
@@ -406,7 +406,7 @@ internal sealed class PlotPainter
             DrawXAxisLegend(e);
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             // The try/catch lets a failed lookup into fyn skip only this block. Any rows drawn
             // before the failure have already moved the cursor, so a partial block leaves its
@@ -415,7 +415,7 @@ internal sealed class PlotPainter
             {
                 // The title is built the same way as the input title, with a different prefix.
                 // Index + 1 gives a one-based display number.
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442489);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYACC)
                 {
@@ -437,11 +437,11 @@ internal sealed class PlotPainter
 
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442671);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYVEL)
                 {
@@ -462,11 +462,11 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442587);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYDIS)
                 {
@@ -487,11 +487,11 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441737);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYSA)
                 {
@@ -512,11 +512,11 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441677);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYSV)
                 {
@@ -537,11 +537,11 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441869);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYSD)
                 {
@@ -562,11 +562,11 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441793);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYFFT)
                 {
@@ -587,11 +587,11 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 // This block declares the variable first and assigns it on the next line. The
                 // result is the same as in the other blocks.
                 string xVariableName;
@@ -615,11 +615,11 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441961);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYTF)
                 {
@@ -640,11 +640,11 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].lcs + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442135);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYSR)
                 {
@@ -665,7 +665,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -692,7 +692,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -717,7 +717,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -742,7 +742,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -767,7 +767,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -792,7 +792,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -817,7 +817,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -842,13 +842,13 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
                 // lem and len are shown one-based and joined by a separator. For example, lem 0
                 // and len 4 show as 1 and 5.
-                string inTitle = ResourceStringCache.GetString(123442053) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + (PlotForm.cew.fyn[PlotForm.ces.Index].lem + 1) + ResourceStringCache.GetString(123380128) + (PlotForm.cew.fyn[PlotForm.ces.Index].len + 1) + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123442053) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + (PlotForm.cew.fyn[PlotForm.ces.Index].Row + 1) + ResourceStringCache.GetString(123380128) + (PlotForm.cew.fyn[PlotForm.ces.Index].Column + 1) + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442043);
                 if (PlotForm.ces.Template == ToolKind.zgOutputYPSsl)
                 {
@@ -869,7 +869,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -894,7 +894,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -919,7 +919,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -944,7 +944,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -969,7 +969,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
             try
             {
@@ -996,78 +996,78 @@ internal sealed class PlotPainter
 
         // Summary rows are drawn for each kind present in the chart. Each kind produces one group
         // of rows no matter how many series of that kind are shown.
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.UserDefinedData))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData))
         {
             // Single throws if Labels holds no entry, or more than one entry, for this kind. The
             // blocks from here through WaterTable have no catch, so such an error leaves the paint
             // handler.
-            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.UserDefinedData);
-            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.UserDefinedData);
+            e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
         {
-            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Simulate);
-            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Simulate);
+            e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Boundary))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Boundary))
         {
-            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Boundary);
-            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Boundary);
+            e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Distortion))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Distortion))
         {
-            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Distortion);
-            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Distortion);
+            e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Grid))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Grid))
         {
-            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Grid);
-            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Grid);
+            e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.Model))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Model))
         {
-            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.Model);
-            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Model);
+            e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
         // The water-table entry also draws a blank row and three extra legend lines, two of them
         // in red and blue. The cursor advances one row for each of these lines.
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.WaterTable))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.WaterTable))
         {
-            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.WaterTable);
-            e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.WaterTable);
+            e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-            e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+            e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             e.Graphics.DrawString(ResourceStringCache.GetString(123382103), new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1081,15 +1081,15 @@ internal sealed class PlotPainter
 
         // From here on, each label block is wrapped in a try, so a missing or duplicate catalog
         // entry skips only that block.
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PorePressure))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PorePressure))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PorePressure);
-                e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.PorePressure);
+                e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawXAxisLegend(e);
             }
@@ -1098,15 +1098,15 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.VectorDis))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.VectorDis))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.VectorDis);
-                e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.VectorDis);
+                e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawXAxisLegend(e);
             }
@@ -1115,15 +1115,15 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.VectorVel))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.VectorVel))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.VectorVel);
-                e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.VectorVel);
+                e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawXAxisLegend(e);
             }
@@ -1132,15 +1132,15 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.VectorAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.VectorAcc))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.VectorAcc);
-                e.Graphics.DrawString(entry.byu, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.VectorAcc);
+                e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawXAxisLegend(e);
             }
@@ -1152,40 +1152,21 @@ internal sealed class PlotPainter
 
         // Result-map blocks append a one-based index to the title and finish with the Y-axis
         // legend, not the X-axis legend.
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResXDisp))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResXDisp))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResXDisp);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResXDisp);
                 // FindIndex returns the first match in the list's current order. Because the list
                 // was reversed above, the series whose index is shown can differ from one paint to
                 // the next when several of this kind are present.
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResXDisp);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResXDisp);
                 // byr.Index is zero-based, so 0 is shown as 1.
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
-                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
-                DrawYAxisLegend(e);
-            }
-            catch (Exception)
-            {
-
-            }
-        }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResYDisp))
-        {
-            try
-            {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResYDisp);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResYDisp);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
-                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
-
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }
@@ -1194,17 +1175,17 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResXVel))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResYDisp))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResXVel);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResXVel);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResYDisp);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResYDisp);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }
@@ -1213,17 +1194,17 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResYVel))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResXVel))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResYVel);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResYVel);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResXVel);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResXVel);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }
@@ -1232,17 +1213,17 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResXAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResYVel))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResXAcc);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResXAcc);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResYVel);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResYVel);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }
@@ -1251,17 +1232,17 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.ResYAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResXAcc))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.ResYAcc);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.ResYAcc);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResXAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResXAcc);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }
@@ -1270,17 +1251,17 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PeakXAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResYAcc))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PeakXAcc);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.PeakXAcc);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResYAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResYAcc);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }
@@ -1289,17 +1270,17 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PeakYAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PeakXAcc))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PeakYAcc);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.PeakYAcc);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.PeakXAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.PeakXAcc);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }
@@ -1308,17 +1289,17 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PeakXAccTime))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PeakYAcc))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PeakXAccTime);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.PeakXAccTime);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.PeakYAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.PeakYAcc);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }
@@ -1327,17 +1308,17 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.PeakYAccTime))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PeakXAccTime))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.PeakYAccTime);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.PeakYAccTime);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.PeakXAccTime);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.PeakXAccTime);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }
@@ -1346,17 +1327,36 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.bys.mfj == ToolKind.StrTime))
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PeakYAccTime))
         {
             try
             {
-                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.dds == ToolKind.StrTime);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.bys.mfj == ToolKind.StrTime);
-                int number = PlotForm.ChartSeries[index].byr.Index + 1;
-                e.Graphics.DrawString(entry.byu + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.PeakYAccTime);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.PeakYAccTime);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
 
-                e.Graphics.DrawString(entry.byv, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+                DrawYAxisLegend(e);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.StrTime))
+        {
+            try
+            {
+                Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.StrTime);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.StrTime);
+                int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
+                e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
+                PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
+
+                e.Graphics.DrawString(entry.Description, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
                 DrawYAxisLegend(e);
             }

@@ -84,7 +84,7 @@ public sealed class PointEntryForm : Form {
 	/// button and the mouse handlers are restored, and pending points are cleared.
 	/// </summary>
 	private void PointEntryForm_FormClosed(object sender, FormClosedEventArgs ev) {
-		this.Owner.SelectTool.ActiveTool = ShapeToolbar.ToolKind.Default;
+		this.Owner.SelectTool.ActiveTool = ShapeToolbar.ToolKind.None;
 		this.Owner.ShowSelectionItem.Checked = false;
 		this.Owner.SelectTool.EditApplyButton.Enabled = true;
 
@@ -173,21 +173,21 @@ public sealed class PointEntryForm : Form {
 		switch (this.modeTabs.SelectedIndex) {
 			case 0:
 				this.Height = 250;
-				PolygonTool.SetMode(PolygonTool.InputMode.Marker);
+				PolygonTool.SetMode(PolygonTool.InputMode.Line);
 				this.undoButton.Enabled = false;
 				this.redoButton.Enabled = false;
 				break;
 			case 1:
 				this.Height = 320;
 				this.closedCheck.Checked = true;
-				PolygonTool.SetMode(PolygonTool.InputMode.Laser);
+				PolygonTool.SetMode(PolygonTool.InputMode.Polygon);
 				this.undoButton.Enabled = true;
 				this.redoButton.Enabled = true;
 				break;
 			case 2:
 				this.Height = 430;
 				this.filledCheck.Checked = true;
-				PolygonTool.SetMode(PolygonTool.InputMode.Node);
+				PolygonTool.SetMode(PolygonTool.InputMode.Parametric);
 				this.undoButton.Enabled = false;
 				this.redoButton.Enabled = false;
 				break;

@@ -49,23 +49,23 @@ internal sealed class PointLabelRenderer
 					{
 						// Only types 1 to 5 get a label; other types draw nothing even with
 						// ShowLabel set.
-						if (cell.Type == 1)
+						if (cell.Marker == 1)
 						{
 							e.Graphics.DrawRasterText(cell.X, cell.Y, ResourceStringCache.GetString(123372586), Color.Black);
 						}
-						else if (cell.Type == 2)
+						else if (cell.Marker == 2)
 						{
 							e.Graphics.DrawRasterText(cell.X, cell.Y, ResourceStringCache.GetString(123372578), Color.Black);
 						}
-						else if (cell.Type == 3)
+						else if (cell.Marker == 3)
 						{
 							e.Graphics.DrawRasterText(cell.X, cell.Y, ResourceStringCache.GetString(123442430), Color.Black);
 						}
-						else if (cell.Type == 4)
+						else if (cell.Marker == 4)
 						{
 							e.Graphics.DrawRasterText(cell.X, cell.Y, ResourceStringCache.GetString(123442421), Color.Black);
 						}
-						else if (cell.Type == 5)
+						else if (cell.Marker == 5)
 						{
 							e.Graphics.DrawRasterText(cell.X, cell.Y, ResourceStringCache.GetString(123442317), Color.Black);
 						}

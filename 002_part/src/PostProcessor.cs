@@ -83,10 +83,10 @@ public sealed partial class PostProcessor
             {
                 Element element = form.cew.fyh[row][column];
                 element.IsPlaced = true;
-                element.GetNodes()[0].ldc = true;
-                element.GetNodes()[1].ldc = true;
-                element.GetNodes()[2].ldc = true;
-                element.GetNodes()[3].ldc = true;
+                element.GetNodes()[0].IsActive = true;
+                element.GetNodes()[1].IsActive = true;
+                element.GetNodes()[2].IsActive = true;
+                element.GetNodes()[3].IsActive = true;
             }
         }
         StatisticsCalculator.UpdateStatistics();
@@ -132,27 +132,27 @@ public sealed partial class PostProcessor
         {
             foreach (Catalog entry in mainForm.TabGroups[tab])
             {
-                if (entry.byq == SelectionTarget.Node)
+                if (entry.Target == SelectionTarget.Node)
                 {
                     // Node and element entries use different summary calculators but fill the same
                     // six fields.
-                    nodeSummary = SampleSummary.ComputeRange(entry.bys.mfj);
-                    entry.bys.mfl = nodeSummary.Values;
-                    entry.bys.mfm = nodeSummary.Values;
-                    entry.bys.mfx = nodeSummary.Minimum;
-                    entry.bys.mga = nodeSummary.Maximum;
-                    entry.bys.mfy = nodeSummary.Minimum;
-                    entry.bys.mgb = nodeSummary.Maximum;
+                    nodeSummary = SampleSummary.ComputeRange(entry.Style.mfj);
+                    entry.Style.mfl = nodeSummary.Values;
+                    entry.Style.mfm = nodeSummary.Values;
+                    entry.Style.mfx = nodeSummary.Minimum;
+                    entry.Style.mga = nodeSummary.Maximum;
+                    entry.Style.mfy = nodeSummary.Minimum;
+                    entry.Style.mgb = nodeSummary.Maximum;
                 }
-                else if (entry.byq == SelectionTarget.Element)
+                else if (entry.Target == SelectionTarget.Zone)
                 {
-                    elementSummary = StatisticsResult.ComputeSummary(entry.bys.mfj);
-                    entry.bys.mfl = elementSummary.Values;
-                    entry.bys.mfm = elementSummary.Values;
-                    entry.bys.mfx = elementSummary.Minimum;
-                    entry.bys.mga = elementSummary.Maximum;
-                    entry.bys.mfy = elementSummary.Minimum;
-                    entry.bys.mgb = elementSummary.Maximum;
+                    elementSummary = StatisticsResult.ComputeSummary(entry.Style.mfj);
+                    entry.Style.mfl = elementSummary.Values;
+                    entry.Style.mfm = elementSummary.Values;
+                    entry.Style.mfx = elementSummary.Minimum;
+                    entry.Style.mga = elementSummary.Maximum;
+                    entry.Style.mfy = elementSummary.Minimum;
+                    entry.Style.mgb = elementSummary.Maximum;
                 }
             }
         }

@@ -45,8 +45,8 @@ class RenderOverlay
                     // Only placed elements are labelled. The label shows the first four nodes' mmr
                     // values, then Kind and Role. GetNodes must return at least four nodes.
                     if (sp.IsPlaced)
-                        e.Graphics.DrawRasterText(sp.Center, (sp.GetNodes()[0].mmr() + "," +
-                            sp.GetNodes()[1].mmr() + "," + sp.GetNodes()[2].mmr() + "," + sp.GetNodes()[3].mmr() +
+                        e.Graphics.DrawRasterText(sp.Center, (sp.GetNodes()[0].GetPoint() + "," +
+                            sp.GetNodes()[1].GetPoint() + "," + sp.GetNodes()[2].GetPoint() + "," + sp.GetNodes()[3].GetPoint() +
                             "," + sp.Kind + ", " + sp.Role).ToString(), System.Drawing.Color.Black);
                 }
             }

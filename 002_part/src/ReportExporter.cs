@@ -113,9 +113,9 @@ public sealed class ReportExporter
                 // repeated lcs ids but does not sort them, so they come out in the order they were
                 // first added.
                 foreach (Cell load in result.Loads)
-                    if (State.cew.fyj[load.lem][load.len].lcv == 0)
+                    if (State.cew.fyj[load.Row][load.Column].BoundaryFlag == 0)
                     {
-                        nodeIds.Add(load.lcs);
+                        nodeIds.Add(load.Number);
                     }
 
 
@@ -190,7 +190,7 @@ public sealed class ReportExporter
 
                     // The node ids are written in the order 1, 0, 3, 2 and not as stored. Every
                     // element must have at least four nodes, or the indexing throws.
-                    writer.WriteLine(elementNumber++.ToString().PadLeft(5, ' ') + element.GetNodes()[1].lcs.ToString().PadLeft(5, ' ') + element.GetNodes()[0].lcs.ToString().PadLeft(5, ' ') + element.GetNodes()[3].lcs.ToString().PadLeft(5, ' ') + element.GetNodes()[2].lcs.ToString().PadLeft(5, ' ') + State.ReportItems[element.MaterialIndex].mnd().ToString().PadLeft(5, ' ') + element.Scale.ToString(ResourceStringCache.GetString(123385388)).PadLeft(10, ' ') + element.Bias.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + element.Shift.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.Ratio.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.SamplesDeltaMean.ToString(ResourceStringCache.GetString(123372602)).PadLeft(10, ' ') + element.GetGroupIndex().ToString().PadLeft(5, ' '));
+                    writer.WriteLine(elementNumber++.ToString().PadLeft(5, ' ') + element.GetNodes()[1].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[0].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[3].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[2].Number.ToString().PadLeft(5, ' ') + State.ReportItems[element.MaterialIndex].mnd().ToString().PadLeft(5, ' ') + element.Scale.ToString(ResourceStringCache.GetString(123385388)).PadLeft(10, ' ') + element.Bias.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + element.Shift.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.Ratio.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.SamplesDeltaMean.ToString(ResourceStringCache.GetString(123372602)).PadLeft(10, ' ') + element.GetGroupIndex().ToString().PadLeft(5, ' '));
                 }
             }
 
@@ -199,7 +199,7 @@ public sealed class ReportExporter
             // are each padded to 13 characters.
             foreach (Cell node in State.cew.fyl)
             {
-                writer.WriteLine(node.lcs.ToString().PadLeft(5, ' ') + node.lct.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.lcu.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.lcv.ToString().PadLeft(5, ' ') + node.lcw.ToString().PadLeft(5, ' ') + node.led.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lee.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lef.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leg.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leh.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lei.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' '));
+                writer.WriteLine(node.Number.ToString().PadLeft(5, ' ') + node.X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.BoundaryFlag.ToString().PadLeft(5, ' ') + node.Marker.ToString().PadLeft(5, ' ') + node.led.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lee.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lef.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leg.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leh.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lei.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' '));
             }
         }
     }

@@ -109,7 +109,7 @@ public sealed class ReportWriter
 				var freeCells = new HashSet<int>();
 				foreach (Cell cell in result.Loads)
 				{
-					if (State.Model.CellGrid[cell.Row][cell.Column].Constraint == 0)
+					if (State.Model.CellGrid[cell.Row][cell.Column].BoundaryFlag == 0)
 					{
 						freeCells.Add(cell.Number);
 					}
@@ -223,7 +223,7 @@ public sealed class ReportWriter
 			streamWriter.WriteLine(ResourceStringCache.GetString(123357340));
 			foreach (Cell cell in State.Model.Cells)
 			{
-				streamWriter.WriteLine(cell.Number.ToString().PadLeft(5, ' ') + cell.X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + cell.Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + cell.Constraint.ToString().PadLeft(5, ' ') + cell.Marker.ToString().PadLeft(5, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' '));
+				streamWriter.WriteLine(cell.Number.ToString().PadLeft(5, ' ') + cell.X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + cell.Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + cell.BoundaryFlag.ToString().PadLeft(5, ' ') + cell.Marker.ToString().PadLeft(5, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' '));
 			}
 		}
 	}

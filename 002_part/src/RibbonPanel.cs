@@ -484,23 +484,23 @@ public sealed partial class RibbonPanel : UserControl {
 		for (int j = 0; j < MainWindow.cew.fyh[i].Count(); j++) {
 			Element tu = MainWindow.cew.fyh[i][j];
 			tu.MaterialIndex = 0;
-			tu.GetNodes()[0].lcz = false;
-			tu.GetNodes()[1].lcz = false;
-			tu.GetNodes()[2].lcz = false;
-			tu.GetNodes()[3].lcz = false;
-			tu.GetNodes()[0].lda = false;
-			tu.GetNodes()[1].lda = false;
-			tu.GetNodes()[2].lda = false;
-			tu.GetNodes()[3].lda = false;
+			tu.GetNodes()[0].IsVisible = false;
+			tu.GetNodes()[1].IsVisible = false;
+			tu.GetNodes()[2].IsVisible = false;
+			tu.GetNodes()[3].IsVisible = false;
+			tu.GetNodes()[0].IsFixed = false;
+			tu.GetNodes()[1].IsFixed = false;
+			tu.GetNodes()[2].IsFixed = false;
+			tu.GetNodes()[3].IsFixed = false;
 
-			tu.GetNodes()[0].lcw = 0;
-			tu.GetNodes()[1].lcw = 0;
-			tu.GetNodes()[2].lcw = 0;
-			tu.GetNodes()[3].lcw = 0;
-			tu.GetNodes()[0].lcv = 0;
-			tu.GetNodes()[1].lcv = 0;
-			tu.GetNodes()[2].lcv = 0;
-			tu.GetNodes()[3].lcv = 0;
+			tu.GetNodes()[0].Marker = 0;
+			tu.GetNodes()[1].Marker = 0;
+			tu.GetNodes()[2].Marker = 0;
+			tu.GetNodes()[3].Marker = 0;
+			tu.GetNodes()[0].BoundaryFlag = 0;
+			tu.GetNodes()[1].BoundaryFlag = 0;
+			tu.GetNodes()[2].BoundaryFlag = 0;
+			tu.GetNodes()[3].BoundaryFlag = 0;
 
 		}
 	}

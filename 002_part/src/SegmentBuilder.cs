@@ -27,19 +27,19 @@ internal sealed class SegmentBuilder
                 bool hasSecond = false;
                 bool hasThird = false;
                 bool hasFourth = false;
-                if (Project.cew.UniquePoints.Contains(element.GetNodes()[0].mmr()))
+                if (Project.cew.UniquePoints.Contains(element.GetNodes()[0].GetPoint()))
                 {
                     hasFirst = true;
                 }
-                if (Project.cew.UniquePoints.Contains(element.GetNodes()[1].mmr()))
+                if (Project.cew.UniquePoints.Contains(element.GetNodes()[1].GetPoint()))
                 {
                     hasSecond = true;
                 }
-                if (Project.cew.UniquePoints.Contains(element.GetNodes()[2].mmr()))
+                if (Project.cew.UniquePoints.Contains(element.GetNodes()[2].GetPoint()))
                 {
                     hasThird = true;
                 }
-                if (Project.cew.UniquePoints.Contains(element.GetNodes()[3].mmr()))
+                if (Project.cew.UniquePoints.Contains(element.GetNodes()[3].GetPoint()))
                 {
                     hasFourth = true;
                 }

@@ -98,7 +98,7 @@ public sealed class SegmentChainer
 		Cell current = cells[0];
 		Cell nearest = new Cell();
 		List<PointF> points = new List<PointF>();
-		points.Add(current.GetCenter());
+		points.Add(current.GetPoint());
 		int count = Enumerable.Count<Cell>(cells);
 		List<Cell> remaining = cells;
 		remaining.Remove(current);
@@ -109,7 +109,7 @@ public sealed class SegmentChainer
 			float minDistance = 3.40282347E+38f;
 			foreach (Cell cell in remaining)
 			{
-				float distance = Geometry.Distance(current.GetCenter(), cell.GetCenter());
+				float distance = Geometry.Distance(current.GetPoint(), cell.GetPoint());
 				if (distance >= minDistance)
 				{
 					continue;
@@ -117,7 +117,7 @@ public sealed class SegmentChainer
 				minDistance = distance;
 				nearest = cell;
 			}
-			points.Add(nearest.GetCenter());
+			points.Add(nearest.GetPoint());
 			remaining.Remove(nearest);
 			current = nearest;
 		}

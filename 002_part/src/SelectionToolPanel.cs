@@ -141,11 +141,11 @@ public sealed class SelectionToolPanel : UserControl
 	{
 		foreach (Cell cell in Editor.cew.fyl)
 		{
-			if (Geometry.dnx(cell.mmr(), area))
+			if (Geometry.dnx(cell.GetPoint(), area))
 			{
 				// State 3 cells are in fyn; removing such a cell makes it 0, and a 0 cell becomes
 				// 3 and is added, so a cell moves between the two states.
-				if (cell.lcw == 3)
+				if (cell.Marker == 3)
 				{
 					int index = Editor.cew.fyn.FindIndex(c => c == cell);
 					Editor.cew.fyn.RemoveAt(index);
@@ -153,20 +153,20 @@ public sealed class SelectionToolPanel : UserControl
 					// whatever the previous toggled cell received.
 					MouseSelectionModeCounter = 0;
 				}
-				else if (cell.lcw == 0)
+				else if (cell.Marker == 0)
 				{
-					cell.lcy = true;
+					cell.IsSelected = true;
 					Editor.cew.fyn.Add(cell);
 					MouseSelectionModeCounter = 3;
 				}
-				cell.lcw = MouseSelectionModeCounter;
+				cell.Marker = MouseSelectionModeCounter;
 			}
 		}
 		// The store is written once after the whole rectangle, not once per cell.
 		CellStateStore.RunWriter();
 		// fyn is kept sorted by state after every change; the list is replaced, not sorted in
 		// place.
-		Editor.cew.fyn = Editor.cew.fyn.OrderBy(f => f.lcw).ToList();
+		Editor.cew.fyn = Editor.cew.fyn.OrderBy(f => f.Marker).ToList();
 	}
 
 	void OnCanvasMouseDown(object sender, MouseEventArgs e)
@@ -175,27 +175,27 @@ public sealed class SelectionToolPanel : UserControl
 		{
 			// The hit box is built around the active cell with DrawingDefaults.DefaultWidth, so a
 			// click counts only near that cell.
-			var pp2 = new RectangleF(GeometryHelper.jfi(ActiveSelection.fji.mmr(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth));
+			var pp2 = new RectangleF(GeometryHelper.jfi(ActiveSelection.fji.GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth));
 			if (Geometry.dnx(Editor.CursorWorldPoint, pp2))
 			{
-				switch (ActiveSelection.fji.lcw)
+				switch (ActiveSelection.fji.Marker)
 				{
 					case 3:
 						Editor.cew.fyn.Remove(ActiveSelection.fji);
 						MouseSelectionModeCounter = 0;
 						break;
 					case 0:
-						ActiveSelection.fji.lcy = true;
+						ActiveSelection.fji.IsSelected = true;
 						Editor.cew.fyn.Add(ActiveSelection.fji);
 						MouseSelectionModeCounter = 3;
 						break;
 				}
-				ActiveSelection.fji.lcw = MouseSelectionModeCounter;
+				ActiveSelection.fji.Marker = MouseSelectionModeCounter;
 				CellStateStore.RunWriter();
 			}
 		}
 		// Runs on every mouse down, even when nothing was toggled.
-		Editor.cew.fyn = Editor.cew.fyn.OrderBy(f => f.lcw).ToList();
+		Editor.cew.fyn = Editor.cew.fyn.OrderBy(f => f.Marker).ToList();
 	}
 
 	void OnCanvasMouseMove(object sender, MouseEventArgs e)
@@ -245,13 +245,13 @@ public sealed class SelectionToolPanel : UserControl
 		Editor.cew.fyn = new List<Cell>();
 		foreach (var g in Editor.cew.fyl)
 		{
-			if (Geometry.dnx(g.mmr(), area))
+			if (Geometry.dnx(g.GetPoint(), area))
 			{
-				g.lcw = MouseSelectionModeCounter;
+				g.Marker = MouseSelectionModeCounter;
 
 				if (MouseSelectionModeCounter != 0)
 				{
-					g.lcy = true;
+					g.IsSelected = true;
 					Editor.cew.fyn.Add(g);
 				}
 			}
@@ -345,7 +345,7 @@ public sealed class SelectionToolPanel : UserControl
 	void OnPointSetEditorClicked(object sender , EventArgs e)
 	{
 		Editor.PolylineModeItem.Checked	= true;
-		Editor.ColorSettings	= new PointSetEditorForm(PointSetEditorForm.PanelKind.select);
+		Editor.ColorSettings	= new PointSetEditorForm(PointSetEditorForm.PanelKind.Default);
 		Editor.ColorSettings.Show(this);
 	}
 
@@ -366,7 +366,7 @@ public sealed class SelectionToolPanel : UserControl
 			ModelPart.SetItemValue(0, ToolKind.Polyline, false, 100);
 			Editor.PolylineModeItem.Checked	= false;
 			PolygonSelector.Deactivate();
-			Editor.ceo			= MainForm.EditMode.none;
+			Editor.ceo			= MainForm.EditMode.None;
 			PointTool.ResetTool();
 		}
 	}

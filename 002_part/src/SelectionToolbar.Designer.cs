@@ -626,8 +626,8 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 	{
 		for (int column = 0; column < System.Linq.Enumerable.Count(Document.cew.fyj[row]); column++)
 		{
-			Document.cew.fyj[row][column].lcv = 0;
-			Document.cew.fyj[row][column].lcw = 0;
+			Document.cew.fyj[row][column].BoundaryFlag = 0;
+			Document.cew.fyj[row][column].Marker = 0;
 		}
 	}
 	

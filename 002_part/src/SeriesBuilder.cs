@@ -32,7 +32,7 @@ internal sealed class SeriesBuilder
                             x = cell.X;
                             // Each value is normalized by the layer's CornerA.Y, e.g. 3 / 6 gives
                             // 0.5.
-                            y = cell.Values[layerIndex][channel] / mainForm.Layers[layerIndex].CornerA.Y;
+                            y = cell.ldj[layerIndex][channel] / mainForm.Layers[layerIndex].CornerA.Y;
                             pointPairList.Add((double)x, (double)y);
                         }
                         seriesList.Add(pointPairList);

@@ -32,7 +32,7 @@ internal sealed class SeriesExtractor
                         foreach (Cell cell in form.Data.Connections)
                         {
                             x = cell.X;
-                            y = cell.Values[layer][series];
+                            y = cell.ldj[layer][series];
                             points.Add(x, y);
                         }
 

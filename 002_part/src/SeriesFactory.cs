@@ -20,15 +20,15 @@ internal sealed class SeriesFactory
     public static Catalog CreateBoundarySeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Boundary;
+        catalog.Style.Mode = ToolKind.Boundary;
         // Single throws if Catalog.Labels has no entry for this kind, or more than one. Every
         // titled layer therefore needs exactly one label.
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Boundary).FieldName;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Boundary).Name;
         // The boundary and lithology layers use a Zoom of -1, unlike the 0, 0.5 or 1 used
         // elsewhere.
-        catalog.Attributes.Zoom = -1f;
-        catalog.Attributes.ColorStart = ChartViewModes.DefaultTextColor;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.Zoom = -1f;
+        catalog.Style.ColorStart = ChartViewModes.DefaultTextColor;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         catalog.IsDraw = aisnode;
         return catalog;
     }
@@ -36,11 +36,11 @@ internal sealed class SeriesFactory
     public static Catalog CreateDistortionSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Distortion;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Distortion).FieldName;
-        catalog.Attributes.ColorStart = Color.Black;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
-        catalog.Attributes.Zoom = 1f;
+        catalog.Style.Mode = ToolKind.Distortion;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Distortion).Name;
+        catalog.Style.ColorStart = Color.Black;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.Zoom = 1f;
         catalog.IsDraw = aisnode;
         return catalog;
     }
@@ -48,12 +48,12 @@ internal sealed class SeriesFactory
     public static Catalog CreateModelSeries(bool aisMesh)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Model;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Model).FieldName;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
-        catalog.Attributes.ColorStart = ChartViewModes.GridShadowColor;
-        catalog.Attributes.Zoom = 0f;
-        catalog.Attributes.Samples = 100;
+        catalog.Style.Mode = ToolKind.Model;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Model).Name;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.ColorStart = ChartViewModes.GridShadowColor;
+        catalog.Style.Zoom = 0f;
+        catalog.Style.Samples = 100;
         catalog.IsDraw = aisMesh;
         return catalog;
     }
@@ -61,12 +61,12 @@ internal sealed class SeriesFactory
     public static Catalog CreateLithologySeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Lithology;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Lithology).FieldName;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
-        catalog.Attributes.Zoom = -1f;
+        catalog.Style.Mode = ToolKind.Lithology;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Lithology).Name;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.Zoom = -1f;
         // Color.Empty leaves the start colour unset rather than choosing a real colour.
-        catalog.Attributes.ColorStart = Color.Empty;
+        catalog.Style.ColorStart = Color.Empty;
         catalog.IsDraw = aisnode;
         return catalog;
     }
@@ -74,51 +74,51 @@ internal sealed class SeriesFactory
     public static Catalog CreateOutputSeries(bool aisDraw)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Output;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Output).FieldName;
+        catalog.Style.Mode = ToolKind.Output;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Output).Name;
         catalog.IsDraw = aisDraw;
-        catalog.Attributes.Zoom = 0.5f;
-        catalog.Attributes.ColorStart = Color.Red;
-        catalog.Attributes.ShowZero = false;
+        catalog.Style.Zoom = 0.5f;
+        catalog.Style.ColorStart = Color.Red;
+        catalog.Style.ShowZero = false;
         // A new list is built on every call, so catalogs never share a visibility list.
-        catalog.Attributes.Visibility = new List<bool>();
+        catalog.Style.Visibility = new List<bool>();
         // Each entry in TimeKinds gets one visibility flag, starting as true, so both lists keep
         // the same length. An empty TimeKinds gives an empty list.
-        foreach (Cell timedata in SeriesFactory.CurrentProject.Model.TimeKinds) catalog.Attributes.Visibility.Add(true);
+        foreach (Cell timedata in SeriesFactory.CurrentProject.Model.TimeKinds) catalog.Style.Visibility.Add(true);
         return catalog;
     }
 
     public static Catalog CreateOutNumSeries(bool aisDraw)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.OutNum;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.OutNum).FieldName;
+        catalog.Style.Mode = ToolKind.OutNum;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.OutNum).Name;
         catalog.IsDraw = aisDraw;
-        catalog.Attributes.Zoom = 0.5f;
-        catalog.Attributes.ColorStart = Color.Red;
-        catalog.Attributes.ShowZero = true;
+        catalog.Style.Zoom = 0.5f;
+        catalog.Style.ColorStart = Color.Red;
+        catalog.Style.ShowZero = true;
         return catalog;
     }
 
     public static Catalog CreateSliceLineSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.SliceLine;
-        catalog.Attributes.Title =
-        Catalog.Labels.Single(t => t.Kind == ToolKind.SliceLine).FieldName;
+        catalog.Style.Mode = ToolKind.SliceLine;
+        catalog.Style.Title =
+        Catalog.Labels.Single(t => t.Kind == ToolKind.SliceLine).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.Zoom = 0.5f;
-        catalog.Attributes.ColorStart = Color.Red;
-        catalog.Attributes.FillColor = Color.FromArgb(35, 120, 200);
-        catalog.Attributes.Samples = 50;
-        catalog.Attributes.ShowZero = true;
-        catalog.Attributes.IsLogarithmic = true;
+        catalog.Style.Zoom = 0.5f;
+        catalog.Style.ColorStart = Color.Red;
+        catalog.Style.FillColor = Color.FromArgb(35, 120, 200);
+        catalog.Style.Samples = 50;
+        catalog.Style.ShowZero = true;
+        catalog.Style.IsLogarithmic = true;
         // Each entry in KindXYZCyls gets one Enabled flag, starting as true. If the model has
         // none, the list stays empty.
-        catalog.Attributes.Enabled = new List<bool>();
+        catalog.Style.Enabled = new List<bool>();
         foreach (AnalysisResult xyzcyl in SeriesFactory.CurrentProject.Model.KindXYZCyls)
         {
-            catalog.Attributes.Enabled.Add(true);
+            catalog.Style.Enabled.Add(true);
         }
         return catalog;
     }
@@ -126,48 +126,48 @@ internal sealed class SeriesFactory
     public static Catalog CreateSliceNumSeries(bool aisDraw)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.SliceNum;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.SliceNum).FieldName;
+        catalog.Style.Mode = ToolKind.SliceNum;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.SliceNum).Name;
         catalog.IsDraw = aisDraw;
-        catalog.Attributes.Zoom = 0.5f;
-        catalog.Attributes.ColorStart = Color.Black;
-        catalog.Attributes.ShowZero = true;
+        catalog.Style.Zoom = 0.5f;
+        catalog.Style.ColorStart = Color.Black;
+        catalog.Style.ShowZero = true;
         return catalog;
     }
 
     public static Catalog CreateUserDataSeries(bool aisDraw)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.UserDefinedData;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.UserDefinedData).FieldName;
+        catalog.Style.Mode = ToolKind.UserDefinedData;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.UserDefinedData).Name;
         catalog.IsDraw = aisDraw;
-        catalog.Attributes.ColorStart = Color.Black;
-        catalog.Attributes.Samples = 100;
-        catalog.Attributes.Spacing = 1.0f;
+        catalog.Style.ColorStart = Color.Black;
+        catalog.Style.Samples = 100;
+        catalog.Style.Spacing = 1.0f;
         // The user-data layer starts with an empty, non-null entry list, so callers can add shapes
         // at once.
-        catalog.Attributes.Entries = new List<Shape2>();
+        catalog.Style.Entries = new List<Shape2>();
         return catalog;
     }
 
     public static Catalog CreateGridSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Grid;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Grid).FieldName;
-        catalog.Attributes.ColorStart = ChartViewModes.GreenColor;
-        catalog.Attributes.Zoom = 0f;
-        catalog.Attributes.ShowLegend = false;
-        catalog.Attributes.Samples = 100;
-        catalog.Attributes.ShowGrid = false;
-        catalog.Attributes.MinX = 0f;
-        catalog.Attributes.MaxX = catalog.Attributes.MinX;
-        catalog.Attributes.ShowAxes = false;
-        catalog.Attributes.MinY = 0f;
-        catalog.Attributes.MaxX = catalog.Attributes.MinY;
-        catalog.Attributes.ShowLabels = false;
-        catalog.Attributes.Precision = 0;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.Mode = ToolKind.Grid;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Grid).Name;
+        catalog.Style.ColorStart = ChartViewModes.GreenColor;
+        catalog.Style.Zoom = 0f;
+        catalog.Style.ShowLegend = false;
+        catalog.Style.Samples = 100;
+        catalog.Style.ShowGrid = false;
+        catalog.Style.MinX = 0f;
+        catalog.Style.MaxX = catalog.Style.MinX;
+        catalog.Style.ShowAxes = false;
+        catalog.Style.MinY = 0f;
+        catalog.Style.MaxX = catalog.Style.MinY;
+        catalog.Style.ShowLabels = false;
+        catalog.Style.Precision = 0;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         catalog.IsDraw = aisnode;
         // Grid picks and the layers below it work on nodes, not zones.
         catalog.Target = SelectionTarget.Node;
@@ -177,191 +177,191 @@ internal sealed class SeriesFactory
     public static Catalog CreateGridVirtualSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.GridVirtual;
+        catalog.Style.Mode = ToolKind.GridVirtual;
         // This kind takes its title from the enum name rather than from Catalog.Labels, so it
         // needs no label entry.
-        catalog.Attributes.Title = ToolKind.GridVirtual.ToString();
+        catalog.Style.Title = ToolKind.GridVirtual.ToString();
         catalog.IsDraw = aisnode;
         catalog.Target = SelectionTarget.Node;
-        catalog.Attributes.ColorStart = ChartViewModes.GreenColor;
-        catalog.Attributes.Zoom = 0f;
-        catalog.Attributes.ShowLegend = false;
-        catalog.Attributes.Samples = 100;
+        catalog.Style.ColorStart = ChartViewModes.GreenColor;
+        catalog.Style.Zoom = 0f;
+        catalog.Style.ShowLegend = false;
+        catalog.Style.Samples = 100;
 
-        catalog.Attributes.ShowGrid = false;
-        catalog.Attributes.MinX = 0f;
-        catalog.Attributes.MaxX = catalog.Attributes.MinX;
-        catalog.Attributes.ShowAxes = false;
-        catalog.Attributes.MinY = 0f;
-        catalog.Attributes.MaxX = catalog.Attributes.MinY;
+        catalog.Style.ShowGrid = false;
+        catalog.Style.MinX = 0f;
+        catalog.Style.MaxX = catalog.Style.MinX;
+        catalog.Style.ShowAxes = false;
+        catalog.Style.MinY = 0f;
+        catalog.Style.MaxX = catalog.Style.MinY;
 
-        catalog.Attributes.ShowLabels = false;
-        catalog.Attributes.Precision = 0;
+        catalog.Style.ShowLabels = false;
+        catalog.Style.Precision = 0;
 
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateRegionSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Region;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Region).FieldName;
+        catalog.Style.Mode = ToolKind.Region;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Region).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.Samples = 100;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.Samples = 100;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateBlockSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Block;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Block).FieldName;
+        catalog.Style.Mode = ToolKind.Block;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Block).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.ColorStart = ChartViewModes.DefaultFillColor;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.ColorStart = ChartViewModes.DefaultFillColor;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateDxfSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.DXF;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.DXF).FieldName;
+        catalog.Style.Mode = ToolKind.DXF;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.DXF).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.ColorStart = ChartViewModes.GrayColor;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.ColorStart = ChartViewModes.GrayColor;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateMarkSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Mark;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Mark).FieldName;
+        catalog.Style.Mode = ToolKind.Mark;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Mark).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateFixSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Fix;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Fix).FieldName;
+        catalog.Style.Mode = ToolKind.Fix;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Fix).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateNodeNumberSeries(bool aisDraw)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.NodeNumber;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.NodeNumber).FieldName;
+        catalog.Style.Mode = ToolKind.NodeNumber;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.NodeNumber).Name;
         catalog.IsDraw = aisDraw;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateZoneNumberSeries(bool aisDraw)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.ZoneNumber;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.ZoneNumber).FieldName;
+        catalog.Style.Mode = ToolKind.ZoneNumber;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.ZoneNumber).Name;
         catalog.IsDraw = aisDraw;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreatePolylineSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Polyline;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Polyline).FieldName;
+        catalog.Style.Mode = ToolKind.Polyline;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Polyline).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateSegmentSelectSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.SegmentSelect;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.SegmentSelect).FieldName;
+        catalog.Style.Mode = ToolKind.SegmentSelect;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.SegmentSelect).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateSegmentHighlightSeries(bool aisDraw)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.SegmentHighlight;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.SegmentHighlight).FieldName;
+        catalog.Style.Mode = ToolKind.SegmentHighlight;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.SegmentHighlight).Name;
         catalog.IsDraw = aisDraw;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateVertexSelectSeries(bool aisDraw)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.VertexSelect;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.VertexSelect).FieldName;
+        catalog.Style.Mode = ToolKind.VertexSelect;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.VertexSelect).Name;
         catalog.IsDraw = aisDraw;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateMeasureSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.Measure;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Measure).FieldName;
+        catalog.Style.Mode = ToolKind.Measure;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.Measure).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateWaterTableSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.WaterTable;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.WaterTable).FieldName;
+        catalog.Style.Mode = ToolKind.WaterTable;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.WaterTable).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.ColorStart = ChartViewModes.BlueColor;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.ColorStart = ChartViewModes.BlueColor;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateZoneSelectSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.zoneSelectd;
+        catalog.Style.Mode = ToolKind.zoneSelectd;
         // The zone-select layer has no label lookup and an empty title, so Labels needs no entry
         // for this kind.
-        catalog.Attributes.Title = string.Empty;
+        catalog.Style.Title = string.Empty;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateVectorDisSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.VectorDis;
+        catalog.Style.Mode = ToolKind.VectorDis;
         // The title is looked up before the scan so that a missing label fails before the parallel
         // work starts.
-        string title = Catalog.Labels.Single(t => t.Kind == ToolKind.VectorDis).FieldName;
+        string title = Catalog.Labels.Single(t => t.Kind == ToolKind.VectorDis).Name;
         catalog.Target = SelectionTarget.Node;
-        catalog.Attributes.Title = title;
+        catalog.Style.Title = title;
         // MinX starts at float.MaxValue so the first magnitude always replaces it. MinY starts at
         // float.MinValue and collects the largest magnitude. With no nodes, both keep these
         // starting values.
-        catalog.Attributes.MinX = float.MaxValue;
-        catalog.Attributes.MinY = float.MinValue;
+        catalog.Style.MinX = float.MaxValue;
+        catalog.Style.MinY = float.MinValue;
         object sync = new object();
         // Each iteration of Parallel.For handles one node, from 0 up to but not including
         // Model.Nodes. Outputs must hold at least that many entries.
@@ -378,30 +378,30 @@ internal sealed class SeriesFactory
                 // threads.
                 lock (sync)
                 {
-                    if (dis <= catalog.Attributes.MinX) catalog.Attributes.MinX = (float)dis;
-                    if (dis >= catalog.Attributes.MinY) catalog.Attributes.MinY = (float)dis;
+                    if (dis <= catalog.Style.MinX) catalog.Style.MinX = (float)dis;
+                    if (dis >= catalog.Style.MinY) catalog.Style.MinY = (float)dis;
                 }
             }
         });
         // This copies the scanned extremes into the Max fields, and it runs only after
         // Parallel.For has finished every node.
-        catalog.Attributes.MaxX = catalog.Attributes.MinX;
-        catalog.Attributes.MaxY = catalog.Attributes.MinY;
+        catalog.Style.MaxX = catalog.Style.MinX;
+        catalog.Style.MaxY = catalog.Style.MinY;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.ColorStart = ChartViewModes.RedColor;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.ColorStart = ChartViewModes.RedColor;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateVectorVelSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.VectorVel;
-        string title = Catalog.Labels.Single(t => t.Kind == ToolKind.VectorVel).FieldName;
+        catalog.Style.Mode = ToolKind.VectorVel;
+        string title = Catalog.Labels.Single(t => t.Kind == ToolKind.VectorVel).Name;
         catalog.Target = SelectionTarget.Node;
-        catalog.Attributes.Title = title;
-        catalog.Attributes.MinX = float.MaxValue;
-        catalog.Attributes.MinY = float.MinValue;
+        catalog.Style.Title = title;
+        catalog.Style.MinX = float.MaxValue;
+        catalog.Style.MinY = float.MinValue;
         object sync = new object();
         // This scans every node and output step the same way as the displacement layer, but uses
         // velocity components.
@@ -415,30 +415,30 @@ internal sealed class SeriesFactory
                     + SeriesFactory.CurrentProject.Model.Outputs[i][j].Vz * SeriesFactory.CurrentProject.Model.Outputs[i][j].Vz));
                 lock (sync)
                 {
-                    if (vel <= catalog.Attributes.MinX) catalog.Attributes.MinX = (float)vel;
-                    if (vel >= catalog.Attributes.MinY) catalog.Attributes.MinY = (float)vel;
+                    if (vel <= catalog.Style.MinX) catalog.Style.MinX = (float)vel;
+                    if (vel >= catalog.Style.MinY) catalog.Style.MinY = (float)vel;
                 }
             }
         });
         // This copies the scanned extremes into the Max fields after all iterations have finished.
-        catalog.Attributes.MaxX = catalog.Attributes.MinX;
-        catalog.Attributes.MaxY = catalog.Attributes.MinY;
+        catalog.Style.MaxX = catalog.Style.MinX;
+        catalog.Style.MaxY = catalog.Style.MinY;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.ColorStart = ChartViewModes.DarkGreenColor;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.ColorStart = ChartViewModes.DarkGreenColor;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateVectorAccSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.VectorAcc;
-        string title = Catalog.Labels.Single(t => t.Kind == ToolKind.VectorAcc).FieldName;
+        catalog.Style.Mode = ToolKind.VectorAcc;
+        string title = Catalog.Labels.Single(t => t.Kind == ToolKind.VectorAcc).Name;
         catalog.Target = SelectionTarget.Node;
-        catalog.Attributes.Title = title;
+        catalog.Style.Title = title;
 
-        catalog.Attributes.MinX = float.MaxValue;
-        catalog.Attributes.MinY = float.MinValue;
+        catalog.Style.MinX = float.MaxValue;
+        catalog.Style.MinY = float.MinValue;
         object sync = new object();
         // This scans every node and output step the same way, but uses acceleration components.
         Parallel.For(0, SeriesFactory.CurrentProject.Model.Nodes, i =>
@@ -451,27 +451,27 @@ internal sealed class SeriesFactory
                     + SeriesFactory.CurrentProject.Model.Outputs[i][j].Az * SeriesFactory.CurrentProject.Model.Outputs[i][j].Az));
                 lock (sync)
                 {
-                    if (acc <= catalog.Attributes.MinX) catalog.Attributes.MinX = (float)acc;
-                    if (acc >= catalog.Attributes.MinY) catalog.Attributes.MinY = (float)acc;
+                    if (acc <= catalog.Style.MinX) catalog.Style.MinX = (float)acc;
+                    if (acc >= catalog.Style.MinY) catalog.Style.MinY = (float)acc;
                 }
             }
         });
         // This copies the scanned extremes into the Max fields after all iterations have finished.
-        catalog.Attributes.MaxX = catalog.Attributes.MinX;
-        catalog.Attributes.MaxY = catalog.Attributes.MinY;
+        catalog.Style.MaxX = catalog.Style.MinX;
+        catalog.Style.MaxY = catalog.Style.MinY;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.ColorStart = ChartViewModes.LightBlueColor;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.ColorStart = ChartViewModes.LightBlueColor;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
     public static Catalog CreateTensionCompressionSeries(bool aisnode)
     {
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = ToolKind.TensionCompression;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.TensionCompression).FieldName;
+        catalog.Style.Mode = ToolKind.TensionCompression;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == ToolKind.TensionCompression).Name;
         catalog.IsDraw = aisnode;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.None;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.None;
         return catalog;
     }
 
@@ -486,30 +486,30 @@ internal sealed class SeriesFactory
         StatisticsResult sort = StatisticsResult.ComputeSummary(kind);
         StatisticsResult theother = sort;
         Catalog catalog = new Catalog();
-        catalog.Attributes.Mode = kind;
-        catalog.Attributes.Title = Catalog.Labels.Single(t => t.Kind == kind).FieldName;
+        catalog.Style.Mode = kind;
+        catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == kind).Name;
         catalog.IsDraw = aisnode;
         catalog.Target = SelectionTarget.Zone;
-        catalog.Attributes.Values = sort.Values;
-        catalog.Attributes.Errors = theother.Values;
-        catalog.Attributes.ColorStart = Color.FromArgb(100, 100, 100);
-        catalog.Attributes.ColorEnd = Color.Red;
-        catalog.Attributes.LineColor = Color.Blue;
-        catalog.Attributes.Zoom = 0f;
-        catalog.Attributes.ShowLegend = false;
-        catalog.Attributes.Samples = 100;
-        catalog.Attributes.ShowGrid = false;
+        catalog.Style.Values = sort.Values;
+        catalog.Style.Errors = theother.Values;
+        catalog.Style.ColorStart = Color.FromArgb(100, 100, 100);
+        catalog.Style.ColorEnd = Color.Red;
+        catalog.Style.LineColor = Color.Blue;
+        catalog.Style.Zoom = 0f;
+        catalog.Style.ShowLegend = false;
+        catalog.Style.Samples = 100;
+        catalog.Style.ShowGrid = false;
         // MinX is filled from the summary's Minimum and MinY from its Maximum. Each is then copied
         // into its matching Max field.
-        catalog.Attributes.MinX = sort.Minimum;
-        catalog.Attributes.MaxX = catalog.Attributes.MinX;
-        catalog.Attributes.ShowAxes = false;
-        catalog.Attributes.MinY = sort.Maximum;
-        catalog.Attributes.MaxY = catalog.Attributes.MinY;
-        catalog.Attributes.ShowLabels = false;
+        catalog.Style.MinX = sort.Minimum;
+        catalog.Style.MaxX = catalog.Style.MinX;
+        catalog.Style.ShowAxes = false;
+        catalog.Style.MinY = sort.Maximum;
+        catalog.Style.MaxY = catalog.Style.MinY;
+        catalog.Style.ShowLabels = false;
         // The contour layers use a Precision of 10, while the grid layers use 0.
-        catalog.Attributes.Precision = 10;
-        catalog.Attributes.FillStyle = SeriesStyle.FillKind.Solid;
+        catalog.Style.Precision = 10;
+        catalog.Style.FillStyle = SeriesStyle.FillKind.Solid;
         return catalog;
     }
 
@@ -522,29 +522,29 @@ internal sealed class SeriesFactory
         StatisticsResult sort = StatisticsResult.ComputeSummary(kind);
         StatisticsResult theother = sort;
         Catalog UDlayer = new Catalog();
-        UDlayer.Attributes.Mode = kind;
-        UDlayer.Attributes.Title = Catalog.Labels.Single(t => t.Kind == kind).FieldName;
+        UDlayer.Style.Mode = kind;
+        UDlayer.Style.Title = Catalog.Labels.Single(t => t.Kind == kind).Name;
         UDlayer.IsDraw = aisDraw;
         UDlayer.Target = SelectionTarget.Zone;
-        UDlayer.Attributes.Values = sort.Values;
-        UDlayer.Attributes.Errors = theother.Values;
-        UDlayer.Attributes.ColorStart = Color.FromArgb(100, 100, 100);
-        UDlayer.Attributes.ColorEnd = Color.Red;
-        UDlayer.Attributes.LineColor = Color.Blue;
-        UDlayer.Attributes.Zoom = 0f;
-        UDlayer.Attributes.ShowLegend = false;
-        UDlayer.Attributes.Samples = 100;
-        UDlayer.Attributes.ShowGrid = false;
-        UDlayer.Attributes.MinX = sort.Minimum;
-        UDlayer.Attributes.MaxX = UDlayer.Attributes.MinX;
-        UDlayer.Attributes.ShowAxes = false;
-        UDlayer.Attributes.MinY = sort.Maximum;
-        UDlayer.Attributes.MaxY = UDlayer.Attributes.MinY;
-        UDlayer.Attributes.ShowLabels = false;
-        UDlayer.Attributes.Precision = 10;
-        UDlayer.Attributes.FillStyle = SeriesStyle.FillKind.Solid;
+        UDlayer.Style.Values = sort.Values;
+        UDlayer.Style.Errors = theother.Values;
+        UDlayer.Style.ColorStart = Color.FromArgb(100, 100, 100);
+        UDlayer.Style.ColorEnd = Color.Red;
+        UDlayer.Style.LineColor = Color.Blue;
+        UDlayer.Style.Zoom = 0f;
+        UDlayer.Style.ShowLegend = false;
+        UDlayer.Style.Samples = 100;
+        UDlayer.Style.ShowGrid = false;
+        UDlayer.Style.MinX = sort.Minimum;
+        UDlayer.Style.MaxX = UDlayer.Style.MinX;
+        UDlayer.Style.ShowAxes = false;
+        UDlayer.Style.MinY = sort.Maximum;
+        UDlayer.Style.MaxY = UDlayer.Style.MinY;
+        UDlayer.Style.ShowLabels = false;
+        UDlayer.Style.Precision = 10;
+        UDlayer.Style.FillStyle = SeriesStyle.FillKind.Solid;
         // A new list is made on each call, so label layers never share labels.
-        UDlayer.Attributes.Labels = new List<string>();
+        UDlayer.Style.Labels = new List<string>();
         return UDlayer;
     }
 
@@ -559,28 +559,28 @@ internal sealed class SeriesFactory
         SampleSummary sort = SampleSummary.ComputeRange(kind);
         SampleSummary theother = sort;
         Catalog nodeLayer = new Catalog();
-        nodeLayer.Attributes.Mode = kind;
-        nodeLayer.Attributes.Title = Catalog.Labels.Single(t => t.Kind == kind).FieldName;
+        nodeLayer.Style.Mode = kind;
+        nodeLayer.Style.Title = Catalog.Labels.Single(t => t.Kind == kind).Name;
         nodeLayer.IsDraw = aisDraw;
         nodeLayer.Target = SelectionTarget.Node;
-        nodeLayer.Attributes.Values = sort.Values;
-        nodeLayer.Attributes.Errors = theother.Values;
-        nodeLayer.Attributes.ColorStart = Color.FromArgb(100, 100, 100);
-        nodeLayer.Attributes.ColorEnd = Color.Red;
-        nodeLayer.Attributes.LineColor = Color.Blue;
-        nodeLayer.Attributes.Zoom = 0f;
-        nodeLayer.Attributes.ShowLegend = false;
-        nodeLayer.Attributes.Samples = 100;
-        nodeLayer.Attributes.ShowGrid = false;
-        nodeLayer.Attributes.MinX = sort.Minimum;
-        nodeLayer.Attributes.MaxX = nodeLayer.Attributes.MinX;
-        nodeLayer.Attributes.ShowAxes = false;
-        nodeLayer.Attributes.MinY = sort.Maximum;
-        nodeLayer.Attributes.MaxY = nodeLayer.Attributes.MinY;
-        nodeLayer.Attributes.ShowLabels = false;
-        nodeLayer.Attributes.Precision = 10;
-        nodeLayer.Attributes.FillStyle = SeriesStyle.FillKind.Solid;
-        nodeLayer.Attributes.Labels = new List<string>();
+        nodeLayer.Style.Values = sort.Values;
+        nodeLayer.Style.Errors = theother.Values;
+        nodeLayer.Style.ColorStart = Color.FromArgb(100, 100, 100);
+        nodeLayer.Style.ColorEnd = Color.Red;
+        nodeLayer.Style.LineColor = Color.Blue;
+        nodeLayer.Style.Zoom = 0f;
+        nodeLayer.Style.ShowLegend = false;
+        nodeLayer.Style.Samples = 100;
+        nodeLayer.Style.ShowGrid = false;
+        nodeLayer.Style.MinX = sort.Minimum;
+        nodeLayer.Style.MaxX = nodeLayer.Style.MinX;
+        nodeLayer.Style.ShowAxes = false;
+        nodeLayer.Style.MinY = sort.Maximum;
+        nodeLayer.Style.MaxY = nodeLayer.Style.MinY;
+        nodeLayer.Style.ShowLabels = false;
+        nodeLayer.Style.Precision = 10;
+        nodeLayer.Style.FillStyle = SeriesStyle.FillKind.Solid;
+        nodeLayer.Style.Labels = new List<string>();
         return nodeLayer;
     }
 

@@ -32,7 +32,7 @@ internal class SessionIO
         {
             for (i = 0; i < asd.cew.fxq; i++)
                 for (j = 0; j < asd.cew.fyj[i].Count(); j++)
-                    writer1.WriteLine(asd.cew.fyj[i][j].lct + "|" + asd.cew.fyj[i][j].lcu + "|" + Convert.ToInt32(asd.cew.fyj[i][j].lcz) + "|" + Convert.ToInt32(asd.cew.fyj[i][j].lda) + "|" + asd.cew.fyj[i][j].lcv + "|" + asd.cew.fyj[i][j].lcw);
+                    writer1.WriteLine(asd.cew.fyj[i][j].X + "|" + asd.cew.fyj[i][j].Y + "|" + Convert.ToInt32(asd.cew.fyj[i][j].IsVisible) + "|" + Convert.ToInt32(asd.cew.fyj[i][j].IsFixed) + "|" + asd.cew.fyj[i][j].BoundaryFlag + "|" + asd.cew.fyj[i][j].Marker);
             writer1.Close();
         }
     }
@@ -94,21 +94,21 @@ internal class SessionIO
                     // ler is called before the fields are assigned, so the values read from the
                     // file are not overwritten.
                     asd.cew.fyj[i][j].ler();
-                    asd.cew.fyj[i][j].lct = Convert.ToSingle(words[0]);
-                    asd.cew.fyj[i][j].lcu = Convert.ToSingle(words[1]);
-                    asd.cew.fyj[i][j].lcz = Convert.ToBoolean(Convert.ToInt32(words[2]));
-                    asd.cew.fyj[i][j].lda = Convert.ToBoolean(Convert.ToInt32(words[3]));
-                    asd.cew.fyj[i][j].lcv = Convert.ToInt32(words[4]);
-                    asd.cew.fyj[i][j].lcw = Convert.ToInt32(words[5]);
-                    asd.cew.fyj[i][j].ldc = true;
+                    asd.cew.fyj[i][j].X = Convert.ToSingle(words[0]);
+                    asd.cew.fyj[i][j].Y = Convert.ToSingle(words[1]);
+                    asd.cew.fyj[i][j].IsVisible = Convert.ToBoolean(Convert.ToInt32(words[2]));
+                    asd.cew.fyj[i][j].IsFixed = Convert.ToBoolean(Convert.ToInt32(words[3]));
+                    asd.cew.fyj[i][j].BoundaryFlag = Convert.ToInt32(words[4]);
+                    asd.cew.fyj[i][j].Marker = Convert.ToInt32(words[5]);
+                    asd.cew.fyj[i][j].IsActive = true;
                     // Every loaded peak adds a point to fym, whatever its flags. Points are
                     // appended, because fym is not cleared here.
-                    asd.cew.fym.Add(new System.Drawing.PointF(asd.cew.fyj[i][j].lct, asd.cew.fyj[i][j].lcu));
+                    asd.cew.fym.Add(new System.Drawing.PointF(asd.cew.fyj[i][j].X, asd.cew.fyj[i][j].Y));
 
                     // Any peak with a positive lcw is marked with lcy and also kept in fyn.
-                    if (asd.cew.fyj[i][j].lcw > 0)
+                    if (asd.cew.fyj[i][j].Marker > 0)
                     {
-                        asd.cew.fyj[i][j].lcy = true;
+                        asd.cew.fyj[i][j].IsSelected = true;
                         asd.cew.fyn.Add(asd.cew.fyj[i][j]);
                     }
                     ad.Add(asd.cew.fyj[i][j]);
@@ -178,23 +178,23 @@ internal class SessionIO
                     words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     ch = new Cell();
                     ch.ler();
-                    ch.lcs = Convert.ToInt32(words[0]);
-                    ch.lct = Convert.ToSingle(words[1]);
-                    ch.lcu = Convert.ToSingle(words[2]);
-                    ch.lcx = Convert.ToBoolean(words[3]);
-                    ch.lcz = Convert.ToBoolean(words[4]);
-                    ch.lcv = Convert.ToInt32(words[5]);
-                    ch.lcw = Convert.ToInt32(words[6]);
-                    ch.ldc = true;
+                    ch.Number = Convert.ToInt32(words[0]);
+                    ch.X = Convert.ToSingle(words[1]);
+                    ch.Y = Convert.ToSingle(words[2]);
+                    ch.ShowLabel = Convert.ToBoolean(words[3]);
+                    ch.IsVisible = Convert.ToBoolean(words[4]);
+                    ch.BoundaryFlag = Convert.ToInt32(words[5]);
+                    ch.Marker = Convert.ToInt32(words[6]);
+                    ch.IsActive = true;
                     // Unlike the indexed loader, only peaks with lcx set add a point to fym.
                     // Nothing is added to fyl here.
-                    if (ch.lcx)
-                        asd.cew.fym.Add(new System.Drawing.PointF(ch.lct, ch.lcu));
+                    if (ch.ShowLabel)
+                        asd.cew.fym.Add(new System.Drawing.PointF(ch.X, ch.Y));
                     chromatogram.Add(ch);
 
-                    if (ch.lcw > 0)
+                    if (ch.Marker > 0)
                     {
-                        ch.lcy = true;
+                        ch.IsSelected = true;
                         asd.cew.fyn.Add(ch);
                     }
                 }

@@ -102,10 +102,10 @@ internal sealed partial class SessionManager
                     for (int j = 0; j < MainForm.s2.listOfSurfacePoints[i].Count(); j++)
                     {
                         Cell point = MainForm.s2.listOfSurfacePoints[i][j];
-                        writer.WriteLine(point.groupIndex + "|" +
-                                        point.indexInGroup + "|" +
-                                        point.x_Real + "|" +
-                                        point.y_Real + "|" +
+                        writer.WriteLine(point.Row + "|" +
+                                        point.Column + "|" +
+                                        point.X + "|" +
+                                        point.Y + "|" +
                                         point.isShifted.ToString());
                     }
                 }
@@ -138,10 +138,10 @@ internal sealed partial class SessionManager
                                         surface.Role + "|" +
                                         surface.GetLayer() + "|" +
                                         surface.MaterialIndex + "|" +
-                                        surface.GetNodes()[0].nodeindice + "|" +
-                                        surface.GetNodes()[1].nodeindice + "|" +
-                                        surface.GetNodes()[2].nodeindice + "|" +
-                                        surface.GetNodes()[3].nodeindice + "|" +
+                                        surface.GetNodes()[0].Number + "|" +
+                                        surface.GetNodes()[1].Number + "|" +
+                                        surface.GetNodes()[2].Number + "|" +
+                                        surface.GetNodes()[3].Number + "|" +
                                         surface.GetLayer() + "|" +
                                         surface.GetFillColor().R + "|" +
                                         surface.GetFillColor().G + "|" +
@@ -174,18 +174,18 @@ internal sealed partial class SessionManager
                         Cell[] nodes = MainForm.s2.listOfMeshSurfaces[i][j].GetNodes();
                         // Each mesh element is one line of twelve fields: x, y and marked flag (0
                         // or 1) for each of four corners.
-                        writer.WriteLine(nodes[0].x_Real + "|" +
-                                        nodes[0].y_Real + "|" +
-                                        Convert.ToInt32(nodes[0].isMarked) + "|" +
-                                        nodes[1].x_Real + "|" +
-                                        nodes[1].y_Real + "|" +
-                                        Convert.ToInt32(nodes[1].isMarked) + "|" +
-                                        nodes[2].x_Real + "|" +
-                                        nodes[2].y_Real + "|" +
-                                        Convert.ToInt32(nodes[2].isMarked) + "|" +
-                                        nodes[3].x_Real + "|" +
-                                        nodes[3].y_Real + "|" +
-                                        Convert.ToInt32(nodes[3].isMarked));
+                        writer.WriteLine(nodes[0].X + "|" +
+                                        nodes[0].Y + "|" +
+                                        Convert.ToInt32(nodes[0].Marker) + "|" +
+                                        nodes[1].X + "|" +
+                                        nodes[1].Y + "|" +
+                                        Convert.ToInt32(nodes[1].Marker) + "|" +
+                                        nodes[2].X + "|" +
+                                        nodes[2].Y + "|" +
+                                        Convert.ToInt32(nodes[2].Marker) + "|" +
+                                        nodes[3].X + "|" +
+                                        nodes[3].Y + "|" +
+                                        Convert.ToInt32(nodes[3].Marker));
                     }
                 }
             }
@@ -258,8 +258,8 @@ internal sealed partial class SessionManager
                     backgroundWorker2.ReportProgress(Convert.ToInt32(avgProgress++ / linesOfMaterials[ver] * 100d));
                     strArr = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     a = new int[2] { Convert.ToInt32(strArr[0]), Convert.ToInt32(strArr[1]) };
-                    MainForm.s2.listOfSurfacePoints[a[0]][a[1]].x_Real = Convert.ToSingle(strArr[2]);
-                    MainForm.s2.listOfSurfacePoints[a[0]][a[1]].y_Real = Convert.ToSingle(strArr[3]);
+                    MainForm.s2.listOfSurfacePoints[a[0]][a[1]].X = Convert.ToSingle(strArr[2]);
+                    MainForm.s2.listOfSurfacePoints[a[0]][a[1]].Y = Convert.ToSingle(strArr[3]);
                     MainForm.s2.listOfSurfacePoints[a[0]][a[1]].isShifted = Convert.ToBoolean(strArr[4]);
                 }
             }
@@ -355,10 +355,10 @@ internal sealed partial class SessionManager
                         meshSurface.GetNodes()[1] = new Cell(cornerB.X, cornerB.Y);
                         meshSurface.GetNodes()[2] = new Cell(cornerC.X, cornerC.Y);
                         meshSurface.GetNodes()[3] = new Cell(cornerD.X, cornerD.Y);
-                        meshSurface.GetNodes()[0].isMarked = Convert.ToBoolean(Convert.ToInt32(strArr[2]));
-                        meshSurface.GetNodes()[1].isMarked = Convert.ToBoolean(Convert.ToInt32(strArr[5]));
-                        meshSurface.GetNodes()[2].isMarked = Convert.ToBoolean(Convert.ToInt32(strArr[8]));
-                        meshSurface.GetNodes()[3].isMarked = Convert.ToBoolean(Convert.ToInt32(strArr[11]));
+                        meshSurface.GetNodes()[0].Marker = Convert.ToBoolean(Convert.ToInt32(strArr[2]));
+                        meshSurface.GetNodes()[1].Marker = Convert.ToBoolean(Convert.ToInt32(strArr[5]));
+                        meshSurface.GetNodes()[2].Marker = Convert.ToBoolean(Convert.ToInt32(strArr[8]));
+                        meshSurface.GetNodes()[3].Marker = Convert.ToBoolean(Convert.ToInt32(strArr[11]));
                         // Here the offset is computed before the centroid; for surfaces above the
                         // order is the reverse.
                         meshSurface.Offset = LayoutUpdater.Evaluate(meshSurface);

@@ -11,29 +11,29 @@ internal sealed class SummaryPainter
     public static void DrawSummary(PaintEventArgs pevt)
     {
         // Single throws unless exactly one label matches the selected series.
-        Catalog.LayerEntry dpt = Catalog.Labels.Single(x => x.byt == x.bys.mfy);
+        Catalog.LayerEntry dpt = Catalog.Labels.Single(x => x.Kind == ToolKind.VectorDis);
         // PendingUpdates is the running Y position. Each line drawn advances it by
         // DefaultPointSize.
-        pevt.Graphics.DrawString(dpt.byu, new Font("MS Gothic", 8, FontStyle.Regular), (Brush)ChartViewModes.BlackBrush, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        pevt.Graphics.DrawString(dpt.Name, new Font("MS Gothic", 8, FontStyle.Regular), (Brush)ChartViewModes.BlackBrush, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
         SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
-        pevt.Graphics.DrawString("試験幅:" + dpt.byv, new Font("MS Gothic", 8, FontStyle.Regular), (Brush)ChartViewModes.BlackBrush, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        pevt.Graphics.DrawString("試験幅:" + dpt.Description, new Font("MS Gothic", 8, FontStyle.Regular), (Brush)ChartViewModes.BlackBrush, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
         SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
         pevt.Graphics.DrawString("試験影響線:", new Font("MS Gothic", 8, FontStyle.Regular), (Brush)ChartViewModes.BlackBrush, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
         SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
 
         // This locates the chart series whose id matches the entry at the current start index. The
         // Min and Max below read that series.
-        int index = SummaryPainter.CurrentModel.ChartSeries.FindIndex(x => x.bya == SummaryPainter.CurrentModel.cdg[SummaryPainter.CurrentModel.cdk.StartIndex].bya);
-        pevt.Graphics.DrawString("Min:" + SummaryPainter.CurrentModel.ChartSeries[index].bys.mfx.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        int index = SummaryPainter.CurrentModel.ChartSeries.FindIndex(x => x.Style.Index == SummaryPainter.CurrentModel.cdg[SummaryPainter.CurrentModel.cdk.StartIndex].Style.Index);
+        pevt.Graphics.DrawString("Min:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.mfx.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
         SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
-        pevt.Graphics.DrawString("Max:" + SummaryPainter.CurrentModel.ChartSeries[index].bys.mga.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        pevt.Graphics.DrawString("Max:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.mga.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
         // An extra half line is added after Max to separate the scale line.
         SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize + (SummaryPainter.CurrentModel.DefaultPointSize / 2);
 
         // The scale line is drawn only when the factor is not 1.
-        if (SummaryPainter.CurrentModel.ChartSeries[index].bys.mfu != 1)
+        if (SummaryPainter.CurrentModel.ChartSeries[index].Style.mfu != 1)
         {
-            pevt.Graphics.DrawString("倍率:" + SummaryPainter.CurrentModel.ChartSeries[index].bys.mfu.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+            pevt.Graphics.DrawString("倍率:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.mfu.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
             SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize + (SummaryPainter.CurrentModel.DefaultPointSize / 2);
         }
     }

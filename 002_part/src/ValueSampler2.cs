@@ -43,10 +43,10 @@ public class ValueSampler2
         {
             var values = new System.Collections.Generic.List<float>(); //Linq Max and Min require namespace System.Linq
             // Only the first four nodes are read, so an element needs at least four.
-            values.Add(element.GetNodes()[0].lcu);
-            values.Add(element.GetNodes()[1].lcu);
-            values.Add(element.GetNodes()[2].lcu);
-            values.Add(element.GetNodes()[3].lcu);
+            values.Add(element.GetNodes()[0].Y);
+            values.Add(element.GetNodes()[1].Y);
+            values.Add(element.GetNodes()[2].Y);
+            values.Add(element.GetNodes()[3].Y);
             float range = System.Convert.ToSingle(values.Max() - values.Min());
             // Example: low 2, range 4 (node values 1 to 5), factor 3, divisor 2 and carry 0 give
             // high 8, mean 5 and spread 0.75.

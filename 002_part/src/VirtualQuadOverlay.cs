@@ -15,9 +15,9 @@ internal sealed class VirtualQuadOverlay
 	
 	public static void ApplyTile(Catalog tile)
 	{
-		VirtualQuadOverlay.isEnabled = tile.byp;
-		VirtualQuadOverlay.fillColor = tile.bys.mfp;
-		VirtualQuadOverlay.opacity = tile.bys.mft;
+		VirtualQuadOverlay.isEnabled = tile.IsDraw;
+		VirtualQuadOverlay.fillColor = tile.Style.mfp;
+		VirtualQuadOverlay.opacity = tile.Style.mft;
 		if (VirtualQuadOverlay.isEnabled)
 		{
 			VirtualQuadOverlay.quadCoords = MeshBuilder.BuildCellCornerCoords();

@@ -27,9 +27,9 @@ internal sealed class ZoneOverlay
     {
         // Render is subscribed even when the zone is unchecked; RenderZone then draws nothing
         // until ZoneVisible is true.
-        ZoneVisible = FramesList.isChecked;
-        ZoneId = FramesList.zi.index;
-        ZoneIndices = MeshBuilder.BuildRangeColorData(FramesList.zi.index);
+        ZoneVisible = FramesList.IsDraw;
+        ZoneId = FramesList.ZoneIndex;
+        ZoneIndices = MeshBuilder.BuildRangeColorData(FramesList.ZoneIndex);
         // Each call adds one more handler without removing earlier ones, and HideZone removes only
         // one, so repeated calls stack draws.
         Workspace.Canvas.Render += RenderZone;

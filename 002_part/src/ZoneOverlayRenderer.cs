@@ -20,12 +20,12 @@ internal sealed class ZoneOverlayRenderer
     {
         // Zone indices are rebuilt on every call, even when the enabled flag does not change, so a
         // new zone selection is picked up by the next render.
-        ZoneIndices = MeshBuilder.BuildUniformColorData(window.xWindow.selectedZone);
+        ZoneIndices = MeshBuilder.BuildUniformColorData(window.ZoneIndex);
         // The render handler is attached only on a change to enabled; a change to disabled just
         // clears the flag, and drawZones then skips drawing.
-        if (window.assignZoneQuad != IsOverlayEnabled)
+        if (window.IsDraw != IsOverlayEnabled)
         {
-            IsOverlayEnabled = window.assignZoneQuad;
+            IsOverlayEnabled = window.IsDraw;
             if (IsOverlayEnabled)
             {
                 Document.Canvas.Render += new GLCanvas2D.RenderHandler(drawZones);

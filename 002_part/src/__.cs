@@ -47,7 +47,7 @@ internal sealed class OverlayRenderer3
         LineColor = asp.Style.ColorStart;
         FillColor = asp.Style.FillColor;
         FillAlpha = asp.Style.Samples;
-        IsOverlayEnabled = asp.IsActive;
+        IsOverlayEnabled = asp.IsDraw;
         UseDashedLines = asp.Style.IsLogarithmic;
         ShowLabels = asp.Style.ShowZero;
         LabelFontSize = asp.Style.Zoom;
@@ -100,10 +100,10 @@ internal sealed class OverlayRenderer3
                     {
                         var temp_point = new PointF[]
                         {
-                            pt.GetNodes()[0].ToPointF(),
-                            pt.GetNodes()[1].ToPointF(),
-                            pt.GetNodes()[2].ToPointF(),
-                            pt.GetNodes()[3].ToPointF()
+                            pt.GetNodes()[0].GetPoint(),
+                            pt.GetNodes()[1].GetPoint(),
+                            pt.GetNodes()[2].GetPoint(),
+                            pt.GetNodes()[3].GetPoint()
                         };
                         boa.Graphics.FillPolygon(temp_point,
                             Color.FromArgb(FillAlpha, FillColor));
@@ -191,7 +191,7 @@ internal sealed class DxfExporter3
 
     public static void AddTitleText(DxfDocument aq)
     {
-        var a = Labels.Single(x => x.IsTitle).Caption;
+        var a = Labels.Single(x => x.Kind == ToolKind.Boundary).Name;
         var b = new TextStyle("Arial", "Arial");
         var c = new Text(a, new Vector2(Chart.Model.MaxX - DxfExporter2.MarginX - DxfExporter2.CharWidth*DxfExporter2.LabelWidth, Chart.Model.MinY + DxfExporter2.MarginY - DxfExporter2.TextHeight*DxfExporter2.LabelHeight),
             DxfExporter2.TextHeight*0.3, b);
@@ -206,7 +206,7 @@ internal sealed class DxfExporter3
     public static void AddGridLines(DxfDocument aq, Catalog asp)
     {
         DxfLine l;
-        var o = new Layer(Labels.Single(x => x.Tool == ToolKind.Boundary).LayerName);
+        var o = new Layer(Labels.Single(x => x.Kind == ToolKind.Boundary).Name);
         // A black start colour becomes ACI (255, 255, 255) on the layer only; each line still gets
         // the original colour.
         if (asp.Style.ColorStart == SysColor.Black)

@@ -437,7 +437,7 @@ internal sealed class FillLayerRenderer
 
 	public static void ApplySettings(Catalog catalog)
 	{
-		renderEnabled = catalog.Enabled;
+		renderEnabled = catalog.IsDraw;
 		nodeLimit = catalog.Style.Precision;
 		fillMode = catalog.Style.FillStyle;
 		fillSize = catalog.Style.Zoom;
@@ -496,7 +496,7 @@ internal sealed class FillLayerRenderer
 				{
 					// lineAlpha is passed as the alpha channel. Color.FromArgb throws for values
 					// outside 0 to 255.
-					e.Graphics.DrawLine(item.Point1, item.Point2, Color.FromArgb(lineAlpha, item.Color));
+					e.Graphics.DrawLine(item.Start, item.End, Color.FromArgb(lineAlpha, item.Color));
 				}
 			}
 		}

@@ -1,0 +1,9 @@
+public sealed partial class DataImportForm
+{
+    public enum EditMode
+    {
+        Create,
+        AddComponent,
+        Import
+    }
+}

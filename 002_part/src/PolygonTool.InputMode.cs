@@ -1,0 +1,9 @@
+public sealed partial class PolygonTool
+{
+    public enum InputMode
+    {
+        Line,
+        Polygon,
+        Parametric
+    }
+}

@@ -1,0 +1,9 @@
+public sealed partial class ShapeToolbar
+{
+    public enum ToolKind
+    {
+        None,
+        Select,
+        AddObject
+    }
+}
