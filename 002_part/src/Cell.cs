@@ -19,6 +19,7 @@ public sealed class Cell
     public float Coordinate;
     public bool IsActive;
     public bool IsVisible;
+    public bool IsLocked;
     public bool IsSelected;
     public bool IsFixed;
     public bool IsAttached;
@@ -81,6 +82,7 @@ public sealed class Cell
         Marker = 0;
         IsActive = false;
         IsVisible = false;
+        IsLocked = false;
         IsSelected = false;
         IsFixed = false;
         IsAttached = false;

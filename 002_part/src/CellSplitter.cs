@@ -100,33 +100,33 @@ internal sealed class CellSplitter
                 int q = 0;
                 for (int p = 0; p < 4; p++)
                 {
-                    if (numo.GetNodes()[p].IsVisible)
+                    if (numo.GetNodes()[p].IsLocked)
                     {
                         q++;
                     }
                 }
-                if (numo.GetNodes()[0].IsVisible && numo.GetNodes()[1].IsVisible & numo.GetNodes()[2].IsVisible)
+                if (numo.GetNodes()[0].IsLocked && numo.GetNodes()[1].IsLocked & numo.GetNodes()[2].IsLocked)
                 {
                     if (numo.GetNodes()[1].Angle < Paths.bvw || numo.GetNodes()[1].Angle > Paths.bvx)
                     {
                         pqt = true;
                     }
                 }
-                else if (numo.GetNodes()[1].IsVisible && numo.GetNodes()[2].IsVisible & numo.GetNodes()[3].IsVisible)
+                else if (numo.GetNodes()[1].IsLocked && numo.GetNodes()[2].IsLocked & numo.GetNodes()[3].IsLocked)
                 {
                     if (numo.GetNodes()[2].Angle < Paths.bvw || numo.GetNodes()[2].Angle > Paths.bvx)
                     {
                         pqt = true;
                     }
                 }
-                else if (numo.GetNodes()[2].IsVisible && numo.GetNodes()[3].IsVisible & numo.GetNodes()[0].IsVisible)
+                else if (numo.GetNodes()[2].IsLocked && numo.GetNodes()[3].IsLocked & numo.GetNodes()[0].IsLocked)
                 {
                     if (numo.GetNodes()[3].Angle < Paths.bvw || numo.GetNodes()[3].Angle > Paths.bvx)
                     {
                         pqt = true;
                     }
                 }
-                else if (numo.GetNodes()[3].IsVisible && numo.GetNodes()[0].IsVisible & numo.GetNodes()[1].IsVisible)
+                else if (numo.GetNodes()[3].IsLocked && numo.GetNodes()[0].IsLocked & numo.GetNodes()[1].IsLocked)
                 {
                     if (numo.GetNodes()[0].Angle < Paths.bvw || numo.GetNodes()[0].Angle > Paths.bvx)
                     {
@@ -141,13 +141,13 @@ internal sealed class CellSplitter
 
                         // Corners 0 and 2 are snapped, so the cut runs along diagonal 0-2. The new
                         // node sits at its midpoint, for example (0,0) and (2,4) give (1,2).
-                        if (numo.GetNodes()[0].IsVisible && numo.GetNodes()[2].IsVisible)
+                        if (numo.GetNodes()[0].IsLocked && numo.GetNodes()[2].IsLocked)
                         {
                             pqb = false;
                             pqc = false;
                             nujoju = new Cell();
                             nujoju.IsActive = true;
-                            nujoju.IsVisible = true;
+                            nujoju.IsLocked = true;
                             nujoju.X = (numo.GetNodes()[0].X + numo.GetNodes()[2].X) / 2;
                             nujoju.Y = (numo.GetNodes()[0].Y + numo.GetNodes()[2].Y) / 2;
 
@@ -229,13 +229,13 @@ internal sealed class CellSplitter
                                 }
                             }
                         }
-                        else if (numo.GetNodes()[1].IsVisible && numo.GetNodes()[3].IsVisible)
+                        else if (numo.GetNodes()[1].IsLocked && numo.GetNodes()[3].IsLocked)
                         {
                             pqb = false;
                             pqc = false;
                             nujoju = new Cell();
                             nujoju.IsActive = true;
-                            nujoju.IsVisible = true;
+                            nujoju.IsLocked = true;
                             nujoju.X = (numo.GetNodes()[1].X + numo.GetNodes()[3].X) / 2;
                             nujoju.Y = (numo.GetNodes()[1].Y + numo.GetNodes()[3].Y) / 2;
 
@@ -359,19 +359,19 @@ internal sealed class CellSplitter
 
         if (cwr <= nuti)
         {
-            if (!nulo.IsVisible)
+            if (!nulo.IsLocked)
             {
                 nulo.MoveTo(malo);
-                nulo.IsVisible = true;
+                nulo.IsLocked = true;
             }
         }
 
         if (cwr > nuti)
         {
-            if (!nuna.IsVisible)
+            if (!nuna.IsLocked)
             {
                 nuna.MoveTo(malo);
-                nuna.IsVisible = true;
+                nuna.IsLocked = true;
             }
         }
     }
@@ -386,19 +386,19 @@ internal sealed class CellSplitter
 
         if (cwr <= nuti)
         {
-            if (!maria.IsVisible)
+            if (!maria.IsLocked)
             {
                 maria.MoveTo(nulo);
-                maria.IsVisible = true;
+                maria.IsLocked = true;
             }
         }
 
         if (cwr > nuti)
         {
-            if (!maria.IsVisible)
+            if (!maria.IsLocked)
             {
                 maria.MoveTo(nuna);
-                maria.IsVisible = true;
+                maria.IsLocked = true;
             }
         }
     }
@@ -416,11 +416,11 @@ internal sealed class CellSplitter
 
                 foreach (Cell munas in manas)
                 {
-                    if (!munas.IsVisible)
+                    if (!munas.IsLocked)
                     {
                         munas.X = micorrope.X;
                         munas.Y = micorrope.Y;
-                        munas.IsVisible = true;
+                        munas.IsLocked = true;
                         return;
                     }
                 }
@@ -440,11 +440,11 @@ internal sealed class CellSplitter
 
             foreach (Cell munas in manas)
             {
-                if (!munas.IsVisible)
+                if (!munas.IsLocked)
                 {
                     munas.X = ipuntf.X;
                     munas.Y = ipuntf.Y;
-                    munas.IsVisible = true;
+                    munas.IsLocked = true;
                     return;
                 }
             }

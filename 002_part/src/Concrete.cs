@@ -98,11 +98,11 @@ internal sealed class LevelAdjuster
             {
                 // Only the first matching constraint for this patch is applied, because of the
                 // break below.
-                if (r.iss == n_patch && r.isq)
+                if (r.Row == n_patch && r.IsActive)
                 {
                     // Example: z = 10, target Y = 4 and four entries (div = 3) give delta = 2, so
                     // the levels become 10, 8, 6 and 4 going from the last entry to the first.
-                    float delta = (z - r.isr.Y) / div;
+                    float delta = (z - r.Point.Y) / div;
                     for (int j = Model.cew.fyj[n_patch].Count() - 1; j >= 0; j--)
                         Model.cew.fyj[n_patch][j].Y = z - delta * (Model.cew.fyj[n_patch].Count() - 1 - j);
                     break;
@@ -110,7 +110,7 @@ internal sealed class LevelAdjuster
             }
 
             // The entry at index 0 is flagged whether or not a constraint was applied.
-            Model.cew.fyj[n_patch][last].IsVisible = true;
+            Model.cew.fyj[n_patch][last].IsLocked = true;
         }
 
         // Centroids depend on the levels, so they are recomputed after every patch has been

@@ -76,7 +76,7 @@ public sealed class EditHistory
             {
                 document.cew.fyj[udo.groupIndex][udo.pointIndex].X = udo.oldPosition.X;
                 document.cew.fyj[udo.groupIndex][udo.pointIndex].Y = udo.oldPosition.Y;
-                document.cew.fyj[udo.groupIndex][udo.pointIndex].IsVisible = udo.oldState;
+                document.cew.fyj[udo.groupIndex][udo.pointIndex].IsLocked = udo.oldState;
             }
 
             // Rebuilds both the mesh and the marked-point data after each change so the canvas
@@ -97,7 +97,7 @@ public sealed class EditHistory
             {
                 document.cew.fyj[udo.groupIndex][udo.pointIndex].X = udo.newPosition.X;
                 document.cew.fyj[udo.groupIndex][udo.pointIndex].Y = udo.newPosition.Y;
-                document.cew.fyj[udo.groupIndex][udo.pointIndex].IsVisible = udo.newState;
+                document.cew.fyj[udo.groupIndex][udo.pointIndex].IsLocked = udo.newState;
             }
 
             document.StepIndices = MeshBuilder.BuildIndexAndCoords();

@@ -123,11 +123,11 @@ partial class EditorToolsPanel
 			{
 				if (region.IntersectsWith(new RectangleF(GeometryHelper.jfi(this.Project.cew.fyj[layer][index].GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth))))
 				{
-					this.Project.cew.fyj[layer][index].IsVisible = true;
+					this.Project.cew.fyj[layer][index].IsLocked = true;
 				}
 				else
 				{
-					this.Project.cew.fyj[layer][index].IsVisible = false;
+					this.Project.cew.fyj[layer][index].IsLocked = false;
 				}
 			}
 
@@ -278,14 +278,14 @@ partial class EditorToolsPanel
 			{
 				if (region.IntersectsWith(new RectangleF(GeometryHelper.jfi(this.Project.cew.fyj[layer][index].GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.mlp(DrawingDefaults.DefaultWidth))))
 				{
-					this.Project.cew.fyj[layer][index].IsVisible = true;
+					this.Project.cew.fyj[layer][index].IsLocked = true;
 				}
 				else
 				{
-					this.Project.cew.fyj[layer][index].IsVisible = false;
+					this.Project.cew.fyj[layer][index].IsLocked = false;
 				}
 
-				if (this.Project.cew.fyj[layer][index].IsVisible)
+				if (this.Project.cew.fyj[layer][index].IsLocked)
 				{
 					this.Project.cew.fyj[layer][index].BoundaryFlag = mode;
 				}
@@ -375,7 +375,7 @@ partial class EditorToolsPanel
             {
 				for (int index = 0; index < this.Project.cew.fyj[layer].Count; index++)
 				{
-					if (this.Project.cew.fyj[layer][index].IsVisible)
+					if (this.Project.cew.fyj[layer][index].IsLocked)
 					{
 						for (int item = 0; item < items.Count; item++)
 						{
@@ -389,7 +389,7 @@ partial class EditorToolsPanel
 										{
 											if (Math.Round(this.Project.cew.fyj[layer][index].mf3(this.Project), 3) == Math.Round(items[item].ml3(this.Project), 3) && Math.Round(this.Project.cew.fyj[layer][index].mg3(this.Project), 3) == Math.Round(items[item].mm3(this.Project), 3))
 											{
-												this.Project.cew.fyj[layer][index].IsVisible = true;
+												this.Project.cew.fyj[layer][index].IsLocked = true;
 
 												break;
 											}
@@ -399,7 +399,7 @@ partial class EditorToolsPanel
 							}
 							else
 							{
-								this.Project.cew.fyj[layer][index].IsVisible = false;
+								this.Project.cew.fyj[layer][index].IsLocked = false;
 							}
 						}
 					}
@@ -886,7 +886,7 @@ partial class EditorToolsPanel
     {
         for (int index = 0; index < this.Project.cew.fyj[layer].Count(); index++)
         {
-            if (this.Project.cew.fyj[layer][index].IsVisible)
+            if (this.Project.cew.fyj[layer][index].IsLocked)
             {
                 this.Project.cew.fyj[layer][index].BoundaryFlag = ToolMode;
             }

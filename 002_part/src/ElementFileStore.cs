@@ -17,21 +17,21 @@ internal sealed class ElementFileStore
 			"\\",
 			num,
 			"_",
-			legend.mymoshi2,
+			legend.Name,
 			".chunk"
 		}));
 		try
 		{
-			streamWriter.WriteLine("num" + "|" + legend.myid);
-			streamWriter.WriteLine(";tag" + "|" + legend.mymoshi2);
-			streamWriter.WriteLine(";title" + "|" + legend.mymoshi);
+			streamWriter.WriteLine("num" + "|" + legend.Id);
+			streamWriter.WriteLine(";tag" + "|" + legend.Name);
+			streamWriter.WriteLine(";title" + "|" + legend.GroupName);
 			// Only RGB is stored, so alpha is lost. FromArgb on load restores it as 255.
-			streamWriter.WriteLine(";color" + "|" + legend.mycolor.R + "|" + legend.mycolor.G + "|" + legend.mycolor.B);
-			streamWriter.WriteLine(";layer" + "|" + legend.mymoshi3);
-			streamWriter.WriteLine(";visible" + "|" + legend.disable.ToString());
-			streamWriter.WriteLine(";limit" + "|" + legend.disablelimit.ToString());
-			streamWriter.WriteLine(";boundary" + "|" + legend.disableboundary.ToString());
-			foreach (PointF pointF in legend.myposition)
+			streamWriter.WriteLine(";color" + "|" + legend.LineColor.R + "|" + legend.LineColor.G + "|" + legend.LineColor.B);
+			streamWriter.WriteLine(";layer" + "|" + legend.Order);
+			streamWriter.WriteLine(";visible" + "|" + legend.IsVisible.ToString());
+			streamWriter.WriteLine(";limit" + "|" + legend.IsClosed.ToString());
+			streamWriter.WriteLine(";boundary" + "|" + legend.IsFilled.ToString());
+			foreach (PointF pointF in legend.Points)
 			{
 				// Coordinates are written with the current culture. Files therefore read back
 				// correctly only under a culture with the same decimal separator.
@@ -88,45 +88,45 @@ internal sealed class ElementFileStore
 					}, StringSplitOptions.RemoveEmptyEntries);
 					if (array.Count<string>() > 1 && array[0] == "num")
 					{
-						shape.myid = Convert.ToInt32(array[1]);
+						shape.Id = Convert.ToInt32(array[1]);
 					}
 					if (array.Count<string>() > 1 && array[0] == ";tag")
 					{
-						shape.mymoshi2 = array[1];
+						shape.Name = array[1];
 					}
 					if (array.Count<string>() > 1 && array[0] == ";title")
 					{
-						shape.mymoshi = array[1];
+						shape.GroupName = array[1];
 					}
 					if (array.Count<string>() > 1 && array[0] == ";color")
 					{
 						// Throws if a ";color" line has fewer than three components.
-						shape.mycolor = Color.FromArgb(Convert.ToInt32(array[1]), Convert.ToInt32(array[2]), Convert.ToInt32(array[3]));
+						shape.LineColor = Color.FromArgb(Convert.ToInt32(array[1]), Convert.ToInt32(array[2]), Convert.ToInt32(array[3]));
 					}
 					if (array.Count<string>() > 1 && array[0] == ";layer")
 					{
-						shape.mymoshi3 = Convert.ToSingle(array[1]);
+						shape.Order = Convert.ToSingle(array[1]);
 					}
 					if (array.Count<string>() > 1 && array[0] == ";visible")
 					{
-						shape.disable = Convert.ToBoolean(array[1]);
+						shape.IsVisible = Convert.ToBoolean(array[1]);
 					}
 					if (array.Count<string>() > 1 && array[0] == ";limit")
 					{
-						shape.disablelimit = Convert.ToBoolean(array[1]);
+						shape.IsClosed = Convert.ToBoolean(array[1]);
 					}
 					if (array.Count<string>() > 1 && array[0] == ";boundary")
 					{
-						shape.disableboundary = Convert.ToBoolean(array[1]);
+						shape.IsFilled = Convert.ToBoolean(array[1]);
 						hasBoundary = true;
 					}
 					else if (!hasBoundary)
 					{
-						shape.disableboundary = shape.disablelimit;
+						shape.IsFilled = shape.IsClosed;
 					}
 					if (array.Count<string>() > 2 && array[0] == ";point")
 					{
-						shape.myposition.Add(new PointF(Convert.ToSingle(array[1]), Convert.ToSingle(array[2])));
+						shape.Points.Add(new PointF(Convert.ToSingle(array[1]), Convert.ToSingle(array[2])));
 					}
 				}
 				streamReader.Close();
@@ -138,7 +138,7 @@ internal sealed class ElementFileStore
 					((IDisposable)streamReader).Dispose();
 				}
 			}
-			legend.ExtraSections.Add(new Shape(shape.mymoshi2, shape.mymoshi, shape.myposition, shape.disablelimit, shape.disableboundary, shape.mycolor, 0f, 2f, false));
+			legend.ExtraSections.Add(new Shape(shape.Name, shape.GroupName, shape.Points, shape.IsClosed, shape.IsFilled, shape.LineColor, 0f, 2f, false));
 		}
 	}
 }

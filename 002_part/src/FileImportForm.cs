@@ -142,7 +142,7 @@ public sealed partial class FileImportForm : Form
 		foreach (Shape t in Host.ExtraSections)
 		{
 			// SortedSet ignores names already present.
-			Host.UsedNames.Add(t.exo);
+			Host.UsedNames.Add(t.Name);
 		}
 		ModelPart.SetItemValue(0, ToolKind.DXF, false, 100);
 		ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);

@@ -26,9 +26,9 @@ internal sealed class GridInterpolator
                         new PointF(data.Markers[j + 1][k + 1].X, data.Markers[j + 1][k + 1].Y),
                         new PointF(data.Markers[j + 1][k].X, data.Markers[j + 1][k].Y)
                 };
-                data.Cells[j][k].gcl = Geometry.dnx(corners);
-                int rowSpan = data.Cells[j][k].gcn;
-                int columnSpan = data.Cells[j][k].gco;
+                data.Cells[j][k].Center = Geometry.dnx(corners);
+                int rowSpan = data.Cells[j][k].col;
+                int columnSpan = data.Cells[j][k].rol;
                 int rowStart = data.Markers[j][k].Index.GetIndex();
                 int columnStart = data.Markers[j][k].Index.GetGroup();
                 int rowEnd = data.Markers[j + 1][k].Index.GetIndex();

@@ -62,17 +62,17 @@ public sealed class GridSettingsForm : Form
 			// but none has that flag, Min/Max on the empty sequence throws
 			// InvalidOperationException.
 			MinXInput.Value = Convert.ToDecimal((from j in Document.ExtraSections
-												 where j.disableboundary
-												 select j).Min(j => j.myposition.Min(p => p.X)));
+												 where j.IsFilled
+												 select j).Min(j => j.Points.Min(p => p.X)));
 			MaxXInput.Value = Convert.ToDecimal((from j in Document.ExtraSections
-												 where j.disableboundary
-												 select j).Max(j => j.myposition.Max(p => p.X)));
+												 where j.IsFilled
+												 select j).Max(j => j.Points.Max(p => p.X)));
 			MinYInput.Value = Convert.ToDecimal((from j in Document.ExtraSections
-												 where j.disableboundary
-												 select j).Min(j => j.myposition.Min(p => p.Y)));
+												 where j.IsFilled
+												 select j).Min(j => j.Points.Min(p => p.Y)));
 			MaxYInput.Value = Convert.ToDecimal((from j in Document.ExtraSections
-												 where j.disableboundary
-												 select j).Max(j => j.myposition.Max(p => p.Y)));
+												 where j.IsFilled
+												 select j).Max(j => j.Points.Max(p => p.Y)));
 			// The counts are the spans rounded with banker's rounding: X from 0 to 40.5 gives 40
 			// columns. A span that rounds to 0 falls below Minimum 1 and throws.
 			ColumnCountInput.Value = Convert.ToDecimal(Math.Round((MaxXInput.Value - MinXInput.Value), 0));
@@ -142,8 +142,8 @@ public sealed class GridSettingsForm : Form
 		Grid.Offset = Math.Abs((float) MaxXInput.Value - (float) MinXInput.Value);
 		Grid.Step = Math.Abs((float) MaxYInput.Value - (float) MinYInput.Value);
 		Grid.Cells[0][0] = new Cell2();
-		Grid.Cells[0][0].Lei = VariableKind.Elastic;
-		Grid.Cells[0][0].position = new PointF(0f, 0f);
+		Grid.Cells[0][0].Variable = VariableKind.Elastic;
+		Grid.Cells[0][0].Center = new PointF(0f, 0f);
 		// Cell size is span divided by count: a span of 40 over 20 columns gives 2.
 		Grid.Cells[0][0].H_W.X = Grid.Offset / ((float) ColumnCountInput.Value);
 		Grid.Cells[0][0].H_W.Y = Grid.Step / ((float) RowCountInput.Value);
@@ -229,7 +229,7 @@ public sealed class GridSettingsForm : Form
 			radio_Two.Checked = false;
 			foreach (Shape j in Document.ExtraSections)
 			{
-				if (j.disable)
+				if (j.IsVisible)
 				{
 					BackgroundJobs.WorkItems.Add(j);
 				}

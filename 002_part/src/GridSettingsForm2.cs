@@ -97,10 +97,10 @@ public sealed class GridSettingsForm2 : Form
             {
                 // Only shapes whose Ext is true give the extents; if none match, Min throws and
                 // the catch leaves the earlier values in place.
-                NumericMinX.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.Ext == (bool?)true).Min(shape => shape.esu().X));
-                NumericMaxX.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.Ext == (bool?)true).Max(shape => shape.esu().X));
-                NumericMinY.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.Ext == (bool?)true).Min(shape => shape.esu().Y));
-                NumericMaxY.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.Ext == (bool?)true).Max(shape => shape.esu().Y));
+                NumericMinX.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Min(shape => shape.esu().X));
+                NumericMaxX.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Max(shape => shape.esu().X));
+                NumericMinY.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Min(shape => shape.esu().Y));
+                NumericMaxY.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Max(shape => shape.esu().Y));
                 NumericSubdivisionX.Value = Convert.ToDecimal(Math.Round(NumericMaxX.Value - NumericMinX.Value, 0));
                 NumericSubdivisionY.Value = Convert.ToDecimal(Math.Round(NumericMaxY.Value - NumericMinY.Value, 0));
             }
@@ -216,12 +216,12 @@ public sealed class GridSettingsForm2 : Form
             for (cellY = 0; cellY < GridData.TopMargin; cellY++)
             {
                 GridData.Cells[cellX][cellY] = new Cell2();
-                GridData.Cells[cellX][cellY].gcm = VariableKind.Elastic;
-                GridData.Cells[cellX][cellY].gcn = (Int32)NumericSubdivisionX.Value;
-                GridData.Cells[cellX][cellY].gco = (Int32)NumericSubdivisionY.Value;
+                GridData.Cells[cellX][cellY].Variable = VariableKind.Elastic;
+                GridData.Cells[cellX][cellY].col = (Int32)NumericSubdivisionX.Value;
+                GridData.Cells[cellX][cellY].rol = (Int32)NumericSubdivisionY.Value;
                 // Fine-grid spacing: span divided by total subdivisions. Example: 40 / 20 = 2.
-                GridData.Cells[cellX][cellY].gcj.X = GridData.Offset / GridData.Width;
-                GridData.Cells[cellX][cellY].gcj.Y = GridData.Step / GridData.Padding;
+                GridData.Cells[cellX][cellY].H_W.X = GridData.Offset / GridData.Width;
+                GridData.Cells[cellX][cellY].H_W.Y = GridData.Step / GridData.Padding;
             }
         }
 

@@ -295,7 +295,7 @@ internal sealed class MeshBuilder {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
         foreach (Cell cell in CurrentWorkspace.cew.fyl) {
             if (cell.IsActive) {
-                if (cell.IsVisible) {
+                if (cell.IsLocked) {
                     list.Add(cell.X);
                     list.Add(cell.Y);
                 }

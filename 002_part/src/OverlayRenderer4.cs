@@ -43,8 +43,8 @@ internal sealed class OverlayRenderer4
 
         if (showOutlines == true) {
                 foreach (Shape w in Context.ExtraSections) {
-                    if (w.bSelected) {
-                        foreach(LineSegment j in w.pPointList ){
+                    if (w.IsSelected) {
+                        foreach(LineSegment j in w.Segments ){
                             if (j.IsVisible == true) {
                                 // A wide translucent stroke is drawn first, then a 1-pixel black
                                 // line over it; reversing the order would hide the black line.

@@ -100,11 +100,11 @@ internal sealed class OverlayRenderer6
 public sealed class PointMarker
 {
     public int Index;
-    public DataSeries Series;
+    public Shape Series;
     public PointF Location;
     public bool IsSelected;
 
-    public PointMarker(int index, DataSeries series, PointF location, bool isSelected = false)
+    public PointMarker(int index, Shape series, PointF location, bool isSelected = false)
     {
         this.Index = index;
         this.Series = series;
@@ -112,7 +112,7 @@ public sealed class PointMarker
         this.IsSelected = isSelected;
     }
 
-    public PointMarker(DataSeries series, PointF location, bool isSelected = false)
+    public PointMarker(Shape series, PointF location, bool isSelected = false)
     {
         this.Series = series;
         this.Location = location;

@@ -427,7 +427,7 @@ public sealed partial class PolygonEditForm : Form
             CurrentShape.Points[SelectedPointIndex] = Document.CursorWorldPoint;
             XValueBox.Value = Convert.ToDecimal(CurrentShape.Points[SelectedPointIndex].X);
             YValueBox.Value = Convert.ToDecimal(CurrentShape.Points[SelectedPointIndex].Y);
-            CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+            CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
         }
     }
 
@@ -457,7 +457,7 @@ public sealed partial class PolygonEditForm : Form
                 if (CurrentShape.IsClosed)
                 {
                     // Segments are rebuilt only for closed shapes after a vertex is removed.
-                    CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+                    CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
                 }
             }
             ((Control) Document.Canvas).Invalidate();
@@ -519,7 +519,7 @@ public sealed partial class PolygonEditForm : Form
                 {
                     CurrentShape.Points[CurrentShape.Points.Count - 1] = CurrentShape.Points[SelectedPointIndex];
                 }
-                CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+                CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
             }
             if (SelectedPointIndex != -1)
             {
@@ -543,7 +543,7 @@ public sealed partial class PolygonEditForm : Form
             if (CurrentShape.Points[0] == CurrentShape.Points[Document.SelectionPoints.Count - 1])
             {
                 CurrentShape.IsClosed = true;
-                CurrentShape.Segments = new PathSegmenter(CurrentShape.Points.ToArray()).Build();
+                CurrentShape.Triangles = new PathSegmenter(CurrentShape.Points.ToArray()).Build();
             }
             if (CurrentShape != null)
             {
@@ -630,7 +630,7 @@ public sealed partial class PolygonEditForm : Form
             CurrentShape.Update();
             if (CurrentShape.IsClosed)
             {
-                CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+                CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
             }
             ((Control) Document.Canvas).Invalidate();
         }
@@ -647,7 +647,7 @@ public sealed partial class PolygonEditForm : Form
             CurrentShape.Update();
             if (CurrentShape.IsClosed)
             {
-                CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+                CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
             }
             ((Control) Document.Canvas).Invalidate();
             redoIndex++;
@@ -688,7 +688,7 @@ public sealed partial class PolygonEditForm : Form
                 if (CurrentShape.IsClosed)
                 {
                     var segmenter = new PathSegmenter(CurrentShape.Points.ToArray());
-                    CurrentShape.Segments = segmenter.Build();
+                    CurrentShape.Triangles = segmenter.Build();
                 }
             }
         }

@@ -48,7 +48,7 @@ internal sealed class PolygonOverlay2
             {
                 foreach (Shape section in Host.ExtraSections)
                 {
-                    foreach (System.Drawing.PointF vertex in section.exp)
+                    foreach (System.Drawing.PointF vertex in section.Points)
                     {
                         if (Geometry.dnz(Host.CursorWorldPoint, vertex) < GeometryHelper.jfi(20f))
                         {

@@ -26,8 +26,8 @@ public sealed partial class PolygonTool
         Shape shape = new Shape();
         shape.Index = Editor.ExtraSections.Count;
         shape.Name = ResourceStringCache.GetString(123443596) + ((shape.Index + 1)).ToString();
-        shape.Color = ChartViewModes.GrayColor;
-        shape.Visible = true;
+        shape.LineColor = ChartViewModes.GrayColor;
+        shape.IsVisible = true;
         using (System.IO.StreamReader reader = new System.IO.StreamReader(path))
         {
             string[] fields;
@@ -188,14 +188,14 @@ public sealed partial class PolygonTool
     public static void DeleteSelectedShapes()
     {
         // Nothing happens unless a shape is selected and the user confirms with Yes.
-        if (((Editor.ExtraSections.Where(shape => shape.Selected).Count() > 0) && (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123443629), Messages.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)))
+        if (((Editor.ExtraSections.Where(shape => shape.IsSelected).Count() > 0) && (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123443629), Messages.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)))
         {
             // Selected shapes are gathered first because removing items while enumerating the same
             // list would throw.
             List<Shape> toRemove = new List<Shape>();
             foreach (Shape shape in Editor.ExtraSections)
             {
-                if (shape.Selected)
+                if (shape.IsSelected)
                 {
                     toRemove.Add(shape);
                 }
@@ -213,7 +213,7 @@ public sealed partial class PolygonTool
                 // Only shapes left with no references are refreshed after the removal.
                 if ((remaining.References.Count == 0))
                 {
-                    remaining.Refresh();
+                    remaining.Update();
                 }
             }
             StatusUpdater.UpdateStatusText();

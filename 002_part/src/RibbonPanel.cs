@@ -484,10 +484,10 @@ public sealed partial class RibbonPanel : UserControl {
 		for (int j = 0; j < MainWindow.cew.fyh[i].Count(); j++) {
 			Element tu = MainWindow.cew.fyh[i][j];
 			tu.MaterialIndex = 0;
-			tu.GetNodes()[0].IsVisible = false;
-			tu.GetNodes()[1].IsVisible = false;
-			tu.GetNodes()[2].IsVisible = false;
-			tu.GetNodes()[3].IsVisible = false;
+			tu.GetNodes()[0].IsLocked = false;
+			tu.GetNodes()[1].IsLocked = false;
+			tu.GetNodes()[2].IsLocked = false;
+			tu.GetNodes()[3].IsLocked = false;
 			tu.GetNodes()[0].IsFixed = false;
 			tu.GetNodes()[1].IsFixed = false;
 			tu.GetNodes()[2].IsFixed = false;

@@ -325,7 +325,7 @@ public sealed class SegmentFactory
 	public static List<Triangle> BuildSegments(List<PointF> points)
 	{
 		PathSegmenter segmenter = new PathSegmenter(points.ToArray());
-		return segmenter.mmi();
+		return segmenter.Build();
 	}
 }
 

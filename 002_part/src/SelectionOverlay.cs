@@ -42,9 +42,9 @@ internal sealed class SelectionOverlay
         {
             foreach (Shape item in document.ExtraSections)
             {
-                if (item.extrude == true)
+                if (item.IsSelected == true)
                 {
-                    foreach (LineSegment sample in item.samples)
+                    foreach (LineSegment sample in item.Segments)
                     {
                         if (sample.IsSelected)
                         {

@@ -60,6 +60,11 @@ public sealed class SeriesStyle
     /// <summary>
     /// Colour scale choice; Custom uses ColorStart and ColorEnd.
     /// </summary>
+    public enum ConstraintMode
+    {
+        None
+    }
+
     public enum Scale
     {
         Rainbows,

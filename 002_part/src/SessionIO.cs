@@ -32,7 +32,7 @@ internal class SessionIO
         {
             for (i = 0; i < asd.cew.fxq; i++)
                 for (j = 0; j < asd.cew.fyj[i].Count(); j++)
-                    writer1.WriteLine(asd.cew.fyj[i][j].X + "|" + asd.cew.fyj[i][j].Y + "|" + Convert.ToInt32(asd.cew.fyj[i][j].IsVisible) + "|" + Convert.ToInt32(asd.cew.fyj[i][j].IsFixed) + "|" + asd.cew.fyj[i][j].BoundaryFlag + "|" + asd.cew.fyj[i][j].Marker);
+                    writer1.WriteLine(asd.cew.fyj[i][j].X + "|" + asd.cew.fyj[i][j].Y + "|" + Convert.ToInt32(asd.cew.fyj[i][j].IsLocked) + "|" + Convert.ToInt32(asd.cew.fyj[i][j].IsFixed) + "|" + asd.cew.fyj[i][j].BoundaryFlag + "|" + asd.cew.fyj[i][j].Marker);
             writer1.Close();
         }
     }
@@ -96,7 +96,7 @@ internal class SessionIO
                     asd.cew.fyj[i][j].ler();
                     asd.cew.fyj[i][j].X = Convert.ToSingle(words[0]);
                     asd.cew.fyj[i][j].Y = Convert.ToSingle(words[1]);
-                    asd.cew.fyj[i][j].IsVisible = Convert.ToBoolean(Convert.ToInt32(words[2]));
+                    asd.cew.fyj[i][j].IsLocked = Convert.ToBoolean(Convert.ToInt32(words[2]));
                     asd.cew.fyj[i][j].IsFixed = Convert.ToBoolean(Convert.ToInt32(words[3]));
                     asd.cew.fyj[i][j].BoundaryFlag = Convert.ToInt32(words[4]);
                     asd.cew.fyj[i][j].Marker = Convert.ToInt32(words[5]);
@@ -182,7 +182,7 @@ internal class SessionIO
                     ch.X = Convert.ToSingle(words[1]);
                     ch.Y = Convert.ToSingle(words[2]);
                     ch.ShowLabel = Convert.ToBoolean(words[3]);
-                    ch.IsVisible = Convert.ToBoolean(words[4]);
+                    ch.IsLocked = Convert.ToBoolean(words[4]);
                     ch.BoundaryFlag = Convert.ToInt32(words[5]);
                     ch.Marker = Convert.ToInt32(words[6]);
                     ch.IsActive = true;

@@ -149,7 +149,7 @@ public sealed partial class ShapeOperationsForm : Form {
         // iterating it would throw.
         List<Shape> cPaten = new List<Shape>();
         foreach (Shape f in Context.ExtraSections) {
-            if (f.bHighlighting) {
+            if (f.IsHighlighted) {
                 cPaten.Add(f);
             }
         }
@@ -165,7 +165,7 @@ public sealed partial class ShapeOperationsForm : Form {
             Shape line = new Shape();
             // Each segment becomes its own two-point shape, so a shape with n segments yields n
             // new shapes.
-            foreach (LineSegment shxp in wk.pPointList) {
+            foreach (LineSegment shxp in wk.Segments) {
                 List<PointF> p = new List<PointF>();
                 p.Add(shxp.Start);
                 p.Add(shxp.End);
@@ -189,13 +189,13 @@ public sealed partial class ShapeOperationsForm : Form {
         List<LineSegment> segments = new List<LineSegment>();
         List<Shape> cPaten = new List<Shape>();
         foreach (Shape f in Context.ExtraSections) {
-            if (f.bHighlighting) {
+            if (f.IsHighlighted) {
                 cPaten.Add(f);
             }
         }
 
         foreach (Shape wk in cPaten) {
-            segments.AddRange(wk.pPointList);
+            segments.AddRange(wk.Segments);
             if (checkDelete.Checked) {
                 Context.ExtraSections.Remove(wk);
             }
@@ -275,12 +275,12 @@ public sealed partial class ShapeOperationsForm : Form {
         List<Shape> selectobj = new List<Shape>();
         List<Shape> removeobj = new List<Shape>();
         foreach (Shape dd in Context.ExtraSections) {
-            if (dd.bHighlighting) {
+            if (dd.IsHighlighted) {
                 selectobj.Add(dd);
             }
         }
         foreach (Shape w in selectobj) {
-            wlp.AddRange(w.pPointList);
+            wlp.AddRange(w.Segments);
             removeobj.Add(w);
         }                
         if (wlp.Count > 0) {
@@ -351,8 +351,8 @@ public sealed partial class ShapeOperationsForm : Form {
     private void butLink_Draw() {
         List<LineSegment> wlp = new List<LineSegment>();
         foreach (Shape dd in Context.ExtraSections) {
-            if (dd.bSelected) {
-                foreach (LineSegment s in dd.pPointList) {
+            if (dd.IsSelected) {
+                foreach (LineSegment s in dd.Segments) {
                     if (s.IsSelected) {
                         wlp.Add(s);
                     }
@@ -422,8 +422,8 @@ public sealed partial class ShapeOperationsForm : Form {
 
         List<LineSegment> wlp = new List<LineSegment>();
         foreach (Shape dd in Context.ExtraSections) {
-            if (dd.bSelected) {
-                foreach (LineSegment s in dd.pPointList) {
+            if (dd.IsSelected) {
+                foreach (LineSegment s in dd.Segments) {
                     if (s.IsSelected) {
                         wlp.Add(s);
                     }
@@ -456,8 +456,8 @@ public sealed partial class ShapeOperationsForm : Form {
 
                 // After a failed close, shapes left with no segments are handed to ExDel.
                 foreach (Shape g in Context.ExtraSections) {
-                    if (g.pPointList.Count == 0) {
-                        g.ExDel();
+                    if (g.Segments.Count == 0) {
+                        g.Delete();
                     }
                 }
             }

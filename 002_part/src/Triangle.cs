@@ -6,6 +6,6 @@ using System.Drawing;
 		public Triangle(PointF a,PointF b,PointF c) : base()
 		{
 			// Vertices are stored in the order given, which sets the winding.
-			kbx = new PointF[] { a,b,c };
+			Vertices = new PointF[] { a,b,c };
 		}
 	}

@@ -557,7 +557,7 @@ internal sealed class MouseSelectionTool
 		// Interlocked.Increment.
 		Parallel.ForEach(host.ExtraSections, shape =>
         {
-            if (shape.IsActive)
+            if (shape.IsSelected)
                 System.Threading.Interlocked.Increment(ref count);
         });
 		if (host.GridState != null)
@@ -652,7 +652,7 @@ internal sealed class MouseSelectionTool
 	{
 		foreach (Shape item in host.ExtraSections)
 		{
-			if (item.IsActive)
+			if (item.IsSelected)
 			{
 				foreach (LineSegment item2 in item.Segments)
 				{
@@ -688,7 +688,7 @@ internal sealed class MouseSelectionTool
 			bool toggled = false;
 			foreach (Shape item in host.ExtraSections)
 			{
-				if (item.IsActive)
+				if (item.IsSelected)
 				{
 					foreach (LineSegment item2 in item.Segments)
 					{
