@@ -130,7 +130,7 @@ public sealed class CurveSelectionForm : Form
                     // A detector node is added only when its curve group has data. Skipped
                     // detectors leave gaps, so the Nodes[fDetectorIndex] lookup below assumes none
                     // were skipped before this one.
-                    if (Source.CurveGroups[fIndex].Count > 0 && Source.CurveGroups[fIndex][fDetectorIndex].eyj.Count > 0)
+                    if (Source.CurveGroups[fIndex].Count > 0 && Source.CurveGroups[fIndex][fDetectorIndex].Values.Count > 0)
                     {
                         fDetectorTreeNode = new TreeNode("Detector" + (fDetectorIndex + 1));
                         fDetectorTreeNode.Name = fDetectorIndex.ToString();
@@ -198,7 +198,7 @@ public sealed class CurveSelectionForm : Form
                 {
                     // Exceptions are swallowed, so a missing curve group or an index mismatch
                     // leaves that detector's flag false and the error unseen.
-                    if (Source.CurveGroups[fTreeIndex].Count > 0 && Source.CurveGroups[fTreeIndex][fIndex].eyj.Count > 0)
+                    if (Source.CurveGroups[fTreeIndex].Count > 0 && Source.CurveGroups[fTreeIndex][fIndex].Values.Count > 0)
                     {
                         detectorFlags[fListIndex][fDetectorIndex] = treeView.Nodes[fTreeIndex].Nodes[fIndex].Checked;
                     }
@@ -700,7 +700,7 @@ public sealed class CurveSelectionForm : Form
             {
                 for (int fIndex2 = 0; fIndex2 < Source.Layers[fIndex].GetMultiplier(); fIndex2++)
                 {
-                    if (Source.CurveGroups[fIndex][fIndex2].eyj.Count > 0)
+                    if (Source.CurveGroups[fIndex][fIndex2].Values.Count > 0)
                     {
                         // Like fncSetTree, this assumes the tree node index equals the detector
                         // index.

@@ -70,12 +70,12 @@ internal sealed class ElementFileStore
 			list.Add(new FileEntry(item, fullPath, item2));
 		}
 		foreach (FileEntry entry in (from jj in list
-							orderby jj.solo
+							orderby jj.GetIndex()
 							select jj).ToList<FileEntry>())
 		{
 			Shape shape = new Shape();
 			bool hasBoundary = false;
-			StreamReader streamReader = new StreamReader(entry.GetPath());
+			StreamReader streamReader = new StreamReader(entry.GetFullPath());
 			try
 			{
 				while (streamReader.Peek() > -1)

@@ -99,7 +99,7 @@ internal sealed partial class GraphDataBuilder
                 PointPairList curve;
                 // Builds a curve only for groups with data and an enabled flag; the step index
                 // must exist in CurveGroups and Flags.
-                if (mainForm.CurveGroups[layer].Count > 0 && mainForm.CurveGroups[layer][step].eyj.Count > 0 && mainForm.Layers[layer].Flags[step])
+                if (mainForm.CurveGroups[layer].Count > 0 && mainForm.CurveGroups[layer][step].Values.Count > 0 && mainForm.Layers[layer].Flags[step])
                 {
                     curve = new PointPairList();
                     foreach (Element element in orderedElements)

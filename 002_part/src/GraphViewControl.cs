@@ -220,7 +220,7 @@ public sealed partial class GraphViewControl : UserControl {
                     if (main.Layers[i].Flags[j]) {
                         // A flagged slot without data greys out its whole layer node and unchecks
                         // it. This happens even if other slots in the same layer did add children.
-                        if (main.CurveGroups[i].Count > 0 && main.CurveGroups[i][j].Samples.Count > 0) {
+                        if (main.CurveGroups[i].Count > 0 && main.CurveGroups[i][j].Values.Count > 0) {
                             // Child nodes are named by their zero-based slot index, while their
                             // text shows the slot number starting at one.
                             TreeNode treeNode_child = new System.Windows.Forms.TreeNode(ResourceStringCache.GetString(123387268) + (j + 1));

@@ -110,12 +110,12 @@ sealed class SeriesStorage
             pathb.Add(new FileEntry(key, fullPath, fileName));
         }
         //list排序
-        List<FileEntry> paths = pathb.OrderBy(p => p.kyc).ToList();
+        List<FileEntry> paths = pathb.OrderBy(p => p.GetIndex()).ToList();
         //---------------------------------------------------------依次读取
         foreach (var path in paths)
         {
             SoilCurve curve = new SoilCurve();
-            using (StreamReader reader = new StreamReader(path.lya()))
+            using (StreamReader reader = new StreamReader(path.GetFullPath()))
             {
                 while (reader.Peek() > -1)
                 {

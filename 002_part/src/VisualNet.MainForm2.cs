@@ -299,7 +299,7 @@ public sealed partial class MainForm2 : Form
                 // Curve nodes are added only for curves that exist and hold data, so node Index
                 // can differ from curve index if an earlier curve is empty. ShowCurve uses
                 // node.Index directly.
-                if (j < mainForm.CurveGroups[i].Count && mainForm.CurveGroups[i][j].eyj.Count > 0) { groupNode.Nodes.Add(curveNode); }
+                if (j < mainForm.CurveGroups[i].Count && mainForm.CurveGroups[i][j].Values.Count > 0) { groupNode.Nodes.Add(curveNode); }
             }
         }
         try
@@ -346,7 +346,7 @@ public sealed partial class MainForm2 : Form
         PointPairList points = new PointPairList();
         GraphPane pane;
         Color color;
-        foreach (float value in mainForm.CurveGroups[curveGroupIndex][curveIndex].eyj)
+        foreach (float value in mainForm.CurveGroups[curveGroupIndex][curveIndex].Values)
         {
             points.Add(position, value);
             position++;

@@ -81,7 +81,7 @@ public sealed class ExportDialog : Form
                         // A flagged joint without data leaves the whole layer unchecked and
                         // greyed, even if other joints of the layer did get child nodes. Disabled
                         // or hidden layers keep their top-level node checked but get no children.
-                        if (mainForm.CurveGroups[i].Count > 0 && mainForm.CurveGroups[i][j].eyj.Count > 0)
+                        if (mainForm.CurveGroups[i].Count > 0 && mainForm.CurveGroups[i][j].Values.Count > 0)
                         {
                             TreeNode childnode = new TreeNode("Jumpers " + (j + 1));
                             childnode.Name = j.ToString();
