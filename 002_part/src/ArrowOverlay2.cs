@@ -21,10 +21,10 @@ internal sealed class ArrowOverlay2
     public static void EnqueueArrow(Catalog catalog)
     {
         isRendering = catalog.IsDraw;
-        scale = catalog.Style.Scale;
-        Alpha = catalog.Style.Opacity;
-        toolKind = catalog.Style.Tool;
-        arrowColor = catalog.Style.Color;
+        scale = catalog.Style.Zoom;
+        Alpha = catalog.Style.Samples;
+        toolKind = catalog.Style.Mode;
+        arrowColor = catalog.Style.ColorStart;
         // Each call adds another subscription to the canvas Render event.
         Project.Canvas.Render += new GLCanvas2D.RenderHandler(cnvsPlatten_RenderPlatten);
         if (isRendering)

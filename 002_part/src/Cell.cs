@@ -8,6 +8,7 @@ using System.Drawing;
 /// </summary>
 public sealed class Cell
 {
+    public static MainForm Owner;
     public float X;
     public float Y;
     public int Number;

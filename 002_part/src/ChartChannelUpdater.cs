@@ -19,22 +19,22 @@ internal sealed class ChartChannelUpdater
                     case SelectionTarget.Node:
                         // The same summary is written to both value fields and both min/max pairs,
                         // which resets any narrower range that was set before.
-                        SampleSummary xox = SampleSummary.ComputeRange(io.Style.mfj);
-                        io.Style.mfl = xox.Values;
-                        io.Style.mfm = xox.Values;
-                        io.Style.mfx = xox.Minimum;
-                        io.Style.mga = xox.Maximum;
-                        io.Style.mfy = xox.Minimum;
-                        io.Style.mgb = xox.Maximum;
+                        SampleSummary xox = SampleSummary.ComputeRange(io.Style.Mode);
+                        io.Style.Errors = xox.Values;
+                        io.Style.Values = xox.Values;
+                        io.Style.MinX = xox.Minimum;
+                        io.Style.MaxX = xox.Maximum;
+                        io.Style.MinY = xox.Minimum;
+                        io.Style.MaxY = xox.Maximum;
                         break;
                     case SelectionTarget.Zone:
-                        StatisticsResult zs = StatisticsResult.ComputeSummary(io.Style.mfj);
-                        io.Style.mfl = zs.Values;
-                        io.Style.mfm = zs.Values;
-                        io.Style.mfx = zs.Minimum;
-                        io.Style.mga = zs.Maximum;
-                        io.Style.mfy = zs.Minimum;
-                        io.Style.mgb = zs.Maximum;
+                        StatisticsResult zs = StatisticsResult.ComputeSummary(io.Style.Mode);
+                        io.Style.Errors = zs.Values;
+                        io.Style.Values = zs.Values;
+                        io.Style.MinX = zs.Minimum;
+                        io.Style.MaxX = zs.Maximum;
+                        io.Style.MinY = zs.Minimum;
+                        io.Style.MaxY = zs.Maximum;
                         break;
                     case SelectionTarget.Chart:
                         // One flag list per layer, sized by that layer's multiplier; Flags must

@@ -18,9 +18,9 @@ class DxfExporter
         netDxf.Tables.TextStyle style = new netDxf.Tables.TextStyle("Consolas", "consolas.ttf");
         netDxf.Entities.Text txt = new netDxf.Entities.Text();
 
-        for (int i = 0; i < def.Style.mgr.Count; i++)
+        for (int i = 0; i < def.Style.Enabled.Count; i++)
         {
-            if (def.Style.mgr[i])
+            if (def.Style.Enabled[i])
             {
                 // The x position is left of fyx by the margin plus CharWidth*LabelWidth, and y
                 // drops by TextHeight*LabelHeight from fza+MarginY. The text height is 0.3 of
@@ -77,16 +77,16 @@ class DxfExporter
         string colName = Catalog.Labels.Single(q => q.Kind == ToolKind.SliceLine).Name;
         netDxf.Tables.Layer column = new netDxf.Tables.Layer(colName);
         // When the configured color is black, the layer color is set to (255,255,255) instead.
-        if (def.Style.mfp == System.Drawing.Color.Black)
+        if (def.Style.ColorStart == System.Drawing.Color.Black)
             column.Color = new netDxf.AciColor((byte)255, (byte)255, (byte)255);
         else
-            column.Color = new netDxf.AciColor(def.Style.mfp);
+            column.Color = new netDxf.AciColor(def.Style.ColorStart);
         netDxf.Tables.TextStyle style = new netDxf.Tables.TextStyle("Consolas", "consolas.ttf");
 
         netDxf.Entities.Line line = new netDxf.Entities.Line();
-        for (int i = 0; i < def.Style.mgr.Count; i++)
+        for (int i = 0; i < def.Style.Enabled.Count; i++)
         {
-            if (def.Style.mgr[i])
+            if (def.Style.Enabled[i])
             {
                 for (int j = 0; j < Owner.cew.fys[i].lhc.Count; j++)
                 {
@@ -95,7 +95,7 @@ class DxfExporter
 
                     line = new netDxf.Entities.Line(new netDxf.Vector2(pt.X, pt.Y), new netDxf.Vector2(pt2.X, pt2.Y));
                     line.Layer = column;
-                    line.Color = new netDxf.AciColor(def.Style.mfp);
+                    line.Color = new netDxf.AciColor(def.Style.ColorStart);
                     doc.Entities.Add(line);
                 }
 
@@ -109,9 +109,9 @@ class DxfExporter
                     netDxf.Entities.Solid solid = new netDxf.Entities.Solid();
                     solid.Layer = column;
                     solid.Color.UseTrueColor = true;
-                    solid.Color = new netDxf.AciColor(def.Style.mfs);
+                    solid.Color = new netDxf.AciColor(def.Style.FillColor);
                     // The transparency is 100 minus mft. For example, mft 30 gives 70.
-                    solid.Transparency.Value = Convert.ToInt16(100 - def.Style.mft);
+                    solid.Transparency.Value = Convert.ToInt16(100 - def.Style.Samples);
                     // The vertices go in order 0,3,1,2. DXF solids take their third and fourth
                     // corners crosswise, so this ordering gives a filled quad rather than a
                     // bow-tie.
@@ -122,7 +122,7 @@ class DxfExporter
                     doc.Entities.Add(solid);
                 }
             }
-            netDxf.Entities.Text txt = new netDxf.Entities.Text("X" + (i + 1), new netDxf.Vector2(Owner.cew.fys[i].lha.X, Owner.cew.fys[i].lha.Y), 4d * def.Style.mfu, style);
+            netDxf.Entities.Text txt = new netDxf.Entities.Text("X" + (i + 1), new netDxf.Vector2(Owner.cew.fys[i].lha.X, Owner.cew.fys[i].lha.Y), 4d * def.Style.Zoom, style);
             txt.Layer = new netDxf.Tables.Layer(colName);
             txt.Color = DxfExporter2.FrameLayer.Color;
             doc.Entities.Add(txt);

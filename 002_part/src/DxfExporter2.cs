@@ -73,7 +73,7 @@ internal sealed partial class DxfExporter2
 
         foreach (Catalog series in context.Model.ChartSeries)
         {
-            if (series.Style.mfj == ToolKind.Boundary)
+            if (series.Style.Mode == ToolKind.Boundary)
             {
                 context.HasBoundary = true;
             }
@@ -237,161 +237,161 @@ internal sealed partial class DxfExporter2
         // for each layer kind.
         foreach (Catalog series in context.Model.ChartSeries)
         {
-            if (series.Style.mfj == ToolKind.Grid)
+            if (series.Style.Mode == ToolKind.Grid)
             {
                 GridExporter2.gsd(document);
             }
-            if (series.Style.mfj == ToolKind.Model)
+            if (series.Style.Mode == ToolKind.Model)
             {
                 ModelExporter.fjt(document);
             }
-            if (series.Style.mfj == ToolKind.Distortion)
+            if (series.Style.Mode == ToolKind.Distortion)
             {
                 DistortionExporter.isu(document);
             }
-            if (series.Style.mfj == ToolKind.Limits)
+            if (series.Style.Mode == ToolKind.Limits)
             {
                 LimitsExporter.koo(document);
             }
             // Boundary layers get their text here, and their lines are added in the reverse pass
             // below.
-            if (series.Style.mfj == ToolKind.Boundary)
+            if (series.Style.Mode == ToolKind.Boundary)
             {
                 DxfExporter3.AddTitleText(document);
             }
-            if (series.Style.mfj == ToolKind.Lithology)
+            if (series.Style.Mode == ToolKind.Lithology)
             {
                 LithologyLegendWriter.WriteLithologyLegend(document);
             }
-            if (series.Style.mfj == ToolKind.SliceLine)
+            if (series.Style.Mode == ToolKind.SliceLine)
             {
                 DxfExporter.WriteTextLabels(document, series);
             }
-            if (series.Style.mfj == ToolKind.UserDefinedData)
+            if (series.Style.Mode == ToolKind.UserDefinedData)
             {
                 UserDataExporter.bws(document);
             }
-            if (series.Style.mfj == ToolKind.ResXDisp)
+            if (series.Style.Mode == ToolKind.ResXDisp)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.ResYDisp)
+            if (series.Style.Mode == ToolKind.ResYDisp)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.ResXVel)
+            if (series.Style.Mode == ToolKind.ResXVel)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.ResYVel)
+            if (series.Style.Mode == ToolKind.ResYVel)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.ResXAcc)
+            if (series.Style.Mode == ToolKind.ResXAcc)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.ResYAcc)
+            if (series.Style.Mode == ToolKind.ResYAcc)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.VectorDis)
+            if (series.Style.Mode == ToolKind.VectorDis)
             {
                 DxfExporter4.WriteLabels(document, series);
             }
-            if (series.Style.mfj == ToolKind.VectorVel)
+            if (series.Style.Mode == ToolKind.VectorVel)
             {
                 DxfSheetWriter.WriteLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.VectorAcc)
+            if (series.Style.Mode == ToolKind.VectorAcc)
             {
                 LegendWriter.WriteLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.PeakXAcc)
+            if (series.Style.Mode == ToolKind.PeakXAcc)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.PeakXAccTime)
+            if (series.Style.Mode == ToolKind.PeakXAccTime)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.PeakYAcc)
+            if (series.Style.Mode == ToolKind.PeakYAcc)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.PeakYAccTime)
+            if (series.Style.Mode == ToolKind.PeakYAccTime)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.AFx)
+            if (series.Style.Mode == ToolKind.AFx)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.AFy)
+            if (series.Style.Mode == ToolKind.AFy)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.StrXX)
+            if (series.Style.Mode == ToolKind.StrXX)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.StrYY)
+            if (series.Style.Mode == ToolKind.StrYY)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.StrXY)
+            if (series.Style.Mode == ToolKind.StrXY)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.EpsMax)
+            if (series.Style.Mode == ToolKind.EpsMax)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.StrVM)
+            if (series.Style.Mode == ToolKind.StrVM)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.StrMax)
+            if (series.Style.Mode == ToolKind.StrMax)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.StrMin)
+            if (series.Style.Mode == ToolKind.StrMin)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.ThetaP)
+            if (series.Style.Mode == ToolKind.ThetaP)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.TensionCompression)
+            if (series.Style.Mode == ToolKind.TensionCompression)
             {
                 TensionExporter.lxk(document);
             }
-            if (series.Style.mfj == ToolKind.WaterTable)
+            if (series.Style.Mode == ToolKind.WaterTable)
             {
                 WaterTableExporter.gxd(document);
             }
-            if (series.Style.mfj == ToolKind.PorePressure)
+            if (series.Style.Mode == ToolKind.PorePressure)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.Density)
+            if (series.Style.Mode == ToolKind.Density)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.Poisson)
+            if (series.Style.Mode == ToolKind.Poisson)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.Shear)
+            if (series.Style.Mode == ToolKind.Shear)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.Vs)
+            if (series.Style.Mode == ToolKind.Vs)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
-            if (series.Style.mfj == ToolKind.Damping)
+            if (series.Style.Mode == ToolKind.Damping)
             {
                 DxfLegendExporter.ExportLegend(document, series);
             }
@@ -407,166 +407,166 @@ internal sealed partial class DxfExporter2
         reversedSeries.Reverse();
         foreach (Catalog series in reversedSeries)
         {
-            if (series.Style.mfj == ToolKind.Grid)
+            if (series.Style.Mode == ToolKind.Grid)
             {
                 GridExporter2.gsd(document, series);
             }
-            if (series.Style.mfj == ToolKind.Distortion)
+            if (series.Style.Mode == ToolKind.Distortion)
             {
                 DistortionExporter.isu(document, series);
             }
-            if (series.Style.mfj == ToolKind.Limits)
+            if (series.Style.Mode == ToolKind.Limits)
             {
                 LimitsExporter.koo(document, series);
             }
-            if (series.Style.mfj == ToolKind.Boundary)
+            if (series.Style.Mode == ToolKind.Boundary)
             {
                 DxfExporter3.AddGridLines(document, series);
             }
-            if (series.Style.mfj == ToolKind.Lithology)
+            if (series.Style.Mode == ToolKind.Lithology)
             {
                 LithologyLegendWriter.WriteLithologyBlocks(document);
             }
-            if (series.Style.mfj == ToolKind.SliceLine)
+            if (series.Style.Mode == ToolKind.SliceLine)
             {
                 DxfExporter.WriteGeometry(document, series);
             }
-            if (series.Style.mfj == ToolKind.UserDefinedData)
+            if (series.Style.Mode == ToolKind.UserDefinedData)
             {
                 UserDataExporter.bws(document, series);
             }
-            if (series.Style.mfj == ToolKind.Model)
+            if (series.Style.Mode == ToolKind.Model)
             {
                 ModelExporter.fju(document);
             }
             // Region appears only in this pass, so it gets geometry and no legend.
-            if (series.Style.mfj == ToolKind.Region)
+            if (series.Style.Mode == ToolKind.Region)
             {
                 DxfSolidExporter.AddSolids(document);
             }
-            if (series.Style.mfj == ToolKind.VectorDis)
+            if (series.Style.Mode == ToolKind.VectorDis)
             {
                 DxfExporter4.WriteGeometry(document, series);
             }
-            if (series.Style.mfj == ToolKind.VectorVel)
+            if (series.Style.Mode == ToolKind.VectorVel)
             {
                 DxfSheetWriter.WriteGeometry(document, series);
             }
-            if (series.Style.mfj == ToolKind.VectorAcc)
+            if (series.Style.Mode == ToolKind.VectorAcc)
             {
                 LegendWriter.WriteGridLines(document, series);
             }
-            if (series.Style.mfj == ToolKind.TensionCompression)
+            if (series.Style.Mode == ToolKind.TensionCompression)
             {
                 TensionExporter.lxl(document);
             }
-            if (series.Style.mfj == ToolKind.WaterTable)
+            if (series.Style.Mode == ToolKind.WaterTable)
             {
                 WaterTableExporter.gxe(document);
             }
-            if (series.Style.mfj == ToolKind.PorePressure)
+            if (series.Style.Mode == ToolKind.PorePressure)
             {
                 DxfExporter5.ExportToDxf(document, series);
             }
             // Every Res, Peak, Str and material kind adds its geometry through dos, which is told
             // the kind explicitly.
-            if (series.Style.mfj == ToolKind.ResXDisp)
+            if (series.Style.Mode == ToolKind.ResXDisp)
             {
                 ResultsExporter.dos(document, ToolKind.ResXDisp, series);
             }
-            if (series.Style.mfj == ToolKind.ResYDisp)
+            if (series.Style.Mode == ToolKind.ResYDisp)
             {
                 ResultsExporter.dos(document, ToolKind.ResYDisp, series);
             }
-            if (series.Style.mfj == ToolKind.ResXVel)
+            if (series.Style.Mode == ToolKind.ResXVel)
             {
                 ResultsExporter.dos(document, ToolKind.ResXVel, series);
             }
-            if (series.Style.mfj == ToolKind.ResYVel)
+            if (series.Style.Mode == ToolKind.ResYVel)
             {
                 ResultsExporter.dos(document, ToolKind.ResYVel, series);
             }
-            if (series.Style.mfj == ToolKind.ResXAcc)
+            if (series.Style.Mode == ToolKind.ResXAcc)
             {
                 ResultsExporter.dos(document, ToolKind.ResXAcc, series);
             }
-            if (series.Style.mfj == ToolKind.ResYAcc)
+            if (series.Style.Mode == ToolKind.ResYAcc)
             {
                 ResultsExporter.dos(document, ToolKind.ResYAcc, series);
             }
-            if (series.Style.mfj == ToolKind.PeakXAcc)
+            if (series.Style.Mode == ToolKind.PeakXAcc)
             {
                 ResultsExporter.dos(document, ToolKind.PeakXAcc, series);
             }
-            if (series.Style.mfj == ToolKind.PeakXAccTime)
+            if (series.Style.Mode == ToolKind.PeakXAccTime)
             {
                 ResultsExporter.dos(document, ToolKind.PeakXAccTime, series);
             }
-            if (series.Style.mfj == ToolKind.PeakYAcc)
+            if (series.Style.Mode == ToolKind.PeakYAcc)
             {
                 ResultsExporter.dos(document, ToolKind.PeakYAcc, series);
             }
-            if (series.Style.mfj == ToolKind.PeakYAccTime)
+            if (series.Style.Mode == ToolKind.PeakYAccTime)
             {
                 ResultsExporter.dos(document, ToolKind.PeakYAccTime, series);
             }
-            if (series.Style.mfj == ToolKind.AFx)
+            if (series.Style.Mode == ToolKind.AFx)
             {
                 ResultsExporter.dos(document, ToolKind.AFx, series);
             }
-            if (series.Style.mfj == ToolKind.AFy)
+            if (series.Style.Mode == ToolKind.AFy)
             {
                 ResultsExporter.dos(document, ToolKind.AFy, series);
             }
-            if (series.Style.mfj == ToolKind.StrXX)
+            if (series.Style.Mode == ToolKind.StrXX)
             {
                 ResultsExporter.dos(document, ToolKind.StrXX, series);
             }
-            if (series.Style.mfj == ToolKind.StrYY)
+            if (series.Style.Mode == ToolKind.StrYY)
             {
                 ResultsExporter.dos(document, ToolKind.StrYY, series);
             }
-            if (series.Style.mfj == ToolKind.StrXY)
+            if (series.Style.Mode == ToolKind.StrXY)
             {
                 ResultsExporter.dos(document, ToolKind.StrXY, series);
             }
-            if (series.Style.mfj == ToolKind.EpsMax)
+            if (series.Style.Mode == ToolKind.EpsMax)
             {
                 ResultsExporter.dos(document, ToolKind.EpsMax, series);
             }
-            if (series.Style.mfj == ToolKind.StrVM)
+            if (series.Style.Mode == ToolKind.StrVM)
             {
                 ResultsExporter.dos(document, ToolKind.StrVM, series);
             }
-            if (series.Style.mfj == ToolKind.StrMax)
+            if (series.Style.Mode == ToolKind.StrMax)
             {
                 ResultsExporter.dos(document, ToolKind.StrMax, series);
             }
-            if (series.Style.mfj == ToolKind.StrMin)
+            if (series.Style.Mode == ToolKind.StrMin)
             {
                 ResultsExporter.dos(document, ToolKind.StrMin, series);
             }
-            if (series.Style.mfj == ToolKind.ThetaP)
+            if (series.Style.Mode == ToolKind.ThetaP)
             {
                 ResultsExporter.dos(document, ToolKind.ThetaP, series);
             }
-            if (series.Style.mfj == ToolKind.Density)
+            if (series.Style.Mode == ToolKind.Density)
             {
                 ResultsExporter.dos(document, ToolKind.Density, series);
             }
-            if (series.Style.mfj == ToolKind.Poisson)
+            if (series.Style.Mode == ToolKind.Poisson)
             {
                 ResultsExporter.dos(document, ToolKind.Poisson, series);
             }
-            if (series.Style.mfj == ToolKind.Shear)
+            if (series.Style.Mode == ToolKind.Shear)
             {
                 ResultsExporter.dos(document, ToolKind.Shear, series);
             }
-            if (series.Style.mfj == ToolKind.Vs)
+            if (series.Style.Mode == ToolKind.Vs)
             {
                 ResultsExporter.dos(document, ToolKind.Vs, series);
             }
-            if (series.Style.mfj == ToolKind.Damping)
+            if (series.Style.Mode == ToolKind.Damping)
             {
                 ResultsExporter.dos(document, ToolKind.Damping, series);
             }

@@ -17,7 +17,7 @@ internal sealed partial class DxfSheetWriter
 		netDxf.Tables.Layer layer = new netDxf.Tables.Layer(layerName);
 		netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
-		text.Color = new netDxf.AciColor(catalog.Style.mfp);
+		text.Color = new netDxf.AciColor(catalog.Style.ColorStart);
 		document.Entities.Add(text);
 		// LabelHeight is shared state that moves each legend line down the sheet; later legend
 		// writers continue from where this one leaves it, so the order of these increments
@@ -28,20 +28,20 @@ internal sealed partial class DxfSheetWriter
 		text.Color = DxfExporter2.FrameLayer.Color;
 		document.Entities.Add(text);
 		DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.mfy.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.MinY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
 		document.Entities.Add(text);
 		DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.mgb.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.MaxY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
 		document.Entities.Add(text);
 		// An extra half gap separates the scale values from whatever follows.
 		DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
 		// The multiplier line is written only when it differs from 1, and only then does the
 		// legend advance by another gap and a half.
-		if (catalog.Style.mfu != 1.0)
+		if (catalog.Style.Zoom != 1.0)
 		{
-			text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.mfu.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+			text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.Zoom.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 			text.Layer = layer;
 			document.Entities.Add(text);
 			DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
@@ -74,11 +74,11 @@ internal sealed partial class DxfSheetWriter
 						// the line ends where the triangular head begins.
 						line = new netDxf.Entities.Line(new netDxf.Vector2(System.Convert.ToDouble(takes[0]), System.Convert.ToDouble(takes[1])), new netDxf.Vector2(System.Convert.ToDouble(takes[4]), System.Convert.ToDouble(takes[5])));
 						line.Layer = layer;
-						line.Color = new netDxf.AciColor(catalog.Style.mfp);
+						line.Color = new netDxf.AciColor(catalog.Style.ColorStart);
 						// DXF transparency is the inverse of the layer's opacity value: an mft of
 						// 80 gives a transparency of 20. Convert.ToInt16 throws if the difference
 						// falls outside the Int16 range.
-						line.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.mft);
+						line.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.Samples);
 						document.Entities.Add(line);
 						netDxf.Entities.Solid solid = new netDxf.Entities.Solid();
 						// The head is a triangle: tip at fields 2,3, base corners at fields 6-7
@@ -88,8 +88,8 @@ internal sealed partial class DxfSheetWriter
 						solid.ThirdVertex = new netDxf.Vector2(System.Convert.ToDouble(takes[8]), System.Convert.ToDouble(takes[9]));
 						solid.FourthVertex = new netDxf.Vector2(System.Convert.ToDouble(takes[8]), System.Convert.ToDouble(takes[9]));
 						solid.Layer = layer;
-						solid.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.mft);
-						solid.Color = new netDxf.AciColor(catalog.Style.mfp);
+						solid.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.Samples);
+						solid.Color = new netDxf.AciColor(catalog.Style.ColorStart);
 						document.Entities.Add(solid);
 					}
 				}

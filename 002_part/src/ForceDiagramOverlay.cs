@@ -25,9 +25,9 @@ internal sealed class ForceDiagramOverlay
     public static void ShowLoadCase(Catalog loadCase)
     {
         isVisible = loadCase.IsDraw;
-        fillColor = loadCase.Style.mfp;
-        alpha = loadCase.Style.mft;
-        loadMagnitude = loadCase.Style.mfu;
+        fillColor = loadCase.Style.ColorStart;
+        alpha = loadCase.Style.Samples;
+        loadMagnitude = loadCase.Style.Zoom;
         if (loadMagnitude != 0f)
         {
             mainForm.ZValues = MeshBuilder.BuildMarkedPointCoordsScaled(loadMagnitude);

@@ -97,10 +97,10 @@ public sealed class GridSettingsForm2 : Form
             {
                 // Only shapes whose Ext is true give the extents; if none match, Min throws and
                 // the catch leaves the earlier values in place.
-                NumericMinX.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Min(shape => shape.esu().X));
-                NumericMaxX.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Max(shape => shape.esu().X));
-                NumericMinY.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Min(shape => shape.esu().Y));
-                NumericMaxY.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Max(shape => shape.esu().Y));
+                NumericMinX.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Min(shape => shape.Points.Min(p => p.X)));
+                NumericMaxX.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Max(shape => shape.Points.Max(p => p.X)));
+                NumericMinY.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Min(shape => shape.Points.Min(p => p.Y)));
+                NumericMaxY.Value = Convert.ToDecimal(Context.ExtraSections.Where(x => x.IsFilled == (bool?)true).Max(shape => shape.Points.Max(p => p.Y)));
                 NumericSubdivisionX.Value = Convert.ToDecimal(Math.Round(NumericMaxX.Value - NumericMinX.Value, 0));
                 NumericSubdivisionY.Value = Convert.ToDecimal(Math.Round(NumericMaxY.Value - NumericMinY.Value, 0));
             }

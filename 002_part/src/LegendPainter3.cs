@@ -24,9 +24,9 @@ internal sealed class LegendPainter3
         // FindIndex returns -1 when no series matches, and the next index would then throw.
         int bft = Model.ChartSeries.FindIndex(p => p.Style.Title == sbw.Name);
 
-        if (Model.ChartSeries[bft].Style.mfu > 0)
+        if (Model.ChartSeries[bft].Style.Zoom > 0)
         {
-            pbf.Graphics.DrawString("Mesh Area / Total Area: " + Model.ChartSeries[bft].Style.mfu.ToString("0.00"),
+            pbf.Graphics.DrawString("Mesh Area / Total Area: " + Model.ChartSeries[bft].Style.Zoom.ToString("0.00"),
             new Font("Tahoma", 8), System.Drawing.Brushes.Black, 10, (float)Model.PendingUpdates);
             Model.PendingUpdates = Model.PendingUpdates + Model.DefaultPointSize;
         }

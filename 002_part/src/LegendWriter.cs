@@ -22,7 +22,7 @@ internal sealed partial class LegendWriter
         netDxf.Tables.Layer layer = new netDxf.Tables.Layer(layerName);
         netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
-        text.Color = new netDxf.AciColor(catalog.Style.mfp);
+        text.Color = new netDxf.AciColor(catalog.Style.ColorStart);
         document.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
         text = new netDxf.Entities.Text(entry.Description, new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
@@ -30,17 +30,17 @@ internal sealed partial class LegendWriter
         text.Color = DxfExporter2.FrameLayer.Color;
         document.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.mfy.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.MinY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
         document.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.mgb.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.MaxY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
         document.Entities.Add(text);
         DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
-        if (catalog.Style.mfu != 1d)
+        if (catalog.Style.Zoom != 1d)
         {
-            text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.mfu.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+            text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.Zoom.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.cew.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.cew.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
             text.Layer = layer;
             document.Entities.Add(text);
             DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
@@ -69,8 +69,8 @@ internal sealed partial class LegendWriter
                     {
                         line = new netDxf.Entities.Line(new netDxf.Vector2(System.Convert.ToDouble(parts[0]), System.Convert.ToDouble(parts[1])), new netDxf.Vector2(System.Convert.ToDouble(parts[4]), System.Convert.ToDouble(parts[5])));
                         line.Layer = layer;
-                        line.Color = new netDxf.AciColor(catalog.Style.mfp);
-                        line.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.mft);
+                        line.Color = new netDxf.AciColor(catalog.Style.ColorStart);
+                        line.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.Samples);
                         document.Entities.Add(line);
                         arrowHead = new netDxf.Entities.Solid();
                         arrowHead.FirstVertex = new netDxf.Vector2(System.Convert.ToDouble(parts[2]), System.Convert.ToDouble(parts[3]));
@@ -78,8 +78,8 @@ internal sealed partial class LegendWriter
                         arrowHead.ThirdVertex = new netDxf.Vector2(System.Convert.ToDouble(parts[8]), System.Convert.ToDouble(parts[9]));
                         arrowHead.FourthVertex = new netDxf.Vector2(System.Convert.ToDouble(parts[8]), System.Convert.ToDouble(parts[9]));
                         arrowHead.Layer = layer;
-                        arrowHead.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.mft);
-                        arrowHead.Color = new netDxf.AciColor(catalog.Style.mfp);
+                        arrowHead.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.Samples);
+                        arrowHead.Color = new netDxf.AciColor(catalog.Style.ColorStart);
                         document.Entities.Add(arrowHead);
                     }
                 }

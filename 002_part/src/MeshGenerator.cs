@@ -379,20 +379,20 @@ internal sealed class ContourBuilder
     {
         // The colour mapper is set up before any colour is computed, because fru reads these
         // static settings.
-        ColorMapper.frl = data.Style.mfy;
-        ColorMapper.frm = data.Style.mgb;
-        ColorMapper.frn = data.Style.mfo;
-        ColorMapper.frs = data.Style.mfw;
+        ColorMapper.frl = data.Style.MinY;
+        ColorMapper.frm = data.Style.MaxY;
+        ColorMapper.frn = data.Style.ColorScale;
+        ColorMapper.frs = data.Style.ShowLegend;
 
         // Evenly spaced levels: with min 0, max 10 and mge = 3, the step is 5 and the levels are
         // 0, 5 and 10. An mge of 1 divides by zero.
-        float step = (data.Style.mgb - data.Style.mfy) / (data.Style.mge - 1);
+        float step = (data.Style.MaxY - data.Style.MinY) / (data.Style.Precision - 1);
         List<float> coord = new List<float>();
         // A leading 0 is placed ahead of the computed levels, so the first band runs from 0 up to
         // the minimum.
         coord.Add(0f);
-        for (int i = 0; i < data.Style.mge; i++)
-            coord.Add(data.Style.mfy + i * step);
+        for (int i = 0; i < data.Style.Precision; i++)
+            coord.Add(data.Style.MinY + i * step);
 
         // Cleared on every call, even when skip is true.
         Model.ExtraSegments = new List<Triangle>();
@@ -419,22 +419,22 @@ internal sealed class ContourBuilder
                         // The lcs node numbers start at 1, hence the -1 when indexing mfm. Both
                         // ends are inclusive, so a value exactly on a level counts in both
                         // neighbouring bands.
-                        if (data.Style.mfm[nodes[0].Number - 1] >= coord[i] && data.Style.mfm[nodes[0].Number - 1] <= coord[i + 1])
+                        if (data.Style.Values[nodes[0].Number - 1] >= coord[i] && data.Style.Values[nodes[0].Number - 1] <= coord[i + 1])
                         {
                             points.Add(nodes[0].GetPoint());
                             fstLoc++;
                         }
-                        if (data.Style.mfm[nodes[1].Number - 1] >= coord[i] && data.Style.mfm[nodes[1].Number - 1] <= coord[i + 1])
+                        if (data.Style.Values[nodes[1].Number - 1] >= coord[i] && data.Style.Values[nodes[1].Number - 1] <= coord[i + 1])
                         {
                             points.Add(nodes[1].GetPoint());
                             fstLoc++;
                         }
-                        if (data.Style.mfm[nodes[2].Number - 1] >= coord[i] && data.Style.mfm[nodes[2].Number - 1] <= coord[i + 1])
+                        if (data.Style.Values[nodes[2].Number - 1] >= coord[i] && data.Style.Values[nodes[2].Number - 1] <= coord[i + 1])
                         {
                             points.Add(nodes[2].GetPoint());
                             fstLoc++;
                         }
-                        if (data.Style.mfm[nodes[3].Number - 1] >= coord[i] && data.Style.mfm[nodes[3].Number - 1] <= coord[i + 1])
+                        if (data.Style.Values[nodes[3].Number - 1] >= coord[i] && data.Style.Values[nodes[3].Number - 1] <= coord[i + 1])
                         {
                             points.Add(nodes[3].GetPoint());
                             fstLoc++;
@@ -473,10 +473,10 @@ internal sealed class ContourBuilder
     private static HashSet<PointF> ExtractPlane(Catalog data, Element element, float level)
     {
         var nodes = element.GetNodes();
-        float v0 = data.Style.mfm[nodes[0].Number - 1];
-        float v1 = data.Style.mfm[nodes[1].Number - 1];
-        float v2 = data.Style.mfm[nodes[2].Number - 1];
-        float v3 = data.Style.mfm[nodes[3].Number - 1];
+        float v0 = data.Style.Values[nodes[0].Number - 1];
+        float v1 = data.Style.Values[nodes[1].Number - 1];
+        float v2 = data.Style.Values[nodes[2].Number - 1];
+        float v3 = data.Style.Values[nodes[3].Number - 1];
         HashSet<PointF> result = new HashSet<PointF>();
         float t;
 

@@ -72,10 +72,10 @@ public sealed class ModelPart
     {
         foreach (Catalog series in ActiveModel.TabGroups[tabIndex])
         {
-            if (series.Style.mfj == layerType)
+            if (series.Style.Mode == layerType)
             {
                 series.IsDraw = state;
-                series.Style.mft = item;
+                series.Style.Samples = item;
             }
         }
     }
@@ -87,10 +87,10 @@ public sealed class ModelPart
     {
         foreach (Catalog series in ActiveModel.TabGroups[tabIndex])
         {
-            if (series.Style.mfj == layerType)
+            if (series.Style.Mode == layerType)
             {
                 series.IsDraw = state;
-                series.Style.mfn = item;
+                series.Style.Samples = (int)item;
             }
         }
     }

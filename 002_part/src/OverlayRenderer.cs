@@ -24,9 +24,9 @@ internal sealed class OverlayRenderer
 	public static void ApplySettings(Catalog settings)
 	{
 		OverlayRenderer.RenderEnabled = settings.IsDraw;
-		OverlayRenderer.OverlayColor = settings.Style.mfp;
-		OverlayRenderer.OverlayThickness = settings.Style.mft;
-		OverlayRenderer.OverlayScale = settings.Style.mfu;
+		OverlayRenderer.OverlayColor = settings.Style.ColorStart;
+		OverlayRenderer.OverlayThickness = settings.Style.Samples;
+		OverlayRenderer.OverlayScale = settings.Style.Zoom;
 		// A scale of zero keeps the unscaled YValues; only a nonzero scale builds ZValues, so
 		// ZValues may be stale or unset when the scale is zero.
 		if (OverlayRenderer.OverlayScale != 0f)

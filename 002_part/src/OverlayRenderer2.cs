@@ -28,9 +28,9 @@ internal sealed class OverlayRenderer2
     public static void ApplyOptions(Catalog options)
     {
         IsEnabled = options.IsDraw;
-        LineColor = options.Style.Color;
-        lineWidth = options.Style.Width;
-        LineAlpha = options.Style.Alpha;
+        LineColor = options.Style.LineColor;
+        lineWidth = options.Style.Zoom;
+        LineAlpha = options.Style.Samples;
 
         // Subscribes RenderLines. Calling this again while enabled, or calling Enable() as well,
         // adds a second handler, and each line is then drawn once per subscription.

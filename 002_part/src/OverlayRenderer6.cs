@@ -24,11 +24,11 @@ internal sealed class OverlayRenderer6
     /// </summary>
     public static void Configure(Catalog graphPreferences)
     {
-        markerColor = graphPreferences.Style.mfp;
+        markerColor = graphPreferences.Style.ColorStart;
         isEnabled = graphPreferences.IsDraw;
-        showLabels = graphPreferences.Style.mgp;
-        markerSize = graphPreferences.Style.mfu;
-        selectedFlags = graphPreferences.Style.mgq;
+        showLabels = graphPreferences.Style.ShowLabels;
+        markerSize = graphPreferences.Style.Zoom;
+        selectedFlags = graphPreferences.Style.Visibility;
 
         if (isEnabled)
         {

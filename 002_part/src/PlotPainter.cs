@@ -131,108 +131,108 @@ internal sealed class PlotPainter
             // those checks ignore byq.
             if (layer.Target == SelectionTarget.Node || layer.Target == SelectionTarget.Default)
             {
-                if (layer.Style.mfj == ToolKind.Boundary)
+                if (layer.Style.Mode == ToolKind.Boundary)
                     PageRenderer.DrawPageText(e);
-                if (layer.Style.mfj == ToolKind.Distortion)
+                if (layer.Style.Mode == ToolKind.Distortion)
                     jh.enr(e);
-                if (layer.Style.mfj == ToolKind.Grid)
+                if (layer.Style.Mode == ToolKind.Grid)
                     LegendPainter3.PaintLegend(e);
 
-                if (layer.Style.mfj == ToolKind.Model)
+                if (layer.Style.Mode == ToolKind.Model)
                     aeg.lcl(e);
-                if (layer.Style.mfj == ToolKind.Limits)
+                if (layer.Style.Mode == ToolKind.Limits)
                     LabelPainter.DrawLabel(e);
-                if (layer.Style.mfj == ToolKind.Lithology)
+                if (layer.Style.Mode == ToolKind.Lithology)
                     LegendRenderer.DrawLegend(e);
-                if (layer.Style.mfj == ToolKind.Output)
+                if (layer.Style.Mode == ToolKind.Output)
                     LegendPainter.DrawLegend(e);
-                if (layer.Style.mfj == ToolKind.SliceLine)
+                if (layer.Style.Mode == ToolKind.SliceLine)
                     SummaryPainter2.Paint(e);
-                if (layer.Style.mfj == ToolKind.UserDefinedData)
+                if (layer.Style.Mode == ToolKind.UserDefinedData)
                     nz.gcf(e);
-                if (layer.Style.mfj == ToolKind.Simulate)
+                if (layer.Style.Mode == ToolKind.Simulate)
                     et.crv(e);
-                if (layer.Style.mfj == ToolKind.VectorDis)
+                if (layer.Style.Mode == ToolKind.VectorDis)
                     SummaryPainter.DrawSummary(e);
-                if (layer.Style.mfj == ToolKind.VectorVel)
+                if (layer.Style.Mode == ToolKind.VectorVel)
                     InfoPanel.DrawInfoPanel(e);
-                if (layer.Style.mfj == ToolKind.VectorAcc)
+                if (layer.Style.Mode == ToolKind.VectorAcc)
                     ze.jpn(e);
-                if (layer.Style.mfj == ToolKind.TensionCompression)
+                if (layer.Style.Mode == ToolKind.TensionCompression)
                     LegendPainter4.DrawLegend(e);
-                if (layer.Style.mfj == ToolKind.WaterTable)
+                if (layer.Style.Mode == ToolKind.WaterTable)
                     fa.cst(e);
                 // All result-map kinds share one renderer, which receives the kind so it can pick
                 // the matching data.
-                if (layer.Style.mfj == ToolKind.PorePressure)
+                if (layer.Style.Mode == ToolKind.PorePressure)
                     CurveRenderer.cql(e, ToolKind.PorePressure);
-                if (layer.Style.mfj == ToolKind.ResXDisp)
+                if (layer.Style.Mode == ToolKind.ResXDisp)
                     CurveRenderer.cql(e, ToolKind.ResXDisp);
-                if (layer.Style.mfj == ToolKind.ResYDisp)
+                if (layer.Style.Mode == ToolKind.ResYDisp)
                     CurveRenderer.cql(e, ToolKind.ResYDisp);
-                if (layer.Style.mfj == ToolKind.ResXVel)
+                if (layer.Style.Mode == ToolKind.ResXVel)
                     CurveRenderer.cql(e, ToolKind.ResXVel);
-                if (layer.Style.mfj == ToolKind.ResYVel)
+                if (layer.Style.Mode == ToolKind.ResYVel)
                     CurveRenderer.cql(e, ToolKind.ResYVel);
-                if (layer.Style.mfj == ToolKind.ResXAcc)
+                if (layer.Style.Mode == ToolKind.ResXAcc)
                     CurveRenderer.cql(e, ToolKind.ResXAcc);
-                if (layer.Style.mfj == ToolKind.ResYAcc)
+                if (layer.Style.Mode == ToolKind.ResYAcc)
                     CurveRenderer.cql(e, ToolKind.ResYAcc);
-                if (layer.Style.mfj == ToolKind.PeakXAcc)
+                if (layer.Style.Mode == ToolKind.PeakXAcc)
                     CurveRenderer.cql(e, ToolKind.PeakXAcc);
-                if (layer.Style.mfj == ToolKind.PeakYAcc)
+                if (layer.Style.Mode == ToolKind.PeakYAcc)
                     CurveRenderer.cql(e, ToolKind.PeakYAcc);
-                if (layer.Style.mfj == ToolKind.PeakXAccTime)
+                if (layer.Style.Mode == ToolKind.PeakXAccTime)
                     CurveRenderer.cql(e, ToolKind.PeakXAccTime);
-                if (layer.Style.mfj == ToolKind.PeakYAccTime)
+                if (layer.Style.Mode == ToolKind.PeakYAccTime)
                     CurveRenderer.cql(e, ToolKind.PeakYAccTime);
-                if (layer.Style.mfj == ToolKind.StrTime)
+                if (layer.Style.Mode == ToolKind.StrTime)
                     CurveRenderer.cql(e, ToolKind.StrTime);
-                if (layer.Style.mfj == ToolKind.AFx)
+                if (layer.Style.Mode == ToolKind.AFx)
                     CurveRenderer.cql(e, ToolKind.AFx);
-                if (layer.Style.mfj == ToolKind.AFy)
+                if (layer.Style.Mode == ToolKind.AFy)
                     CurveRenderer.cql(e, ToolKind.AFy);
-                if (layer.Style.mfj == ToolKind.StrXX)
+                if (layer.Style.Mode == ToolKind.StrXX)
                     CurveRenderer.cql(e, ToolKind.StrXX);
-                if (layer.Style.mfj == ToolKind.StrYY)
+                if (layer.Style.Mode == ToolKind.StrYY)
                     CurveRenderer.cql(e, ToolKind.StrYY);
-                if (layer.Style.mfj == ToolKind.StrXY)
+                if (layer.Style.Mode == ToolKind.StrXY)
                     CurveRenderer.cql(e, ToolKind.StrXY);
-                if (layer.Style.mfj == ToolKind.StrVM)
+                if (layer.Style.Mode == ToolKind.StrVM)
                     CurveRenderer.cql(e, ToolKind.StrVM);
-                if (layer.Style.mfj == ToolKind.StrMax)
+                if (layer.Style.Mode == ToolKind.StrMax)
                     CurveRenderer.cql(e, ToolKind.StrMax);
-                if (layer.Style.mfj == ToolKind.StrMin)
+                if (layer.Style.Mode == ToolKind.StrMin)
                     CurveRenderer.cql(e, ToolKind.StrMin);
-                if (layer.Style.mfj == ToolKind.ThetaP)
+                if (layer.Style.Mode == ToolKind.ThetaP)
                     CurveRenderer.cql(e, ToolKind.ThetaP);
-                if (layer.Style.mfj == ToolKind.EpsMax)
+                if (layer.Style.Mode == ToolKind.EpsMax)
                     CurveRenderer.cql(e, ToolKind.EpsMax);
-                if (layer.Style.mfj == ToolKind.Density)
+                if (layer.Style.Mode == ToolKind.Density)
                     CurveRenderer.cql(e, ToolKind.Density);
-                if (layer.Style.mfj == ToolKind.Poisson)
+                if (layer.Style.Mode == ToolKind.Poisson)
                     CurveRenderer.cql(e, ToolKind.Poisson);
-                if (layer.Style.mfj == ToolKind.Shear)
+                if (layer.Style.Mode == ToolKind.Shear)
                     CurveRenderer.cql(e, ToolKind.Shear);
-                if (layer.Style.mfj == ToolKind.Vs)
+                if (layer.Style.Mode == ToolKind.Vs)
                     CurveRenderer.cql(e, ToolKind.Vs);
-                if (layer.Style.mfj == ToolKind.Damping)
+                if (layer.Style.Mode == ToolKind.Damping)
                     CurveRenderer.cql(e, ToolKind.Damping);
-                if (layer.Style.mfj == ToolKind.CRR)
+                if (layer.Style.Mode == ToolKind.CRR)
                     CurveRenderer.cql(e, ToolKind.CRR);
-                if (layer.Style.mfj == ToolKind.CSR)
+                if (layer.Style.Mode == ToolKind.CSR)
                     CurveRenderer.cql(e, ToolKind.CSR);
-                if (layer.Style.mfj == ToolKind.FsL)
+                if (layer.Style.Mode == ToolKind.FsL)
                     CurveRenderer.cql(e, ToolKind.FsL);
-                if (layer.Style.mfj == ToolKind.PrL)
+                if (layer.Style.Mode == ToolKind.PrL)
                     CurveRenderer.cql(e, ToolKind.PrL);
-                if (layer.Style.mfj == ToolKind.StaticSxxTotal)
+                if (layer.Style.Mode == ToolKind.StaticSxxTotal)
                     CurveRenderer.cql(e, ToolKind.StaticSxxTotal);
-                if (layer.Style.mfj == ToolKind.StaticSyyTotal)
+                if (layer.Style.Mode == ToolKind.StaticSyyTotal)
                     CurveRenderer.cql(e, ToolKind.StaticSyyTotal);
-                if (layer.Style.mfj == ToolKind.StaticSxxEffective)
+                if (layer.Style.Mode == ToolKind.StaticSxxEffective)
                     CurveRenderer.cql(e, ToolKind.StaticSxxEffective);
-                if (layer.Style.mfj == ToolKind.StaticSyyEffective)
+                if (layer.Style.Mode == ToolKind.StaticSyyEffective)
                     CurveRenderer.cql(e, ToolKind.StaticSyyEffective);
             }
 
@@ -242,7 +242,7 @@ internal sealed class PlotPainter
         // Every title block from here to line 904 uses the same condition. Once any
         // UserDefinedData or Simulate series is shown, all of those blocks draw. Each block's
         // Template test changes only the second row's wording, never whether the block appears.
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             // Each block draws two rows and then calls DrawXAxisLegend, which adds at least one
             // more row. That makes at least three rows per block.
@@ -269,7 +269,7 @@ internal sealed class PlotPainter
 
 
         //Velocity
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123442671);
@@ -289,7 +289,7 @@ internal sealed class PlotPainter
 
 
         //Displacement
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123442587);
@@ -308,7 +308,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441737);
@@ -327,7 +327,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441677);
@@ -346,7 +346,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441869);
@@ -366,7 +366,7 @@ internal sealed class PlotPainter
 
 
         //FFT
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441793);
@@ -385,7 +385,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             // The title is built from a one-based record number and the name of the selected
             // record. With Index 0 the title shows 1. Index must be a valid position in fyn,
@@ -406,7 +406,7 @@ internal sealed class PlotPainter
             DrawXAxisLegend(e);
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             // The try/catch lets a failed lookup into fyn skip only this block. Any rows drawn
             // before the failure have already moved the cursor, so a partial block leaves its
@@ -437,7 +437,7 @@ internal sealed class PlotPainter
 
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -462,7 +462,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -487,7 +487,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -512,7 +512,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -537,7 +537,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -562,7 +562,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -587,7 +587,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -615,7 +615,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -640,7 +640,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -665,7 +665,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -692,7 +692,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -717,7 +717,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -742,7 +742,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -767,7 +767,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -792,7 +792,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -817,7 +817,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -842,7 +842,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -869,7 +869,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -894,7 +894,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -919,7 +919,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -944,7 +944,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -969,7 +969,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             try
             {
@@ -996,7 +996,7 @@ internal sealed class PlotPainter
 
         // Summary rows are drawn for each kind present in the chart. Each kind produces one group
         // of rows no matter how many series of that kind are shown.
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.UserDefinedData))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData))
         {
             // Single throws if Labels holds no entry, or more than one entry, for this kind. The
             // blocks from here through WaterTable have no catch, so such an error leaves the paint
@@ -1009,7 +1009,7 @@ internal sealed class PlotPainter
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Simulate))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Simulate);
             e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
@@ -1019,7 +1019,7 @@ internal sealed class PlotPainter
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Boundary))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Boundary))
         {
             Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Boundary);
             e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
@@ -1029,7 +1029,7 @@ internal sealed class PlotPainter
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Distortion))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Distortion))
         {
             Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Distortion);
             e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
@@ -1039,7 +1039,7 @@ internal sealed class PlotPainter
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Grid))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Grid))
         {
             Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Grid);
             e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
@@ -1049,7 +1049,7 @@ internal sealed class PlotPainter
             PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             DrawXAxisLegend(e);
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.Model))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Model))
         {
             Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.Model);
             e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
@@ -1061,7 +1061,7 @@ internal sealed class PlotPainter
         }
         // The water-table entry also draws a blank row and three extra legend lines, two of them
         // in red and blue. The cursor advances one row for each of these lines.
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.WaterTable))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.WaterTable))
         {
             Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.WaterTable);
             e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
@@ -1081,7 +1081,7 @@ internal sealed class PlotPainter
 
         // From here on, each label block is wrapped in a try, so a missing or duplicate catalog
         // entry skips only that block.
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PorePressure))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.PorePressure))
         {
             try
             {
@@ -1098,7 +1098,7 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.VectorDis))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.VectorDis))
         {
             try
             {
@@ -1115,7 +1115,7 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.VectorVel))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.VectorVel))
         {
             try
             {
@@ -1132,7 +1132,7 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.VectorAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.VectorAcc))
         {
             try
             {
@@ -1152,7 +1152,7 @@ internal sealed class PlotPainter
 
         // Result-map blocks append a one-based index to the title and finish with the Y-axis
         // legend, not the X-axis legend.
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResXDisp))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.ResXDisp))
         {
             try
             {
@@ -1160,7 +1160,7 @@ internal sealed class PlotPainter
                 // FindIndex returns the first match in the list's current order. Because the list
                 // was reversed above, the series whose index is shown can differ from one paint to
                 // the next when several of this kind are present.
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResXDisp);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.ResXDisp);
                 // byr.Index is zero-based, so 0 is shown as 1.
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
@@ -1175,12 +1175,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResYDisp))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.ResYDisp))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResYDisp);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResYDisp);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.ResYDisp);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1194,12 +1194,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResXVel))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.ResXVel))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResXVel);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResXVel);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.ResXVel);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1213,12 +1213,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResYVel))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.ResYVel))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResYVel);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResYVel);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.ResYVel);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1232,12 +1232,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResXAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.ResXAcc))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResXAcc);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResXAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.ResXAcc);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1251,12 +1251,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.ResYAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.ResYAcc))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResYAcc);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.ResYAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.ResYAcc);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1270,12 +1270,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PeakXAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.PeakXAcc))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.PeakXAcc);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.PeakXAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.PeakXAcc);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1289,12 +1289,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PeakYAcc))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.PeakYAcc))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.PeakYAcc);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.PeakYAcc);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.PeakYAcc);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1308,12 +1308,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PeakXAccTime))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.PeakXAccTime))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.PeakXAccTime);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.PeakXAccTime);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.PeakXAccTime);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1327,12 +1327,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.PeakYAccTime))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.PeakYAccTime))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.PeakYAccTime);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.PeakYAccTime);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.PeakYAccTime);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
@@ -1346,12 +1346,12 @@ internal sealed class PlotPainter
 
             }
         }
-        if (PlotForm.ChartSeries.Any(s => s.Style.mfj == ToolKind.StrTime))
+        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.StrTime))
         {
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.StrTime);
-                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.mfj == ToolKind.StrTime);
+                int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.StrTime);
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;

@@ -136,23 +136,23 @@ public sealed partial class PostProcessor
                 {
                     // Node and element entries use different summary calculators but fill the same
                     // six fields.
-                    nodeSummary = SampleSummary.ComputeRange(entry.Style.mfj);
-                    entry.Style.mfl = nodeSummary.Values;
-                    entry.Style.mfm = nodeSummary.Values;
-                    entry.Style.mfx = nodeSummary.Minimum;
-                    entry.Style.mga = nodeSummary.Maximum;
-                    entry.Style.mfy = nodeSummary.Minimum;
-                    entry.Style.mgb = nodeSummary.Maximum;
+                    nodeSummary = SampleSummary.ComputeRange(entry.Style.Mode);
+                    entry.Style.Errors = nodeSummary.Values;
+                    entry.Style.Values = nodeSummary.Values;
+                    entry.Style.MinX = nodeSummary.Minimum;
+                    entry.Style.MaxX = nodeSummary.Maximum;
+                    entry.Style.MinY = nodeSummary.Minimum;
+                    entry.Style.MaxY = nodeSummary.Maximum;
                 }
                 else if (entry.Target == SelectionTarget.Zone)
                 {
-                    elementSummary = StatisticsResult.ComputeSummary(entry.Style.mfj);
-                    entry.Style.mfl = elementSummary.Values;
-                    entry.Style.mfm = elementSummary.Values;
-                    entry.Style.mfx = elementSummary.Minimum;
-                    entry.Style.mga = elementSummary.Maximum;
-                    entry.Style.mfy = elementSummary.Minimum;
-                    entry.Style.mgb = elementSummary.Maximum;
+                    elementSummary = StatisticsResult.ComputeSummary(entry.Style.Mode);
+                    entry.Style.Errors = elementSummary.Values;
+                    entry.Style.Values = elementSummary.Values;
+                    entry.Style.MinX = elementSummary.Minimum;
+                    entry.Style.MaxX = elementSummary.Maximum;
+                    entry.Style.MinY = elementSummary.Minimum;
+                    entry.Style.MaxY = elementSummary.Maximum;
                 }
             }
         }

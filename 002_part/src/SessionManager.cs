@@ -308,10 +308,10 @@ internal sealed partial class SessionManager
                     surface.IsPlaced = Convert.ToBoolean(strArr[12]);
                     // Each node gets a back reference to the surface, so a point shared by several
                     // surfaces lists each of them.
-                    surface.GetNodes()[0].listOfSurfaces.Add(surface);
-                    surface.GetNodes()[1].listOfSurfaces.Add(surface);
-                    surface.GetNodes()[2].listOfSurfaces.Add(surface);
-                    surface.GetNodes()[3].listOfSurfaces.Add(surface);
+                    surface.GetNodes()[0].Elements.Add(surface);
+                    surface.GetNodes()[1].Elements.Add(surface);
+                    surface.GetNodes()[2].Elements.Add(surface);
+                    surface.GetNodes()[3].Elements.Add(surface);
                     surface.Center = CentroidCalculator.ComputeCentroid(surface);
                     surface.Offset = LayoutUpdater.Evaluate(surface);
                 }

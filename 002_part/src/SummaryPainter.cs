@@ -24,16 +24,16 @@ internal sealed class SummaryPainter
         // This locates the chart series whose id matches the entry at the current start index. The
         // Min and Max below read that series.
         int index = SummaryPainter.CurrentModel.ChartSeries.FindIndex(x => x.Style.Index == SummaryPainter.CurrentModel.cdg[SummaryPainter.CurrentModel.cdk.StartIndex].Style.Index);
-        pevt.Graphics.DrawString("Min:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.mfx.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        pevt.Graphics.DrawString("Min:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.MinX.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
         SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
-        pevt.Graphics.DrawString("Max:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.mga.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+        pevt.Graphics.DrawString("Max:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.MaxX.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
         // An extra half line is added after Max to separate the scale line.
         SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize + (SummaryPainter.CurrentModel.DefaultPointSize / 2);
 
         // The scale line is drawn only when the factor is not 1.
-        if (SummaryPainter.CurrentModel.ChartSeries[index].Style.mfu != 1)
+        if (SummaryPainter.CurrentModel.ChartSeries[index].Style.Zoom != 1)
         {
-            pevt.Graphics.DrawString("倍率:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.mfu.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
+            pevt.Graphics.DrawString("倍率:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.Zoom.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
             SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize + (SummaryPainter.CurrentModel.DefaultPointSize / 2);
         }
     }

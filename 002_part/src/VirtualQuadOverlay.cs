@@ -16,8 +16,8 @@ internal sealed class VirtualQuadOverlay
 	public static void ApplyTile(Catalog tile)
 	{
 		VirtualQuadOverlay.isEnabled = tile.IsDraw;
-		VirtualQuadOverlay.fillColor = tile.Style.mfp;
-		VirtualQuadOverlay.opacity = tile.Style.mft;
+		VirtualQuadOverlay.fillColor = tile.Style.ColorStart;
+		VirtualQuadOverlay.opacity = tile.Style.Samples;
 		if (VirtualQuadOverlay.isEnabled)
 		{
 			VirtualQuadOverlay.quadCoords = MeshBuilder.BuildCellCornerCoords();
