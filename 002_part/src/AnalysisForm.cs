@@ -440,8 +440,8 @@ public sealed partial class AnalysisForm : Form
 			{
 				Parallel.ForEach<Cell>(this.mainForm.cew.fyl, delegate(Cell obj)
 				{
-					obj.X = (double)this.originalPoints[curFrame][obj.Column].X;
-					obj.Y = (double)this.originalPoints[curFrame][obj.Column].Y;
+					obj.X = (float)this.originalPoints[curFrame][obj.Column].X;
+					obj.Y = (float)this.originalPoints[curFrame][obj.Column].Y;
 				});
 				NodeHighlighter.HighlightedNodes = MeshBuilder.BuildLegendColorData(this.seriesStyle);
 				this.mainForm.Canvas.Invalidate();
@@ -941,8 +941,8 @@ public sealed partial class AnalysisForm : Form
 			int num = 0;
 			while (num < this.mainForm.cew.fyj[layer].Count<Cell>())
 			{
-				this.mainForm.cew.fyj[layer][num].X = (double)this.originalPoints[layer][num].X;
-				this.mainForm.cew.fyj[layer][num].Y = (double)this.originalPoints[layer][num].Y;
+				this.mainForm.cew.fyj[layer][num].X = (float)this.originalPoints[layer][num].X;
+				this.mainForm.cew.fyj[layer][num].Y = (float)this.originalPoints[layer][num].Y;
 				num++;
 			}
 		}

@@ -64,7 +64,7 @@ public sealed class CurveSelectionForm : Form
     private ToolStripStatusLabel l_statusPointx;
     internal CheckableTreeView treeView;
 
-    private ChartOptions chartOptions = new ChartOptions();
+    private PlotOptions chartOptions = new PlotOptions();
 
     public CurveSelectionForm(MainForm flist)
     {

@@ -78,9 +78,9 @@ public sealed class GridSettingsForm : Form
 			ColumnCountInput.Value = Convert.ToDecimal(Math.Round((MaxXInput.Value - MinXInput.Value), 0));
 			RowCountInput.Value = Convert.ToDecimal(Math.Round((MaxYInput.Value - MinYInput.Value), 0));
 		}
-		// The display checkboxes are usable only when at least one shape has grade_Y == 0.
+		// The display checkboxes are usable only when at least one shape has Order == 0.
 		if (((from k in Document.ExtraSections
-			  where k.grade_Y == 0
+			  where k.Order == 0
 			  select k).ToList()).Count == 0)
 		{
 			radio_One.Enabled = false;

@@ -675,7 +675,7 @@ internal sealed class MouseSelectionTool
 			{
 				source.AddRange(item3.Segments);
 			}
-			host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsMarked).Count() + ResourceStringCache.GetString(123463178);
+			host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsSelected).Count() + ResourceStringCache.GetString(123463178);
 		}
 		host.Canvas.Invalidate();
 	}
@@ -729,7 +729,7 @@ internal sealed class MouseSelectionTool
 				{
 					source.AddRange(item3.Segments);
 				}
-				host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsMarked).Count() + ResourceStringCache.GetString(123463178);
+				host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsSelected).Count() + ResourceStringCache.GetString(123463178);
 			}
 		}
 	}
