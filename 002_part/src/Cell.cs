@@ -28,6 +28,7 @@ public sealed class Cell
     public bool IsLinked;
     public bool ShowLabel;
     public bool isShifted;
+    public bool isMarked;
     public float ldf;
     public float ldg;
     public float ldt;

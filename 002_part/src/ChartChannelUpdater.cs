@@ -53,11 +53,11 @@ internal sealed class ChartChannelUpdater
 
                         // Input and output charts reload their data with the layer flags; vertical
                         // and surface charts only reapply their curve settings.
-                        if (InputCharts.Contains(io.PaneState.ddt)) UpdateChart(xma1, io, ax);
-                        if (OutputCharts.Contains(io.PaneState.ddt)) UpdateChart(xma1, io, ax);
+                        if (InputCharts.Contains(io.PaneState.Template)) UpdateChart(xma1, io, ax);
+                        if (OutputCharts.Contains(io.PaneState.Template)) UpdateChart(xma1, io, ax);
 
-                        if (VerticalCharts.Contains(io.PaneState.ddt)) UpdateChart(xma1, io);
-                        if (SurfaceCharts.Contains(io.PaneState.ddt)) UpdateChart(xma1, io);
+                        if (VerticalCharts.Contains(io.PaneState.Template)) UpdateChart(xma1, io);
+                        if (SurfaceCharts.Contains(io.PaneState.Template)) UpdateChart(xma1, io);
 
                         break;
                     default:
@@ -73,11 +73,11 @@ internal sealed class ChartChannelUpdater
     {
         try
         {
-            // The index is used before the -1 check on the next line, so a ddw of -1 throws here
+            // The index is used before the -1 check on the next line, so an Index of -1 throws here
             // and ends up in the catch below.
-            var selected = xma1.cew.fyn[Convert.ToInt32(xoo.PaneState.ddw)].Number;
-            // Only a non-negative ddw triggers a full data load.
-            if (xoo.PaneState.ddw > -1) DataImporter.StartFullLoad(xoo.PaneState.ddw, xb, ResourceStringCache.GetString(123441509), true);
+            var selected = xma1.cew.fyn[Convert.ToInt32(xoo.PaneState.Index)].Number;
+            // Only a non-negative Index triggers a full data load.
+            if (xoo.PaneState.Index > -1) DataImporter.StartFullLoad(xoo.PaneState.Index, xb, ResourceStringCache.GetString(123441509), true);
             CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);
             // The chart is marked done only when loading and the settings both succeeded.
             xoo.PaneState.den = true;
@@ -86,10 +86,10 @@ internal sealed class ChartChannelUpdater
         {
             // On any failure the chart's entries and text fields are cleared instead of leaving
             // them half-applied.
-            xoo.PaneState.dex.Clear();
-            xoo.PaneState.ddy = string.Empty;
-            xoo.PaneState.ddz = string.Empty;
-            xoo.PaneState.dea = string.Empty;
+            xoo.PaneState.Curves.Clear();
+            xoo.PaneState.Title = string.Empty;
+            xoo.PaneState.XAxisTitle = string.Empty;
+            xoo.PaneState.YAxisTitle = string.Empty;
         }
     }
 
@@ -102,10 +102,10 @@ internal sealed class ChartChannelUpdater
         }
         catch (Exception ex)
         {
-            // Unlike the overload that loads data, this one leaves ddy untouched on failure.
-            xoo.PaneState.dex.Clear();
-            xoo.PaneState.ddz = string.Empty;
-            xoo.PaneState.dea = string.Empty;
+            // Unlike the overload that loads data, this one leaves Title untouched on failure.
+            xoo.PaneState.Curves.Clear();
+            xoo.PaneState.XAxisTitle = string.Empty;
+            xoo.PaneState.YAxisTitle = string.Empty;
         }
     }
 

@@ -176,16 +176,16 @@ internal sealed partial class SessionManager
                         // or 1) for each of four corners.
                         writer.WriteLine(nodes[0].X + "|" +
                                         nodes[0].Y + "|" +
-                                        Convert.ToInt32(nodes[0].Marker) + "|" +
+                                        Convert.ToInt32(nodes[0].isMarked) + "|" +
                                         nodes[1].X + "|" +
                                         nodes[1].Y + "|" +
-                                        Convert.ToInt32(nodes[1].Marker) + "|" +
+                                        Convert.ToInt32(nodes[1].isMarked) + "|" +
                                         nodes[2].X + "|" +
                                         nodes[2].Y + "|" +
-                                        Convert.ToInt32(nodes[2].Marker) + "|" +
+                                        Convert.ToInt32(nodes[2].isMarked) + "|" +
                                         nodes[3].X + "|" +
                                         nodes[3].Y + "|" +
-                                        Convert.ToInt32(nodes[3].Marker));
+                                        Convert.ToInt32(nodes[3].isMarked));
                     }
                 }
             }
@@ -355,10 +355,10 @@ internal sealed partial class SessionManager
                         meshSurface.GetNodes()[1] = new Cell(cornerB.X, cornerB.Y);
                         meshSurface.GetNodes()[2] = new Cell(cornerC.X, cornerC.Y);
                         meshSurface.GetNodes()[3] = new Cell(cornerD.X, cornerD.Y);
-                        meshSurface.GetNodes()[0].Marker = Convert.ToBoolean(Convert.ToInt32(strArr[2]));
-                        meshSurface.GetNodes()[1].Marker = Convert.ToBoolean(Convert.ToInt32(strArr[5]));
-                        meshSurface.GetNodes()[2].Marker = Convert.ToBoolean(Convert.ToInt32(strArr[8]));
-                        meshSurface.GetNodes()[3].Marker = Convert.ToBoolean(Convert.ToInt32(strArr[11]));
+                        meshSurface.GetNodes()[0].isMarked = Convert.ToBoolean(Convert.ToInt32(strArr[2]));
+                        meshSurface.GetNodes()[1].isMarked = Convert.ToBoolean(Convert.ToInt32(strArr[5]));
+                        meshSurface.GetNodes()[2].isMarked = Convert.ToBoolean(Convert.ToInt32(strArr[8]));
+                        meshSurface.GetNodes()[3].isMarked = Convert.ToBoolean(Convert.ToInt32(strArr[11]));
                         // Here the offset is computed before the centroid; for surfaces above the
                         // order is the reverse.
                         meshSurface.Offset = LayoutUpdater.Evaluate(meshSurface);
