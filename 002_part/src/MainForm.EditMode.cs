@@ -28,16 +28,4 @@ public sealed partial class MainForm
         Fix,
         Output
     }
-
-    /// <summary>
-    /// Which elements the canvas shows.
-    /// </summary>
-    public enum DisplayMode
-    {
-        None,
-        All,
-        Visible,
-        Entity,
-        Layered
-    }
 }
