@@ -35,11 +35,11 @@ internal sealed class DxfExporter4
         text.Color = DxfExporter2.FrameLayer.Color;
         documento.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new Text(ResourceStringCache.GetString(123382163) + item.Style.MinX.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new Text(ResourceStringCache.GetString(123382163) + item.Style.MinY.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer2;
         documento.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new Text(ResourceStringCache.GetString(123382182) + item.Style.MaxX.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new Text(ResourceStringCache.GetString(123382182) + item.Style.MaxY.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.Mesh.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.Mesh.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer2;
         documento.Entities.Add(text);
         // After the end value the gap is 1.5 times LabelGap, so the next block is set apart from
