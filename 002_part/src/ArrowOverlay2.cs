@@ -20,11 +20,11 @@ internal sealed class ArrowOverlay2
 
     public static void EnqueueArrow(Catalog catalog)
     {
-        isRendering = catalog.IsVisible;
-        scale = catalog.Style.Scale;
-        Alpha = catalog.Style.Opacity;
-        toolKind = catalog.Style.Tool;
-        arrowColor = catalog.Style.Color;
+        isRendering = catalog.IsDraw;
+        scale = catalog.Style.Zoom;
+        Alpha = catalog.Style.Samples;
+        toolKind = catalog.Style.Mode;
+        arrowColor = catalog.Style.ColorStart;
         // Each call adds another subscription to the canvas Render event.
         Project.Canvas.Render += new GLCanvas2D.RenderHandler(cnvsPlatten_RenderPlatten);
         if (isRendering)

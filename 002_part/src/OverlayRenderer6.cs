@@ -24,11 +24,11 @@ internal sealed class OverlayRenderer6
     /// </summary>
     public static void Configure(Catalog graphPreferences)
     {
-        markerColor = graphPreferences.bys.mfp;
-        isEnabled = graphPreferences.byp;
-        showLabels = graphPreferences.bys.mgp;
-        markerSize = graphPreferences.bys.mfu;
-        selectedFlags = graphPreferences.bys.mgq;
+        markerColor = graphPreferences.Style.ColorStart;
+        isEnabled = graphPreferences.IsDraw;
+        showLabels = graphPreferences.Style.ShowLabels;
+        markerSize = graphPreferences.Style.Zoom;
+        selectedFlags = graphPreferences.Style.Visibility;
 
         if (isEnabled)
         {
@@ -69,9 +69,9 @@ internal sealed class OverlayRenderer6
                     Cell savedNode = chart.cew.fyn[i];
                     // lem and len index fyj as outer then inner list; a marker appears only where
                     // that entry's ldc is true.
-                    if (selectedFlags[i] && chart.cew.fyj[savedNode.lem][savedNode.len].ldc)
+                    if (selectedFlags[i] && chart.cew.fyj[savedNode.Row][savedNode.Column].IsActive)
                     {
-                        PointF center = new PointF(chart.cew.fyj[savedNode.lem][savedNode.len].lct, chart.cew.fyj[savedNode.lem][savedNode.len].lcu);
+                        PointF center = new PointF(chart.cew.fyj[savedNode.Row][savedNode.Column].X, chart.cew.fyj[savedNode.Row][savedNode.Column].Y);
                         e.Graphics.FillEllipse(center, ScaleHelper.GetScaledSize(markerSize), markerColor);
                         if (showLabels) 
                         {
@@ -100,11 +100,11 @@ internal sealed class OverlayRenderer6
 public sealed class PointMarker
 {
     public int Index;
-    public DataSeries Series;
+    public Shape Series;
     public PointF Location;
     public bool IsSelected;
 
-    public PointMarker(int index, DataSeries series, PointF location, bool isSelected = false)
+    public PointMarker(int index, Shape series, PointF location, bool isSelected = false)
     {
         this.Index = index;
         this.Series = series;
@@ -112,7 +112,7 @@ public sealed class PointMarker
         this.IsSelected = isSelected;
     }
 
-    public PointMarker(DataSeries series, PointF location, bool isSelected = false)
+    public PointMarker(Shape series, PointF location, bool isSelected = false)
     {
         this.Series = series;
         this.Location = location;

@@ -437,7 +437,7 @@ internal sealed class FillLayerRenderer
 
 	public static void ApplySettings(Catalog catalog)
 	{
-		renderEnabled = catalog.Enabled;
+		renderEnabled = catalog.IsDraw;
 		nodeLimit = catalog.Style.Precision;
 		fillMode = catalog.Style.FillStyle;
 		fillSize = catalog.Style.Zoom;
@@ -496,7 +496,7 @@ internal sealed class FillLayerRenderer
 				{
 					// lineAlpha is passed as the alpha channel. Color.FromArgb throws for values
 					// outside 0 to 255.
-					e.Graphics.DrawLine(item.Point1, item.Point2, Color.FromArgb(lineAlpha, item.Color));
+					e.Graphics.DrawLine(item.Start, item.End, Color.FromArgb(lineAlpha, item.Color));
 				}
 			}
 		}
@@ -557,7 +557,7 @@ internal sealed class MouseSelectionTool
 		// Interlocked.Increment.
 		Parallel.ForEach(host.ExtraSections, shape =>
         {
-            if (shape.IsActive)
+            if (shape.IsSelected)
                 System.Threading.Interlocked.Increment(ref count);
         });
 		if (host.GridState != null)
@@ -652,7 +652,7 @@ internal sealed class MouseSelectionTool
 	{
 		foreach (Shape item in host.ExtraSections)
 		{
-			if (item.IsActive)
+			if (item.IsSelected)
 			{
 				foreach (LineSegment item2 in item.Segments)
 				{
@@ -675,7 +675,7 @@ internal sealed class MouseSelectionTool
 			{
 				source.AddRange(item3.Segments);
 			}
-			host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsMarked).Count() + ResourceStringCache.GetString(123463178);
+			host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsSelected).Count() + ResourceStringCache.GetString(123463178);
 		}
 		host.Canvas.Invalidate();
 	}
@@ -688,7 +688,7 @@ internal sealed class MouseSelectionTool
 			bool toggled = false;
 			foreach (Shape item in host.ExtraSections)
 			{
-				if (item.IsActive)
+				if (item.IsSelected)
 				{
 					foreach (LineSegment item2 in item.Segments)
 					{
@@ -729,7 +729,7 @@ internal sealed class MouseSelectionTool
 				{
 					source.AddRange(item3.Segments);
 				}
-				host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsMarked).Count() + ResourceStringCache.GetString(123463178);
+				host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsSelected).Count() + ResourceStringCache.GetString(123463178);
 			}
 		}
 	}
