@@ -20,11 +20,11 @@ internal sealed class ArrowOverlay2
 
     public static void EnqueueArrow(Catalog catalog)
     {
-        isRendering = catalog.IsVisible;
-        scale = catalog.Style.Scale;
-        Alpha = catalog.Style.Opacity;
-        toolKind = catalog.Style.Tool;
-        arrowColor = catalog.Style.Color;
+        isRendering = catalog.IsDraw;
+        scale = catalog.Style.Zoom;
+        Alpha = catalog.Style.Samples;
+        toolKind = catalog.Style.Mode;
+        arrowColor = catalog.Style.ColorStart;
         // Each call adds another subscription to the canvas Render event.
         Project.Canvas.Render += new GLCanvas2D.RenderHandler(cnvsPlatten_RenderPlatten);
         if (isRendering)
@@ -57,7 +57,7 @@ internal sealed class ArrowOverlay2
             PointF P1, P2, P3T, P4T;
             // Arrow length is a 1000-unit display length times the style scale, and every active
             // cell uses the same length.
-            float platDiam = GeometryHelper.ToDisplayLength(1000f) * scale;
+            float platDiam = GeometryHelper.ToWorld(1000f) * scale;
 
             // Rebuilt on every render with one row per layer, each row sized to that layer's edge
             // count. Entries for inactive edges stay null.

@@ -57,7 +57,7 @@ public sealed class DrawToolPanel : UserControl
 		this.mainForm = owner;
 		PolylineEditor.ActiveDocument = owner;
 		PointSetEditorForm.SharedState = owner;
-		DataPreview.fbn = owner;
+		DataPreview.MainForm = owner;
 		Recorder.Owner = owner;
 		owner.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.Tolerance;
 	}
@@ -243,8 +243,8 @@ public sealed class DrawToolPanel : UserControl
 
 	private void ApplyButton_Click(object sender, EventArgs e)
 	{
-		Ordering.crr(this.mainForm.PointsBuffer);
-		Ordering.crq(this.mainForm.PointsBuffer);
+		Ordering.Sort(this.mainForm.PointsBuffer);
+		Ordering.Reorder(this.mainForm.PointsBuffer);
 		this.SetActiveTool(null);
 		ChartViewModes.ResetView();
 		PolygonOverlay2.Disable();

@@ -108,7 +108,7 @@ public sealed partial class GraphViewControl : UserControl {
     private ToolStripMenuItem relativeAccelerationItem;
     private ToolStripMenuItem relativeVelocityItem;
     private ToolStripMenuItem relativeDisplacementItem;
-    internal EntityTreeView seriesTree;
+    internal TreeView seriesTree;
     private ToolStripMenuItem exportItem;
     internal ToolStripMenuItem xModeItem;
     internal ToolStripMenuItem yModeItem;
@@ -220,7 +220,7 @@ public sealed partial class GraphViewControl : UserControl {
                     if (main.Layers[i].Flags[j]) {
                         // A flagged slot without data greys out its whole layer node and unchecks
                         // it. This happens even if other slots in the same layer did add children.
-                        if (main.CurveGroups[i].Count > 0 && main.CurveGroups[i][j].Samples.Count > 0) {
+                        if (main.CurveGroups[i].Count > 0 && main.CurveGroups[i][j].Values.Count > 0) {
                             // Child nodes are named by their zero-based slot index, while their
                             // text shows the slot number starting at one.
                             TreeNode treeNode_child = new System.Windows.Forms.TreeNode(ResourceStringCache.GetString(123387268) + (j + 1));
@@ -912,10 +912,10 @@ public sealed partial class GraphViewControl : UserControl {
         if (RelativeDisplacement != null && RelativeDisplacement.Count > 0) {
             if (xModeItem.Checked && comparisonListCheckChanged) {
                 DisplacementCurves.PlotX(particleBeingPlotted, PrimaryGraph, color1, ToolKind.XDIS);
-                RelativeDisplacementPlotter.Plot(particleBeingPlotted[0].GetBuffer1(), RelativeDisplacement, SecondaryGraph, color2, ToolKind.XRelDISsl);
+                CurveChartBuilder.PlotAverageCurve(particleBeingPlotted[0].GetBuffer1(), RelativeDisplacement, SecondaryGraph, color2, ToolKind.XRelDISsl);
             } else if (yModeItem.Checked && comparisonListCheckChanged) {
                 DisplacementCurves.PlotY(particleBeingPlotted, PrimaryGraph, color1, ToolKind.YDIS);
-                RelativeDisplacementPlotter.Plot(particleBeingPlotted[0].GetBuffer1(), RelativeDisplacement, SecondaryGraph, color2, ToolKind.YRelDISsl);
+                CurveChartBuilder.PlotAverageCurve(particleBeingPlotted[0].GetBuffer1(), RelativeDisplacement, SecondaryGraph, color2, ToolKind.YRelDISsl);
             }
             uncheckComparisonOptions(relativeDisplacementItem);
         } else {
@@ -1536,7 +1536,7 @@ public sealed partial class GraphViewControl : UserControl {
         this.treeSplitter = new SplitContainer();
         this.treeTabs = new TabControl();
         this.treeTabPage = new TabPage();
-        this.seriesTree = new EntityTreeView();
+        this.seriesTree = new TreeView();
         this.treeStatusStrip = new StatusStrip();
         this.treeGraphTypeButton = new ToolStripDropDownButton();
         this.treeLinearItem = new ToolStripMenuItem();

@@ -21,7 +21,7 @@ public sealed class ItemEditorForm2 : Form
 
     /// <summary>
     /// The static CurrentProject and MainForm must be assigned before construction. The constructor
-    /// reads CurrentProject.Markers and CurrentProject.cev, and saving writes to MainForm.eaz.
+    /// reads CurrentProject.Markers and CurrentProject.cev, and saving writes to MainForm.MaterialList.
     /// </summary>
     public ItemEditorForm2(int @as = -1)
     {
@@ -577,7 +577,7 @@ public sealed class ItemEditorForm2 : Form
     // -- BOUTON POPUP COMBINAISON DE FLUIDES
     void SectionKindButton_Click(object @as, EventArgs by) //-- SectionKindButton
     {
-        // Index 1 opens SettingsDialog2, indices 2 to 4 share CircularForm, and 5 opens
+        // Index 1 opens SettingsDialog2, indices 2 to 4 share SettingsDialog3, and 5 opens
         // SettingsDialog3. Index 0 opens nothing.
         if (this.SectionKindComboBox.SelectedIndex == 1)
         {
@@ -596,9 +596,9 @@ public sealed class ItemEditorForm2 : Form
         }
         else if (this.SectionKindComboBox.SelectedIndex == 2 || this.SectionKindComboBox.SelectedIndex == 3 || this.SectionKindComboBox.SelectedIndex == 4)
         {
-            CircularForm.hbx = this;
+            SettingsDialog3.MainForm = this;
 
-            var dialog = new CircularForm(CurrentProject, this.DensityBox.Text, this.RatioSpin.Value.ToString(), this.HeightBox.Text, this.VelocityBox.Text,
+            var dialog = new SettingsDialog3(CurrentProject, this.DensityBox.Text, this.RatioSpin.Value.ToString(), this.HeightBox.Text, this.VelocityBox.Text,
                 this.DepthSpin.Value.ToString())
             {
                 StartPosition = FormStartPosition.Manual,
@@ -775,19 +775,19 @@ public sealed class ItemEditorForm2 : Form
         this.CurrentItem.Count(Convert.ToInt32(this.CountSpin.Value));
         // The enum value is recovered from its name, which matches because the combo was filled
         // from Enum.GetNames.
-        this.CurrentItem.Distribution = Geometry.dnx<StochasticVariable.dstType>(this.SectionKindComboBox.SelectedItem.ToString());
+        this.CurrentItem.Distribution = Geometry.ParseEnum<StochasticVariable.dstType>(this.SectionKindComboBox.SelectedItem.ToString());
 
-        // A new item is appended to both the project list and the list in MainForm.eaz, keeping
+        // A new item is appended to both the project list and the list in MainForm.MaterialList, keeping
         // the two lists aligned by index. An edit replaces the entry at the same index in both.
         if (EditIndex == -1)
         {
             CurrentProject.ReportItems.Add(this.CurrentItem);
-            MainForm.eaz.Items.Add(this.CurrentItem.Name());
+            MainForm.MaterialList.Items.Add(this.CurrentItem.Name());
         }
         else if (EditIndex > -1)
         {
             CurrentProject.ReportItems[EditIndex] = this.CurrentItem;
-            MainForm.eaz.Items[EditIndex] = this.CurrentItem.Name();
+            MainForm.MaterialList.Items[EditIndex] = this.CurrentItem.Name();
         }
 
         // -- Création d'un contenant vierge
@@ -802,18 +802,18 @@ public sealed class ItemEditorForm2 : Form
 
 
     // KeyUp
-    void DensityBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
+    void DensityBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
 
-    void RatioSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void HeightBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void DepthSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void DiameterBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void VelocityBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
+    void RatioSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void HeightBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void DepthSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void DiameterBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void VelocityBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
 
-    void LengthBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void CoefficientSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void FactorSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
-    void CountSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.fqi(@as, by); }
+    void LengthBox_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void CoefficientSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void FactorSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
+    void CountSpin_KeyUp(object @as, KeyEventArgs by) { KeyForwarder.Forward(@as, by); }
 
     // -- Event -> Lancement formulaire CALCULATEUR DE VALEURS -> VelocityEditButton
     void VelocityEditButton_Click(object @as, EventArgs by)

@@ -238,7 +238,7 @@ internal static class SummaryPainter2
         // Single throws unless exactly one label and one series named "OK" exist, so painting
         // fails loudly rather than drawing the wrong series.
         Catalog.Labels.Single(label => label.Name == "OK");
-        Catalog catalog = MainForm.ChartSeries.Single(item => item.Name == "OK");
+        Catalog catalog = MainForm.ChartSeries.Single(item => item.Style.Title == "OK");
 
         // Rebuilds the per-result visibility flags, all shown, whenever the result count changes.
         // This keeps the indexing below in range.
@@ -642,10 +642,10 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             radius = Geometry.Distance(AnchorPoint, mainForm.CursorWorldPoint);
             float diameter = radius * 2;
@@ -664,10 +664,10 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             AnchorPoint = new PointF((diameterStart.X + mainForm.CursorWorldPoint.X) / 2, (diameterStart.Y + mainForm.CursorWorldPoint.Y) / 2);
             radius = Geometry.Distance(AnchorPoint, mainForm.CursorWorldPoint);
@@ -720,10 +720,10 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left && draggingCenter)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             AnchorPoint = mainForm.CursorWorldPoint;
             CirclePreview.Update(AnchorPoint, radius * 2, false); 
@@ -732,7 +732,7 @@ internal static class PointTool
     }
     static bool IsNearCenter()
     {
-        if (Geometry.Distance(mainForm.CursorWorldPoint, AnchorPoint) < GeometryHelper.ScreenToWorldSize(10f).Height)
+        if (Geometry.Distance(mainForm.CursorWorldPoint, AnchorPoint) < GeometryHelper.ToSize(10f).Height)
         {
             return true;
         }
@@ -756,10 +756,10 @@ internal static class PointTool
         // the mouse only updates the rim highlight.
         if (e.Button == MouseButtons.Left && draggingCenter == false && draggingRadius)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             radius = Geometry.Distance(mainForm.CursorWorldPoint, AnchorPoint);
             CirclePreview.Update(AnchorPoint, radius * 2, true);
@@ -779,9 +779,9 @@ internal static class PointTool
         float distance = Geometry.Distance(mainForm.CursorWorldPoint, AnchorPoint);
         // Counts as near when the cursor is within 10 screen pixels of the rim, converted to world
         // units, on either side.
-        if (distance > radius - GeometryHelper.ScreenToWorldSize(10f).Height)
+        if (distance > radius - GeometryHelper.ToSize(10f).Height)
         {
-            if (distance < radius + GeometryHelper.ScreenToWorldSize(10f).Height)
+            if (distance < radius + GeometryHelper.ToSize(10f).Height)
             {
                 return true;
             }
@@ -797,10 +797,10 @@ internal static class PointTool
     }
     public static void UpdateCursor(object sender, MouseEventArgs e)
     {
-        if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+        if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
         {
-            mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-            mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+            mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+            mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
         }
         mainForm.Canvas.Invalidate();
     }
@@ -829,10 +829,10 @@ internal static class PointTool
     {
         if ((e.Button == MouseButtons.Left) && (draggingVertex))
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.SnappedNode != null)
+            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
             {
-                mainForm.CursorWorldPoint.X = ActiveSelection.SnappedNode.X;
-                mainForm.CursorWorldPoint.Y = ActiveSelection.SnappedNode.Y;
+                mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
+                mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
             mainForm.Model.Points[vertexIndex] = mainForm.CursorWorldPoint;
             mainForm.Canvas.Invalidate();
@@ -850,7 +850,7 @@ internal static class PointTool
     {
         foreach (PointF point in mainForm.Model.Points)
         {
-            if (Geometry.Distance(mainForm.CursorWorldPoint, point) < GeometryHelper.ScreenToWorldSize(10f).Height)
+            if (Geometry.Distance(mainForm.CursorWorldPoint, point) < GeometryHelper.ToSize(10f).Height)
             {
                 vertexIndex = mainForm.Model.Points.IndexOf(point);
                 return true;

@@ -42,7 +42,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     internal InfoPanel2 InfoPanel;
     internal GraphViewControl GraphView;
     internal GraphPanel GraphPanelView;
-    internal HistoryPanel History;
+    internal GraphPanel History;
     internal string[][] NodeTable;
     internal string[][] ElementTable;
     internal string[][] ZoneTable;
@@ -290,7 +290,15 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         CacheFlusher.Owner = this;
         ParallelRowRunner.Model = this;
         RowScanner.Model = this;
-        GridRefresher.Owner = this;
+        GridOverlay.Editor = this;
+        Overlay.Owner = this;
+        NodeNumberOverlay.Owner = this;
+        OutputNumberOverlay.Owner = this;
+        SliceNumberOverlay.Owner = this;
+        FixPointOverlay.Owner = this;
+        NodeHighlighter.Owner = this;
+        PointOverlay.Owner = this;
+        CirclePreview.Owner = this;
         int factor = 2;
         int scale = 5;
         // Integer arithmetic runs left to right: (2 + 5) * 8 = 56, / 2 = 28, * 5 = 140, * 5 = 700,
@@ -632,7 +640,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
             RecentFiles.SaveRecentFiles();
             // The series list opens only when extraction left pending series.
             if (PendingSeriesCount > 0) {
-                SeriesListForm seriesList = new SeriesListForm(this);
+                PageListForm seriesList = new PageListForm(this);
                 seriesList.ShowDialog(this);
             }
             this.Text = BaseTitle + "_" + System.IO.Path.GetFileName(Paths.GetProjectFile());
@@ -861,8 +869,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         document.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.OnPrintPage);
         // Preview uses landscape; direct printing keeps the printer's default orientation.
         document.DefaultPageSettings.Landscape = true;
-        PrintPreviewForm preview = new PrintPreviewForm();
-        preview.SetDocument(document);
+        System.Windows.Forms.PrintPreviewDialog preview = new System.Windows.Forms.PrintPreviewDialog();
+        preview.Document = document;
         preview.ShowDialog(this);
     }
     /// <summary>
@@ -1030,13 +1038,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         System.Diagnostics.Process.Start("https://lab.vendor.example/#Product");
     }
     private void OnAbout(object sender, System.EventArgs e) {
-        AboutDialog dialog = new AboutDialog();
+        AboutDialog2 dialog = new AboutDialog2(this);
         dialog.ShowDialog(this);
     }
     private void OnCheckUpdate(object sender, System.EventArgs e) {
         // Only one update window of either kind may be open. The check matches on form Name.
         foreach (System.Windows.Forms.Form openForm in System.Windows.Forms.Application.OpenForms) {
-            if (openForm.Name == nameof(UpdateForm) || openForm.Name == nameof(UpdateNoticeForm)) {
+            if (openForm.Name == nameof(UpdateForm) || openForm.Name == nameof(AboutDialog2)) {
                 return;
             }
         }
@@ -1057,7 +1065,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     }
     private void OnUpdateButtonClick(object sender, System.EventArgs e) {
         foreach (System.Windows.Forms.Form openForm in System.Windows.Forms.Application.OpenForms) {
-            if (openForm.Name == nameof(UpdateForm) || openForm.Name == nameof(UpdateNoticeForm)) {
+            if (openForm.Name == nameof(UpdateForm) || openForm.Name == nameof(AboutDialog2)) {
                 return;
             }
         }
@@ -1099,7 +1107,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     private void OnShowSummary(object sender, System.EventArgs e) {
         int tabIndex = TabControl.SelectedIndex;
         if (TabGroups[tabIndex].Count > 0) {
-            if (TabGroups[tabIndex][0].Kind == SelectionTarget.Chart) {
+            if (TabGroups[tabIndex][0].Target == SelectionTarget.Chart) {
                 DetailDialog detail = new DetailDialog(this, ActivePane, tabIndex);
                 detail.ShowDialog(this);
                 return;
@@ -1405,7 +1413,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     private void OnChartExport(object sender, System.EventArgs e) {
         // Uses the template of the first catalog in the current tab's group, so that group must
         // not be empty.
-        ToolKind kind = TabGroups[TabControl.SelectedIndex][0].Pane.Template;
+        ToolKind kind = TabGroups[TabControl.SelectedIndex][0].PaneState.Template;
         if (kind == ToolKind.VertDensity || kind == ToolKind.VertPoisson || kind == ToolKind.VertShear || kind == ToolKind.VertVs || kind == ToolKind.VertDamping || kind == ToolKind.VertXAcc || kind == ToolKind.VertYAcc || kind == ToolKind.VertSxx || kind == ToolKind.VertSyy || kind == ToolKind.VertSxy || kind == ToolKind.VertEps) {
             VerticalProfileForm profileForm = new VerticalProfileForm(this);
             profileForm.ShowDialog(this);
@@ -1415,7 +1423,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         curveForm.ShowDialog(this);
     }
     private void OnChartFit(object sender, System.EventArgs e) {
-        ToolKind kind = TabGroups[TabControl.SelectedIndex][0].Pane.Template;
+        ToolKind kind = TabGroups[TabControl.SelectedIndex][0].PaneState.Template;
         if (kind == ToolKind.VertDensity || kind == ToolKind.VertPoisson || kind == ToolKind.VertShear || kind == ToolKind.VertVs || kind == ToolKind.VertDamping || kind == ToolKind.VertXAcc || kind == ToolKind.VertYAcc || kind == ToolKind.VertSxx || kind == ToolKind.VertSyy || kind == ToolKind.VertSxy || kind == ToolKind.VertEps) {
             CurveDataForm2 curveForm = new CurveDataForm2(this);
             curveForm.ShowDialog(this);
@@ -1501,7 +1509,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         }
     }
     private void OnProgressSettings(object sender, System.EventArgs e) {
-        ChartSettingsForm settingsForm = new ChartSettingsForm(this);
+        SettingsForm3 settingsForm = new SettingsForm3(this);
         settingsForm.ShowDialog(this);
     }
     private void OnGridSnapChanged(object sender, System.EventArgs e) {

@@ -30,13 +30,13 @@ internal sealed class MarkerOverlay
 
 	public static void DrawActivePoint(object sender, Canvas2DRenderEventArgs e)
 	{
-		if (ActiveSelection.fji != null)
+		if (ActiveSelection.Current != null)
 		{
-			PointF pointF = ActiveSelection.fji.mmr();
+			PointF pointF = ActiveSelection.Current.GetPoint();
 			// The active point uses a fixed size of 10 through mlp. The selected point below uses
 			// 0.25 through GetScaledSize.
-			e.Graphics.FillEllipse(pointF, GeometryHelper.mlp(10f), ChartViewModes.AccentColor);
-            e.Graphics.DrawEllipse(pointF, GeometryHelper.mlp(10f), ChartViewModes.GreenColor);
+			e.Graphics.FillEllipse(pointF, GeometryHelper.ToSize(10f), ChartViewModes.AccentColor);
+            e.Graphics.DrawEllipse(pointF, GeometryHelper.ToSize(10f), ChartViewModes.GreenColor);
 		}
 	}
 
@@ -44,7 +44,7 @@ internal sealed class MarkerOverlay
 	{
 		if (MarkerOverlay.selectedTarget != null)
 		{
-			PointF pointF = MarkerOverlay.selectedTarget.mmr();
+			PointF pointF = MarkerOverlay.selectedTarget.GetPoint();
 			e.Graphics.FillEllipse(pointF, ScaleHelper.GetScaledSize(0.25), ChartViewModes.HighlightColor);
 			e.Graphics.DrawEllipse(pointF, ScaleHelper.GetScaledSize(0.25), Color.Black);
 		}

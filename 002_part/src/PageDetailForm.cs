@@ -45,11 +45,11 @@ public sealed class PageDetailForm : Form
         // The first node's gdd comes first, then every node's gde, so n nodes give n+1 points (for
         // example 3 nodes give 4). Nodes[0] throws on a profile with no nodes.
         System.Collections.Generic.List<PointF> list = new System.Collections.Generic.List<PointF>();
-        list.Add(mainForm.cew.fys[profileIndex].Nodes[0].gdd);
+        list.Add(mainForm.cew.fys[profileIndex].Nodes[0].Start);
         System.Collections.Generic.List<PointF> list2 = list;
         foreach (Line item in mainForm.cew.fys[profileIndex].Nodes)
         {
-            list2.Add(item.gde);
+            list2.Add(item.End);
         }
 
         dataPreview.fbs(list2);
@@ -78,7 +78,7 @@ public sealed class PageDetailForm : Form
         {
             // Cleared before reading, so a read that fails part way leaves only the lines appended
             // so far.
-            dataPreview.fbq.Clear();
+            dataPreview.TextView.Clear();
             using StreamReader streamReader = new StreamReader(openFileDialog.FileName);
             new AnalysisResult();
             while (streamReader.Peek() > -1)
@@ -92,7 +92,7 @@ public sealed class PageDetailForm : Form
                 // dropped.
                 if (array.Count() == 2)
                 {
-                    dataPreview.fbq.AppendText(array[0] + ResourceStringCache.GetString(123381839) + array[1] + ResourceStringCache.GetString(123380152));
+                    dataPreview.TextView.AppendText(array[0] + ResourceStringCache.GetString(123381839) + array[1] + ResourceStringCache.GetString(123380152));
                 }
             }
 
@@ -113,7 +113,7 @@ public sealed class PageDetailForm : Form
         saveFileDialog.RestoreDirectory = true;
         if (saveFileDialog.ShowDialog() == DialogResult.OK)
         {
-            dataPreview.fbq.SaveFile(saveFileDialog.FileName, RichTextBoxStreamType.PlainText);
+            dataPreview.TextView.SaveFile(saveFileDialog.FileName, RichTextBoxStreamType.PlainText);
         }
     }
 
@@ -136,7 +136,7 @@ public sealed class PageDetailForm : Form
                 ',',
                 ' '
             };
-            foreach (string text in dataPreview.fbq.Lines)
+            foreach (string text in dataPreview.TextView.Lines)
             {
                 if (text != string.Empty)
                 {

@@ -282,7 +282,7 @@ public sealed partial class PolygonEditForm : Form
                 break;
             case 4:
                 PolygonSelector.Deactivate();
-                ToolReset.Reset();
+                PointTool.ResetTool();
                 break;
         }
     }
@@ -371,7 +371,7 @@ public sealed partial class PolygonEditForm : Form
     {
         if (e.Button == MouseButtons.Left)
         {
-            var handleWidth = GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth).Width / 1f;
+            var handleWidth = GeometryHelper.ToSize(DrawingDefaults.DefaultWidth).Width / 1f;
             // With fewer than two selection points, there is no segment and nothing is inserted.
             for (var i = 0; i < Document.SelectionPoints.Count - 1; i++)
             {
@@ -394,7 +394,7 @@ public sealed partial class PolygonEditForm : Form
                 polygon[3] = new PointF(x2 - offsetX, y2 + offsetY);
                 polygon[4] = new PointF(x1 - offsetX, y1 + offsetY);
                 polygon[5] = new PointF(x1 + offsetX, y1 - offsetY);
-                if (Geometry.PointInPolygon(Document.CursorWorldPoint, polygon))
+                if (Geometry.IsInPolygon(Document.CursorWorldPoint, polygon))
                 {
                     // The new vertex goes after the segment's start point, so it lands between
                     // vertices i and i + 1. The index shown to the user is this index plus one.
@@ -427,7 +427,7 @@ public sealed partial class PolygonEditForm : Form
             CurrentShape.Points[SelectedPointIndex] = Document.CursorWorldPoint;
             XValueBox.Value = Convert.ToDecimal(CurrentShape.Points[SelectedPointIndex].X);
             YValueBox.Value = Convert.ToDecimal(CurrentShape.Points[SelectedPointIndex].Y);
-            CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+            CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
         }
     }
 
@@ -457,7 +457,7 @@ public sealed partial class PolygonEditForm : Form
                 if (CurrentShape.IsClosed)
                 {
                     // Segments are rebuilt only for closed shapes after a vertex is removed.
-                    CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+                    CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
                 }
             }
             ((Control) Document.Canvas).Invalidate();
@@ -519,7 +519,7 @@ public sealed partial class PolygonEditForm : Form
                 {
                     CurrentShape.Points[CurrentShape.Points.Count - 1] = CurrentShape.Points[SelectedPointIndex];
                 }
-                CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+                CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
             }
             if (SelectedPointIndex != -1)
             {
@@ -543,7 +543,7 @@ public sealed partial class PolygonEditForm : Form
             if (CurrentShape.Points[0] == CurrentShape.Points[Document.SelectionPoints.Count - 1])
             {
                 CurrentShape.IsClosed = true;
-                CurrentShape.Segments = new PathSegmenter(CurrentShape.Points.ToArray()).Build();
+                CurrentShape.Triangles = new PathSegmenter(CurrentShape.Points.ToArray()).Build();
             }
             if (CurrentShape != null)
             {
@@ -564,8 +564,8 @@ public sealed partial class PolygonEditForm : Form
         {
             foreach (var point in CurrentShape.Points)
             {
-                var bounds = new RectangleF(GeometryHelper.GetHandleOrigin(point, DrawingDefaults.DefaultWidth), GeometryHelper.GetHandleSize(DrawingDefaults.DefaultWidth));
-                if (Geometry.PointInRect(Document.CursorWorldPoint, bounds))
+                var bounds = new RectangleF(GeometryHelper.GetCorner(point, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
+                if (Geometry.Contains(Document.CursorWorldPoint, bounds))
                 {
                     index = CurrentShape.Points.IndexOf(point);
                     break;
@@ -630,7 +630,7 @@ public sealed partial class PolygonEditForm : Form
             CurrentShape.Update();
             if (CurrentShape.IsClosed)
             {
-                CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+                CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
             }
             ((Control) Document.Canvas).Invalidate();
         }
@@ -647,7 +647,7 @@ public sealed partial class PolygonEditForm : Form
             CurrentShape.Update();
             if (CurrentShape.IsClosed)
             {
-                CurrentShape.Segments = SegmentFactory.BuildSegments(CurrentShape.Points);
+                CurrentShape.Triangles = SegmentFactory.BuildSegments(CurrentShape.Points);
             }
             ((Control) Document.Canvas).Invalidate();
             redoIndex++;
@@ -688,7 +688,7 @@ public sealed partial class PolygonEditForm : Form
                 if (CurrentShape.IsClosed)
                 {
                     var segmenter = new PathSegmenter(CurrentShape.Points.ToArray());
-                    CurrentShape.Segments = segmenter.Build();
+                    CurrentShape.Triangles = segmenter.Build();
                 }
             }
         }

@@ -83,10 +83,10 @@ public sealed partial class PostProcessor
             {
                 Element element = form.cew.fyh[row][column];
                 element.IsPlaced = true;
-                element.GetNodes()[0].ldc = true;
-                element.GetNodes()[1].ldc = true;
-                element.GetNodes()[2].ldc = true;
-                element.GetNodes()[3].ldc = true;
+                element.GetNodes()[0].IsActive = true;
+                element.GetNodes()[1].IsActive = true;
+                element.GetNodes()[2].IsActive = true;
+                element.GetNodes()[3].IsActive = true;
             }
         }
         StatisticsCalculator.UpdateStatistics();
@@ -132,27 +132,27 @@ public sealed partial class PostProcessor
         {
             foreach (Catalog entry in mainForm.TabGroups[tab])
             {
-                if (entry.byq == SelectionTarget.Node)
+                if (entry.Target == SelectionTarget.Node)
                 {
                     // Node and element entries use different summary calculators but fill the same
                     // six fields.
-                    nodeSummary = SampleSummary.ComputeRange(entry.bys.mfj);
-                    entry.bys.mfl = nodeSummary.Values;
-                    entry.bys.mfm = nodeSummary.Values;
-                    entry.bys.mfx = nodeSummary.Minimum;
-                    entry.bys.mga = nodeSummary.Maximum;
-                    entry.bys.mfy = nodeSummary.Minimum;
-                    entry.bys.mgb = nodeSummary.Maximum;
+                    nodeSummary = SampleSummary.ComputeRange(entry.Style.Mode);
+                    entry.Style.Errors = nodeSummary.Values;
+                    entry.Style.Values = nodeSummary.Values;
+                    entry.Style.MinX = nodeSummary.Minimum;
+                    entry.Style.MaxX = nodeSummary.Maximum;
+                    entry.Style.MinY = nodeSummary.Minimum;
+                    entry.Style.MaxY = nodeSummary.Maximum;
                 }
-                else if (entry.byq == SelectionTarget.Element)
+                else if (entry.Target == SelectionTarget.Zone)
                 {
-                    elementSummary = StatisticsResult.ComputeSummary(entry.bys.mfj);
-                    entry.bys.mfl = elementSummary.Values;
-                    entry.bys.mfm = elementSummary.Values;
-                    entry.bys.mfx = elementSummary.Minimum;
-                    entry.bys.mga = elementSummary.Maximum;
-                    entry.bys.mfy = elementSummary.Minimum;
-                    entry.bys.mgb = elementSummary.Maximum;
+                    elementSummary = StatisticsResult.ComputeSummary(entry.Style.Mode);
+                    entry.Style.Errors = elementSummary.Values;
+                    entry.Style.Values = elementSummary.Values;
+                    entry.Style.MinX = elementSummary.Minimum;
+                    entry.Style.MaxX = elementSummary.Maximum;
+                    entry.Style.MinY = elementSummary.Minimum;
+                    entry.Style.MaxY = elementSummary.Maximum;
                 }
             }
         }

@@ -42,16 +42,16 @@ internal sealed class SelectionOverlay
         {
             foreach (Shape item in document.ExtraSections)
             {
-                if (item.extrude == true)
+                if (item.IsSelected == true)
                 {
-                    foreach (LineSegment sample in item.samples)
+                    foreach (LineSegment sample in item.Segments)
                     {
                         if (sample.IsSelected)
                         {
                             // A wide translucent green stroke under a thin black one gives the
                             // selected segment a halo.
-                            e.Graphics.DrawLine(sample.Start, sample.End, GeometryHelper.jfi(4f), Color.FromArgb(50, ChartViewModes.GreenColor));
-                            e.Graphics.DrawLine(sample.Start, sample.End, GeometryHelper.jfi(2f), Color.Black);
+                            e.Graphics.DrawLine(sample.Start, sample.End, GeometryHelper.ToWorld(4f), Color.FromArgb(50, ChartViewModes.GreenColor));
+                            e.Graphics.DrawLine(sample.Start, sample.End, GeometryHelper.ToWorld(2f), Color.Black);
                         }
 
                         // Locked segments get filled and outlined end markers, independent of

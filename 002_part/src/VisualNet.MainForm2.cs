@@ -66,7 +66,7 @@ public sealed partial class MainForm2 : Form
     private ToolStripStatusLabel positionStatusLabel;
     private ContextMenuStrip groupMenu;
     private ToolStripMenuItem toggleGroupItem;
-    internal CheckableTreeView groupTree;
+    internal TreeView groupTree;
     private System.Windows.Forms.Label infoLabel;
     private GroupBox infoGroup;
     private GroupBox groupsBox;
@@ -218,12 +218,12 @@ public sealed partial class MainForm2 : Form
     {
         if (tabControl.SelectedIndex == 0) { CurveDataForm f = new CurveDataForm(mainForm, profileGraph.GraphPane.CurveList, ResultKind.Average, null) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this); }
         if (tabControl.SelectedIndex == 1) { CurveDataForm f = new CurveDataForm(mainForm, comparisonGraph.GraphPane.CurveList, ResultKind.Average, null) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this); }
-        if (tabControl.SelectedIndex == 2) { OptionsForm f = new OptionsForm(mainForm, sectionGraph) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this); }
+        if (tabControl.SelectedIndex == 2) { CurveDataForm f = new CurveDataForm(mainForm, sectionGraph.GraphPane.CurveList, ResultKind.Average, null) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this); }
     }
 
     void curveSettingsItem_Click(object sender, EventArgs e)
     {
-        CurveSettingsForm f = new CurveSettingsForm(mainForm, sectionGraph) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this);
+        CurveEditForm f = new CurveEditForm(sectionGraph, ResultKind.Average, false) { Height = 525, StartPosition = FormStartPosition.Manual, Location = new Point(this.Location.X + this.Width + 2, this.Location.Y) }; f.ShowDialog(this);
     }
 
     void graphSettingsItem_Click(object sender, EventArgs e)
@@ -299,7 +299,7 @@ public sealed partial class MainForm2 : Form
                 // Curve nodes are added only for curves that exist and hold data, so node Index
                 // can differ from curve index if an earlier curve is empty. ShowCurve uses
                 // node.Index directly.
-                if (j < mainForm.CurveGroups[i].Count && mainForm.CurveGroups[i][j].eyj.Count > 0) { groupNode.Nodes.Add(curveNode); }
+                if (j < mainForm.CurveGroups[i].Count && mainForm.CurveGroups[i][j].Values.Count > 0) { groupNode.Nodes.Add(curveNode); }
             }
         }
         try
@@ -346,7 +346,7 @@ public sealed partial class MainForm2 : Form
         PointPairList points = new PointPairList();
         GraphPane pane;
         Color color;
-        foreach (float value in mainForm.CurveGroups[curveGroupIndex][curveIndex].eyj)
+        foreach (float value in mainForm.CurveGroups[curveGroupIndex][curveIndex].Values)
         {
             points.Add(position, value);
             position++;
@@ -1043,7 +1043,7 @@ public sealed partial class MainForm2 : Form
         this.groupMenu = new ContextMenuStrip(this.components);
         this.toggleGroupItem = new ToolStripMenuItem();
         this.toolTip = new ToolTip(this.components);
-        this.groupTree = new CheckableTreeView();
+        this.groupTree = new TreeView();
         this.tabControl.SuspendLayout();
         this.profileTab.SuspendLayout();
         this.groupsBox.SuspendLayout();
