@@ -222,11 +222,11 @@ internal sealed partial class GraphDataBuilder
         // Marker curves are passed only for the three kinds that fill them.
         if (resultKind == GraphDataBuilder.ResultKind.Utilization || resultKind == GraphDataBuilder.ResultKind.PressHead || resultKind == GraphDataBuilder.ResultKind.SpeedHead)
         {
-            ResultWriter.bxw(mainForm.cfa.gkp, sourceCurve, curveData, markerCurve);
+            ResultWriter.PlotProfile(mainForm.cfa.gkp, sourceCurve, curveData, markerCurve);
         }
         else
         {
-            ResultWriter.bxw(mainForm.cfa.gkp, sourceCurve, curveData);
+            ResultWriter.PlotProfile(mainForm.cfa.gkp, sourceCurve, curveData);
         }
         progressDialog.Close();
     }

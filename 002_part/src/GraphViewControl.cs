@@ -136,7 +136,7 @@ public sealed partial class GraphViewControl : UserControl {
         main = parentFormInstance;
         DataImporter.Document = parentFormInstance;
         AppContext.Main = parentFormInstance;
-        DataLoader.Host = parentFormInstance;
+        DataImporter.Document = parentFormInstance;
     }
     #endregion
 

@@ -304,7 +304,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			Document.cew.fys = new System.Collections.Generic.List<AnalysisResult>();
 			Document.cew.fyr = Document.cew.fys.Count;
 		}
-		Persistence.gcd(Document);
+		Persistence.Prepare(Document);
 		if (Document.ceh)
 		{
 			PostProcessor.ApplyElementStates(Document);
