@@ -20,9 +20,6 @@ internal sealed class ModelImporter
     public static bool Import()
     {
         OpenFileDialog dialog = new OpenFileDialog();
-        dialog.InitialDirectory = "./corecad";
-        dialog.Filter = "CoreCAD (*.corecad)|*.corecad";
-        dialog.FilterIndex = 1;
         dialog.RestoreDirectory = true;
         if (dialog.ShowDialog() != DialogResult.OK || ZipExtractor.ExtractEntries(dialog.FileName, StringTable.Text01))
         {
