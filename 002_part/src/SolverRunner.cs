@@ -82,7 +82,7 @@ public sealed class SolverRunner
         startInfo.FileName = Paths.GetAppDirectory() + "q4m2d.exe";
         // The trailing separator makes GetDirectoryName return the folder itself rather than its
         // parent.
-        startInfo.WorkingDirectory = Path.GetDirectoryName(Paths.GetAppDirectory() + StringTable.Text09 + @"\");
+        startInfo.WorkingDirectory = Path.GetDirectoryName(Paths.GetWorkFolder() + StringTable.Text09 + @"\");
         startInfo.UseShellExecute = false;
         startInfo.RedirectStandardInput = true;
         startInfo.RedirectStandardOutput = true;
@@ -113,7 +113,7 @@ public sealed class SolverRunner
         // result file; the file paths are relative to the working directory.
         input.WriteLine(row + @"\" + rightFile);
         input.WriteLine(row + @"\" + leftFile);
-        input.WriteLine(Paths.GetAppDirectory() + StringTable.Text08 + @"\");
+        input.WriteLine(Paths.GetWorkFolder() + StringTable.Text08 + @"\");
         input.WriteLine(row + @"\" + resultFile);
 
         input.Flush();
@@ -278,7 +278,7 @@ public sealed class SolverRunner
         else {
             CacheFlusher.Flush(row, sample);
             // The right input file is deleted before rerunning the solver.
-            string rightFile = Paths.GetAppDirectory() + StringTable.Text09 + @"\" + row + @"\" + row + sample + "_r.q4m2";
+            string rightFile = Paths.GetWorkFolder() + StringTable.Text09 + @"\" + row + @"\" + row + sample + "_r.q4m2";
             if (File.Exists(rightFile))
                 File.Delete(rightFile);
             ReportExporter.WriteReport(row, sample);
@@ -290,7 +290,7 @@ public sealed class SolverRunner
 
     private bool HasErrorResult(int row, int sample)
     {
-        string resultPath = Paths.GetAppDirectory() + StringTable.Text08 + @"\" + row + @"\" + row + sample + "_res.txt";
+        string resultPath = Paths.GetWorkFolder() + StringTable.Text08 + @"\" + row + @"\" + row + sample + "_res.txt";
         if (File.Exists(resultPath))
         {
             StreamReader reader = new StreamReader(resultPath);
