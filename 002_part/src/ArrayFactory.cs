@@ -1,13 +1,8 @@
-using System;
-
 /// <summary>
-/// Sample windows for the ratio curves, made to the length of the data they multiply.
+/// Factor arrays for sample-by-sample products, made to the length of the data they multiply.
 /// </summary>
 internal sealed class ArrayFactory
 {
-    /// <summary>
-    /// Double: the neutral window, every sample kept at full weight.
-    /// </summary>
     public enum ElementType
     {
         Double
@@ -17,6 +12,9 @@ internal sealed class ArrayFactory
     {
     }
 
+    /// <summary>
+    /// A new array of the element type, every element 1, so a product keeps each sample.
+    /// </summary>
     public static double[] gcq(ElementType type, int length)
     {
         double[] window = new double[length];
