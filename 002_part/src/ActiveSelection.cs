@@ -44,8 +44,8 @@ internal sealed class ActiveSelection {
         found = true;
         cursor = Owner.CursorWorldPoint;
         float best = GeometryHelper.ToWorld(DrawingDefaults.DefaultWidth);
-        if (Owner.Data.Edges != null) {
-            foreach (Cell cell in Owner.Data.Edges) {
+        if (Owner.ModelData.Edges != null) {
+            foreach (Cell cell in Owner.ModelData.Edges) {
                 float d = Geometry.Distance(cursor, cell.GetPoint());
                 if (d <= best) {
                     best = d;
@@ -53,10 +53,10 @@ internal sealed class ActiveSelection {
                 }
             }
         }
-        if (Owner.Data.Nodes != null) {
-            currentElement = Owner.Data.Nodes.FirstOrDefault(e => Geometry.IsInPolygon(cursor, e.GetNodes().Take(4).Select(n => n.GetPoint()).ToList()));
+        if (Owner.ModelData.Nodes != null) {
+            currentElement = Owner.ModelData.Nodes.FirstOrDefault(e => Geometry.IsInPolygon(cursor, e.GetNodes().Take(4).Select(n => n.GetPoint()).ToList()));
         }
-        GridNode[][] markers = Owner.Chart.Markers;
+        GridNode[][] markers = Owner.ModelData.Markers;
         if (markers == null) {
             return;
         }

@@ -30,8 +30,8 @@ public sealed class AnalysisRunner
         rebuildModel = rebuild;
         if (rebuildModel)
         {
-            ModelBuilder.cua(mainForm.cew);
-            GridInterpolator.InterpolateGridVertices(mainForm.cew);
+            ModelBuilder.cua(mainForm.ModelData);
+            GridInterpolator.InterpolateGridVertices(mainForm.ModelData);
         }
         worker = new BackgroundWorker();
         worker.DoWork += new DoWorkEventHandler(OnDoWork);
@@ -40,7 +40,7 @@ public sealed class AnalysisRunner
         worker.WorkerReportsProgress = true;
         progressValue = 0f;
         // Adds to the previous total instead of resetting it, so totalWork grows with every run.
-        totalWork = totalWork + 2 * mainForm.cew.fxs * mainForm.cew.fxt;
+        totalWork = totalWork + 2 * mainForm.ModelData.fxs * mainForm.ModelData.fxt;
         worker.RunWorkerAsync();
         progressDialog = new ProgressDialog(ResourceStringCache.GetString(123385760));
         // ShowDialog blocks until the completion handler closes the dialog.
@@ -54,9 +54,9 @@ public sealed class AnalysisRunner
         {
             e.Cancel = true;
         }
-        CurveRelaxer.RelaxNodePositions(mainForm.cew);
-        CurveRelaxer.PropagateRowCurves(mainForm.cew);
-        CurveRelaxer.PropagateColumnCurves(mainForm.cew);
+        CurveRelaxer.RelaxNodePositions(mainForm.ModelData);
+        CurveRelaxer.PropagateRowCurves(mainForm.ModelData);
+        CurveRelaxer.PropagateColumnCurves(mainForm.ModelData);
         CentroidCalculator.UpdateCentroids();
         LayoutUpdater.UpdateAll();
         ViewFitter.FitViewToData();
@@ -75,19 +75,19 @@ public sealed class AnalysisRunner
     {
         // The first run switches to Entity mode; later runs only reset visibility and reselect tab
         // 0.
-        if (mainForm.ceq != MainForm.DisplayMode.Entity)
+        if (mainForm.CurrentDisplayMode != MainForm.DisplayMode.Entity)
         {
             BackgroundJobs.Run(BackgroundJobs.WorkMode.Entity);
-            mainForm.ceq = MainForm.DisplayMode.Entity;
+            mainForm.CurrentDisplayMode = MainForm.DisplayMode.Entity;
         }
         else
         {
             DisplayPresets.ApplyDefaultVisibility(mainForm);
-            mainForm.cex.fqa(0);
+            mainForm.Renderer.fqa(0);
         }
         SegmentBuilder.BuildSegments();
         progressDialog.Close();
         mainForm.Canvas.Invalidate();
-        mainForm.cey.czr.Invalidate();
+        mainForm.InfoPanel.czr.Invalidate();
     }
 }

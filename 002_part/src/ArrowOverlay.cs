@@ -51,17 +51,17 @@ internal sealed partial class ArrowOverlay {
 				// The arrow length on screen is the cell's vector times this scale, so the zoom
 				// stretches every arrow by the same factor.
 				scale = GeometryHelper.ToWorld(10000f) * zoom;
-				Host.cgc = new string[Host.cew.fxq][];
+				Host.NodeTable = new string[Host.ModelData.fxq][];
 				// Parallel.For returns only after every row has been processed, so the per-row
 				// work is finished before the drawing loop below runs.
-				System.Threading.Tasks.Parallel.For(0, Host.cew.fxq, RowWorker.Body ?? (RowWorker.Body = new System.Action<int>(RowWorker.Instance.ProcessRow)));
-			for (row = 0; row < Host.cew.fxq; row++) {
-				for (col = 0; col < System.Linq.Enumerable.Count<Cell>((System.Collections.Generic.IEnumerable<Cell>)Host.cew.fyj[row]); col++) {
-					if (Host.cew.fyj[row][col].IsActive) {
-							origin = new System.Drawing.PointF(Host.cew.fyj[row][col].X, 
-							Host.cew.fyj[row][col].Y);
-							tip = new System.Drawing.PointF(origin.X + scale * Host.cew.fyj[row][col].ldt, 
-							origin.Y + scale * Host.cew.fyj[row][col].ldw);
+				System.Threading.Tasks.Parallel.For(0, Host.ModelData.fxq, RowWorker.Body ?? (RowWorker.Body = new System.Action<int>(RowWorker.Instance.ProcessRow)));
+			for (row = 0; row < Host.ModelData.fxq; row++) {
+				for (col = 0; col < System.Linq.Enumerable.Count<Cell>((System.Collections.Generic.IEnumerable<Cell>)Host.ModelData.fyj[row]); col++) {
+					if (Host.ModelData.fyj[row][col].IsActive) {
+							origin = new System.Drawing.PointF(Host.ModelData.fyj[row][col].X, 
+							Host.ModelData.fyj[row][col].Y);
+							tip = new System.Drawing.PointF(origin.X + scale * Host.ModelData.fyj[row][col].ldt, 
+							origin.Y + scale * Host.ModelData.fyj[row][col].ldw);
 							System.Drawing.PointF headBase;
 							headBase = default(System.Drawing.PointF);
 							wingA = default(System.Drawing.PointF);
@@ -242,7 +242,7 @@ internal sealed partial class ArrowOverlay {
 							// Stores the arrow's ten coordinates as text in the order origin, tip,
 							// headBase, wingA, wingB, X before Y, joined by one separator. This
 							// happens for every flagged cell, whether or not an arrow was drawn.
-							Host.cgc[row][col] = string.Concat(new object[] {
+							Host.NodeTable[row][col] = string.Concat(new object[] {
 								origin.X, ResourceStringCache.GetString(123378933),
 								origin.Y, ResourceStringCache.GetString(123378933),
 								tip.X, ResourceStringCache.GetString(123378933),

@@ -61,21 +61,21 @@ internal sealed class ArrowOverlay2
 
             // Rebuilt on every render with one row per layer, each row sized to that layer's edge
             // count. Entries for inactive edges stay null.
-            Project.ArrowGeometry = new string[Project.Data.Height][];
+            Project.ElementTable = new string[Project.ModelData.Height][];
             // Each iteration writes only its own row index, so the parallel allocation never
             // shares a slot.
-            Parallel.For(0, Project.Data.Height, i => Project.ArrowGeometry[i] = new string[Project.Data.EdgesByLayer[i].Count()]);
+            Parallel.For(0, Project.ModelData.Height, i => Project.ElementTable[i] = new string[Project.ModelData.EdgesByLayer[i].Count()]);
 
-            for (int i = 0; i < Project.Data.Height; i++)
+            for (int i = 0; i < Project.ModelData.Height; i++)
             {
-                for (jj = 0; jj < Project.Data.EdgesByLayer[i].Count(); jj++)
+                for (jj = 0; jj < Project.ModelData.EdgesByLayer[i].Count(); jj++)
                 {
-                    if (Project.Data.EdgesByLayer[i][jj].IsActive)
+                    if (Project.ModelData.EdgesByLayer[i][jj].IsActive)
                     {
-                        P2 = new PointF(Project.Data.EdgesByLayer[i][jj].X, Project.Data.EdgesByLayer[i][jj].Y);
+                        P2 = new PointF(Project.ModelData.EdgesByLayer[i][jj].X, Project.ModelData.EdgesByLayer[i][jj].Y);
                         // P2 is the arrow tail at the cell and P1 the tip, offset along the cell's
                         // direction vector.
-                        P1 = new PointF(P2.X + platDiam * Project.Data.EdgesByLayer[i][jj].DirectionX, P2.Y + platDiam * Project.Data.EdgesByLayer[i][jj].DirectionY);
+                        P1 = new PointF(P2.X + platDiam * Project.ModelData.EdgesByLayer[i][jj].DirectionX, P2.Y + platDiam * Project.ModelData.EdgesByLayer[i][jj].DirectionY);
                         PointF P5 = new PointF();
                         P3T = new PointF();
                         P4T = new PointF();
@@ -300,7 +300,7 @@ internal sealed class ArrowOverlay2
                         // Stored as ten comma-joined numbers in this order: tail, tip, head base,
                         // wing 1, wing 2, each as x,y. They use the default float formatting of
                         // the current culture.
-                        Project.ArrowGeometry[i][jj] = P2.X + "," + P2.Y + "," + P1.X + "," + P1.Y + "," + P5.X + "," + P5.Y + "," + P3T.X + "," + P3T.Y + "," + P4T.X + "," + P4T.Y;
+                        Project.ElementTable[i][jj] = P2.X + "," + P2.Y + "," + P1.X + "," + P1.Y + "," + P5.X + "," + P5.Y + "," + P3T.X + "," + P3T.Y + "," + P4T.X + "," + P4T.Y;
                     }
                 }
             }

@@ -75,11 +75,11 @@ internal sealed class BackgroundJobs
 				}
 				if (argument == BackgroundJobs.WorkMode.Profile || argument == BackgroundJobs.WorkMode.Bedrock)
 				{
-					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.Chart.Nodes.Count<Element>();
+					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
 				}
 				else
 				{
-					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.Chart.Nodes.Count<Element>();
+					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
 				}
 			}
 			else
@@ -90,11 +90,11 @@ internal sealed class BackgroundJobs
 				}
 				if (argument == BackgroundJobs.WorkMode.Profile || argument == BackgroundJobs.WorkMode.Bedrock)
 				{
-					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.Chart.Nodes.Count<Element>();
+					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
 				}
 				else
 				{
-					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.Chart.Nodes.Count<Element>();
+					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
 				}
 			}
 		}
@@ -190,13 +190,13 @@ internal sealed class BackgroundJobs
 		// MoveToBucket. Every other element stays, and each group list is re-sorted by layer.
 		if (BackgroundJobs.Editor.CurrentDisplayMode == MainForm.DisplayMode.Layered)
 		{
-			for (int layer = 0; layer < BackgroundJobs.Editor.Chart.Width; layer++)
+			for (int layer = 0; layer < BackgroundJobs.Editor.ModelData.Width; layer++)
 			{
 				List<Element> remaining = new List<Element>();
 				int index = 0;
-				while (index < BackgroundJobs.Editor.Chart.NodesByLayer[layer].Count<Element>())
+				while (index < BackgroundJobs.Editor.ModelData.NodesByLayer[layer].Count<Element>())
 				{
-					Element item = BackgroundJobs.Editor.Chart.NodesByLayer[layer][index];
+					Element item = BackgroundJobs.Editor.ModelData.NodesByLayer[layer][index];
 					if (item.GetLayer() != 0)
 					{
 						remaining.Add(item);
@@ -207,8 +207,8 @@ internal sealed class BackgroundJobs
 					}
 					index++;
 				}
-				BackgroundJobs.Editor.Chart.NodesByLayer[layer] = remaining;
-				BackgroundJobs.Editor.Chart.NodesByGroup[layer] = (from element in BackgroundJobs.Editor.Chart.NodesByGroup[layer]
+				BackgroundJobs.Editor.ModelData.NodesByLayer[layer] = remaining;
+				BackgroundJobs.Editor.ModelData.NodesByGroup[layer] = (from element in BackgroundJobs.Editor.ModelData.NodesByGroup[layer]
 									   orderby element.GetLayer()
 									   select element).ToList<Element>();
 			}
@@ -238,7 +238,7 @@ internal sealed class BackgroundJobs
 			BackgroundJobs.WorkItems = new List<Shape>();
 			StatusUpdater.UpdateStatusText();
 		}
-		BackgroundJobs.Editor.UpdateView(0);
+		BackgroundJobs.Editor.UpdateTabMenus(0);
 		// SelectionPoints was emptied after the last shape, so this passes an empty point list to
 		// the select tool.
 		BackgroundJobs.Editor.SelectTool.Points = BackgroundJobs.Editor.SelectionPoints;

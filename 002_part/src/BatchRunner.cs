@@ -35,7 +35,7 @@ internal sealed class BatchRunner {
     public static void elo(jg kind) {
         elo();
         if (kind == jg.All || kind == jg.NotNull) {
-            Assign(ele.Data.Nodes.Where(element => kind == jg.All || element.MaterialIndex != 0));
+            Assign(ele.ModelData.Nodes.Where(element => kind == jg.All || element.MaterialIndex != 0));
             return;
         }
         armed = kind;
@@ -78,14 +78,14 @@ internal sealed class BatchRunner {
     private static void OnMouseDown(object sender, MouseEventArgs e) {
         if (armed == jg.Zone && e.Button == MouseButtons.Left && ActiveSelection.CurrentElement != null) {
             int layer = ActiveSelection.CurrentElement.GetLayer();
-            Assign(ele.Data.Nodes.Where(element => element.GetLayer() == layer));
+            Assign(ele.ModelData.Nodes.Where(element => element.GetLayer() == layer));
         }
         if (armed == jg.Region && e.Button == MouseButtons.Left) {
             ele.SelectionPoints.Add(ele.CursorWorldPoint);
             ele.Canvas.Invalidate();
         }
         if (armed == jg.Region && e.Button == MouseButtons.Right && ele.SelectionPoints.Count > 2) {
-            Assign(ele.Data.Nodes.Where(element => Geometry.IsInPolygon(element.Center, ele.SelectionPoints)));
+            Assign(ele.ModelData.Nodes.Where(element => Geometry.IsInPolygon(element.Center, ele.SelectionPoints)));
             ele.SelectionPoints.Clear();
         }
     }
@@ -95,7 +95,7 @@ internal sealed class BatchRunner {
             PointF a = ele.Canvas.ScreenToWorld(e.Point1.X, e.Point1.Y);
             PointF b = ele.Canvas.ScreenToWorld(e.Point2.X, e.Point2.Y);
             RectangleF area = RectangleF.FromLTRB(System.Math.Min(a.X, b.X), System.Math.Min(a.Y, b.Y), System.Math.Max(a.X, b.X), System.Math.Max(a.Y, b.Y));
-            Assign(ele.Data.Nodes.Where(element => Geometry.Contains(element.Center, area)));
+            Assign(ele.ModelData.Nodes.Where(element => Geometry.Contains(element.Center, area)));
         }
     }
 
@@ -108,7 +108,7 @@ internal sealed class BatchRunner {
         worker.WorkerSupportsCancellation = true;
         worker.DoWork += (sender, e) => {
             eli = worker;
-            foreach (Element element in ele.Data.Nodes.Where(element => element.MaterialIndex == SourceIndex).ToList()) {
+            foreach (Element element in ele.ModelData.Nodes.Where(element => element.MaterialIndex == SourceIndex).ToList()) {
                 if (worker.CancellationPending) {
                     e.Cancel = true;
                     return;

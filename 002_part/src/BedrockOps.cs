@@ -18,11 +18,11 @@ internal sealed class BedrockOps {
     public static List<Constraint> BuildConstraints(List<PointF> points, bool extend, bool active) {
         List<PointF> line = points.OrderBy(p => p.X).ToList();
         List<Constraint> constraints = new List<Constraint>();
-        for (int row = 0; row < Editor.Data.Height; row++) {
-            if (Editor.Data.EdgesByLayer[row].Count() == 0) {
+        for (int row = 0; row < Editor.ModelData.Height; row++) {
+            if (Editor.ModelData.EdgesByLayer[row].Count() == 0) {
                 continue;
             }
-            float x = Editor.Data.EdgesByLayer[row][0].X;
+            float x = Editor.ModelData.EdgesByLayer[row][0].X;
             int k = line.FindIndex(p => p.X >= x);
             float y;
             if (k == 0 || k == -1) {

@@ -33,7 +33,7 @@ internal sealed partial class CalculationRunner {
             e.Cancel = true;
         }
 
-        var data = MainForm.Data;
+        var data = MainForm.ModelData;
         var sumPeak = 0d;
         var previousSumPeak = 0d;
         var sumTime = 0d;
@@ -106,9 +106,9 @@ internal sealed partial class CalculationRunner {
     private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
         if (ShowProgress) {
             Dialog.Close();
-            MainForm.StepSelector.Select(0);
+            MainForm.Renderer.Select(0);
             MainForm.Canvas.Invalidate();
-            MainForm.ChartPanel.Plot.Invalidate();
+            MainForm.GraphPanelView.Plot.Invalidate();
         }
 
         // The index and coordinate data are rebuilt after every run, whether or not the dialog was

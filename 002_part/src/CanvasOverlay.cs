@@ -63,21 +63,21 @@ internal sealed class CanvasOverlay
     {
         if (showPolyline == true)
         {
-            e.Graphics.DrawPolyline(parent.Chart.Vertices.ToArray(), 2, Color.FromArgb(150, Color.Black), true);
+            e.Graphics.DrawPolyline(parent.ModelData.Vertices.ToArray(), 2, Color.FromArgb(150, Color.Black), true);
 
             if (showRubberBand == true)
             {
                 // Guards the last-vertex lookup so an empty outline does not throw.
-                if (parent.Chart.Vertices.Count > 0)
+                if (parent.ModelData.Vertices.Count > 0)
                 {
-                    PointF pt1 = new PointF(parent.Chart.Vertices[parent.Chart.Vertices.Count - 1].X, parent.Chart.Vertices[parent.Chart.Vertices.Count - 1].Y);
+                    PointF pt1 = new PointF(parent.ModelData.Vertices[parent.ModelData.Vertices.Count - 1].X, parent.ModelData.Vertices[parent.ModelData.Vertices.Count - 1].Y);
                     e.Graphics.DrawLine(parent.CursorWorldPoint, pt1, 2, Color.FromArgb(150, Color.Black), true);
                 }
             }
 
             if (showPoints == true)
             {
-                foreach (PointF sp in parent.Chart.Vertices)
+                foreach (PointF sp in parent.ModelData.Vertices)
                 {
                     // The radius is converted from 10 pixels to world units so the markers stay
                     // the same screen size at any zoom.

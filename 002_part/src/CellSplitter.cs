@@ -37,19 +37,19 @@ internal sealed class CellSplitter
         //RANDOM NEW MEM
         if (RandomizeColors)
         {
-            Workspace.cep = Workspace.cep + 1;
+            Workspace.ActiveTabIndex = Workspace.ActiveTabIndex + 1;
             pqs = System.Drawing.Color.FromArgb(randomanu.Next(256), randomanu.Next(256), randomanu.Next(256));
         }
 
 
-        for (pqu=0; pqu<Workspace.cew.fxo; pqu++)
+        for (pqu=0; pqu<Workspace.ModelData.fxo; pqu++)
         {
             // The rebuilt bucket. Each element is added first and may later be swapped for its two
             // halves through Detach and Attach.
             mueope = new System.Collections.Generic.List<Element>();
-            for (pqv = 0; pqv < Workspace.cew.fyh[pqu].Count(); pqv++)
+            for (pqv = 0; pqv < Workspace.ModelData.fyh[pqu].Count(); pqv++)
             {
-                Element numo = Workspace.cew.fyh[pqu][pqv];
+                Element numo = Workspace.ModelData.fyh[pqu][pqv];
                 // Flags are reset per element so results from the previous element do not leak
                 // into this split decision.
                 nujoju = null;
@@ -176,7 +176,7 @@ internal sealed class CellSplitter
 
                                 if (pqb)
                                 {
-                                    kwy.SetLayer(Workspace.cep);
+                                    kwy.SetLayer(Workspace.ActiveTabIndex);
                                     kwy.SetFillColor(pqs);
                                 }
                             }
@@ -201,7 +201,7 @@ internal sealed class CellSplitter
 
                                 if (pqc)
                                 {
-                                    elj.SetLayer(Workspace.cep);
+                                    elj.SetLayer(Workspace.ActiveTabIndex);
                                     elj.SetFillColor(pqs);
                                 }
                             }
@@ -215,14 +215,14 @@ internal sealed class CellSplitter
                                 // regions.
                                 if ((RandomizeColors && pqb != pqc))
                                 {
-                                    Workspace.cew.fyj[pqu].Add(nujoju);
+                                    Workspace.ModelData.fyj[pqu].Add(nujoju);
                                     numo.Detach(mueope);
                                     kwy.Attach(mueope);
                                     elj.Attach(mueope);
                                 }
                                 else if (!RandomizeColors)
                                 {
-                                    Workspace.cew.fyj[pqu].Add(nujoju);
+                                    Workspace.ModelData.fyj[pqu].Add(nujoju);
                                     numo.Detach(mueope);
                                     kwy.Attach(mueope);
                                     elj.Attach(mueope);
@@ -259,7 +259,7 @@ internal sealed class CellSplitter
 
                                 if (pqb)
                                 {
-                                    nujouo.SetLayer(Workspace.cep);
+                                    nujouo.SetLayer(Workspace.ActiveTabIndex);
                                     nujouo.SetFillColor(pqs);
                                 }
                             }
@@ -284,7 +284,7 @@ internal sealed class CellSplitter
 
                                 if (pqc)
                                 {
-                                    nujop.SetLayer(Workspace.cep);
+                                    nujop.SetLayer(Workspace.ActiveTabIndex);
                                     nujop.SetFillColor(pqs);
                                 }
                             }
@@ -293,14 +293,14 @@ internal sealed class CellSplitter
                             {
                                 if ((RandomizeColors && pqb != pqc))
                                 {
-                                    Workspace.cew.fyj[pqu].Add(nujoju);
+                                    Workspace.ModelData.fyj[pqu].Add(nujoju);
                                     numo.Detach(mueope);
                                     nujouo.Attach(mueope);
                                     nujop.Attach(mueope);
                                 }
                                 else if (!RandomizeColors)
                                 {
-                                    Workspace.cew.fyj[pqu].Add(nujoju);
+                                    Workspace.ModelData.fyj[pqu].Add(nujoju);
                                     numo.Detach(mueope);
                                     nujouo.Attach(mueope);
                                     nujop.Attach(mueope);
@@ -321,7 +321,7 @@ internal sealed class CellSplitter
                 {
                     if (Geometry.IsInPolygon(numo.Center, Workspace.SelectionPoints.ToArray()))
                     {
-                        numo.SetLayer(Workspace.cep);
+                        numo.SetLayer(Workspace.ActiveTabIndex);
                         numo.SetFillColor(pqs);
                         numo.MaterialIndex = DefaultRegion;
                     }
@@ -338,8 +338,8 @@ internal sealed class CellSplitter
 
             // Swaps in the rebuilt bucket only after the inner loop, so the loop never iterates a
             // list it is changing. The bucket's new nodes are then sorted by hsz.
-            Workspace.cew.fyh[pqu] = mueope;
-            Workspace.cew.fyj[pqu] = Workspace.cew.fyj[pqu].OrderBy(p => p.hsz).ToList();
+            Workspace.ModelData.fyh[pqu] = mueope;
+            Workspace.ModelData.fyj[pqu] = Workspace.ModelData.fyj[pqu].OrderBy(p => p.hsz).ToList();
 
         }
 
@@ -479,12 +479,12 @@ internal sealed class CellSplitter
         Element numo;
         List<Element> mueope;
 
-        for (pqu = 0; pqu < Workspace.cew.fxo; pqu++)
+        for (pqu = 0; pqu < Workspace.ModelData.fxo; pqu++)
         {
             mueope = new List<Element>();
-            for (pqv = 0; pqv < Workspace.cew.fyh[pqu].Count(); pqv++)
+            for (pqv = 0; pqv < Workspace.ModelData.fyh[pqu].Count(); pqv++)
             {
-                numo = Workspace.cew.fyh[pqu][pqv];
+                numo = Workspace.ModelData.fyh[pqu][pqv];
 
                 // Back-references are added for every element before the inside test, whether or
                 // not the element is moved.
@@ -500,9 +500,9 @@ internal sealed class CellSplitter
                 }
 
             }
-            Workspace.cew.fyh[pqu] = mueope;
+            Workspace.ModelData.fyh[pqu] = mueope;
             // After the bucket changes, fyi is kept sorted by Offset.
-            Workspace.cew.fyi[pqu] = Workspace.cew.fyi[pqu].OrderBy(p => p.Offset).ToList();
+            Workspace.ModelData.fyi[pqu] = Workspace.ModelData.fyi[pqu].OrderBy(p => p.Offset).ToList();
         }
 
     }
@@ -532,12 +532,12 @@ internal sealed class CellSplitter
         Element numo;
         List<Element> mueope;
 
-        for (pqu = 0; pqu < Workspace.cew.fxo; pqu++)
+        for (pqu = 0; pqu < Workspace.ModelData.fxo; pqu++)
         {
             mueope = new List<Element>();
-            for (pqv = 0; pqv < Workspace.cew.fyh[pqu].Count(); pqv++)
+            for (pqv = 0; pqv < Workspace.ModelData.fyh[pqu].Count(); pqv++)
             {
-                numo = Workspace.cew.fyh[pqu][pqv];
+                numo = Workspace.ModelData.fyh[pqu][pqv];
 
                 NeighborLinker.AddBackReferences(numo);
 
@@ -550,8 +550,8 @@ internal sealed class CellSplitter
                     mueope.Add(numo);
                 }
             }
-            Workspace.cew.fyh[pqu] = mueope;
-            Workspace.cew.fyi[pqu] = Workspace.cew.fyi[pqu].OrderBy(p => p.Offset).ToList();
+            Workspace.ModelData.fyh[pqu] = mueope;
+            Workspace.ModelData.fyi[pqu] = Workspace.ModelData.fyi[pqu].OrderBy(p => p.Offset).ToList();
         }
 
     }

@@ -12,9 +12,9 @@ internal sealed class CentroidCalculator {
     /// Recomputes Center for every element in fyh, including unplaced ones.
     /// </summary>
     public static void UpdateCentroids() {
-        for (int i = 0; i < WorkspaceRef.cew.fxo; i++) {
-            for (int j = 0; j < System.Linq.Enumerable.Count<Element>(WorkspaceRef.cew.fyh[i]); j++) {
-                WorkspaceRef.cew.fyh[i][j].Center = CentroidCalculator.ComputeCentroid(WorkspaceRef.cew.fyh[i][j]);
+        for (int i = 0; i < WorkspaceRef.ModelData.fxo; i++) {
+            for (int j = 0; j < System.Linq.Enumerable.Count<Element>(WorkspaceRef.ModelData.fyh[i]); j++) {
+                WorkspaceRef.ModelData.fyh[i][j].Center = CentroidCalculator.ComputeCentroid(WorkspaceRef.ModelData.fyh[i][j]);
             }
         }
     }

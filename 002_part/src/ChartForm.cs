@@ -118,44 +118,44 @@ public sealed partial class ChartForm : Form
         weightHintLabel.Text = ResourceStringCache.GetString(123384621) + Paths.DefaultWeight + ResourceStringCache.GetString(123384626);
         // The tolerance is editable only while the chart is not enabled. The same flag later
         // decides whether OK rewrites every layer.
-        ToleranceSpinner.Enabled = !mainForm.Chart.IsEnabled;
+        ToleranceSpinner.Enabled = !mainForm.ModelData.IsEnabled;
         // StatusText starts as null in a new LoadContext, and null != string.Empty is true. The
         // reset keeps the branch at 126 from treating "no message" as a message.
         context.StatusText = string.Empty;
-        Parallel.ForEach(mainForm.Chart.Nodes, new Action<Element, ParallelLoopState>(context.CollectStatus));
+        Parallel.ForEach(mainForm.ModelData.Nodes, new Action<Element, ParallelLoopState>(context.CollectStatus));
         bool hasNodes = false;
         // A node count counts as valid only between 1 and 99999. Zero or larger counts fall
         // through to the status-text or fallback row.
-        if (mainForm.Chart.Nodes.Count > 0 && mainForm.Chart.Nodes.Count <= 99999)
+        if (mainForm.ModelData.Nodes.Count > 0 && mainForm.ModelData.Nodes.Count <= 99999)
         {
             hasNodes = true;
-            SummaryGrid.Rows.Add(new object[] { ResourceStringCache.GetString(123384777), mainForm.Chart.Nodes.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap1() });
+            SummaryGrid.Rows.Add(new object[] { ResourceStringCache.GetString(123384777), mainForm.ModelData.Nodes.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap1() });
         }
         else if (context.StatusText != string.Empty)
         {
-            SummaryGrid.Rows.Add(new object[] { context.StatusText, mainForm.Chart.Nodes.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap11() });
+            SummaryGrid.Rows.Add(new object[] { context.StatusText, mainForm.ModelData.Nodes.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap11() });
         }
         else
         {
-            SummaryGrid.Rows.Add(new object[] { ResourceStringCache.GetString(123384794), mainForm.Chart.Nodes.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap11() });
+            SummaryGrid.Rows.Add(new object[] { ResourceStringCache.GetString(123384794), mainForm.ModelData.Nodes.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap11() });
         }
 
         bool hasEdges = false;
-        if (mainForm.Chart.Edges.Count > 0 && mainForm.Chart.Edges.Count <= 99999)
+        if (mainForm.ModelData.Edges.Count > 0 && mainForm.ModelData.Edges.Count <= 99999)
         {
             hasEdges = true;
-            SummaryGrid.Rows.Add(new object[] { ResourceStringCache.GetString(123384830), mainForm.Chart.Edges.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap1() });
+            SummaryGrid.Rows.Add(new object[] { ResourceStringCache.GetString(123384830), mainForm.ModelData.Edges.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap1() });
         }
         else
         {
-            SummaryGrid.Rows.Add(new object[] { ResourceStringCache.GetString(123384714), mainForm.Chart.Edges.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap11() });
+            SummaryGrid.Rows.Add(new object[] { ResourceStringCache.GetString(123384714), mainForm.ModelData.Edges.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap11() });
         }
 
         // Succeeded starts true so the per-column pass decides the outcome. An empty node list
         // fails whatever that pass reports.
         context.Succeeded = true;
-        Parallel.For(0, mainForm.Chart.Width, new Action<int>(context.CheckColumn));
-        if (mainForm.Chart.Nodes.Count == 0)
+        Parallel.For(0, mainForm.ModelData.Width, new Action<int>(context.CheckColumn));
+        if (mainForm.ModelData.Nodes.Count == 0)
         {
             context.Succeeded = false;
         }
@@ -174,7 +174,7 @@ public sealed partial class ChartForm : Form
         int activeCount = 0;
         // activeCount counts every nonzero State, but only states 1 to 4 set the flag. Any other
         // nonzero state is counted without turning the icon green.
-        foreach (Cell cell in mainForm.Chart.Edges)
+        foreach (Cell cell in mainForm.ModelData.Edges)
         {
             if (cell.BoundaryFlag != 0)
             {
@@ -222,7 +222,7 @@ public sealed partial class ChartForm : Form
             SummaryGrid.Rows.Add(new object[] { ResourceStringCache.GetString(123383877), mainForm.Layers.Count.ToString(ResourceStringCache.GetString(123384335)), Icons.GetBitmap11() });
         }
 
-        if (mainForm.Chart.Kind == ChartData.PlotMode.Custom)
+        if (mainForm.ModelData.Kind == ChartData.PlotMode.Custom)
         {
             CustomModeRadio.Checked = true;
         }
@@ -231,8 +231,8 @@ public sealed partial class ChartForm : Form
             defaultModeRadio.Checked = true;
         }
 
-        CustomX = mainForm.Chart.LowerPercentile;
-        CustomY = mainForm.Chart.UpperPercentile;
+        CustomX = mainForm.ModelData.LowerPercentile;
+        CustomY = mainForm.ModelData.UpperPercentile;
         CustomModeRadio.Text = CustomX + ResourceStringCache.GetString(123383915) + CustomY + ResourceStringCache.GetString(123383910);
         // The tolerance is always reset to the default on load, and the default must lie within
         // the spinner's 0.01..10 range.
@@ -240,18 +240,18 @@ public sealed partial class ChartForm : Form
         // Zero is replaced before LimitSpinner is set, because NumericUpDown throws outside its
         // 1..1000 range. The default is written into the chart itself, so it persists even if the
         // dialog is cancelled.
-        if (mainForm.Chart.SampleCount == 0)
+        if (mainForm.ModelData.SampleCount == 0)
         {
-            mainForm.Chart.SampleCount = Paths.DefaultSampleCount;
+            mainForm.ModelData.SampleCount = Paths.DefaultSampleCount;
         }
 
-        if (mainForm.Chart.Weight == 0)
+        if (mainForm.ModelData.Weight == 0)
         {
-            mainForm.Chart.Weight = Paths.DefaultWeight;
+            mainForm.ModelData.Weight = Paths.DefaultWeight;
         }
 
-        LimitSpinner.Value = mainForm.Chart.SampleCount;
-        weightBox.Text = Convert.ToString(mainForm.Chart.Weight);
+        LimitSpinner.Value = mainForm.ModelData.SampleCount;
+        weightBox.Text = Convert.ToString(mainForm.ModelData.Weight);
         // Row 0 always exists here, because exactly one of the three node rows is always added.
         SummaryGrid.Rows[0].Selected = false;
         // OK stays disabled from the constructor unless nodes, edges, columns, active cells and
@@ -326,21 +326,21 @@ public sealed partial class ChartForm : Form
             mainForm.Clipboard.ThirdValue(Convert.ToSingle(ThirdValueBox.Text));
             // The scale factor is reset to 1 on every successful accept.
             mainForm.Clipboard.ScaleFactor(1f);
-            mainForm.Chart.Threshold = Convert.ToSingle(ToleranceSpinner.Value);
+            mainForm.ModelData.Threshold = Convert.ToSingle(ToleranceSpinner.Value);
             // Only layers whose Offset is exactly zero take derived values. For example, a
             // threshold of 0.65 gives Offset 0.65 and Scale 10 * 0.65 + 1 = 7.5.
             foreach (SeriesSettings layer in mainForm.Layers)
             {
                 if (layer.Offset == 0.0f)
                 {
-                    layer.Offset = mainForm.Chart.Threshold;
-                    layer.Scale = 10.0f * mainForm.Chart.Threshold + 1.0f;
+                    layer.Offset = mainForm.ModelData.Threshold;
+                    layer.Scale = 10.0f * mainForm.ModelData.Threshold + 1.0f;
                 }
             }
 
             // The spinner holds whole numbers from 1 to 1000, so the conversion is exact.
-            mainForm.Chart.SampleCount = Convert.ToInt32(LimitSpinner.Value);
-            mainForm.Chart.Weight = Convert.ToSingle(weightBox.Text);
+            mainForm.ModelData.SampleCount = Convert.ToInt32(LimitSpinner.Value);
+            mainForm.ModelData.Weight = Convert.ToSingle(weightBox.Text);
             mainForm.Toolbar.RunButton.Enabled = true;
             // Close does not end this handler, so the plot mode and layer updates below still run
             // after the form starts closing.
@@ -349,13 +349,13 @@ public sealed partial class ChartForm : Form
 
         if (defaultModeRadio.Checked)
         {
-            mainForm.Chart.Kind = ChartData.PlotMode.Zero;
+            mainForm.ModelData.Kind = ChartData.PlotMode.Zero;
         }
         else if (CustomModeRadio.Checked)
         {
-            mainForm.Chart.Kind = ChartData.PlotMode.Custom;
-            mainForm.Chart.LowerPercentile = CustomX;
-            mainForm.Chart.UpperPercentile = CustomY;
+            mainForm.ModelData.Kind = ChartData.PlotMode.Custom;
+            mainForm.ModelData.LowerPercentile = CustomX;
+            mainForm.ModelData.UpperPercentile = CustomY;
         }
 
         // When the tolerance is editable, every layer gets the derived Offset and Scale pair. This
@@ -364,8 +364,8 @@ public sealed partial class ChartForm : Form
         {
             for (int i = 0; i < mainForm.Layers.Count(); i++)
             {
-                mainForm.Layers[i].Scale = mainForm.Chart.Threshold * 10.0f + 1.0f;
-                mainForm.Layers[i].Offset = mainForm.Chart.Threshold;
+                mainForm.Layers[i].Scale = mainForm.ModelData.Threshold * 10.0f + 1.0f;
+                mainForm.Layers[i].Offset = mainForm.ModelData.Threshold;
             }
         }
     }

@@ -47,7 +47,7 @@ public sealed class ChartViewModes {
     // after so it reflects the empty selection.
     CurrentWindow.SelectionPoints = new System.Collections.Generic.List<System.Drawing.PointF>();
     StatusUpdater.UpdateStatusText();
-    CurrentWindow.CurrentMode = MainForm.EditMode.ItemCursor;
+    CurrentWindow.CurrentEditMode = MainForm.EditMode.ItemCursor;
     CurrentWindow.ShowModelItem.Checked = true;
     CurrentWindow.ShowRegionItem.Checked = false;
     CurrentWindow.ShowModelItem.Enabled = true;
@@ -64,7 +64,7 @@ public sealed class ChartViewModes {
     CurrentWindow.ShowSelectionItem.Checked = false;
     // The polyline item is unchecked only when data nodes exist; with no nodes it keeps whatever
     // state it had.
-    if(CurrentWindow.Data.Nodes.Count() > 0)
+    if(CurrentWindow.ModelData.Nodes.Count() > 0)
       CurrentWindow.PolylineModeItem.Checked = false;
     // Overlays and selection tools are shut down before the default visibility and view fit are
     // applied, so none of them keep handling input or painting in the normal view.
@@ -73,7 +73,7 @@ public sealed class ChartViewModes {
     MouseSelectionTool.Deactivate();
     PolygonSelector.Deactivate();
     DisplayPresets.ApplyDefaultVisibility(CurrentWindow);
-    CurrentWindow.Navigator.Select(0);
+    CurrentWindow.Renderer.Select(0);
     ViewFitter.FitViewToData();
   }
 

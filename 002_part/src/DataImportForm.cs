@@ -113,7 +113,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 	public DataImportForm(SeriesSettings series, DataImportForm.EditMode mode = DataImportForm.EditMode.Create)
 	{
 		this.InitializeComponent();
-		this.chartData = AppState.cew;
+		this.chartData = AppState.ModelData;
 		this.series = series;
 		this.editMode = mode;
 		ChartStyler.ApplyChartStyle(this.graph, 0, false);

@@ -623,7 +623,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 			grp.cmz(ictid);
 		}
 		
-		grp.ces=chi;
+		grp.ActivePane=chi;
 		
 		this.Close();
 	}

@@ -32,7 +32,7 @@ using System.Windows.Forms;
 			// When cev is off, the optional branch is removed from the root by key. From then on
 			// every later child of the root sits one index lower, and SetNodeTexts allows for
 			// that.
-			if (!mainForm.cev) {
+			if (!mainForm.IsDemoMode) {
                 this.infoTree.Nodes[0].Nodes
                     [ResourceStringCache.GetString(123396275)].Remove();
             }
@@ -43,7 +43,7 @@ using System.Windows.Forms;
                 ToolKind.zoneSelectd,
                 true,
                 100);
-            mainForm.cex.fqa(
+            mainForm.Renderer.fqa(
                 0);
         }
         //======================================================================
@@ -119,7 +119,7 @@ using System.Windows.Forms;
             // Only steps past the optional branch when it is still present. Without this guard the
             // next labels would land on the wrong node, or run past the end when the constructor
             // removed it.
-            if (Context.cev)
+            if (Context.IsDemoMode)
             {
                 count++;
                 this.infoTree.Nodes[0].Nodes[
@@ -463,7 +463,7 @@ using System.Windows.Forms;
                         + localCoordsY.ToString(ResourceStringCache.GetString(123380117))
                         + ResourceStringCache.GetString(123372536);
                     //------------------------
-                    if (Context.cev)
+                    if (Context.IsDemoMode)
                     {
                         this.infoTree.
                             Nodes[0].Nodes[ResourceStringCache.GetString(123396275)].Nodes[0].Text
@@ -883,7 +883,7 @@ using System.Windows.Forms;
                 .Image
                     = Icons.jpz();
             // Selection tools are reactivated only when the main window is in that edit mode.
-            if (this.Context.ceo
+            if (this.Context.CurrentEditMode
                 == MainForm.EditMode.Region)
             {
                 PolygonSelector.Activate(

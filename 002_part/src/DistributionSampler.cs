@@ -100,7 +100,7 @@ public sealed class DistributionSampler
             // same layer has a different material.
             DistributionSampler.carry = maximum - minimum;
             // Role 0 has no predecessor, so the carry is kept as it is.
-            if (element.Role - 1 >= 0 && element.MaterialIndex != DistributionSampler.Model.cew.NodesByLayer[element.Kind][element.Role - 1].MaterialIndex)
+            if (element.Role - 1 >= 0 && element.MaterialIndex != DistributionSampler.Model.ModelData.NodesByLayer[element.Kind][element.Role - 1].MaterialIndex)
             {
                 DistributionSampler.carry = 0f;
             }

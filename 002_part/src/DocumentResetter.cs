@@ -90,43 +90,43 @@ internal sealed class DocumentResetter
         // Geometry and scale values are zeroed, and every collection gets a new empty instance
         // instead of being cleared. Code that still holds a reference to an old list keeps seeing
         // the old contents.
-        DocumentResetter.Editor.cew.Width = 0;
-        DocumentResetter.Editor.cew.Padding = 0;
-        DocumentResetter.Editor.cew.Height = 0;
-        DocumentResetter.Editor.cew.LeftMargin = 0;
-        DocumentResetter.Editor.cew.RightMargin = 0;
-        DocumentResetter.Editor.cew.TopMargin = 0;
-        DocumentResetter.Editor.cew.BottomMargin = 0;
-        DocumentResetter.Editor.cew.TickCount = 0;
-        DocumentResetter.Editor.cew.Nodes = new System.Collections.Generic.List<Element>();
-        DocumentResetter.Editor.cew.Edges = new System.Collections.Generic.List<Cell>();
-        DocumentResetter.Editor.cew.UniquePoints = new System.Collections.Generic.HashSet<PointF>();
+        DocumentResetter.Editor.ModelData.Width = 0;
+        DocumentResetter.Editor.ModelData.Padding = 0;
+        DocumentResetter.Editor.ModelData.Height = 0;
+        DocumentResetter.Editor.ModelData.LeftMargin = 0;
+        DocumentResetter.Editor.ModelData.RightMargin = 0;
+        DocumentResetter.Editor.ModelData.TopMargin = 0;
+        DocumentResetter.Editor.ModelData.BottomMargin = 0;
+        DocumentResetter.Editor.ModelData.TickCount = 0;
+        DocumentResetter.Editor.ModelData.Nodes = new System.Collections.Generic.List<Element>();
+        DocumentResetter.Editor.ModelData.Edges = new System.Collections.Generic.List<Cell>();
+        DocumentResetter.Editor.ModelData.UniquePoints = new System.Collections.Generic.HashSet<PointF>();
         // Zero-length arrays rather than null, so loops over the per-layer arrays simply do
         // nothing until a job fills them.
-        DocumentResetter.Editor.cew.NodesByLayer = new System.Collections.Generic.List<Element>[0];
-        DocumentResetter.Editor.cew.EdgesByLayer = new System.Collections.Generic.List<Cell>[0];
-        DocumentResetter.Editor.cew.Cells = new Cell2[0][];
-        DocumentResetter.Editor.cew.Markers = new GridNode[0][];
-        DocumentResetter.Editor.cew.Coefficients = new float[0];
-        DocumentResetter.Editor.cew.Minimum = 0f;
-        DocumentResetter.Editor.cew.XScale = 0f;
-        DocumentResetter.Editor.cew.Maximum = 0f;
-        DocumentResetter.Editor.cew.YScale = 0f;
-        DocumentResetter.Editor.cew.PendingEdges = new System.Collections.Generic.List<Cell>();
-        DocumentResetter.Editor.cew.Curves = new System.Collections.Generic.List<MeshNode>();
-        DocumentResetter.Editor.cew.Regions = new System.Collections.Generic.List<AnalysisResult>();
-        DocumentResetter.Editor.cew.Connections = new System.Collections.Generic.List<Cell>();
-        DocumentResetter.Editor.cew.Annotations = new System.Collections.Generic.List<Line>();
-        DocumentResetter.Editor.cew.Kind = ChartData.PlotMode.Zero;
-        DocumentResetter.Editor.cew.FontFamily = "Decimal";
-        DocumentResetter.Editor.cew.Labels = new System.Collections.Generic.List<string>();
+        DocumentResetter.Editor.ModelData.NodesByLayer = new System.Collections.Generic.List<Element>[0];
+        DocumentResetter.Editor.ModelData.EdgesByLayer = new System.Collections.Generic.List<Cell>[0];
+        DocumentResetter.Editor.ModelData.Cells = new Cell2[0][];
+        DocumentResetter.Editor.ModelData.Markers = new GridNode[0][];
+        DocumentResetter.Editor.ModelData.Coefficients = new float[0];
+        DocumentResetter.Editor.ModelData.Minimum = 0f;
+        DocumentResetter.Editor.ModelData.XScale = 0f;
+        DocumentResetter.Editor.ModelData.Maximum = 0f;
+        DocumentResetter.Editor.ModelData.YScale = 0f;
+        DocumentResetter.Editor.ModelData.PendingEdges = new System.Collections.Generic.List<Cell>();
+        DocumentResetter.Editor.ModelData.Curves = new System.Collections.Generic.List<MeshNode>();
+        DocumentResetter.Editor.ModelData.Regions = new System.Collections.Generic.List<AnalysisResult>();
+        DocumentResetter.Editor.ModelData.Connections = new System.Collections.Generic.List<Cell>();
+        DocumentResetter.Editor.ModelData.Annotations = new System.Collections.Generic.List<Line>();
+        DocumentResetter.Editor.ModelData.Kind = ChartData.PlotMode.Zero;
+        DocumentResetter.Editor.ModelData.FontFamily = "Decimal";
+        DocumentResetter.Editor.ModelData.Labels = new System.Collections.Generic.List<string>();
         DocumentResetter.Editor.StatusCoordinatesLabel.Text = "0";
         DocumentResetter.Editor.StatusModeLabel.Text = "0";
         DocumentResetter.Editor.StatusFieldOne.Text = "0";
         DocumentResetter.Editor.StatusFieldTwo.Text = "0";
         DocumentResetter.Editor.StatusFieldThree.Text = "0";
         // Weight goes back to the value held in Paths.bvu, not to zero.
-        DocumentResetter.Editor.cew.Weight = Paths.bvu;
+        DocumentResetter.Editor.ModelData.Weight = Paths.bvu;
         DocumentResetter.Editor.YValues = new System.Collections.Generic.List<float>();
         DocumentResetter.Editor.ZValues = new System.Collections.Generic.List<float>();
         DocumentResetter.Editor.StepIndices = new System.Collections.Generic.List<int>();
@@ -136,7 +136,7 @@ internal sealed class DocumentResetter
         // Repaint requests come after the chart data is emptied, so the views redraw with no
         // content.
         DocumentResetter.Editor.Canvas.Invalidate();
-        DocumentResetter.Editor.cey.czr.Invalidate();
+        DocumentResetter.Editor.InfoPanel.czr.Invalidate();
         DocumentResetter.Editor.SeenIds = new System.Collections.Generic.HashSet<int>();
         // A new PointsBuffer means any open PointEditDialog2 index no longer matches an existing
         // point.
@@ -162,8 +162,8 @@ internal sealed class DocumentResetter
         DocumentResetter.Editor.ChartContextSubmenu.DropDownItems.Clear();
         NodeMarkOverlay.samples = new System.Collections.Generic.List<float>();
         StatisticsCalculator.Points = new System.Collections.Generic.List<PointF>();
-        DocumentResetter.Editor.ceh = false;
-        DocumentResetter.Editor.cei = false;
+        DocumentResetter.Editor.IsRegionFiltered = false;
+        DocumentResetter.Editor.IsDragging = false;
         Overlay.Clear();
         DocumentResetter.Editor.ChartControl.Visible = false;
         // Only the tab named "Nest" is meant to remain.

@@ -119,8 +119,8 @@ internal sealed class DxfLoader {
           // Chord length comes from chart settings unless there are no edges, in which case it is
           // radius/5. Example: r=10 gives length 2 and 2*round(62.83/2)=2*31=62 segments, so the
           // step is about 5.8 degrees.
-          segmentLength = Math.Min(LoaderWindow.Data.Offset / LoaderWindow.Data.Width, LoaderWindow.Data.Step / LoaderWindow.Data.Padding);
-          if(LoaderWindow.Data.Edges.Count == 0) {
+          segmentLength = Math.Min(LoaderWindow.ModelData.Offset / LoaderWindow.ModelData.Width, LoaderWindow.ModelData.Step / LoaderWindow.ModelData.Padding);
+          if(LoaderWindow.ModelData.Edges.Count == 0) {
             segmentLength = Convert.ToSingle(radius / 5);
           }
           pointX = 0;
@@ -148,8 +148,8 @@ internal sealed class DxfLoader {
           arcCenterY = arc.Center.Y;
           startAngle = arc.StartAngle;
           endAngle = arc.EndAngle;
-          arcSegmentLength = Math.Min(LoaderWindow.Data.Offset / LoaderWindow.Data.Width, LoaderWindow.Data.Step / LoaderWindow.Data.Padding);
-          if(LoaderWindow.Data.Edges.Count == 0) {
+          arcSegmentLength = Math.Min(LoaderWindow.ModelData.Offset / LoaderWindow.ModelData.Width, LoaderWindow.ModelData.Step / LoaderWindow.ModelData.Padding);
+          if(LoaderWindow.ModelData.Edges.Count == 0) {
             arcSegmentLength = Convert.ToSingle(arcRadius / 5);
           }
           arcX = 0;

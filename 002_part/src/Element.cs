@@ -311,25 +311,25 @@ public sealed class Element
 
         // A cell is skipped only when it is already in Data.Edges; membership is not checked
         // against EdgesByLayer, which is the list being added to.
-        if (!Workspace.Data.Edges.Contains(this.GetNodes()[0]))
+        if (!Workspace.ModelData.Edges.Contains(this.GetNodes()[0]))
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[0].Row].Add(this.GetNodes()[0]);
+            Workspace.ModelData.EdgesByLayer[this.GetNodes()[0].Row].Add(this.GetNodes()[0]);
 
         }
 
-        if (!Workspace.Data.Edges.Contains(this.GetNodes()[1]))
+        if (!Workspace.ModelData.Edges.Contains(this.GetNodes()[1]))
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[1].Row].Add(this.GetNodes()[1]);
+            Workspace.ModelData.EdgesByLayer[this.GetNodes()[1].Row].Add(this.GetNodes()[1]);
         }
 
-        if (!Workspace.Data.Edges.Contains(this.GetNodes()[2]))
+        if (!Workspace.ModelData.Edges.Contains(this.GetNodes()[2]))
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[2].Row].Add(this.GetNodes()[2]);
+            Workspace.ModelData.EdgesByLayer[this.GetNodes()[2].Row].Add(this.GetNodes()[2]);
         }
 
-        if (!Workspace.Data.Edges.Contains(this.GetNodes()[3]))
+        if (!Workspace.ModelData.Edges.Contains(this.GetNodes()[3]))
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[3].Row].Add(this.GetNodes()[3]);
+            Workspace.ModelData.EdgesByLayer[this.GetNodes()[3].Row].Add(this.GetNodes()[3]);
         }
 
         elements.Add(this);
@@ -418,24 +418,24 @@ public sealed class Element
         // still shared with neighbours stay.
         if (this.GetNodes()[0].Elements.Count == 0)
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[0].Row].Remove(this.GetNodes()[0]);
+            Workspace.ModelData.EdgesByLayer[this.GetNodes()[0].Row].Remove(this.GetNodes()[0]);
         }
 
         if (this.GetNodes()[1].Elements.Count == 0)
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[1].Row].Remove(this.GetNodes()[1]);
+            Workspace.ModelData.EdgesByLayer[this.GetNodes()[1].Row].Remove(this.GetNodes()[1]);
         }
 
         if (this.GetNodes()[2].Elements.Count == 0)
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[2].Row].Remove(this.GetNodes()[2]);
+            Workspace.ModelData.EdgesByLayer[this.GetNodes()[2].Row].Remove(this.GetNodes()[2]);
         }
 
         if (this.GetNodes()[3].Elements.Count == 0)
         {
-            Workspace.Data.EdgesByLayer[this.GetNodes()[3].Row].Remove(this.GetNodes()[3]);
+            Workspace.ModelData.EdgesByLayer[this.GetNodes()[3].Row].Remove(this.GetNodes()[3]);
         }
 
-        Workspace.Data.NodesByGroup[bucket].Add(this);
+        Workspace.ModelData.NodesByGroup[bucket].Add(this);
     }
 }

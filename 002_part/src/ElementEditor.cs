@@ -10,7 +10,7 @@ internal sealed class ElementEditor {
     /// lists of its corner cells, and marks it unplaced; the statistics are then rebuilt.
     /// </summary>
     public static void RemoveElements(List<Element> elements, int layer) {
-        ChartData data = Element.Workspace.Data;
+        ChartData data = Element.Workspace.ModelData;
         foreach (Element element in elements) {
             for (int i = 0; i < data.Width; i++) {
                 if (layer == -1 || layer == i) {

@@ -174,9 +174,9 @@ internal sealed class ExportCoordinator
         }
         try
         {
-            foreach (AnalysisResult analysisResult in ExportCoordinator.CurrentProject.Mesh.Results)
+            foreach (AnalysisResult analysisResult in ExportCoordinator.CurrentProject.ModelData.Results)
             {
-                ResultFileIO.WriteSnapshot(analysisResult, ExportCoordinator.CurrentProject.Mesh.Results.IndexOf(analysisResult));
+                ResultFileIO.WriteSnapshot(analysisResult, ExportCoordinator.CurrentProject.ModelData.Results.IndexOf(analysisResult));
             }
         }
         catch (Exception)

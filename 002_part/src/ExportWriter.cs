@@ -12,10 +12,10 @@ internal sealed class ExportWriter {
     // In custom mode the range narrows to the percentile bounds, which are converted from time to
     // sample index by dividing by the time step and truncating. Example: lower 0.25 with step 0.1
     // gives index 2.
-    if(ExportWindow.Data.Kind == ChartData.PlotMode.Custom) {
+    if(ExportWindow.ModelData.Kind == ChartData.PlotMode.Custom) {
       float lower = 0;
       float upper = 0;
-      SignalMath.ComputePercentileRange(ExportWindow.Layers[layerIndex].GetPrimaryValues(), ExportWindow.Layers[layerIndex].GetTimeStep(), out lower, out upper, ExportWindow.Data.LowerPercentile, ExportWindow.Data.UpperPercentile);
+      SignalMath.ComputePercentileRange(ExportWindow.Layers[layerIndex].GetPrimaryValues(), ExportWindow.Layers[layerIndex].GetTimeStep(), out lower, out upper, ExportWindow.ModelData.LowerPercentile, ExportWindow.ModelData.UpperPercentile);
       ExportWindow.Layers[layerIndex].RangeStart((int)( lower / ExportWindow.Layers[layerIndex].GetTimeStep() ));
       ExportWindow.Layers[layerIndex].RangeEnd((int)( upper / ExportWindow.Layers[layerIndex].GetTimeStep() ));
     }

@@ -58,7 +58,7 @@ internal sealed partial class GraphDataBuilder
         processed = 0f;
         curveData = new List<PointPairList>();
         cutX = Convert.ToSingle(e.Argument);
-        foreach (Cell cell in mainForm.cew.fyl)
+        foreach (Cell cell in mainForm.ModelData.fyl)
         {
             // Moves the cut off a cell's exact x-coordinate by 0.001, which keeps the line off
             // shared edges.
@@ -73,7 +73,7 @@ internal sealed partial class GraphDataBuilder
         PointF lineEnd = new PointF(cutX, float.MaxValue);
         // A set, so an element is never added twice.
         System.Collections.Generic.HashSet<Element> hits = new System.Collections.Generic.HashSet<Element>();
-        foreach (Element element in mainForm.cew.fyk)
+        foreach (Element element in mainForm.ModelData.fyk)
         {
             if (!element.IsPlaced)
             {
@@ -222,11 +222,11 @@ internal sealed partial class GraphDataBuilder
         // Marker curves are passed only for the three kinds that fill them.
         if (resultKind == GraphDataBuilder.ResultKind.Utilization || resultKind == GraphDataBuilder.ResultKind.PressHead || resultKind == GraphDataBuilder.ResultKind.SpeedHead)
         {
-            ResultWriter.bxw(mainForm.cfa.gkp, sourceCurve, curveData, markerCurve);
+            ResultWriter.bxw(mainForm.GraphPanelView.gkp, sourceCurve, curveData, markerCurve);
         }
         else
         {
-            ResultWriter.bxw(mainForm.cfa.gkp, sourceCurve, curveData);
+            ResultWriter.bxw(mainForm.GraphPanelView.gkp, sourceCurve, curveData);
         }
         progressDialog.Close();
     }

@@ -26,7 +26,7 @@ public sealed partial class GraphPanel : UserControl
 		this.zedGraph.GraphPane.Y2Axis.Scale.MaxGrace = 0.0;
 		// The extra-result submenu is shown only when the owner's cev flag is set when the panel
 		// is created. A later change to the flag does not update it.
-		this.extraMenuItem.Visible = owner.cev;
+		this.extraMenuItem.Visible = owner.IsDemoMode;
 	}
 
 	/// <summary>

@@ -51,20 +51,20 @@ internal sealed class GridOverlay
 		{
 			// Cell (i, j) reads markers i+1 and j+1, so Markers must hold at least RightMargin+1
 			// rows of TopMargin+1 entries each.
-			for (int i = 0; i < GridOverlay.Editor.Chart.RightMargin; i++)
+			for (int i = 0; i < GridOverlay.Editor.ModelData.RightMargin; i++)
 			{
-				for (int j = 0; j < GridOverlay.Editor.Chart.TopMargin; j++)
+				for (int j = 0; j < GridOverlay.Editor.ModelData.TopMargin; j++)
 				{
 					// Five points with the first repeated at the end close the outline when the
 					// quad is drawn as a polygon.
-					PointF[] pointFArray = new PointF[] { new PointF(GridOverlay.Editor.Chart.Markers[i][j].X, GridOverlay.Editor.Chart.Markers[i][j].Y), new PointF(GridOverlay.Editor.Chart.Markers[i][j + 1].X, GridOverlay.Editor.Chart.Markers[i][j + 1].Y), new PointF(GridOverlay.Editor.Chart.Markers[i + 1][j + 1].X, GridOverlay.Editor.Chart.Markers[i + 1][j + 1].Y), new PointF(GridOverlay.Editor.Chart.Markers[i + 1][j].X, GridOverlay.Editor.Chart.Markers[i + 1][j].Y), new PointF(GridOverlay.Editor.Chart.Markers[i][j].X, GridOverlay.Editor.Chart.Markers[i][j].Y) };
-					if (GridOverlay.ShowNodes && GridOverlay.Editor.Chart.Cells[i][j].Kind == VariableKind.Elastic)
+					PointF[] pointFArray = new PointF[] { new PointF(GridOverlay.Editor.ModelData.Markers[i][j].X, GridOverlay.Editor.ModelData.Markers[i][j].Y), new PointF(GridOverlay.Editor.ModelData.Markers[i][j + 1].X, GridOverlay.Editor.ModelData.Markers[i][j + 1].Y), new PointF(GridOverlay.Editor.ModelData.Markers[i + 1][j + 1].X, GridOverlay.Editor.ModelData.Markers[i + 1][j + 1].Y), new PointF(GridOverlay.Editor.ModelData.Markers[i + 1][j].X, GridOverlay.Editor.ModelData.Markers[i + 1][j].Y), new PointF(GridOverlay.Editor.ModelData.Markers[i][j].X, GridOverlay.Editor.ModelData.Markers[i][j].Y) };
+					if (GridOverlay.ShowNodes && GridOverlay.Editor.ModelData.Cells[i][j].Kind == VariableKind.Elastic)
 					{
 						e.Graphics.FillPolygon(pointFArray, Color.FromArgb(50, 180, 180, 180));
 					}
 					// The folded-cell fill comes after the elastic tint, so a folded cell shows
 					// orange on top of the grey.
-					if (QuadValidator.IsFoldedQuad(i, j, GridOverlay.Editor.Chart))
+					if (QuadValidator.IsFoldedQuad(i, j, GridOverlay.Editor.ModelData))
 					{
 						e.Graphics.FillPolygon(pointFArray, Color.FromArgb(230, 160, 0));
 					}
@@ -77,28 +77,28 @@ internal sealed class GridOverlay
 					else if (GridOverlay.ShowNodes)
 					{
 						float size = DrawingDefaults.DefaultMargin;
-						PointF pointF = GridOverlay.Editor.Chart.Cells[i][j].Center;
+						PointF pointF = GridOverlay.Editor.ModelData.Cells[i][j].Center;
 						RectangleF rectangleF = new RectangleF(GeometryHelper.GetCorner(pointF, size), GeometryHelper.ToSize(size));
 						e.Graphics.DrawRectangle(rectangleF, Color.Red);
-						if (GridOverlay.Editor.Chart.Cells[i][j].Kind == VariableKind.Elastic)
+						if (GridOverlay.Editor.ModelData.Cells[i][j].Kind == VariableKind.Elastic)
 						{
-							e.Graphics.DrawRasterText(pointF, string.Concat(GridOverlay.Editor.Chart.Cells[i][j].Label, ResourceStringCache.GetString(123380128), GridOverlay.Editor.Chart.Cells[i][j].Value), Color.Yellow);
+							e.Graphics.DrawRasterText(pointF, string.Concat(GridOverlay.Editor.ModelData.Cells[i][j].Label, ResourceStringCache.GetString(123380128), GridOverlay.Editor.ModelData.Cells[i][j].Value), Color.Yellow);
 						}
 						// One red marker goes on each of the four corners. Neighbouring cells
 						// share corners, so most markers are drawn more than once.
-						PointF pointF1 = new PointF(GridOverlay.Editor.Chart.Markers[i][j].X, GridOverlay.Editor.Chart.Markers[i][j].Y);
+						PointF pointF1 = new PointF(GridOverlay.Editor.ModelData.Markers[i][j].X, GridOverlay.Editor.ModelData.Markers[i][j].Y);
 						rectangleF = new RectangleF(GeometryHelper.GetCorner(pointF1, size), GeometryHelper.ToSize(size));
 						e.Graphics.FillRectangle(rectangleF, Color.Red);
 						e.Graphics.DrawRectangle(rectangleF, Color.FromArgb(100, 100, 100));
-						pointF1 = new PointF(GridOverlay.Editor.Chart.Markers[i][j + 1].X, GridOverlay.Editor.Chart.Markers[i][j + 1].Y);
+						pointF1 = new PointF(GridOverlay.Editor.ModelData.Markers[i][j + 1].X, GridOverlay.Editor.ModelData.Markers[i][j + 1].Y);
 						rectangleF = new RectangleF(GeometryHelper.GetCorner(pointF1, size), GeometryHelper.ToSize(size));
 						e.Graphics.FillRectangle(rectangleF, Color.Red);
 						e.Graphics.DrawRectangle(rectangleF, Color.FromArgb(100, 100, 100));
-						pointF1 = new PointF(GridOverlay.Editor.Chart.Markers[i + 1][j + 1].X, GridOverlay.Editor.Chart.Markers[i + 1][j + 1].Y);
+						pointF1 = new PointF(GridOverlay.Editor.ModelData.Markers[i + 1][j + 1].X, GridOverlay.Editor.ModelData.Markers[i + 1][j + 1].Y);
 						rectangleF = new RectangleF(GeometryHelper.GetCorner(pointF1, size), GeometryHelper.ToSize(size));
 						e.Graphics.FillRectangle(rectangleF, Color.Red);
 						e.Graphics.DrawRectangle(rectangleF, Color.FromArgb(100, 100, 100));
-						pointF1 = new PointF(GridOverlay.Editor.Chart.Markers[i + 1][j].X, GridOverlay.Editor.Chart.Markers[i + 1][j].Y);
+						pointF1 = new PointF(GridOverlay.Editor.ModelData.Markers[i + 1][j].X, GridOverlay.Editor.ModelData.Markers[i + 1][j].Y);
 						rectangleF = new RectangleF(GeometryHelper.GetCorner(pointF1, size), GeometryHelper.ToSize(size));
 						e.Graphics.FillRectangle(rectangleF, Color.Red);
 						e.Graphics.DrawRectangle(rectangleF, Color.FromArgb(100, 100, 100));

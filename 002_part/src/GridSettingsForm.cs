@@ -40,7 +40,7 @@ public sealed class GridSettingsForm : Form
 	{
 		InitializeComponent();
 		Document = fe;
-		Grid = fe.parent_graphic;
+		Grid = fe.ModelData;
 		ColumnCountInput.Maximum = int.MaxValue;
 		ColumnCountInput.Maximum = int.MaxValue;
 		MinXInput.Maximum = decimal.MaxValue;
@@ -234,11 +234,11 @@ public sealed class GridSettingsForm : Form
 					BackgroundJobs.WorkItems.Add(j);
 				}
 			}
-			Document.mygongju2 = MainForm.DisplayMode.Visible;
+			Document.CurrentDisplayMode = MainForm.DisplayMode.Visible;
 			return;
 		}
 		BackgroundJobs.WorkItems = new List<Shape>();
-		Document.mygongju2 = MainForm.DisplayMode.None;
+		Document.CurrentDisplayMode = MainForm.DisplayMode.None;
 	}
 
 
@@ -250,11 +250,11 @@ public sealed class GridSettingsForm : Form
 			// here. WorkItems then refers to the same list as ExtraSections, not a copy.
 			radio_One.Checked = false;
 			BackgroundJobs.WorkItems = Document.ExtraSections;
-			Document.mygongju2 = MainForm.DisplayMode.All;
+			Document.CurrentDisplayMode = MainForm.DisplayMode.All;
 			return;
 		}
 		BackgroundJobs.WorkItems = new List<Shape>();
-		Document.mygongju2 = MainForm.DisplayMode.None;
+		Document.CurrentDisplayMode = MainForm.DisplayMode.None;
 	}
 
 

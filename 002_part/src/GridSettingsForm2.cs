@@ -65,7 +65,7 @@ public sealed class GridSettingsForm2 : Form
     {
         InitializeComponent();
         this.Context = mainForm;
-        this.GridData = mainForm.cew;
+        this.GridData = mainForm.ModelData;
         // The designer caps counts at 998 and subdivisions at 2000; raising the limits here lets
         // the load step assign derived values without the control throwing on an out-of-range
         // Value.
@@ -147,7 +147,7 @@ public sealed class GridSettingsForm2 : Form
         try
         {
             BuildGrid();
-            Context.ceo = MainForm.EditMode.Grid;
+            Context.CurrentEditMode = MainForm.EditMode.Grid;
             new SessionManager();
             SessionManager.StartExport(true, true);
             new GridHistory();

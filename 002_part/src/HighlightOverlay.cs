@@ -43,7 +43,7 @@ internal sealed class HighlightOverlay
         if (isHighlightEnabled)
         {
             // Each node supplies a row and a column of the grid cell to fill.
-            foreach (MeshNode node in mainForm.cew.fxz)
+            foreach (MeshNode node in mainForm.ModelData.fxz)
             {
                 e.Graphics.FillPolygon(BuildCellPolygon(mainForm, node.GetIndex(), node.GetGroup()).ToArray(), Color.Red);
             }
@@ -57,9 +57,9 @@ internal sealed class HighlightOverlay
     private static List<PointF> BuildCellPolygon(MainForm form, int row, int column)
     {
         return new List<PointF>() { 
-			new PointF(form.cew.fyj[row][column].X, form.cew.fyj[row][column].Y), 
-			new PointF(form.cew.fyj[row][column + 1].X, form.cew.fyj[row][column + 1].Y), 
-			new PointF(form.cew.fyj[row + 1][column + 1].X, form.cew.fyj[row + 1][column + 1].Y), 
-			new PointF(form.cew.fyj[row + 1][column].X, form.cew.fyj[row + 1][column].Y) };
+			new PointF(form.ModelData.fyj[row][column].X, form.ModelData.fyj[row][column].Y), 
+			new PointF(form.ModelData.fyj[row][column + 1].X, form.ModelData.fyj[row][column + 1].Y), 
+			new PointF(form.ModelData.fyj[row + 1][column + 1].X, form.ModelData.fyj[row + 1][column + 1].Y), 
+			new PointF(form.ModelData.fyj[row + 1][column].X, form.ModelData.fyj[row + 1][column].Y) };
     }
 }

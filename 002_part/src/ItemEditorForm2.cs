@@ -50,10 +50,10 @@ public sealed class ItemEditorForm2 : Form
         // SectionKindButton_Click therefore depend on that order.
         SectionKindComboBox.DataSource = Enum.GetNames(typeof(StochasticVariable.dstType));
         SectionKindComboBox.SelectedIndex = 0;
-        FreeStationLabel.Visible = CurrentProject.cev;
-        FreeStationCheck.Visible = CurrentProject.cev;
-        CountSpin.Visible = CurrentProject.cev;
-        CountUnitLabel.Visible = CurrentProject.cev;
+        FreeStationLabel.Visible = CurrentProject.IsDemoMode;
+        FreeStationCheck.Visible = CurrentProject.IsDemoMode;
+        CountSpin.Visible = CurrentProject.IsDemoMode;
+        CountUnitLabel.Visible = CurrentProject.IsDemoMode;
         #endregion
     }
 

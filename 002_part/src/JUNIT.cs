@@ -215,7 +215,7 @@ public static class ValueSampler
             carry = max - min;
             if (element.Role - 1 >= 0)
             {
-                if (element.MaterialIndex != MainForm.Model.ElementGrid[element.Kind][element.Role - 1].MaterialIndex)
+                if (element.MaterialIndex != MainForm.ModelData.ElementGrid[element.Kind][element.Role - 1].MaterialIndex)
                 {
                     carry = 0;
                 }
@@ -242,15 +242,15 @@ internal static class SummaryPainter2
 
         // Rebuilds the per-result visibility flags, all shown, whenever the result count changes.
         // This keeps the indexing below in range.
-        if (catalog.Style.Enabled.Count != MainForm.Model.Results.Count)
+        if (catalog.Style.Enabled.Count != MainForm.ModelData.Results.Count)
         {
             catalog.Style.Enabled = new List<bool>();
-            foreach (AnalysisResult result in MainForm.Model.Results)
+            foreach (AnalysisResult result in MainForm.ModelData.Results)
             {
                 catalog.Style.Enabled.Add(true);
             }
         }
-        for (int i = 0; i < MainForm.Model.Results.Count(); i++)
+        for (int i = 0; i < MainForm.ModelData.Results.Count(); i++)
         {
             if (catalog.Style.Enabled[i])
             {
@@ -264,7 +264,7 @@ internal static class SummaryPainter2
     /// </summary>
     static void PaintResult(PaintEventArgs e, int index)
     {
-        AnalysisResult result = MainForm.Model.Results[index];
+        AnalysisResult result = MainForm.ModelData.Results[index];
         e.Graphics.DrawString(ResourceStringCache.GetString(123442260) + (index + 1) + ResourceStringCache.GetString(123382029) + result.Label, new Font(ResourceStringCache.GetString(123400955), 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0, MainForm.PendingUpdates);
         MainForm.PendingUpdates = MainForm.PendingUpdates + MainForm.DefaultPointSize;
         // MinStress is divided by 1000 before formatting, unlike the other quantities shown.
@@ -605,10 +605,10 @@ internal static class PointTool
     /// </summary>
     public static void ResetTool()
     {
-        mainForm.CurrentMode = MainForm.EditMode.None;
+        mainForm.CurrentEditMode = MainForm.EditMode.None;
         CirclePreview.Clear();
         CanvasOverlay.StopOverlay();
-        mainForm.Model.Points = new List<PointF>();
+        mainForm.ModelData.Points = new List<PointF>();
         mainForm.Canvas.Invalidate();
         mainForm.Canvas.MouseDown -= new MouseEventHandler(SetCenter);
         mainForm.Canvas.MouseMove -= new MouseEventHandler(DragRadius);
@@ -642,7 +642,7 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -664,7 +664,7 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -720,7 +720,7 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left && draggingCenter)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -756,7 +756,7 @@ internal static class PointTool
         // the mouse only updates the rim highlight.
         if (e.Button == MouseButtons.Left && draggingCenter == false && draggingRadius)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -792,12 +792,12 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            mainForm.Model.Points.Add(mainForm.CursorWorldPoint);
+            mainForm.ModelData.Points.Add(mainForm.CursorWorldPoint);
         }
     }
     public static void UpdateCursor(object sender, MouseEventArgs e)
     {
-        if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+        if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
         {
             mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
             mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -829,12 +829,12 @@ internal static class PointTool
     {
         if ((e.Button == MouseButtons.Left) && (draggingVertex))
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
-            mainForm.Model.Points[vertexIndex] = mainForm.CursorWorldPoint;
+            mainForm.ModelData.Points[vertexIndex] = mainForm.CursorWorldPoint;
             mainForm.Canvas.Invalidate();
         }
     }
@@ -848,11 +848,11 @@ internal static class PointTool
     /// </summary>
     static bool FindVertex()
     {
-        foreach (PointF point in mainForm.Model.Points)
+        foreach (PointF point in mainForm.ModelData.Points)
         {
             if (Geometry.Distance(mainForm.CursorWorldPoint, point) < GeometryHelper.ToSize(10f).Height)
             {
-                vertexIndex = mainForm.Model.Points.IndexOf(point);
+                vertexIndex = mainForm.ModelData.Points.IndexOf(point);
                 return true;
             }
         }
@@ -866,7 +866,7 @@ internal static class PointTool
     /// </summary>
     public static void FinishPolyline(object sender, MouseEventArgs e)
     {
-        if (mainForm.CurrentMode == MainForm.EditMode.Mirror && e.Button == MouseButtons.Left)
+        if (mainForm.CurrentEditMode == MainForm.EditMode.Mirror && e.Button == MouseButtons.Left)
         {
             foreach (Shape shape in mainForm.ExtraSections.Where(section => section.Points != null).ToList<Shape>())
             {
@@ -874,7 +874,7 @@ internal static class PointTool
                 {
                     foreach (PointF point in shape.Points)
                     {
-                        mainForm.Model.Points.Add(point);
+                        mainForm.ModelData.Points.Add(point);
                     }
                 }
                 else 
@@ -883,7 +883,7 @@ internal static class PointTool
                 }
             }
             StatusUpdater.UpdateStatusText();
-            if (mainForm.Model.Points.Count > 0) 
+            if (mainForm.ModelData.Points.Count > 0) 
             {
                 ModelPart.SetItemValue(0, ToolKind.Polyline, false, 100);
                 mainForm.PolylineModeItem.Checked = false;

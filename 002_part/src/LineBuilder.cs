@@ -10,7 +10,7 @@ internal sealed class LineBuilder {
     /// </summary>
     public static List<Line> BuildLines(Catalog catalog) {
         List<Line> lines = new List<Line>();
-        foreach (Element element in Element.Workspace.Data.Nodes) {
+        foreach (Element element in Element.Workspace.ModelData.Nodes) {
             Cell[] nodes = element.GetNodes();
             for (int i = 0; i < 4; i++) {
                 lines.Add(new Line(nodes[i].GetPoint(), nodes[(i + 1) % 4].GetPoint(), Color.Black));

@@ -39,22 +39,22 @@ internal sealed class MarkerOverlay2
 	public static void RenderMarkers(object sender, Canvas2DRenderEventArgs e)
 	{
 		// Markers are drawn only on the first tab and never while the form is busy.
-		if (State.TabControl.SelectedIndex == 0 && IsEnabled && !State.IsBusy)
+		if (State.TabControl.SelectedIndex == 0 && IsEnabled && !State.IsMiddleButtonDown)
 		{
 			SizeF size;
-			foreach (AnalysisResult result in State.model.Results)
+			foreach (AnalysisResult result in State.ModelData.Results)
 			{
 				foreach (Cell cell in result.Loads)
 				{
 					// Loads refer to nodes by row and column; members refer to elements by Kind
 					// and Role.
-					PointF point = new PointF(State.model.Nodes[cell.Row][cell.Column].X, State.model.Nodes[cell.Row][cell.Column].Y);
+					PointF point = new PointF(State.ModelData.Nodes[cell.Row][cell.Column].X, State.ModelData.Nodes[cell.Row][cell.Column].Y);
 					size = GeometryHelper.ToSize(1f);
 					e.Graphics.DrawCircle(point, 0.25f, size.Height, Color.Blue, false);
 				}
 				foreach (Element element in result.Members)
 				{
-					PointF center = State.model.Elements[element.Kind][element.Role].Center;
+					PointF center = State.ModelData.Elements[element.Kind][element.Role].Center;
 					size = GeometryHelper.ToSize(1f);
 					e.Graphics.DrawCircle(center, 0.25f, size.Height, Color.Red, false);
 				}

@@ -49,18 +49,18 @@ internal sealed class MeshEditor
     /// </summary>
     public static void UpdateCellCenters()
     {
-        for (int row = 0; row < Session.Chart.RightMargin; row++) {
-            for (int column = 0; column < Session.Chart.TopMargin; column++) {
-                float x00 = Session.Chart.Markers[row][column].X;
-                float y00 = Session.Chart.Markers[row][column].Y;
-                float x01 = Session.Chart.Markers[row][column + 1].X;
-                float y01 = Session.Chart.Markers[row][column + 1].Y;
-                float x11 = Session.Chart.Markers[row + 1][column + 1].X;
-                float y11 = Session.Chart.Markers[row + 1][column + 1].Y;
-                float x10 = Session.Chart.Markers[row + 1][column].X;
-                float y10 = Session.Chart.Markers[row + 1][column].Y;
-                Session.Chart.Cells[row][column].Center.X = (x00 + x01 + x11 + x10) / 4f;
-                Session.Chart.Cells[row][column].Center.Y = (y00 + y01 + y11 + y10) / 4f;
+        for (int row = 0; row < Session.ModelData.RightMargin; row++) {
+            for (int column = 0; column < Session.ModelData.TopMargin; column++) {
+                float x00 = Session.ModelData.Markers[row][column].X;
+                float y00 = Session.ModelData.Markers[row][column].Y;
+                float x01 = Session.ModelData.Markers[row][column + 1].X;
+                float y01 = Session.ModelData.Markers[row][column + 1].Y;
+                float x11 = Session.ModelData.Markers[row + 1][column + 1].X;
+                float y11 = Session.ModelData.Markers[row + 1][column + 1].Y;
+                float x10 = Session.ModelData.Markers[row + 1][column].X;
+                float y10 = Session.ModelData.Markers[row + 1][column].Y;
+                Session.ModelData.Cells[row][column].Center.X = (x00 + x01 + x11 + x10) / 4f;
+                Session.ModelData.Cells[row][column].Center.Y = (y00 + y01 + y11 + y10) / 4f;
             }
         }
     }
@@ -71,9 +71,9 @@ internal sealed class MeshEditor
     /// </summary>
     public static void ApplyGrabOffsets()
     {
-        ChartData chart = Session.Chart;
-        int row = Session.SelectedCellRow;
-        int column = Session.SelectedCellColumn;
+        ChartData chart = Session.ModelData;
+        int row = Session.SelectedZone;
+        int column = Session.SelectedLayer;
         // The sign of each term mirrors how its offset was taken in OnCellMouseDown; with centre 5
         // and corner 3, offsetX00 is 2 and 5 - 2 gives back 3.
         chart.Markers[row][column].X = chart.Cells[row][column].Center.X - offsetX00;
@@ -97,26 +97,26 @@ internal sealed class MeshEditor
     {
         // 999999 is the "nothing selected" sentinel the drag handlers test for; it is set before
         // any hit test.
-        Session.SelectedMarkerRow = 999999;
-        Session.SelectedMarkerColumn = 999999;
+        Session.SelectedRow = 999999;
+        Session.SelectedColumn = 999999;
         int row = ActiveSelection.MarkerRow;
         int column = ActiveSelection.MarkerColumn;
         if (e.Button == System.Windows.Forms.MouseButtons.Left) {
-            System.Drawing.PointF marker = new System.Drawing.PointF(Session.Chart.Markers[row][column].X, Session.Chart.Markers[row][column].Y);
+            System.Drawing.PointF marker = new System.Drawing.PointF(Session.ModelData.Markers[row][column].X, Session.ModelData.Markers[row][column].Y);
             System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(marker, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, handle)) {
-                Session.SelectedMarkerRow = row;
-                Session.SelectedMarkerColumn = column;
-                grabbedMarker = new System.Drawing.PointF(Session.Chart.Markers[row][column].X, Session.Chart.Markers[row][column].Y);
+                Session.SelectedRow = row;
+                Session.SelectedColumn = column;
+                grabbedMarker = new System.Drawing.PointF(Session.ModelData.Markers[row][column].X, Session.ModelData.Markers[row][column].Y);
             }
         }
         // A right press on the handle selects the marker as well, then opens a modal dialog.
         if (e.Button == System.Windows.Forms.MouseButtons.Right) {
-            System.Drawing.PointF menuMarker = new System.Drawing.PointF(Session.Chart.Markers[row][column].X, Session.Chart.Markers[row][column].Y);
+            System.Drawing.PointF menuMarker = new System.Drawing.PointF(Session.ModelData.Markers[row][column].X, Session.ModelData.Markers[row][column].Y);
             System.Drawing.RectangleF menuHandle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(menuMarker, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, menuHandle)) {
-                Session.SelectedMarkerRow = row;
-                Session.SelectedMarkerColumn = column;
+                Session.SelectedRow = row;
+                Session.SelectedColumn = column;
                 ProjectState dialog = new ProjectState();
                 dialog.ShowDialog(Session);
             }
@@ -129,44 +129,44 @@ internal sealed class MeshEditor
     /// </summary>
     public static void OnGridDrag(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.SelectedMarkerRow != 999999 && Session.SelectedMarkerColumn != 999999) {
+        if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.SelectedRow != 999999 && Session.SelectedColumn != 999999) {
             // With no linking, only the selected marker follows the cursor on both axes.
-            if (!Session.LinkRow && !Session.LinkColumn) {
-                Session.Chart.Markers[Session.SelectedMarkerRow][Session.SelectedMarkerColumn].X = Session.CursorWorldPoint.X;
-                Session.Chart.Markers[Session.SelectedMarkerRow][Session.SelectedMarkerColumn].Y = Session.CursorWorldPoint.Y;
+            if (!Session.IsXKeyDown && !Session.IsYKeyDown) {
+                Session.ModelData.Markers[Session.SelectedRow][Session.SelectedColumn].X = Session.CursorWorldPoint.X;
+                Session.ModelData.Markers[Session.SelectedRow][Session.SelectedColumn].Y = Session.CursorWorldPoint.Y;
             }
             else {
                 int row, column;
                 // Row link: the marker takes the cursor's Y, and every marker in its row takes the
                 // cursor's X.
-                if (Session.LinkRow && !Session.LinkColumn) {
-                    Session.Chart.Markers[Session.SelectedMarkerRow][Session.SelectedMarkerColumn].Y = Session.CursorWorldPoint.Y;
-                    for (int rowIndex = 0; rowIndex < Session.Chart.BottomMargin; rowIndex++) {
-                        for (int columnIndex = 0; columnIndex < Session.Chart.TickCount; columnIndex++) {
-                            if (rowIndex == Session.SelectedMarkerRow) {
-                                Session.Chart.Markers[Session.SelectedMarkerRow][columnIndex].X = Session.CursorWorldPoint.X;
+                if (Session.IsXKeyDown && !Session.IsYKeyDown) {
+                    Session.ModelData.Markers[Session.SelectedRow][Session.SelectedColumn].Y = Session.CursorWorldPoint.Y;
+                    for (int rowIndex = 0; rowIndex < Session.ModelData.BottomMargin; rowIndex++) {
+                        for (int columnIndex = 0; columnIndex < Session.ModelData.TickCount; columnIndex++) {
+                            if (rowIndex == Session.SelectedRow) {
+                                Session.ModelData.Markers[Session.SelectedRow][columnIndex].X = Session.CursorWorldPoint.X;
                             }
                         }
                     }
                 }
-                else if (!Session.LinkRow && Session.LinkColumn) {
-                    Session.Chart.Markers[Session.SelectedMarkerRow][Session.SelectedMarkerColumn].X = Session.CursorWorldPoint.X;
-                    for (int rowIndex = 0; rowIndex < Session.Chart.BottomMargin; rowIndex++) {
-                        for (int columnIndex = 0; columnIndex < Session.Chart.TickCount; columnIndex++) {
-                            if (columnIndex == Session.SelectedMarkerColumn) {
-                                Session.Chart.Markers[rowIndex][Session.SelectedMarkerColumn].Y = Session.CursorWorldPoint.Y;
+                else if (!Session.IsXKeyDown && Session.IsYKeyDown) {
+                    Session.ModelData.Markers[Session.SelectedRow][Session.SelectedColumn].X = Session.CursorWorldPoint.X;
+                    for (int rowIndex = 0; rowIndex < Session.ModelData.BottomMargin; rowIndex++) {
+                        for (int columnIndex = 0; columnIndex < Session.ModelData.TickCount; columnIndex++) {
+                            if (columnIndex == Session.SelectedColumn) {
+                                Session.ModelData.Markers[rowIndex][Session.SelectedColumn].Y = Session.CursorWorldPoint.Y;
                             }
                         }
                     }
                 }
-                else if (Session.LinkRow && Session.LinkColumn) {
-                    for (row = 0; row < Session.Chart.BottomMargin; row++) {
-                        for (column = 0; column < Session.Chart.TickCount; column++) {
-                            if (row == Session.SelectedMarkerRow) {
-                                Session.Chart.Markers[Session.SelectedMarkerRow][column].X = Session.CursorWorldPoint.X;
+                else if (Session.IsXKeyDown && Session.IsYKeyDown) {
+                    for (row = 0; row < Session.ModelData.BottomMargin; row++) {
+                        for (column = 0; column < Session.ModelData.TickCount; column++) {
+                            if (row == Session.SelectedRow) {
+                                Session.ModelData.Markers[Session.SelectedRow][column].X = Session.CursorWorldPoint.X;
                             }
-                            if (column == Session.SelectedMarkerColumn) {
-                                Session.Chart.Markers[row][Session.SelectedMarkerColumn].Y = Session.CursorWorldPoint.Y;
+                            if (column == Session.SelectedColumn) {
+                                Session.ModelData.Markers[row][Session.SelectedColumn].Y = Session.CursorWorldPoint.Y;
                             }
                         }
                     }
@@ -183,41 +183,41 @@ internal sealed class MeshEditor
     /// </summary>
     public static void OnGridDragRedraw(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.SelectedMarkerRow != 999999 && Session.SelectedMarkerColumn != 999999) {
-            if (!Session.LinkRow && !Session.LinkColumn) {
-                Session.Chart.Markers[Session.SelectedMarkerRow][Session.SelectedMarkerColumn].X = Session.CursorWorldPoint.X;
-                Session.Chart.Markers[Session.SelectedMarkerRow][Session.SelectedMarkerColumn].Y = Session.CursorWorldPoint.Y;
+        if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.SelectedRow != 999999 && Session.SelectedColumn != 999999) {
+            if (!Session.IsXKeyDown && !Session.IsYKeyDown) {
+                Session.ModelData.Markers[Session.SelectedRow][Session.SelectedColumn].X = Session.CursorWorldPoint.X;
+                Session.ModelData.Markers[Session.SelectedRow][Session.SelectedColumn].Y = Session.CursorWorldPoint.Y;
             }
             else {
                 int row, column;
-                if (Session.LinkRow && !Session.LinkColumn) {
-                    Session.Chart.Markers[Session.SelectedMarkerRow][Session.SelectedMarkerColumn].Y = Session.CursorWorldPoint.Y;
-                    for (int rowIndex = 0; rowIndex < Session.Chart.BottomMargin; rowIndex++) {
-                        for (int columnIndex = 0; columnIndex < Session.Chart.TickCount; columnIndex++) {
-                            if (rowIndex == Session.SelectedMarkerRow) {
-                                Session.Chart.Markers[Session.SelectedMarkerRow][columnIndex].X = Session.CursorWorldPoint.X;
+                if (Session.IsXKeyDown && !Session.IsYKeyDown) {
+                    Session.ModelData.Markers[Session.SelectedRow][Session.SelectedColumn].Y = Session.CursorWorldPoint.Y;
+                    for (int rowIndex = 0; rowIndex < Session.ModelData.BottomMargin; rowIndex++) {
+                        for (int columnIndex = 0; columnIndex < Session.ModelData.TickCount; columnIndex++) {
+                            if (rowIndex == Session.SelectedRow) {
+                                Session.ModelData.Markers[Session.SelectedRow][columnIndex].X = Session.CursorWorldPoint.X;
                             }
                         }
                     }
                 }
-                else if (!Session.LinkRow && Session.LinkColumn) {
-                    Session.Chart.Markers[Session.SelectedMarkerRow][Session.SelectedMarkerColumn].X = Session.CursorWorldPoint.X;
-                    for (int rowIndex = 0; rowIndex < Session.Chart.BottomMargin; rowIndex++) {
-                        for (int columnIndex = 0; columnIndex < Session.Chart.TickCount; columnIndex++) {
-                            if (columnIndex == Session.SelectedMarkerColumn) {
-                                Session.Chart.Markers[rowIndex][Session.SelectedMarkerColumn].Y = Session.CursorWorldPoint.Y;
+                else if (!Session.IsXKeyDown && Session.IsYKeyDown) {
+                    Session.ModelData.Markers[Session.SelectedRow][Session.SelectedColumn].X = Session.CursorWorldPoint.X;
+                    for (int rowIndex = 0; rowIndex < Session.ModelData.BottomMargin; rowIndex++) {
+                        for (int columnIndex = 0; columnIndex < Session.ModelData.TickCount; columnIndex++) {
+                            if (columnIndex == Session.SelectedColumn) {
+                                Session.ModelData.Markers[rowIndex][Session.SelectedColumn].Y = Session.CursorWorldPoint.Y;
                             }
                         }
                     }
                 }
-                else if (Session.LinkRow && Session.LinkColumn) {
-                    for (row = 0; row < Session.Chart.BottomMargin; row++) {
-                        for (column = 0; column < Session.Chart.TickCount; column++) {
-                            if (row == Session.SelectedMarkerRow) {
-                                Session.Chart.Markers[Session.SelectedMarkerRow][column].X = Session.CursorWorldPoint.X;
+                else if (Session.IsXKeyDown && Session.IsYKeyDown) {
+                    for (row = 0; row < Session.ModelData.BottomMargin; row++) {
+                        for (column = 0; column < Session.ModelData.TickCount; column++) {
+                            if (row == Session.SelectedRow) {
+                                Session.ModelData.Markers[Session.SelectedRow][column].X = Session.CursorWorldPoint.X;
                             }
-                            if (column == Session.SelectedMarkerColumn) {
-                                Session.Chart.Markers[row][Session.SelectedMarkerColumn].Y = Session.CursorWorldPoint.Y;
+                            if (column == Session.SelectedColumn) {
+                                Session.ModelData.Markers[row][Session.SelectedColumn].Y = Session.CursorWorldPoint.Y;
                             }
                         }
                     }
@@ -232,40 +232,40 @@ internal sealed class MeshEditor
     /// </summary>
     public static void OnCellMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        Session.SelectedCellRow = 999999;
-        Session.SelectedCellColumn = 999999;
+        Session.SelectedZone = 999999;
+        Session.SelectedLayer = 999999;
         int row = ActiveSelection.CellRow;
         int column = ActiveSelection.CellColumn;
         System.Drawing.PointF center, menuCenter;
         // A value of -1 in ActiveSelection means no cell is under the cursor.
         if (e.Button == System.Windows.Forms.MouseButtons.Left && row != -1 && column != -1) {
-            center = Session.Chart.Cells[row][column].Center;
+            center = Session.ModelData.Cells[row][column].Center;
             System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(center, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, handle)) {
-                Session.SelectedCellRow = row;
-                Session.SelectedCellColumn = column;
+                Session.SelectedZone = row;
+                Session.SelectedLayer = column;
                 // Offsets must be taken at press time; they are only valid against the centre as
                 // it was then.
-                offsetX00 = Session.Chart.Cells[row][column].Center.X - Session.Chart.Markers[row][column].X;
-                offsetX01 = Session.Chart.Cells[row][column].Center.X - Session.Chart.Markers[row][column + 1].X;
-                offsetX11 = Session.Chart.Markers[row + 1][column + 1].X - Session.Chart.Cells[row][column].Center.X;
-                offsetX10 = Session.Chart.Markers[row + 1][column].X - Session.Chart.Cells[row][column].Center.X;
-                offsetY00 = Session.Chart.Cells[row][column].Center.Y - Session.Chart.Markers[row][column].Y;
-                offsetY01 = Session.Chart.Markers[row][column + 1].Y - Session.Chart.Cells[row][column].Center.Y;
-                offsetY11 = Session.Chart.Markers[row + 1][column + 1].Y - Session.Chart.Cells[row][column].Center.Y;
-                offsetY10 = Session.Chart.Cells[row][column].Center.Y - Session.Chart.Markers[row + 1][column].Y;
-                startCorner00 = new System.Drawing.PointF(Session.Chart.Markers[row][column].X, Session.Chart.Markers[row][column].Y);
-                startCorner01 = new System.Drawing.PointF(Session.Chart.Markers[row][column + 1].X, Session.Chart.Markers[row][column + 1].Y);
-                startCorner11 = new System.Drawing.PointF(Session.Chart.Markers[row + 1][column + 1].X, Session.Chart.Markers[row + 1][column + 1].Y);
-                startCorner10 = new System.Drawing.PointF(Session.Chart.Markers[row + 1][column].X, Session.Chart.Markers[row + 1][column].Y);
+                offsetX00 = Session.ModelData.Cells[row][column].Center.X - Session.ModelData.Markers[row][column].X;
+                offsetX01 = Session.ModelData.Cells[row][column].Center.X - Session.ModelData.Markers[row][column + 1].X;
+                offsetX11 = Session.ModelData.Markers[row + 1][column + 1].X - Session.ModelData.Cells[row][column].Center.X;
+                offsetX10 = Session.ModelData.Markers[row + 1][column].X - Session.ModelData.Cells[row][column].Center.X;
+                offsetY00 = Session.ModelData.Cells[row][column].Center.Y - Session.ModelData.Markers[row][column].Y;
+                offsetY01 = Session.ModelData.Markers[row][column + 1].Y - Session.ModelData.Cells[row][column].Center.Y;
+                offsetY11 = Session.ModelData.Markers[row + 1][column + 1].Y - Session.ModelData.Cells[row][column].Center.Y;
+                offsetY10 = Session.ModelData.Cells[row][column].Center.Y - Session.ModelData.Markers[row + 1][column].Y;
+                startCorner00 = new System.Drawing.PointF(Session.ModelData.Markers[row][column].X, Session.ModelData.Markers[row][column].Y);
+                startCorner01 = new System.Drawing.PointF(Session.ModelData.Markers[row][column + 1].X, Session.ModelData.Markers[row][column + 1].Y);
+                startCorner11 = new System.Drawing.PointF(Session.ModelData.Markers[row + 1][column + 1].X, Session.ModelData.Markers[row + 1][column + 1].Y);
+                startCorner10 = new System.Drawing.PointF(Session.ModelData.Markers[row + 1][column].X, Session.ModelData.Markers[row + 1][column].Y);
             }
         }
         if (e.Button == System.Windows.Forms.MouseButtons.Right && row != -1 && column != -1) {
-            menuCenter = Session.Chart.Cells[row][column].Center;
+            menuCenter = Session.ModelData.Cells[row][column].Center;
             System.Drawing.RectangleF menuHandle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(menuCenter, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, menuHandle)) {
-                Session.SelectedCellRow = row;
-                Session.SelectedCellColumn = column;
+                Session.SelectedZone = row;
+                Session.SelectedLayer = column;
                 PointPropertiesDialog dialog = new PointPropertiesDialog();
                 dialog.ShowDialog(Session);
             }
@@ -277,9 +277,9 @@ internal sealed class MeshEditor
     /// </summary>
     public static void OnCellDrag(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.SelectedCellRow != 999999 && Session.SelectedCellColumn != 999999) {
-            Session.Chart.Cells[Session.SelectedCellRow][Session.SelectedCellColumn].Center.X = Session.CursorWorldPoint.X;
-            Session.Chart.Cells[Session.SelectedCellRow][Session.SelectedCellColumn].Center.Y = Session.CursorWorldPoint.Y;
+        if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.SelectedZone != 999999 && Session.SelectedLayer != 999999) {
+            Session.ModelData.Cells[Session.SelectedZone][Session.SelectedLayer].Center.X = Session.CursorWorldPoint.X;
+            Session.ModelData.Cells[Session.SelectedZone][Session.SelectedLayer].Center.Y = Session.CursorWorldPoint.Y;
             ApplyGrabOffsets();
             Session.Canvas.Invalidate();
         }
@@ -287,7 +287,7 @@ internal sealed class MeshEditor
 
     public static void OnCellMouseUpRedraw(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.SelectedCellRow != 999999 && Session.SelectedCellColumn != 999999) {
+        if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.SelectedZone != 999999 && Session.SelectedLayer != 999999) {
             GridHistory.StartCaptureWorker();
         }
     }
@@ -299,7 +299,7 @@ internal sealed class MeshEditor
     public static void OnImportPointsClick(object sender, System.Windows.Forms.MouseEventArgs e)
     {
         if (e.Button == System.Windows.Forms.MouseButtons.Left && Session.Canvas.SelectionMode == GLView.GLCanvas2D.SelectMode.Add) {
-            System.Drawing.PointF marker = new System.Drawing.PointF(Session.Chart.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].X, Session.Chart.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].Y);
+            System.Drawing.PointF marker = new System.Drawing.PointF(Session.ModelData.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].X, Session.ModelData.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].Y);
             System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(marker, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, handle)) {
                 System.Collections.Generic.List<System.Drawing.PointF> points = new System.Collections.Generic.List<System.Drawing.PointF>();
@@ -352,13 +352,13 @@ internal sealed class MeshEditor
             curve.Reverse();
         }
         int segment = 0;
-        for (int row = 0; row < Session.Chart.BottomMargin; row++) {
+        for (int row = 0; row < Session.ModelData.BottomMargin; row++) {
             segment = 0;
             // Finds the first segment whose X span holds the marker's X; if none does, segment
             // ends at Count - 1 and the marker is skipped.
             for (; segment < points.Count - 1; segment++) {
-                if (Session.Chart.Markers[row][ActiveSelection.MarkerColumn].X >= points[segment].X) {
-                    if (Session.Chart.Markers[row][ActiveSelection.MarkerColumn].X <= points[segment + 1].X) {
+                if (Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].X >= points[segment].X) {
+                    if (Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].X <= points[segment + 1].X) {
                         break;
                     }
                 }
@@ -368,26 +368,26 @@ internal sealed class MeshEditor
                 float y1 = points[segment].Y;
                 float x2 = points[segment + 1].X;
                 float y2 = points[segment + 1].Y;
-                float x3 = Session.Chart.Markers[row][ActiveSelection.MarkerColumn].X;
+                float x3 = Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].X;
                 // A vertical line through the marker, from -1e10 to 1e10, crosses the segment. t
                 // is the standard line-intersection parameter. With (0,0) to (2,4) and X = 1, t is
                 // 0.5 and newY is 2.
                 float y3 = -1e+10f;
-                float x4 = Session.Chart.Markers[row][ActiveSelection.MarkerColumn].X;
+                float x4 = Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].X;
                 float y4 = 1e+10f;
                 float t = ((x4 - x3) * (y1 - y3) - (y4 - y3) * (x1 - x3)) / ((y4 - y3) * (x2 - x1) - (x4 - x3) * (y2 - y1));
                 float newY = y1 + t * (y2 - y1);
-                grabbedMarker = new System.Drawing.PointF(Session.Chart.Markers[row][ActiveSelection.MarkerColumn].X, Session.Chart.Markers[row][ActiveSelection.MarkerColumn].Y);
-                Session.Chart.Markers[row][ActiveSelection.MarkerColumn].Y = newY;
+                grabbedMarker = new System.Drawing.PointF(Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].X, Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].Y);
+                Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].Y = newY;
             }
         }
         // Markers outside the curve's X range take the Y of the nearest end point.
-        for (int row = 0; row < Session.Chart.BottomMargin; row++) {
-            if (Session.Chart.Markers[row][ActiveSelection.MarkerColumn].X < points[0].X) {
-                Session.Chart.Markers[row][ActiveSelection.MarkerColumn].Y = points[0].Y;
+        for (int row = 0; row < Session.ModelData.BottomMargin; row++) {
+            if (Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].X < points[0].X) {
+                Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].Y = points[0].Y;
             }
-            if (Session.Chart.Markers[row][ActiveSelection.MarkerColumn].X > points[points.Count - 1].X) {
-                Session.Chart.Markers[row][ActiveSelection.MarkerColumn].Y = points[points.Count - 1].Y;
+            if (Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].X > points[points.Count - 1].X) {
+                Session.ModelData.Markers[row][ActiveSelection.MarkerColumn].Y = points[points.Count - 1].Y;
             }
         }
         GridHistory.StartCaptureWorker();
@@ -400,7 +400,7 @@ internal sealed class MeshEditor
     public static void OnLoadCurveClick(object sender, System.Windows.Forms.MouseEventArgs e)
     {
         if (e.Button == System.Windows.Forms.MouseButtons.Left) {
-            System.Drawing.PointF marker = new System.Drawing.PointF(Session.Chart.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].X, Session.Chart.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].Y);
+            System.Drawing.PointF marker = new System.Drawing.PointF(Session.ModelData.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].X, Session.ModelData.Markers[ActiveSelection.MarkerRow][ActiveSelection.MarkerColumn].Y);
             System.Drawing.RectangleF handle = new System.Drawing.RectangleF(GeometryHelper.GetCorner(marker, DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Session.CursorWorldPoint, handle)) {
                 System.Collections.Generic.List<System.Drawing.PointF> points = new System.Collections.Generic.List<System.Drawing.PointF>();
@@ -443,11 +443,11 @@ internal sealed class MeshEditor
             curve.Reverse();
         }
         int segment = 0;
-        for (int column = 0; column < Session.Chart.TickCount; column++) {
+        for (int column = 0; column < Session.ModelData.TickCount; column++) {
             segment = 0;
             for (; segment < points.Count - 1; segment++) {
-                if (Session.Chart.Markers[ActiveSelection.MarkerRow][column].Y >= points[segment].Y) {
-                    if (Session.Chart.Markers[ActiveSelection.MarkerRow][column].Y <= points[segment + 1].Y) {
+                if (Session.ModelData.Markers[ActiveSelection.MarkerRow][column].Y >= points[segment].Y) {
+                    if (Session.ModelData.Markers[ActiveSelection.MarkerRow][column].Y <= points[segment + 1].Y) {
                         break;
                     }
                 }
@@ -460,22 +460,22 @@ internal sealed class MeshEditor
                 // A horizontal line through the marker crosses the segment. With (0,0) to (4,2)
                 // and Y = 1, t is 0.5 and newX is 2.
                 float x3 = -1e+10f;
-                float y3 = Session.Chart.Markers[ActiveSelection.MarkerRow][column].Y;
+                float y3 = Session.ModelData.Markers[ActiveSelection.MarkerRow][column].Y;
                 float x4 = 1e+10f;
-                float y4 = Session.Chart.Markers[ActiveSelection.MarkerRow][column].Y;
+                float y4 = Session.ModelData.Markers[ActiveSelection.MarkerRow][column].Y;
                 float t = ((x4 - x3) * (y1 - y3) - (y4 - y3) * (x1 - x3)) / ((y4 - y3) * (x2 - x1) - (x4 - x3) * (y2 - y1));
                 float newX = x1 + t * (x2 - x1);
-                grabbedMarker = new System.Drawing.PointF(Session.Chart.Markers[ActiveSelection.MarkerRow][column].X, Session.Chart.Markers[ActiveSelection.MarkerRow][column].Y);
-                Session.Chart.Markers[ActiveSelection.MarkerRow][column].X = newX;
+                grabbedMarker = new System.Drawing.PointF(Session.ModelData.Markers[ActiveSelection.MarkerRow][column].X, Session.ModelData.Markers[ActiveSelection.MarkerRow][column].Y);
+                Session.ModelData.Markers[ActiveSelection.MarkerRow][column].X = newX;
             }
         }
         // Markers beyond the curve's Y range take the X of the nearest end point.
-        for (int column = 0; column < Session.Chart.TickCount; column++) {
-            if (Session.Chart.Markers[ActiveSelection.MarkerRow][column].Y < points[0].Y) {
-                Session.Chart.Markers[ActiveSelection.MarkerRow][column].X = points[0].X;
+        for (int column = 0; column < Session.ModelData.TickCount; column++) {
+            if (Session.ModelData.Markers[ActiveSelection.MarkerRow][column].Y < points[0].Y) {
+                Session.ModelData.Markers[ActiveSelection.MarkerRow][column].X = points[0].X;
             }
-            if (Session.Chart.Markers[ActiveSelection.MarkerRow][column].Y > points[points.Count - 1].Y) {
-                Session.Chart.Markers[ActiveSelection.MarkerRow][column].X = points[points.Count - 1].X;
+            if (Session.ModelData.Markers[ActiveSelection.MarkerRow][column].Y > points[points.Count - 1].Y) {
+                Session.ModelData.Markers[ActiveSelection.MarkerRow][column].X = points[points.Count - 1].X;
             }
         }
         GridHistory.StartCaptureWorker();

@@ -40,8 +40,8 @@ public sealed class ModelPart
         IsResized = false;
         // IsResized becomes true only when all four values differ from the full extent; if any
         // single one matches, the part still counts as not resized.
-        if ((x != ActiveModel.cew.fzd) && (y != ActiveModel.cew.fze) && 
-            (width != ActiveModel.cew.fzf - ActiveModel.cew.fzd) && (height != ActiveModel.cew.fzg - ActiveModel.cew.fze))
+        if ((x != ActiveModel.ModelData.fzd) && (y != ActiveModel.ModelData.fze) && 
+            (width != ActiveModel.ModelData.fzf - ActiveModel.ModelData.fzd) && (height != ActiveModel.ModelData.fzg - ActiveModel.ModelData.fze))
         {
             IsResized = true;
         }
@@ -60,8 +60,8 @@ public sealed class ModelPart
         Height = height;
         Names = names;
         IsResized = false;
-        if ((x != ActiveModel.cew.fzd) && (y != ActiveModel.cew.fze) &&
-            (width != ActiveModel.cew.fzf - ActiveModel.cew.fzd) && (height != ActiveModel.cew.fzg - ActiveModel.cew.fze))
+        if ((x != ActiveModel.ModelData.fzd) && (y != ActiveModel.ModelData.fze) &&
+            (width != ActiveModel.ModelData.fzf - ActiveModel.ModelData.fzd) && (height != ActiveModel.ModelData.fzg - ActiveModel.ModelData.fze))
         {
             IsResized = true;
         }

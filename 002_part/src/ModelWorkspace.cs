@@ -22,7 +22,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnNewModelClick(object sender, EventArgs e)
     {
-        if (Context.Mesh.Elements.Count() > 0)
+        if (Context.ModelData.Elements.Count() > 0)
         {
             ConfirmDialog dialog = new ConfirmDialog(ResourceStringCache.GetString(123357608), Messages.Warning, MessageBoxIcon.Question);
             dialog.AddContent(new string[]
@@ -60,7 +60,7 @@ public sealed class ModelWorkspace : UserControl
                 ModelPart.SetItemValue(0, ToolKind.Model, true, 100);
                 ModelPart.SetItemValue(0, ToolKind.Grid, true, 100);
                 ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-                Context.Viewer.Redraw(0);
+                Context.Renderer.Redraw(0);
             }
             return;
         } // End if
@@ -71,7 +71,7 @@ public sealed class ModelWorkspace : UserControl
         ModelPart.SetItemValue(0, ToolKind.Model, true, 100);
         ModelPart.SetItemValue(0, ToolKind.Grid, true, 100);
         ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-        Context.Viewer.Redraw(0);
+        Context.Renderer.Redraw(0);
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnNewBlockModelClick(object sender, EventArgs e)
     {
-        if (Context.Mesh.Elements.Count() > 0)
+        if (Context.ModelData.Elements.Count() > 0)
         {
             ConfirmDialog dialog = new ConfirmDialog(ResourceStringCache.GetString(123357608), Messages.Warning, MessageBoxIcon.Question);
             dialog.AddContent(new string[]
@@ -112,7 +112,7 @@ public sealed class ModelWorkspace : UserControl
                 ModelPart.SetItemValue(0, ToolKind.Block, true, 100);
                 ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
                 Context.PolylineModeItem.Checked = true;
-                Context.Viewer.Redraw(0);
+                Context.Renderer.Redraw(0);
             }
             return;
         } // End if
@@ -124,7 +124,7 @@ public sealed class ModelWorkspace : UserControl
         ModelPart.SetItemValue(0, ToolKind.Block, true, 100);
         ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
         Context.PolylineModeItem.Checked = true;
-        Context.Viewer.Redraw(0);
+        Context.Renderer.Redraw(0);
     }
 
     /// <summary>
@@ -132,14 +132,14 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnSimulateClick(object sender, EventArgs e)
     {
-        if (Context.Mesh.Elements.Count() > 0)
+        if (Context.ModelData.Elements.Count() > 0)
         {
-            Context.CurrentMode = MainForm.EditMode.Simulate;
+            Context.CurrentEditMode = MainForm.EditMode.Simulate;
             Context.Canvas.ContextMenuStrip = Context.SelectTool.CanvasMenu;
             PolygonSelector.Deactivate();
             // Pending element states are applied before the export starts, so the export sees the
             // current states.
-            if (Context.NeedsPostProcess)
+            if (Context.IsRegionFiltered)
             {
                 PostProcessor.ApplyElementStates(Context);
             } // End if
@@ -160,7 +160,7 @@ public sealed class ModelWorkspace : UserControl
             {
                 Context.UsedNames.Add(current.Name);
             }
-            Context.Viewer.Redraw(0);
+            Context.Renderer.Redraw(0);
             ChartViewModes.ResetPanelLayout();
         } // End if
     }
@@ -171,12 +171,12 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnRegionClick(object sender, EventArgs e)
     {
-        Context.CurrentMode = MainForm.EditMode.Region;
+        Context.CurrentEditMode = MainForm.EditMode.Region;
         Context.Canvas.ContextMenuStrip = Context.SelectTool.CanvasMenu;
         PolygonSelector.Activate(true, true, true, true);
         Context.SelectionToggleLabel.Visible = true;
         Context.ZoomToggleLabel.Visible = true;
-        if (Context.NeedsPostProcess)
+        if (Context.IsRegionFiltered)
         {
             PostProcessor.ApplyElementStates(Context);
         }
@@ -186,7 +186,7 @@ public sealed class ModelWorkspace : UserControl
         ModelPart.SetItemValue(0, ToolKind.Model, false, 100);
         ModelPart.SetItemValue(0, ToolKind.Grid, true, 100);
         ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-        Context.Viewer.Redraw(0);
+        Context.Renderer.Redraw(0);
         Context.ShowModelItem.Checked = false;
         Context.ShowRegionItem.Checked = true;
         Context.PolylineModeItem.Checked = true;
@@ -206,9 +206,9 @@ public sealed class ModelWorkspace : UserControl
 
     public void OnMarkClick(object sender, EventArgs e)
     {
-        if (Context.Mesh.Elements.Count() > 0)
+        if (Context.ModelData.Elements.Count() > 0)
         {
-            Context.CurrentMode = MainForm.EditMode.Mark;
+            Context.CurrentEditMode = MainForm.EditMode.Mark;
             // Mark mode removes the canvas context menu, so right-click shows no menu while
             // marking.
             Context.Canvas.ContextMenuStrip = null;
@@ -216,7 +216,7 @@ public sealed class ModelWorkspace : UserControl
             new DocumentCommands();
             DocumentCommands.Start();
             ModelPart.SetItemValue(0, ToolKind.Mark, true, 100);
-            Context.Viewer.Redraw(0);
+            Context.Renderer.Redraw(0);
             Context.ShowMarkItem.Checked = true;
             ChartViewModes.ResetView(Context.ZoomToolState);
         } // End if
@@ -233,15 +233,15 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnGridClick(object sender, EventArgs e)
     {
-        if (Context.Mesh.Elements.Count > 0)
+        if (Context.ModelData.Elements.Count > 0)
         {
-            Context.CurrentMode = MainForm.EditMode.Grid;
+            Context.CurrentEditMode = MainForm.EditMode.Grid;
             // The pan tool state is reset both before its menu is attached and again at the end.
             // The second reset clears anything the redraw or view reset left behind.
             Context.PanToolState.ResetState();
             Context.Canvas.ContextMenuStrip = Context.PanToolState.CanvasMenu;
             PolygonSelector.Deactivate();
-            if (Context.NeedsPostProcess)
+            if (Context.IsRegionFiltered)
             {
                 PostProcessor.ApplyElementStates(Context);
             } // End if
@@ -256,7 +256,7 @@ public sealed class ModelWorkspace : UserControl
             ModelPart.SetItemValue(0, ToolKind.Grid, true, 25);
             ModelPart.SetItemValue(0, ToolKind.Region, true, 15);
             ModelPart.SetItemValue(0, ToolKind.Lithology, true, 100);
-            Context.Viewer.Redraw(0);
+            Context.Renderer.Redraw(0);
             ChartViewModes.ResetView(Context.PanToolState);
             Context.PolylineModeItem.Checked = false;
             Context.PanToolState.ResetState();
@@ -281,9 +281,9 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnWaterTableClick(object sender, EventArgs e)
     {
-        if (Context.Mesh.Elements.Count() > 0)
+        if (Context.ModelData.Elements.Count() > 0)
         {
-            Context.CurrentMode = MainForm.EditMode.WaterTable;
+            Context.CurrentEditMode = MainForm.EditMode.WaterTable;
             Context.Canvas.ContextMenuStrip = null;
             PolygonSelector.Deactivate();
             new Recorder();
@@ -300,12 +300,12 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnGridEditClick(object sender, EventArgs e)
     {
-        if (Context.Mesh.Elements.Count() > 0)
+        if (Context.ModelData.Elements.Count() > 0)
         {
-            Context.CurrentMode = MainForm.EditMode.Fix;
+            Context.CurrentEditMode = MainForm.EditMode.Fix;
             Context.Canvas.ContextMenuStrip = null;
             PolygonSelector.Deactivate();
-            if (Context.NeedsPostProcess)
+            if (Context.IsRegionFiltered)
             {
                 PostProcessor.ApplyElementStates(Context);
             } // End if
@@ -314,7 +314,7 @@ public sealed class ModelWorkspace : UserControl
             GridPersistence.StartWriteWorker();
             ModelPart.SetItemValue(0, ToolKind.Fix, true, 100);
             ModelPart.SetItemValue(0, ToolKind.Polyline, false, 100);
-            Context.Viewer.Redraw(0);
+            Context.Renderer.Redraw(0);
             foreach (Shape current in Context.ExtraSections)
             {
                 Context.UsedNames.Add(current.Name);
@@ -337,12 +337,12 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnOutputClick(object sender, EventArgs e)
     {
-        if (Context.Mesh.Elements.Count() > 0)
+        if (Context.ModelData.Elements.Count() > 0)
         {
-            Context.CurrentMode = MainForm.EditMode.Output;
+            Context.CurrentEditMode = MainForm.EditMode.Output;
             Context.Canvas.ContextMenuStrip = null;
             PolygonSelector.Deactivate();
-            if (Context.NeedsPostProcess)
+            if (Context.IsRegionFiltered)
             {
                 PostProcessor.ApplyElementStates(Context);
             } // End if
@@ -351,7 +351,7 @@ public sealed class ModelWorkspace : UserControl
             CellStateStore.RunWriter();
             ModelPart.SetItemValue(0, ToolKind.OutNum, true, 100);
             ModelPart.SetItemValue(0, ToolKind.SliceNum, true, 100);
-            Context.Viewer.Redraw(0);
+            Context.Renderer.Redraw(0);
             Context.ShowOutputNumbersItem.Checked = true;
             Context.ShowSliceNumbersItem.Checked = true;
             foreach (Shape current in Context.ExtraSections)
@@ -368,7 +368,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnEditClick(object sender, EventArgs e)
     {
-        if (Context.NeedsPostProcess)
+        if (Context.IsRegionFiltered)
         {
             PostProcessor.ApplyElementStates(Context);
         } // End if
@@ -381,9 +381,9 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnPropertiesClick(object sender, EventArgs e)
     {
-        if (Context.Mesh.Elements.Count() > 0)
+        if (Context.ModelData.Elements.Count() > 0)
         {
-            if (Context.NeedsPostProcess)
+            if (Context.IsRegionFiltered)
             {
                 PostProcessor.ApplyElementStates(Context);
             } // End if

@@ -17,47 +17,47 @@ internal sealed class MonteCarloRunner
 
         // Adds one empty list to each series before the sample passes, so each series ends up with
         // samples + 1 inner lists. Only indices below samples are written later.
-        Parallel.For(0, project.Data.Width, (layer) =>
+        Parallel.For(0, project.ModelData.Width, (layer) =>
         {
-            for(int index=0; index<project.Data.NodesByLayer[layer].Count; index++)
+            for(int index=0; index<project.ModelData.NodesByLayer[layer].Count; index++)
             {
-                project.Data.NodesByLayer[layer][index].SeriesW.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SeriesZ.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SeriesX.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].TauSeries.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SigmaYSeries.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SigmaXSeries.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SamplesEpsilon.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SamplesDelta.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SamplesGamma.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SamplesBeta.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SamplesAlpha.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SeriesC.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SeriesB.Add(new List<float>());
-                project.Data.NodesByLayer[layer][index].SeriesA.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SeriesW.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SeriesZ.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SeriesX.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].TauSeries.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SigmaYSeries.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SigmaXSeries.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SamplesEpsilon.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SamplesDelta.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SamplesGamma.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SamplesBeta.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SamplesAlpha.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SeriesC.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SeriesB.Add(new List<float>());
+                project.ModelData.NodesByLayer[layer][index].SeriesA.Add(new List<float>());
             }
         });
 
         for (int pass = 0; pass<samples; pass++)
         {
-            Parallel.For(0, project.Data.Width, (layer) =>
+            Parallel.For(0, project.ModelData.Width, (layer) =>
             {
-                for (int index = 0; index < project.Data.NodesByLayer[layer].Count; index++)
+                for (int index = 0; index < project.ModelData.NodesByLayer[layer].Count; index++)
                 {
-                    project.Data.NodesByLayer[layer][index].SeriesW.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SeriesZ.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SeriesX.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].TauSeries.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SigmaYSeries.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SigmaXSeries.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SamplesEpsilon.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SamplesDelta.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SamplesGamma.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SamplesBeta.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SamplesAlpha.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SeriesC.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SeriesB.Add(new List<float>());
-                    project.Data.NodesByLayer[layer][index].SeriesA.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SeriesW.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SeriesZ.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SeriesX.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].TauSeries.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SigmaYSeries.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SigmaXSeries.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SamplesEpsilon.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SamplesDelta.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SamplesGamma.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SamplesBeta.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SamplesAlpha.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SeriesC.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SeriesB.Add(new List<float>());
+                    project.ModelData.NodesByLayer[layer][index].SeriesA.Add(new List<float>());
                 }
 
             });
@@ -68,7 +68,7 @@ internal sealed class MonteCarloRunner
 
         for (int sample = 0; sample < samples; sample++)
         {
-            for (int layer=0; layer<project.Data.Width; layer++)
+            for (int layer=0; layer<project.ModelData.Width; layer++)
             {
                 // The samplers' carried state is reset at the start of every layer, so no value
                 // carries from one layer into the next.
@@ -79,44 +79,44 @@ internal sealed class MonteCarloRunner
 
                 // Elements are sampled from the last to the first, in the same order
                 // UpdateLayerStress uses.
-                for (int index=project.Data.NodesByLayer[layer].Count()-1; index>=0; index--)
+                for (int index=project.ModelData.NodesByLayer[layer].Count()-1; index>=0; index--)
                 {
                     ProbabilityController.UpdateProbability(project);
 
-                    Element current = project.Data.NodesByLayer[layer][index];
+                    Element current = project.ModelData.NodesByLayer[layer][index];
                     float preloadShare = 0;
 
-                    if (project.Data.NodesByLayer[layer][index].Preload > 0)
+                    if (project.ModelData.NodesByLayer[layer][index].Preload > 0)
                     {
                         // For example, a ratio of 0.25 gives 0.25 / 1.25 * 1e4 = 2000, which is
                         // added to the alpha sample.
-                        preloadShare = (float)(project.ReportItems[project.Data.NodesByLayer[layer][index].MaterialIndex].GetRatio() / (1.0f + project.ReportItems[project.Data.NodesByLayer[layer][index].MaterialIndex].GetRatio()) * 1f * 1e4f);
+                        preloadShare = (float)(project.ReportItems[project.ModelData.NodesByLayer[layer][index].MaterialIndex].GetRatio() / (1.0f + project.ReportItems[project.ModelData.NodesByLayer[layer][index].MaterialIndex].GetRatio()) * 1f * 1e4f);
                     }
 
-                    project.Data.NodesByLayer[layer][index].SamplesAlpha[sample].Add(Convert.ToSingle(((DistributionSampler2.SampleValue(random, current)) + preloadShare) * project.ZoomScale));
-                    project.Data.NodesByLayer[layer][index].SamplesBeta[sample].Add(Convert.ToSingle((DistributionSampler.SampleValue(random, current) ) * project.ZoomScale));
-                    project.Data.NodesByLayer[layer][index].SamplesDelta[sample].Add(Convert.ToSingle((ValueSampler.SampleValue(random, current) / 1e3f) * project.ZoomScale));
-                    project.Data.NodesByLayer[layer][index].SamplesEpsilon[sample].Add(Convert.ToSingle((ValueSampler2.SampleValue(random, current) / 1e2f) * 1f));
+                    project.ModelData.NodesByLayer[layer][index].SamplesAlpha[sample].Add(Convert.ToSingle(((DistributionSampler2.SampleValue(random, current)) + preloadShare) * project.ZoomScale));
+                    project.ModelData.NodesByLayer[layer][index].SamplesBeta[sample].Add(Convert.ToSingle((DistributionSampler.SampleValue(random, current) ) * project.ZoomScale));
+                    project.ModelData.NodesByLayer[layer][index].SamplesDelta[sample].Add(Convert.ToSingle((ValueSampler.SampleValue(random, current) / 1e3f) * project.ZoomScale));
+                    project.ModelData.NodesByLayer[layer][index].SamplesEpsilon[sample].Add(Convert.ToSingle((ValueSampler2.SampleValue(random, current) / 1e2f) * 1f));
                 }
             }
         }
 
-        Parallel.For(0, project.Data.Width, (layer) =>
+        Parallel.For(0, project.ModelData.Width, (layer) =>
         {
-            for (int index = 0; index < project.Data.NodesByLayer[layer].Count; index++)
+            for (int index = 0; index < project.ModelData.NodesByLayer[layer].Count; index++)
             {
-                project.Data.NodesByLayer[layer][index].SeriesAMean = AggregateSamples(project, project.Data.NodesByLayer[layer][index].SamplesAlpha);
-                project.Data.NodesByLayer[layer][index].SeriesBMean = AggregateSamples(project, project.Data.NodesByLayer[layer][index].SamplesBeta);
-                project.Data.NodesByLayer[layer][index].SeriesCMean = AggregateSamples(project, project.Data.NodesByLayer[layer][index].SamplesDelta);
-                project.Data.NodesByLayer[layer][index].SigmaX = AggregateSamples(project, project.Data.NodesByLayer[layer][index].SamplesEpsilon);
+                project.ModelData.NodesByLayer[layer][index].SeriesAMean = AggregateSamples(project, project.ModelData.NodesByLayer[layer][index].SamplesAlpha);
+                project.ModelData.NodesByLayer[layer][index].SeriesBMean = AggregateSamples(project, project.ModelData.NodesByLayer[layer][index].SamplesBeta);
+                project.ModelData.NodesByLayer[layer][index].SeriesCMean = AggregateSamples(project, project.ModelData.NodesByLayer[layer][index].SamplesDelta);
+                project.ModelData.NodesByLayer[layer][index].SigmaX = AggregateSamples(project, project.ModelData.NodesByLayer[layer][index].SamplesEpsilon);
 
                 // Only the Samples* lists are cleared. The Series* lists filled in the setup loops
                 // are kept.
-                project.Data.NodesByLayer[layer][index].SamplesAlpha.Clear();
-                project.Data.NodesByLayer[layer][index].SamplesBeta.Clear();
-                project.Data.NodesByLayer[layer][index].SamplesGamma.Clear();
-                project.Data.NodesByLayer[layer][index].SamplesDelta.Clear();
-                project.Data.NodesByLayer[layer][index].SamplesEpsilon.Clear();
+                project.ModelData.NodesByLayer[layer][index].SamplesAlpha.Clear();
+                project.ModelData.NodesByLayer[layer][index].SamplesBeta.Clear();
+                project.ModelData.NodesByLayer[layer][index].SamplesGamma.Clear();
+                project.ModelData.NodesByLayer[layer][index].SamplesDelta.Clear();
+                project.ModelData.NodesByLayer[layer][index].SamplesEpsilon.Clear();
             }
         });
 
@@ -132,9 +132,9 @@ internal sealed class MonteCarloRunner
 
         for (int sample=0; sample<sampleCount; sample++)
         {
-            for (int layer=0; layer<project.Data.Width; layer++)
+            for (int layer=0; layer<project.ModelData.Width; layer++)
             {
-                for (int index=0; index<project.Data.NodesByLayer[layer].Count(); index++)
+                for (int index=0; index<project.ModelData.NodesByLayer[layer].Count(); index++)
                 {
                     // Only the first value of each sample list is taken, and it is repeated once
                     // for each element in the grid.

@@ -40,7 +40,7 @@ sealed class NodeMarkOverlay
 
 	public static void OnRenderMarks(object sender, Canvas2DRenderEventArgs e)
 	{
-		if(NodeMarkOverlay.isActive && !editor.cel)
+		if(NodeMarkOverlay.isActive && !editor.IsMiddleButtonDown)
 		{
 			// Half the diagonal factor, √2/2 ≈ 0.707, times a 5-unit width.
 			var s  = (float)(Math.Sqrt(2) / 2) * GeometryHelper.ToSize(5f).Width;

@@ -23,15 +23,15 @@ internal sealed class Ordering {
     /// ends; a line below the top gives 0, as do an empty layer and an empty line.
     /// </summary>
     public static void Reorder(List<PointF> points) {
-        Owner.Data.Coefficients = new float[Owner.Data.Width];
-        for (int i = 0; i < Owner.Data.Width; i++) {
-            if (points.Count == 0 || Owner.Data.NodesByLayer[i].Count() == 0) {
+        Owner.ModelData.Coefficients = new float[Owner.ModelData.Width];
+        for (int i = 0; i < Owner.ModelData.Width; i++) {
+            if (points.Count == 0 || Owner.ModelData.NodesByLayer[i].Count() == 0) {
                 continue;
             }
-            Cell[] nodes = Owner.Data.NodesByLayer[i][Owner.Data.NodesByLayer[i].Count() - 1].GetNodes();
+            Cell[] nodes = Owner.ModelData.NodesByLayer[i][Owner.ModelData.NodesByLayer[i].Count() - 1].GetNodes();
             float x = (nodes[1].X + nodes[2].X) / 2f;
             float top = (nodes[1].Y + nodes[2].Y) / 2f;
-            Owner.Data.Coefficients[i] = Math.Max(0f, LineY(points, x) - top);
+            Owner.ModelData.Coefficients[i] = Math.Max(0f, LineY(points, x) - top);
         }
     }
 

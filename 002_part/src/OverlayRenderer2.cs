@@ -59,7 +59,7 @@ internal sealed class OverlayRenderer2
     {
         if (IsEnabled)
         {
-            foreach (var line in Context.Data.Annotations)
+            foreach (var line in Context.ModelData.Annotations)
             {
                 if (line != null)
                 {

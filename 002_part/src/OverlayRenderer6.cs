@@ -58,20 +58,20 @@ internal sealed class OverlayRenderer6
     /// </summary>
     public static void DrawOverlay(object sender, Canvas2DRenderEventArgs e)
     {
-        if (isEnabled && chart.TabControl.SelectedIndex > 0 && !chart.cel && chart.cew.fyn.Count > 0)
+        if (isEnabled && chart.TabControl.SelectedIndex > 0 && !chart.IsMiddleButtonDown && chart.ModelData.fyn.Count > 0)
         {
             // Markers are drawn only when there is exactly one flag per entry in fyn, so a flag
             // list of another length skips every node marker without failing.
-            if (selectedFlags.Count == chart.cew.fyn.Count)
+            if (selectedFlags.Count == chart.ModelData.fyn.Count)
             {
                 for (int i = 0; i < selectedFlags.Count; i++)
                 {
-                    Cell savedNode = chart.cew.fyn[i];
+                    Cell savedNode = chart.ModelData.fyn[i];
                     // lem and len index fyj as outer then inner list; a marker appears only where
                     // that entry's ldc is true.
-                    if (selectedFlags[i] && chart.cew.fyj[savedNode.Row][savedNode.Column].IsActive)
+                    if (selectedFlags[i] && chart.ModelData.fyj[savedNode.Row][savedNode.Column].IsActive)
                     {
-                        PointF center = new PointF(chart.cew.fyj[savedNode.Row][savedNode.Column].X, chart.cew.fyj[savedNode.Row][savedNode.Column].Y);
+                        PointF center = new PointF(chart.ModelData.fyj[savedNode.Row][savedNode.Column].X, chart.ModelData.fyj[savedNode.Row][savedNode.Column].Y);
                         e.Graphics.FillEllipse(center, ScaleHelper.GetScaledSize(markerSize), markerColor);
                         if (showLabels) 
                         {
@@ -88,10 +88,10 @@ internal sealed class OverlayRenderer6
 
             // Element labels in fyo are drawn whenever the outer checks pass, regardless of the
             // flag-length match above.
-            for (int i = 0; i < chart.cew.fyo.Count; i++)
+            for (int i = 0; i < chart.ModelData.fyo.Count; i++)
             {
-                MeshNode arc = chart.cew.fyo[i];
-                e.Graphics.DrawRasterText(chart.cew.fyh[arc.GetIndex()][arc.GetGroup()].Center, (i + 1).ToString(), Color.Black);
+                MeshNode arc = chart.ModelData.fyo[i];
+                e.Graphics.DrawRasterText(chart.ModelData.fyh[arc.GetIndex()][arc.GetGroup()].Center, (i + 1).ToString(), Color.Black);
             }
         }
     }

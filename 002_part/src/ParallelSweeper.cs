@@ -24,16 +24,16 @@ internal partial class ParallelSweeper
         state.Network = form;
         // Parallel.For returns only after every column is done, so the row sweep always starts
         // after the column sweep.
-        Parallel.For(0, state.Network.cew.Width, new Action<int>(state.ProcessColumn));
-        Parallel.For(0, state.Network.cew.Height, new Action<int>(state.ProcessRow));
+        Parallel.For(0, state.Network.ModelData.Width, new Action<int>(state.ProcessColumn));
+        Parallel.For(0, state.Network.ModelData.Height, new Action<int>(state.ProcessRow));
     }
 
     private static void RefreshCells(MainForm form)
     {
         ColumnSweepState state = new ColumnSweepState();
         state.Network = form;
-        Parallel.For(0, state.Network.cew.Width, new Action<int>(state.ProcessColumn));
-        Parallel.For(0, state.Network.cew.Height, new Action<int>(state.ProcessRow));
+        Parallel.For(0, state.Network.ModelData.Width, new Action<int>(state.ProcessColumn));
+        Parallel.For(0, state.Network.ModelData.Height, new Action<int>(state.ProcessRow));
     }
 
     private static void ProcessLayer(MainForm form, int i)
@@ -45,8 +45,8 @@ internal partial class ParallelSweeper
         for (int pass = 0; pass <= state.Network.Layers[state.LayerIndex].GetMultiplier() - 1; pass++)
         {
             // The delegates are created on the first pass and reused on later ones.
-            Parallel.For(0, state.Network.cew.Width, state.RowAction ?? (state.RowAction = new Action<int>(state.ProcessColumn)));
-            Parallel.For(0, state.Network.cew.Height, state.ColumnAction ?? (state.ColumnAction = new Action<int>(state.ProcessRow)));
+            Parallel.For(0, state.Network.ModelData.Width, state.RowAction ?? (state.RowAction = new Action<int>(state.ProcessColumn)));
+            Parallel.For(0, state.Network.ModelData.Height, state.ColumnAction ?? (state.ColumnAction = new Action<int>(state.ProcessRow)));
         }
     }
 

@@ -75,7 +75,7 @@ internal sealed class PlotPainter
             // warning lines and saving is switched off. When the count is equal to or below the
             // threshold, one orange-red line is shown and saving is switched on. Count() walks the
             // whole sequence on every paint.
-            if (PlotForm.cew.fyk.Count() > PlotForm.RedrawThreshold)
+            if (PlotForm.ModelData.fyk.Count() > PlotForm.RedrawThreshold)
             {
                 // Integer division makes the first offset 7 rather than 7.5. The rows then start
                 // at 7, 22, 37 and 52, and the cursor ends at 67 after this branch.
@@ -251,7 +251,7 @@ internal sealed class PlotPainter
             string xVariableName = ResourceStringCache.GetString(123442489);
             // The alternate variable name is used only when the current template is this block's Y
             // variant. Every other template gets the default name.
-            if (PlotForm.ces.Template == ToolKind.zgInputYACC)
+            if (PlotForm.ActivePane.Template == ToolKind.zgInputYACC)
             {
                 xVariableName = ResourceStringCache.GetString(123442630);
             }
@@ -273,7 +273,7 @@ internal sealed class PlotPainter
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123442671);
-            if (PlotForm.ces.Template == ToolKind.zgInputYVEL)
+            if (PlotForm.ActivePane.Template == ToolKind.zgInputYVEL)
             {
                 xVariableName = ResourceStringCache.GetString(123442678);
             }
@@ -293,7 +293,7 @@ internal sealed class PlotPainter
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123442587);
-            if (PlotForm.ces.Template == ToolKind.zgInputYDIS)
+            if (PlotForm.ActivePane.Template == ToolKind.zgInputYDIS)
             {
                 xVariableName = ResourceStringCache.GetString(123442592);
             }
@@ -312,7 +312,7 @@ internal sealed class PlotPainter
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441737);
-            if (PlotForm.ces.Template == ToolKind.zgInputYSA)
+            if (PlotForm.ActivePane.Template == ToolKind.zgInputYSA)
             {
                 xVariableName = ResourceStringCache.GetString(123441775);
             }
@@ -331,7 +331,7 @@ internal sealed class PlotPainter
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441677);
-            if (PlotForm.ces.Template == ToolKind.zgInputYSV)
+            if (PlotForm.ActivePane.Template == ToolKind.zgInputYSV)
             {
                 xVariableName = ResourceStringCache.GetString(123441709);
             }
@@ -350,7 +350,7 @@ internal sealed class PlotPainter
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441869);
-            if (PlotForm.ces.Template == ToolKind.zgInputYSD)
+            if (PlotForm.ActivePane.Template == ToolKind.zgInputYSD)
             {
                 xVariableName = ResourceStringCache.GetString(123441891);
             }
@@ -370,7 +370,7 @@ internal sealed class PlotPainter
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441793);
-            if (PlotForm.ces.Template == ToolKind.zgInputYFFT)
+            if (PlotForm.ActivePane.Template == ToolKind.zgInputYFFT)
             {
                 xVariableName = ResourceStringCache.GetString(123441828);
             }
@@ -390,9 +390,9 @@ internal sealed class PlotPainter
             // The title is built from a one-based record number and the name of the selected
             // record. With Index 0 the title shows 1. Index must be a valid position in fyn,
             // because this block has no catch.
-            string inTitle = ResourceStringCache.GetString(123442015) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+            string inTitle = ResourceStringCache.GetString(123442015) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
             string xVariableName = ResourceStringCache.GetString(123442043);
-            if (PlotForm.ces.Template == ToolKind.zgInputYPS)
+            if (PlotForm.ActivePane.Template == ToolKind.zgInputYPS)
             {
                 xVariableName = ResourceStringCache.GetString(123441922);
             }
@@ -415,9 +415,9 @@ internal sealed class PlotPainter
             {
                 // The title is built the same way as the input title, with a different prefix.
                 // Index + 1 gives a one-based display number.
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442489);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYACC)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYACC)
                 {
                     xVariableName = ResourceStringCache.GetString(123442630);
                 }
@@ -441,9 +441,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442671);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYVEL)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYVEL)
                 {
                     xVariableName = ResourceStringCache.GetString(123442678);
                 }
@@ -466,9 +466,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442587);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYDIS)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYDIS)
                 {
                     xVariableName = ResourceStringCache.GetString(123442592);
                 }
@@ -491,9 +491,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441737);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYSA)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSA)
                 {
                     xVariableName = ResourceStringCache.GetString(123441775);
                 }
@@ -516,9 +516,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441677);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYSV)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSV)
                 {
                     xVariableName = ResourceStringCache.GetString(123441709);
                 }
@@ -541,9 +541,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441869);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYSD)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSD)
                 {
                     xVariableName = ResourceStringCache.GetString(123441891);
                 }
@@ -566,9 +566,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441793);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYFFT)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYFFT)
                 {
                     xVariableName = ResourceStringCache.GetString(123441828);
                 }
@@ -591,12 +591,12 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 // This block declares the variable first and assigns it on the next line. The
                 // result is the same as in the other blocks.
                 string xVariableName;
                 xVariableName = ResourceStringCache.GetString(123442043);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYPS)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYPS)
                 {
                     xVariableName = ResourceStringCache.GetString(123441922);
                 }
@@ -619,9 +619,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441961);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYTF)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYTF)
                 {
                     xVariableName = ResourceStringCache.GetString(123441972);
                 }
@@ -644,9 +644,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.cew.fyn[PlotForm.ces.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442135);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYSR)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSR)
                 {
                     xVariableName = ResourceStringCache.GetString(123442174);
                 }
@@ -671,9 +671,9 @@ internal sealed class PlotPainter
             {
                 // This title is built from fys, not fyn. Index must be valid for that collection
                 // instead.
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442489);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYACCsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYACCsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123442630);
                 }
@@ -696,9 +696,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442671);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYVELsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYVELsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123442678);
                 }
@@ -721,9 +721,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442587);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYDISsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYDISsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123442592);
                 }
@@ -746,9 +746,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441737);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYSAsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSAsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123441775);
                 }
@@ -771,9 +771,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441677);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYSVsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSVsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123441709);
                 }
@@ -796,9 +796,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441869);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYSDsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSDsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123441891);
                 }
@@ -821,9 +821,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441793);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYFFTsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYFFTsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123441828);
                 }
@@ -848,9 +848,9 @@ internal sealed class PlotPainter
             {
                 // lem and len are shown one-based and joined by a separator. For example, lem 0
                 // and len 4 show as 1 and 5.
-                string inTitle = ResourceStringCache.GetString(123442053) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + (PlotForm.cew.fyn[PlotForm.ces.Index].Row + 1) + ResourceStringCache.GetString(123380128) + (PlotForm.cew.fyn[PlotForm.ces.Index].Column + 1) + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123442053) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + (PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Row + 1) + ResourceStringCache.GetString(123380128) + (PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Column + 1) + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442043);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYPSsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYPSsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123441922);
                 }
@@ -873,9 +873,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441961);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYTFsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYTFsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123441972);
                 }
@@ -898,9 +898,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442135);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYSRsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSRsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123442174);
                 }
@@ -923,9 +923,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442071);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYRelACCsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYRelACCsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123441227);
                 }
@@ -948,9 +948,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441259);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYRelVELsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYRelVELsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123441161);
                 }
@@ -973,9 +973,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ces.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.cew.fys[PlotForm.ces.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441173);
-                if (PlotForm.ces.Template == ToolKind.zgOutputYRelDISsl)
+                if (PlotForm.ActivePane.Template == ToolKind.zgOutputYRelDISsl)
                 {
                     xVariableName = ResourceStringCache.GetString(123441353);
                 }
@@ -1393,9 +1393,9 @@ internal sealed class PlotPainter
             // The curve is looked up by label. If no curve carries this label, the lookup yields
             // no item, the property access throws, and the catch skips the row without moving the
             // cursor.
-            if (PlotForm.ces.Curves[ResultKind.Average.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.Average.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.Average.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Average.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ActivePane.Curves[ResultKind.Average.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.Average.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
 
@@ -1405,9 +1405,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.Input.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.Input.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.Input.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Input.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ActivePane.Curves[ResultKind.Input.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.Input.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
 
@@ -1417,9 +1417,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.Realization.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.Realization.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.Realization.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Realization.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ActivePane.Curves[ResultKind.Realization.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.Realization.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
         }
@@ -1430,7 +1430,7 @@ internal sealed class PlotPainter
         {
             // Every curve labelled External gets its own row, so several external records are all
             // listed. DrawYAxisLegend looks up only one by label.
-            foreach (CurveItem curveItem in PlotForm.ces.Curves)
+            foreach (CurveItem curveItem in PlotForm.ActivePane.Curves)
             {
                 if (curveItem.Label.Text == ResultKind.External.ToString())
                 {
@@ -1447,9 +1447,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.StdDev.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.StdDev.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.StdDev.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.StdDev.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ActivePane.Curves[ResultKind.StdDev.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.StdDev.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
         }
@@ -1458,9 +1458,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.EnvUp.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ActivePane.Curves[ResultKind.EnvUp.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.EnvUp.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
         }
@@ -1470,9 +1470,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.EnvDw.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441485) + PlotForm.ActivePane.Curves[ResultKind.EnvDw.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.EnvDw.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
         }
@@ -1499,9 +1499,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.Average.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.Average.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.Average.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Average.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ActivePane.Curves[ResultKind.Average.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.Average.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
 
@@ -1511,9 +1511,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.Input.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.Input.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.Input.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.Input.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ActivePane.Curves[ResultKind.Input.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.Input.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
 
@@ -1523,11 +1523,11 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.Realization.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.Realization.ToString()].IsVisible)
             {
                 Graphics graphics = e.Graphics;
-                object tag = PlotForm.ces.Curves[ResultKind.Realization.ToString()].Tag;
-                Brush brush = new SolidBrush(PlotForm.ces.Curves[ResultKind.Realization.ToString()].Color);
+                object tag = PlotForm.ActivePane.Curves[ResultKind.Realization.ToString()].Tag;
+                Brush brush = new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.Realization.ToString()].Color);
                 Font font = new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular);
 
                 graphics.DrawString(ResourceStringCache.GetString(123441329) + tag, font, brush, 0, PlotForm.PendingUpdates);
@@ -1541,9 +1541,9 @@ internal sealed class PlotPainter
         {
             // A lookup by label returns a single curve. When several External curves exist, only
             // one of them is listed here.
-            if (PlotForm.ces.Curves[ResultKind.External.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.External.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.External.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.External.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ActivePane.Curves[ResultKind.External.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.External.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
         }
@@ -1552,9 +1552,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.StdDev.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.StdDev.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.StdDev.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.StdDev.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ActivePane.Curves[ResultKind.StdDev.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.StdDev.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
         }
@@ -1563,9 +1563,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.EnvUp.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.EnvUp.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ActivePane.Curves[ResultKind.EnvUp.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.EnvUp.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
 
@@ -1575,9 +1575,9 @@ internal sealed class PlotPainter
         }
         try
         {
-            if (PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].IsVisible)
+            if (PlotForm.ActivePane.Curves[ResultKind.EnvDw.ToString()].IsVisible)
             {
-                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ces.Curves[ResultKind.EnvDw.ToString()].Color), 0, PlotForm.PendingUpdates);
+                e.Graphics.DrawString(ResourceStringCache.GetString(123441329) + PlotForm.ActivePane.Curves[ResultKind.EnvDw.ToString()].Tag, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), new SolidBrush(PlotForm.ActivePane.Curves[ResultKind.EnvDw.ToString()].Color), 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;
             }
         }

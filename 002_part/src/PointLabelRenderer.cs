@@ -37,14 +37,14 @@ internal sealed class PointLabelRenderer
 	public static void DrawLabels(object sender, Canvas2DRenderEventArgs e)
 	{
 		// Labels are drawn whatever tab is selected.
-		if (LabelsVisible && !State.IsBusy)
+		if (LabelsVisible && !State.IsMiddleButtonDown)
 		{
-			for (int row = 0; row < State.model.RowCount; row++)
+			for (int row = 0; row < State.ModelData.RowCount; row++)
 			{
 				// Rows may differ in length, so each row's own node count bounds the columns.
-				for (int col = 0; col < State.model.Nodes[row].Count(); col++)
+				for (int col = 0; col < State.ModelData.Nodes[row].Count(); col++)
 				{
-					Cell cell = State.model.Nodes[row][col];
+					Cell cell = State.ModelData.Nodes[row][col];
 					if (cell.ShowLabel)
 					{
 						// Only types 1 to 5 get a label; other types draw nothing even with

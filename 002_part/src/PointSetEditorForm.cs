@@ -285,7 +285,7 @@ public sealed partial class PointSetEditorForm : Form
         {
             // ActiveGroup is taken from the trimmed Text, not Name. Group Text has a suffix
             // appended in RebuildTree.
-            PointSetEditorForm.SharedState.ActiveGroup = this.TreeView.SelectedNode.Text.Trim();
+            PointSetEditorForm.SharedState.CurrentName = this.TreeView.SelectedNode.Text.Trim();
             Font font2 = new Font(this.TreeView.Font, FontStyle.Bold);
             this.TreeView.SelectedNode.NodeFont = font2;
         }
@@ -424,7 +424,7 @@ public sealed partial class PointSetEditorForm : Form
                 groupContext.Node.ImageIndex = 0;
                 groupContext.Node.SelectedImageIndex = 0;
                 groupContext.Node.NodeFont = this.regularFont;
-                if (groupName == PointSetEditorForm.SharedState.ActiveGroup.Trim())
+                if (groupName == PointSetEditorForm.SharedState.CurrentName.Trim())
                 {
                     Font nodeFont = new Font(this.TreeView.Font, FontStyle.Bold);
                     groupContext.Node.NodeFont = nodeFont;
@@ -690,9 +690,9 @@ public sealed partial class PointSetEditorForm : Form
                     this.TreeView.Nodes[0].Nodes.Remove(context.Node);
                     // When the active group was deleted and others remain, the first remaining
                     // name in UsedNames becomes active and the first group node is shown bold.
-                    if (context.Node.Name == PointSetEditorForm.SharedState.ActiveGroup && PointSetEditorForm.SharedState.UsedNames.Count > 0)
+                    if (context.Node.Name == PointSetEditorForm.SharedState.CurrentName && PointSetEditorForm.SharedState.UsedNames.Count > 0)
                     {
-                        PointSetEditorForm.SharedState.ActiveGroup = PointSetEditorForm.SharedState.UsedNames.First<string>();
+                        PointSetEditorForm.SharedState.CurrentName = PointSetEditorForm.SharedState.UsedNames.First<string>();
                         this.TreeView.Nodes[0].Nodes[0].NodeFont = this.boldFont;
                     }
                 }

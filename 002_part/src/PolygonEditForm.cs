@@ -351,10 +351,10 @@ public sealed partial class PolygonEditForm : Form
     {
         // Snapping overwrites the cursor with the snap grid point chosen by ActiveSelection. Later
         // handlers then read the snapped position from CursorWorldPoint.
-        if (Document.SnapEnabled && ActiveSelection.Current != null)
+        if (Document.IsOrthogonalMode && ActiveSelection.Current != null)
         {
-            Document.CursorWorldPoint.X = Document.SnapGrid.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
-            Document.CursorWorldPoint.Y = Document.SnapGrid.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
+            Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
+            Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
         }
         ((Control) Document.Canvas).Invalidate();
     }
@@ -504,10 +504,10 @@ public sealed partial class PolygonEditForm : Form
         // changes through the typed boxes and the Done button instead.
         if (e.Button == MouseButtons.Left && SelectedPointIndex != -1 && readOnlyCheck.Checked && CurrentShape != null)
         {
-            if (Document.SnapEnabled && ActiveSelection.Current != null)
+            if (Document.IsOrthogonalMode && ActiveSelection.Current != null)
             {
-                Document.CursorWorldPoint.X = Document.SnapGrid.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
-                Document.CursorWorldPoint.Y = Document.SnapGrid.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
+                Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
+                Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
             }
             CurrentShape.Points[SelectedPointIndex] = Document.CursorWorldPoint;
             if (CurrentShape.IsClosed)

@@ -44,7 +44,7 @@ internal sealed class PolygonOverlay2
                 System.Drawing.PointF lastPoint = new System.Drawing.PointF(Host.PointsBuffer[Host.PointsBuffer.Count - 1].X, Host.PointsBuffer[Host.PointsBuffer.Count - 1].Y);
                 e.Graphics.DrawLine(Host.CursorWorldPoint, lastPoint, GeometryHelper.ToWorld(2f), OutlineColor);
             }
-            if (Host.ceg && Host.PointsBuffer.Count > 0)
+            if (Host.IsOrthogonalMode && Host.PointsBuffer.Count > 0)
             {
                 foreach (Shape section in Host.ExtraSections)
                 {

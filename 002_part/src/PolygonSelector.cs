@@ -51,8 +51,8 @@ internal sealed class PolygonSelector {
     /// Shows how many active nodes the polygon holds, in the status label of the shape dialog.
     /// </summary>
     public static void UpdateLabelCount() {
-        int count = CurrentProject.SelectionPoints.Count < 3 || CurrentProject.Data.Edges == null ? 0
-            : CurrentProject.Data.Edges.Count(cell => Geometry.IsInPolygon(cell.GetPoint(), CurrentProject.SelectionPoints));
+        int count = CurrentProject.SelectionPoints.Count < 3 || CurrentProject.ModelData.Edges == null ? 0
+            : CurrentProject.ModelData.Edges.Count(cell => Geometry.IsInPolygon(cell.GetPoint(), CurrentProject.SelectionPoints));
         if (CurrentProject.GridState != null) {
             CurrentProject.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + count + ResourceStringCache.GetString(123463178);
         }

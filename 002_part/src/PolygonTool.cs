@@ -142,10 +142,10 @@ public sealed partial class PolygonTool
 
     private static void OnCanvasMouseMove(object sender, MouseEventArgs e)
     {
-        if ((Editor.SnapToNodes && (ActiveSelection.Current != null)))
+        if ((Editor.IsOrthogonalMode && (ActiveSelection.Current != null)))
         {
-            Editor.CursorWorldPoint.X = Editor.Model.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
-            Editor.CursorWorldPoint.Y = Editor.Model.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
+            Editor.CursorWorldPoint.X = Editor.ModelData.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
+            Editor.CursorWorldPoint.Y = Editor.ModelData.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
         }
         Editor.Canvas.Invalidate();
     }

@@ -77,11 +77,11 @@ public sealed partial class PostProcessor
     /// </summary>
     public static void ApplyElementStates(MainForm form)
     {
-        for (int row = 0; row < form.cew.fxo; row++)
+        for (int row = 0; row < form.ModelData.fxo; row++)
         {
-            for (int column = 0; column < form.cew.fyh[row].Count(); column++)
+            for (int column = 0; column < form.ModelData.fyh[row].Count(); column++)
             {
-                Element element = form.cew.fyh[row][column];
+                Element element = form.ModelData.fyh[row][column];
                 element.IsPlaced = true;
                 element.GetNodes()[0].IsActive = true;
                 element.GetNodes()[1].IsActive = true;
@@ -91,8 +91,8 @@ public sealed partial class PostProcessor
         }
         StatisticsCalculator.UpdateStatistics();
         UpdateSummaries();
-        form.ceh = false;
-        form.cex.fqa(form.TabControl.SelectedIndex);
+        form.IsRegionFiltered = false;
+        form.Renderer.fqa(form.TabControl.SelectedIndex);
     }
 
     /// <summary>
@@ -101,8 +101,8 @@ public sealed partial class PostProcessor
     /// </summary>
     private static void OnDoWork(object sender, DoWorkEventArgs e)
     {
-        Parallel.For(0, mainForm.cew.fxo, ParallelCallbacks.firstPassAction ?? (ParallelCallbacks.firstPassAction = new Action<int>(ParallelCallbacks.Instance.RunFirstPass)));
-        Parallel.For(0, mainForm.cew.fxo, ParallelCallbacks.secondPassAction ?? (ParallelCallbacks.secondPassAction = new Action<int>(ParallelCallbacks.Instance.RunSecondPass)));
+        Parallel.For(0, mainForm.ModelData.fxo, ParallelCallbacks.firstPassAction ?? (ParallelCallbacks.firstPassAction = new Action<int>(ParallelCallbacks.Instance.RunFirstPass)));
+        Parallel.For(0, mainForm.ModelData.fxo, ParallelCallbacks.secondPassAction ?? (ParallelCallbacks.secondPassAction = new Action<int>(ParallelCallbacks.Instance.RunSecondPass)));
     }
 
     private static void OnProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -118,9 +118,9 @@ public sealed partial class PostProcessor
         UpdateSummaries();
         if (mainForm.Toolbar.amw)
         {
-            mainForm.cfb.fal();
+            mainForm.History.fal();
         }
-        mainForm.cex.fqa(mainForm.TabControl.SelectedIndex);
+        mainForm.Renderer.fqa(mainForm.TabControl.SelectedIndex);
     }
 
     private static void UpdateSummaries()

@@ -15,7 +15,7 @@ internal sealed class ProbabilityController
         }
         else if (form.HardwareFault == true)
         {
-            if (Enumerable.Count(form.cew.fyk) > form.RedrawThreshold)
+            if (Enumerable.Count(form.ModelData.fyk) > form.RedrawThreshold)
             {
                 // A GUID-based seed keeps Random instances created in quick succession from
                 // sharing a time-based seed.

@@ -53,7 +53,7 @@ internal sealed class ProjectLoader
         ProjectLoader.Channels = SaveFileStore.ReadPages(Paths.bwo() + StringTable.Text12);
         // In Debug edit mode the extracted folder is left on disk so it can be inspected; in every
         // other mode it is deleted recursively once it has been read.
-        if (ProjectLoader.CurrentProject.ceo != MainForm.EditMode.Debug)
+        if (ProjectLoader.CurrentProject.CurrentEditMode != MainForm.EditMode.Debug)
         {
             Directory.Delete(Paths.bwo() + StringTable.Text12, true);
         }

@@ -41,20 +41,20 @@ internal sealed class ProjectStorage
             sw.WriteLine("theme|" + cs.LastActionStamp.ToString());
             sw.WriteLine(ResourceStringCache.GetString(123367024));
             sw.WriteLine("units|" + SolverRunner.mode.ToString());
-            sw.WriteLine("length|" + cs.Data.Kind.ToString());
-            sw.WriteLine("note_size|" + cs.Data.LowerPercentile.ToString());
-            sw.WriteLine("note_size_axis|" + cs.Data.UpperPercentile.ToString());
+            sw.WriteLine("length|" + cs.ModelData.Kind.ToString());
+            sw.WriteLine("note_size|" + cs.ModelData.LowerPercentile.ToString());
+            sw.WriteLine("note_size_axis|" + cs.ModelData.UpperPercentile.ToString());
             // Max throws on an empty list, so cls_count is written only when at least one label
             // exists.
-            if (cs.Data.Labels.Count > 0)
+            if (cs.ModelData.Labels.Count > 0)
             {
-                sw.WriteLine("cls_count|" + cs.Data.Labels.Max().ToString());
+                sw.WriteLine("cls_count|" + cs.ModelData.Labels.Max().ToString());
             }
             sw.WriteLine(ResourceStringCache.GetString(123367024));
 
             // Each label gets its own cls_name line, and the loader appends them in file order, so
             // list order survives a round trip.
-            foreach (string item in cs.Data.Labels)
+            foreach (string item in cs.ModelData.Labels)
             {
                 sw.WriteLine("cls_name|" + item.ToString());
             }
@@ -66,14 +66,14 @@ internal sealed class ProjectStorage
             sw.WriteLine("scale|" + cs.Clipboard.Scale());
             sw.WriteLine(ResourceStringCache.GetString(123367024));
 
-            sw.WriteLine("model_lineweight|" + cs.Data.Threshold);
+            sw.WriteLine("model_lineweight|" + cs.ModelData.Threshold);
             sw.WriteLine(ResourceStringCache.GetString(123367024));
 
-            sw.WriteLine("divider_type|" + cs.Data.SampleCount);
-            sw.WriteLine("divider_lineweight|" + cs.Data.Weight);
+            sw.WriteLine("divider_type|" + cs.ModelData.SampleCount);
+            sw.WriteLine("divider_lineweight|" + cs.ModelData.Weight);
             sw.WriteLine(ResourceStringCache.GetString(123367024));
 
-            sw.WriteLine("visible|" + cs.Data.IsEnabled.ToString());
+            sw.WriteLine("visible|" + cs.ModelData.IsEnabled.ToString());
             sw.WriteLine(ResourceStringCache.GetString(123367024));
         }
         finally
@@ -94,7 +94,7 @@ internal sealed class ProjectStorage
 
         // Labels are reset before reading so loaded cls_name entries never add to the labels
         // already in memory.
-        cs.Data.Labels = new List<String>();
+        cs.ModelData.Labels = new List<String>();
         string[] metaData;
 
         StreamReader sr = new StreamReader(fileName);
@@ -120,27 +120,27 @@ internal sealed class ProjectStorage
 
                 if (metaData.Count() > 1 && metaData[0] == "length")
                 {
-                    cs.Data.Kind = Geometry.ParseEnum<ChartData.PlotMode>(metaData[1]);
+                    cs.ModelData.Kind = Geometry.ParseEnum<ChartData.PlotMode>(metaData[1]);
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "note_size")
                 {
-                    cs.Data.LowerPercentile = Convert.ToSingle(metaData[1]);
+                    cs.ModelData.LowerPercentile = Convert.ToSingle(metaData[1]);
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "note_size_axis")
                 {
-                    cs.Data.UpperPercentile = Convert.ToSingle(metaData[1]);
+                    cs.ModelData.UpperPercentile = Convert.ToSingle(metaData[1]);
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "cls_count")
                 {
-                    cs.Data.FontFamily = metaData[1];
+                    cs.ModelData.FontFamily = metaData[1];
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "cls_name")
                 {
-                    cs.Data.Labels.Add(metaData[1]);
+                    cs.ModelData.Labels.Add(metaData[1]);
                 }
 
                 // base_units sets the same mode as units, so whichever line comes later in the
@@ -172,22 +172,22 @@ internal sealed class ProjectStorage
 
                 if (metaData.Count() > 1 && metaData[0] == "model_lineweight")
                 {
-                    cs.Data.Threshold = Convert.ToSingle(metaData[1]);
+                    cs.ModelData.Threshold = Convert.ToSingle(metaData[1]);
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "divider_type")
                 {
-                    cs.Data.SampleCount = Convert.ToInt32(metaData[1]);
+                    cs.ModelData.SampleCount = Convert.ToInt32(metaData[1]);
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "divider_lineweight")
                 {
-                    cs.Data.Weight = Convert.ToSingle(metaData[1]);
+                    cs.ModelData.Weight = Convert.ToSingle(metaData[1]);
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "visible")
                 {
-                    cs.Data.IsEnabled = Convert.ToBoolean(metaData[1]);
+                    cs.ModelData.IsEnabled = Convert.ToBoolean(metaData[1]);
                 }
             }
         }

@@ -9,28 +9,28 @@ internal sealed class ProximityMarker
     /// </summary>
     public static void MarkNearbyElements(MainForm project)
     {
-        Parallel.For(0, project.Data.Width, (layer) => {
+        Parallel.For(0, project.ModelData.Width, (layer) => {
 
-            for (int index = 0; index < project.Data.NodesByLayer[layer].Count; index++)
+            for (int index = 0; index < project.ModelData.NodesByLayer[layer].Count; index++)
             {       
-                if (Geometry.Distance(project.Data.NodesByLayer[layer][index].Center, PointTool.AnchorPoint) <= PointTool.radius)
+                if (Geometry.Distance(project.ModelData.NodesByLayer[layer][index].Center, PointTool.AnchorPoint) <= PointTool.radius)
                 {
-                    project.Data.NodesByLayer[layer][index].IsMarked = true;
+                    project.ModelData.NodesByLayer[layer][index].IsMarked = true;
                 }
             }
         });
 
         List<Element> marked = new List<Element>();
 
-        for (int layer = 0; layer<project.Data.Width; layer++)
+        for (int layer = 0; layer<project.ModelData.Width; layer++)
         {
             // Scanning backwards keeps indices valid while elements are collected for removal.
-            for (int index = project.Data.NodesByLayer[layer].Count-1; index>=0; index--)
+            for (int index = project.ModelData.NodesByLayer[layer].Count-1; index>=0; index--)
             {
-                if (Geometry.Distance(project.Data.NodesByLayer[layer][index].Center, PointTool.AnchorPoint) <= PointTool.radius)
+                if (Geometry.Distance(project.ModelData.NodesByLayer[layer][index].Center, PointTool.AnchorPoint) <= PointTool.radius)
                 {
-                    project.Data.NodesByLayer[layer][index].IsMarked = true;
-                    marked.Add(project.Data.NodesByLayer[layer][index]);
+                    project.ModelData.NodesByLayer[layer][index].IsMarked = true;
+                    marked.Add(project.ModelData.NodesByLayer[layer][index]);
                 }
             }
         }

@@ -119,12 +119,12 @@ public sealed class RegionForm : System.Windows.Forms.Form
             SecondaryRegionMenu.DropDownItems.Add(dMenu);
         }
 
-        xSign = System.Math.Sign(owner.cew.fzd);
+        xSign = System.Math.Sign(owner.ModelData.fzd);
         if (xSign == 0)
         {
             xSign = 1;
         }
-        ySign = System.Math.Sign(owner.cew.fze);
+        ySign = System.Math.Sign(owner.ModelData.fze);
         if (ySign == 0)
         {
             ySign = 1;
@@ -146,16 +146,16 @@ public sealed class RegionForm : System.Windows.Forms.Form
         }
         LayerGrid.ClearSelection();
 
-        if (owner.ceh)
+        if (owner.IsRegionFiltered)
         {
-            Overlay.SetRectangle(true, System.Drawing.Color.Black, owner.cej, owner.cek);
+            Overlay.SetRectangle(true, System.Drawing.Color.Black, owner.DragStart, owner.DragEnd);
             owner.Canvas.Invalidate();
         }
 
-        XMinBox.Text = owner.cew.fyx.ToString(ResourceStringCache.GetString(123381830));
-        YMinBox.Text = owner.cew.fyy.ToString(ResourceStringCache.GetString(123381830));
-        XMaxBox.Text = owner.cew.fyz.ToString(ResourceStringCache.GetString(123381830));
-        YMaxBox.Text = owner.cew.fza.ToString(ResourceStringCache.GetString(123381830));
+        XMinBox.Text = owner.ModelData.fyx.ToString(ResourceStringCache.GetString(123381830));
+        YMinBox.Text = owner.ModelData.fyy.ToString(ResourceStringCache.GetString(123381830));
+        XMaxBox.Text = owner.ModelData.fyz.ToString(ResourceStringCache.GetString(123381830));
+        YMaxBox.Text = owner.ModelData.fza.ToString(ResourceStringCache.GetString(123381830));
     }
 
     private void RegionForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
@@ -412,7 +412,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
             XMaxBox.Text = System.Math.Max(selectStart.X, selectEnd.X).ToString();
             YMaxBox.Text = System.Math.Max(selectStart.Y, selectEnd.Y).ToString();
 
-            owner.ceh = true;
+            owner.IsRegionFiltered = true;
             Overlay.SetRectangle(true, System.Drawing.Color.Black, selectStart, selectEnd);
 
             selectedNames = new List<string>();
@@ -435,7 +435,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
         var start = new System.Drawing.PointF(System.Convert.ToSingle(XMinBox.Text), System.Convert.ToSingle(YMinBox.Text));
         var end = new System.Drawing.PointF(System.Convert.ToSingle(XMaxBox.Text), System.Convert.ToSingle(YMaxBox.Text));
 
-        owner.ceh = true;
+        owner.IsRegionFiltered = true;
         if (ShowRegionCheck.Checked)
         {
             Overlay.SetRectangle(true, System.Drawing.Color.Black, start, end);
@@ -469,7 +469,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
             owner.Canvas.MouseSelect += TrackCanvasSelection;
             owner.Canvas.MouseUp += Canvas_MouseUp;
 
-            owner.ceh = true;
+            owner.IsRegionFiltered = true;
             Overlay.SetRectangle(true, System.Drawing.Color.Black, start, end);
         }
         else if (!ShowRegionCheck.Checked) //Hidden
@@ -479,7 +479,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
             owner.Canvas.MouseSelect -= TrackCanvasSelection;
             owner.Canvas.MouseUp -= Canvas_MouseUp;
 
-            owner.ceh = false;
+            owner.IsRegionFiltered = false;
             Overlay.Clear();
         }
 
@@ -522,10 +522,10 @@ public sealed class RegionForm : System.Windows.Forms.Form
         owner.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.None;
 
         //Reset the subspace region setting
-        XMinBox.Text = owner.cew.fzd.ToString(ResourceStringCache.GetString(123381830));
-        YMinBox.Text = owner.cew.fze.ToString(ResourceStringCache.GetString(123381830));
-        XMaxBox.Text = owner.cew.fzf.ToString(ResourceStringCache.GetString(123381830));
-        YMaxBox.Text = owner.cew.fzg.ToString(ResourceStringCache.GetString(123381830));
+        XMinBox.Text = owner.ModelData.fzd.ToString(ResourceStringCache.GetString(123381830));
+        YMinBox.Text = owner.ModelData.fze.ToString(ResourceStringCache.GetString(123381830));
+        XMaxBox.Text = owner.ModelData.fzf.ToString(ResourceStringCache.GetString(123381830));
+        YMaxBox.Text = owner.ModelData.fzg.ToString(ResourceStringCache.GetString(123381830));
         ShowRegionCheck.Checked = false;
 
         foreach (System.Windows.Forms.ToolStripMenuItem ptsm in RegionMenu.DropDownItems)

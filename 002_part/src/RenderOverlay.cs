@@ -35,13 +35,13 @@ class RenderOverlay
     private static void OnRender(object sender, Canvas2DRenderEventArgs e)
     {
         // Nothing is drawn while Owner.cel is set, even if rendering is enabled.
-        if (IsRenderEnabled && !Owner.cel)
+        if (IsRenderEnabled && !Owner.IsMiddleButtonDown)
         {
-            for (int i = 0; i < Owner.cew.fxo; i++)
+            for (int i = 0; i < Owner.ModelData.fxo; i++)
             {
-                for (int j = 0; j < Owner.cew.fyh[i].Count(); j++)
+                for (int j = 0; j < Owner.ModelData.fyh[i].Count(); j++)
                 {
-                    Element sp = Owner.cew.fyh[i][j];
+                    Element sp = Owner.ModelData.fyh[i][j];
                     // Only placed elements are labelled. The label shows the first four nodes' mmr
                     // values, then Kind and Role. GetNodes must return at least four nodes.
                     if (sp.IsPlaced)

@@ -70,14 +70,14 @@ public sealed partial class RibbonPanel : UserControl {
 		// Parallel.For hands each index in 0..fxo-1 to ResetElements exactly once, and that call
 		// only touches the elements in fyh[i]. fyh must therefore hold at least fxo non-null lists
 		// before this runs, which StopAnalysis sets up.
-		Parallel.For(0, MainWindow.cew.fxo, ResetElements);
+		Parallel.For(0, MainWindow.ModelData.fxo, ResetElements);
 		// The stored results are emptied before the tabs and layer list are rebuilt, so no view
 		// refers to old data.
-		MainWindow.cep = 0;
+		MainWindow.ActiveTabIndex = 0;
 
 		// Speicherung wird gleich geleert
-		MainWindow.cew.fyn = new List<Cell>();
-		MainWindow.cew.fys = new List<AnalysisResult>();
+		MainWindow.ModelData.fyn = new List<Cell>();
+		MainWindow.ModelData.fys = new List<AnalysisResult>();
 		MainWindow.ChartSeries = new List<Catalog>();
 
 		foreach (TabPage tb in MainWindow.TabControl.TabPages) {
@@ -114,7 +114,7 @@ public sealed partial class RibbonPanel : UserControl {
 		ModelPart.SetItemValue(0, ToolKind.Grid, false, 100);
 		ModelPart.SetItemValue(0, ToolKind.Block, true, 100);
 		ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-		MainWindow.cex.fqa(0);
+		MainWindow.Renderer.fqa(0);
 		GridOverlay.ShowNodes = true;
 		MainWindow.Canvas.Invalidate();
 
@@ -136,49 +136,49 @@ public sealed partial class RibbonPanel : UserControl {
 	/// <param name="e">Ereignisdaten</param>
 	public void StopAnalysis(object sender, EventArgs e) {
 
-		MainWindow.cew.fxo = 0;
-		MainWindow.cew.fxp = 0;
+		MainWindow.ModelData.fxo = 0;
+		MainWindow.ModelData.fxp = 0;
 		// fxo adds up gcn down the first column of cells and fxp adds up gco along the first row.
 		// For example, three rows with gcn 2, 2 and 4 give fxo = 8, and fxq = 9 counts the node
 		// lines bounding those eight divisions.
-		for (int i = 0; i < MainWindow.cew.fxs; i++) {
-			MainWindow.cew.fxo += MainWindow.cew.fyf[i][0].gcn;
+		for (int i = 0; i < MainWindow.ModelData.fxs; i++) {
+			MainWindow.ModelData.fxo += MainWindow.ModelData.fyf[i][0].gcn;
 		}
-		for (int j = 0; j < MainWindow.cew.fxt; j++) {
-			MainWindow.cew.fxp += MainWindow.cew.fyf[0][j].gco;
+		for (int j = 0; j < MainWindow.ModelData.fxt; j++) {
+			MainWindow.ModelData.fxp += MainWindow.ModelData.fyf[0][j].gco;
 		}
 
-		MainWindow.cew.fxq = MainWindow.cew.fxo + 1;
-		MainWindow.cew.fxr = MainWindow.cew.fxp + 1;
+		MainWindow.ModelData.fxq = MainWindow.ModelData.fxo + 1;
+		MainWindow.ModelData.fxr = MainWindow.ModelData.fxp + 1;
 		// These arrays are sized from the totals just computed, so the summing above must run
 		// first. ResetElements later walks fyh by the same fxo.
-		MainWindow.cew.fyh = new List<Element>[MainWindow.cew.fxo];
-		MainWindow.cew.fyj = new List<Cell>[MainWindow.cew.fxq];
-		MainWindow.cew.fyi = new List<Element>[MainWindow.cew.fxo];
-		MainWindow.cew.fyk = new List<Element>();
-		MainWindow.cew.fyl = new List<Cell>();
+		MainWindow.ModelData.fyh = new List<Element>[MainWindow.ModelData.fxo];
+		MainWindow.ModelData.fyj = new List<Cell>[MainWindow.ModelData.fxq];
+		MainWindow.ModelData.fyi = new List<Element>[MainWindow.ModelData.fxo];
+		MainWindow.ModelData.fyk = new List<Element>();
+		MainWindow.ModelData.fyl = new List<Cell>();
 
-		MainWindow.cew.fzo = new float[MainWindow.cew.fxo];
+		MainWindow.ModelData.fzo = new float[MainWindow.ModelData.fxo];
 
-		for (int i = 0; i < MainWindow.cew.fxs; i++) {
-			for (int j = 0; j < MainWindow.cew.fxt; j++) {
+		for (int i = 0; i < MainWindow.ModelData.fxs; i++) {
+			for (int j = 0; j < MainWindow.ModelData.fxt; j++) {
 				// Only the first corner is seeded with zero. Every other corner gets its index and
 				// group from a corner already set earlier in this same loop.
 				if (i == 0 && j == 0) {
-					MainWindow.cew.fyg[i][j].auj.SetIndex(0);
-					MainWindow.cew.fyg[i][j].auj.SetGroup(0);
+					MainWindow.ModelData.fyg[i][j].auj.SetIndex(0);
+					MainWindow.ModelData.fyg[i][j].auj.SetGroup(0);
 				}
-				MainWindow.cew.fyg[i][j + 1].auj.SetIndex(MainWindow.cew.fyg[i][j].auj.GetIndex());
-				MainWindow.cew.fyg[i][j + 1].auj.SetGroup(MainWindow.cew.fyg[i][j].auj.GetGroup() + MainWindow.cew.fyf[i][j].gco);
+				MainWindow.ModelData.fyg[i][j + 1].auj.SetIndex(MainWindow.ModelData.fyg[i][j].auj.GetIndex());
+				MainWindow.ModelData.fyg[i][j + 1].auj.SetGroup(MainWindow.ModelData.fyg[i][j].auj.GetGroup() + MainWindow.ModelData.fyf[i][j].gco);
 				// Each cell passes its counts on to its right, lower and lower-right corners, so
 				// the corner array must be one larger in both directions than the cell array,
 				// (fxs+1) by (fxt+1). Corners shared by neighbouring cells are written more than
 				// once, and the last write in loop order wins, so changing the loop order can
 				// change the numbering.
-				MainWindow.cew.fyg[i + 1][j + 1].auj.SetIndex(MainWindow.cew.fyg[i][j].auj.GetIndex() + MainWindow.cew.fyf[i][j].gcn);
-				MainWindow.cew.fyg[i + 1][j + 1].auj.SetGroup(MainWindow.cew.fyg[i][j].auj.GetGroup() + MainWindow.cew.fyf[i][j].gco);
-				MainWindow.cew.fyg[i + 1][j].auj.SetIndex(MainWindow.cew.fyg[i][j].auj.GetIndex() + MainWindow.cew.fyf[i][j].gcn);
-				MainWindow.cew.fyg[i + 1][j].auj.SetGroup(MainWindow.cew.fyg[i][j].auj.GetGroup());
+				MainWindow.ModelData.fyg[i + 1][j + 1].auj.SetIndex(MainWindow.ModelData.fyg[i][j].auj.GetIndex() + MainWindow.ModelData.fyf[i][j].gcn);
+				MainWindow.ModelData.fyg[i + 1][j + 1].auj.SetGroup(MainWindow.ModelData.fyg[i][j].auj.GetGroup() + MainWindow.ModelData.fyf[i][j].gco);
+				MainWindow.ModelData.fyg[i + 1][j].auj.SetIndex(MainWindow.ModelData.fyg[i][j].auj.GetIndex() + MainWindow.ModelData.fyf[i][j].gcn);
+				MainWindow.ModelData.fyg[i + 1][j].auj.SetGroup(MainWindow.ModelData.fyg[i][j].auj.GetGroup());
 			}
 		}
 
@@ -204,7 +204,7 @@ public sealed partial class RibbonPanel : UserControl {
 		ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
 		MainWindow.PolylineModeItem.Checked = true;
 		MainWindow.ShowSelectionItem.Checked = false;
-		MainWindow.cex.fqa(0);
+		MainWindow.Renderer.fqa(0);
 
 		GridOverlay.ShowNodes = false;
 		MainWindow.Canvas.Invalidate();
@@ -247,11 +247,11 @@ public sealed partial class RibbonPanel : UserControl {
 	private void SelectControlsIfIn(RectangleF Rect) {
 		List<MeshNode> SelectionList = new List<MeshNode>();
 
-		for (int i = 0; i < MainWindow.cew.fxs; i++) {
-			for (int j = 0; j < MainWindow.cew.fxt; j++) {
+		for (int i = 0; i < MainWindow.ModelData.fxs; i++) {
+			for (int j = 0; j < MainWindow.ModelData.fxt; j++) {
 				// Each cell is tested through its gcl value against the world rectangle, and the
 				// cell's (i, j) position is stored as the node.
-				if (Geometry.Contains(MainWindow.cew.fyf[i][j].gcl, Rect)) {
+				if (Geometry.Contains(MainWindow.ModelData.fyf[i][j].gcl, Rect)) {
 					SelectionList.Add(new MeshNode(i, j));
 				}
 			}
@@ -481,8 +481,8 @@ public sealed partial class RibbonPanel : UserControl {
 	/// </summary>
 	/// <param name="i">Netzelement "x"-Richtung</param>
 	private void ResetElements(int i) {
-		for (int j = 0; j < MainWindow.cew.fyh[i].Count(); j++) {
-			Element tu = MainWindow.cew.fyh[i][j];
+		for (int j = 0; j < MainWindow.ModelData.fyh[i].Count(); j++) {
+			Element tu = MainWindow.ModelData.fyh[i][j];
 			tu.MaterialIndex = 0;
 			tu.GetNodes()[0].IsLocked = false;
 			tu.GetNodes()[1].IsLocked = false;

@@ -36,7 +36,7 @@ internal sealed class SampleSummary {
         value = 0f;
         minimum = float.MaxValue;
         maximum = float.MinValue;
-        foreach (var cell in Host.Data.Edges) {
+        foreach (var cell in Host.ModelData.Edges) {
             if (cell.IsSelected) {
                 if (kind == ToolKind.PeakXAcc) {
                     value = cell.PeakXAcc;
@@ -126,7 +126,7 @@ internal sealed class SampleSummary {
         var values = new List<float>();
         var minimum = float.MaxValue;
         var maximum = float.MinValue;
-        foreach (var cell in Host.Data.Edges) {
+        foreach (var cell in Host.ModelData.Edges) {
             if (cell.IsSelected) {
                 if (kind == ToolKind.PeakXAcc) {
                     value = cell.PeakXAccSteps[step].Average();

@@ -15,31 +15,31 @@ internal sealed class SegmentBuilder
     /// </summary>
     public static void BuildSegments()
     {
-        Project.cew.Annotations = new List<Line>();
+        Project.ModelData.Annotations = new List<Line>();
         // NodesByGroup and NodesByLayer are indexed from 0 to Width - 1, so both must hold at
         // least Width lists.
-        for (int i = 0; i < Project.cew.Width; i++)
+        for (int i = 0; i < Project.ModelData.Width; i++)
         {
-            for (int j = 0; j < Project.cew.NodesByGroup[i].Count<Element>(); j++)
+            for (int j = 0; j < Project.ModelData.NodesByGroup[i].Count<Element>(); j++)
             {
-                Element element = Project.cew.NodesByGroup[i][j];
+                Element element = Project.ModelData.NodesByGroup[i][j];
                 bool hasFirst = false;
                 bool hasSecond = false;
                 bool hasThird = false;
                 bool hasFourth = false;
-                if (Project.cew.UniquePoints.Contains(element.GetNodes()[0].GetPoint()))
+                if (Project.ModelData.UniquePoints.Contains(element.GetNodes()[0].GetPoint()))
                 {
                     hasFirst = true;
                 }
-                if (Project.cew.UniquePoints.Contains(element.GetNodes()[1].GetPoint()))
+                if (Project.ModelData.UniquePoints.Contains(element.GetNodes()[1].GetPoint()))
                 {
                     hasSecond = true;
                 }
-                if (Project.cew.UniquePoints.Contains(element.GetNodes()[2].GetPoint()))
+                if (Project.ModelData.UniquePoints.Contains(element.GetNodes()[2].GetPoint()))
                 {
                     hasThird = true;
                 }
-                if (Project.cew.UniquePoints.Contains(element.GetNodes()[3].GetPoint()))
+                if (Project.ModelData.UniquePoints.Contains(element.GetNodes()[3].GetPoint()))
                 {
                     hasFourth = true;
                 }
@@ -47,62 +47,62 @@ internal sealed class SegmentBuilder
                 // An edge shared by two elements can therefore be added twice.
                 if (hasFirst & hasSecond)
                 {
-                    Project.cew.Annotations.Add(new Line(element.GetNodes()[0], element.GetNodes()[1]));
+                    Project.ModelData.Annotations.Add(new Line(element.GetNodes()[0], element.GetNodes()[1]));
                 }
                 if (hasSecond & hasThird)
                 {
-                    Project.cew.Annotations.Add(new Line(element.GetNodes()[1], element.GetNodes()[2]));
+                    Project.ModelData.Annotations.Add(new Line(element.GetNodes()[1], element.GetNodes()[2]));
                 }
                 if (hasThird & hasFourth)
                 {
-                    Project.cew.Annotations.Add(new Line(element.GetNodes()[2], element.GetNodes()[3]));
+                    Project.ModelData.Annotations.Add(new Line(element.GetNodes()[2], element.GetNodes()[3]));
                 }
                 if (hasFourth & hasFirst)
                 {
-                    Project.cew.Annotations.Add(new Line(element.GetNodes()[3], element.GetNodes()[0]));
+                    Project.ModelData.Annotations.Add(new Line(element.GetNodes()[3], element.GetNodes()[0]));
                 }
             }
         }
-        for (int k = 0; k < Project.cew.Width; k++)
+        for (int k = 0; k < Project.ModelData.Width; k++)
         {
-            if (Project.cew.NodesByLayer[k].Count > 0)
+            if (Project.ModelData.NodesByLayer[k].Count > 0)
             {
                 // Node 0 to node 3 of the first element is the edge at the start of the layer;
                 // node 1 to node 2 of the last element is the edge at the end.
-                Cell startA = Project.cew.NodesByLayer[k][0].GetNodes()[0];
-                Cell startB = Project.cew.NodesByLayer[k][0].GetNodes()[3];
-                Project.cew.Annotations.Add(new Line(startA, startB));
-                Cell endA = Project.cew.NodesByLayer[k][Project.cew.NodesByLayer[k].Count<Element>() - 1].GetNodes()[1];
-                Cell endB = Project.cew.NodesByLayer[k][Project.cew.NodesByLayer[k].Count<Element>() - 1].GetNodes()[2];
-                Project.cew.Annotations.Add(new Line(endA, endB));
+                Cell startA = Project.ModelData.NodesByLayer[k][0].GetNodes()[0];
+                Cell startB = Project.ModelData.NodesByLayer[k][0].GetNodes()[3];
+                Project.ModelData.Annotations.Add(new Line(startA, startB));
+                Cell endA = Project.ModelData.NodesByLayer[k][Project.ModelData.NodesByLayer[k].Count<Element>() - 1].GetNodes()[1];
+                Cell endB = Project.ModelData.NodesByLayer[k][Project.ModelData.NodesByLayer[k].Count<Element>() - 1].GetNodes()[2];
+                Project.ModelData.Annotations.Add(new Line(endA, endB));
             }
         }
-        for (int l = 0; l < Project.cew.Width; l++)
+        for (int l = 0; l < Project.ModelData.Width; l++)
         {
-            foreach (Element current in Project.cew.NodesByLayer[l])
+            foreach (Element current in Project.ModelData.NodesByLayer[l])
             {
                 Cell lowerA = current.GetNodes()[0];
                 Cell lowerB = current.GetNodes()[1];
-                Project.cew.Annotations.Add(new Line(lowerA, lowerB));
+                Project.ModelData.Annotations.Add(new Line(lowerA, lowerB));
             }
             // The loop stops after the first non-empty layer, so only the lowest populated layer
             // contributes bottom edges.
-            if (Project.cew.NodesByLayer[l].Count<Element>() > 0)
+            if (Project.ModelData.NodesByLayer[l].Count<Element>() > 0)
             {
                 break;
             }
         }
-        for (int layer = Project.cew.Width - 1; layer >= 0; layer--)
+        for (int layer = Project.ModelData.Width - 1; layer >= 0; layer--)
         {
-            foreach (Element current2 in Project.cew.NodesByLayer[layer])
+            foreach (Element current2 in Project.ModelData.NodesByLayer[layer])
             {
                 Cell upperA = current2.GetNodes()[2];
                 Cell upperB = current2.GetNodes()[3];
-                Project.cew.Annotations.Add(new Line(upperA, upperB));
+                Project.ModelData.Annotations.Add(new Line(upperA, upperB));
             }
             // Scanning downward, the first non-empty layer found is the highest one, and only it
             // contributes top edges.
-            if (Project.cew.NodesByLayer[layer].Count<Element>() > 0)
+            if (Project.ModelData.NodesByLayer[layer].Count<Element>() > 0)
             {
                 break;
             }

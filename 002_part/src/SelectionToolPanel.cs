@@ -139,7 +139,7 @@ public sealed class SelectionToolPanel : UserControl
 
 	void ToggleInRect(RectangleF area)
 	{
-		foreach (Cell cell in Editor.cew.fyl)
+		foreach (Cell cell in Editor.ModelData.fyl)
 		{
 			if (Geometry.Contains(cell.GetPoint(), area))
 			{
@@ -147,8 +147,8 @@ public sealed class SelectionToolPanel : UserControl
 				// 3 and is added, so a cell moves between the two states.
 				if (cell.Marker == 3)
 				{
-					int index = Editor.cew.fyn.FindIndex(c => c == cell);
-					Editor.cew.fyn.RemoveAt(index);
+					int index = Editor.ModelData.fyn.FindIndex(c => c == cell);
+					Editor.ModelData.fyn.RemoveAt(index);
 					// The counter keeps its last value, so a cell in any other state takes
 					// whatever the previous toggled cell received.
 					MouseSelectionModeCounter = 0;
@@ -156,7 +156,7 @@ public sealed class SelectionToolPanel : UserControl
 				else if (cell.Marker == 0)
 				{
 					cell.IsSelected = true;
-					Editor.cew.fyn.Add(cell);
+					Editor.ModelData.fyn.Add(cell);
 					MouseSelectionModeCounter = 3;
 				}
 				cell.Marker = MouseSelectionModeCounter;
@@ -166,7 +166,7 @@ public sealed class SelectionToolPanel : UserControl
 		CellStateStore.RunWriter();
 		// fyn is kept sorted by state after every change; the list is replaced, not sorted in
 		// place.
-		Editor.cew.fyn = Editor.cew.fyn.OrderBy(f => f.Marker).ToList();
+		Editor.ModelData.fyn = Editor.ModelData.fyn.OrderBy(f => f.Marker).ToList();
 	}
 
 	void OnCanvasMouseDown(object sender, MouseEventArgs e)
@@ -181,12 +181,12 @@ public sealed class SelectionToolPanel : UserControl
 				switch (ActiveSelection.Current.Marker)
 				{
 					case 3:
-						Editor.cew.fyn.Remove(ActiveSelection.Current);
+						Editor.ModelData.fyn.Remove(ActiveSelection.Current);
 						MouseSelectionModeCounter = 0;
 						break;
 					case 0:
 						ActiveSelection.Current.IsSelected = true;
-						Editor.cew.fyn.Add(ActiveSelection.Current);
+						Editor.ModelData.fyn.Add(ActiveSelection.Current);
 						MouseSelectionModeCounter = 3;
 						break;
 				}
@@ -195,7 +195,7 @@ public sealed class SelectionToolPanel : UserControl
 			}
 		}
 		// Runs on every mouse down, even when nothing was toggled.
-		Editor.cew.fyn = Editor.cew.fyn.OrderBy(f => f.Marker).ToList();
+		Editor.ModelData.fyn = Editor.ModelData.fyn.OrderBy(f => f.Marker).ToList();
 	}
 
 	void OnCanvasMouseMove(object sender, MouseEventArgs e)
@@ -210,8 +210,8 @@ public sealed class SelectionToolPanel : UserControl
 		if(MessageBox.Show(ResourceStringCache.GetString(123452649), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
 		{
 			UncheckOtherTools(null);
-			var pp = new PointF(Editor.cew.fyx, Editor.cew.fyy);
-			var pq = new PointF(Editor.cew.fyz, Editor.cew.fza);
+			var pp = new PointF(Editor.ModelData.fyx, Editor.ModelData.fyy);
+			var pq = new PointF(Editor.ModelData.fyz, Editor.ModelData.fza);
 			var t = new RectangleF(Math.Min(pp.X, pq.X), Math.Min(pp.Y, pq.Y), Math.Abs(pp.X - pq.X), Math.Abs(pp.Y - pq.Y));
 			// Inflated by 1 on each side so cells lying on the bounding box edge still count as
 			// inside.
@@ -227,8 +227,8 @@ public sealed class SelectionToolPanel : UserControl
 		if(MessageBox.Show(ResourceStringCache.GetString(123452657), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
 		{
 			UncheckOtherTools(null);
-			var pp = new PointF(Editor.cew.fyx, Editor.cew.fyy);
-			var pq = new PointF(Editor.cew.fyz, Editor.cew.fza);
+			var pp = new PointF(Editor.ModelData.fyx, Editor.ModelData.fyy);
+			var pq = new PointF(Editor.ModelData.fyz, Editor.ModelData.fza);
 			var t = new RectangleF(Math.Min(pp.X, pq.X), Math.Min(pp.Y, pq.Y), Math.Abs(pp.X - pq.X), Math.Abs(pp.Y - pq.Y));
 			t.Inflate(1,1);
 
@@ -242,8 +242,8 @@ public sealed class SelectionToolPanel : UserControl
 		MouseSelectionModeCounter	= state;
 		// fyn is rebuilt from scratch: with state 0 it ends empty, with state 3 it holds every
 		// cell in the area.
-		Editor.cew.fyn = new List<Cell>();
-		foreach (var g in Editor.cew.fyl)
+		Editor.ModelData.fyn = new List<Cell>();
+		foreach (var g in Editor.ModelData.fyl)
 		{
 			if (Geometry.Contains(g.GetPoint(), area))
 			{
@@ -252,7 +252,7 @@ public sealed class SelectionToolPanel : UserControl
 				if (MouseSelectionModeCounter != 0)
 				{
 					g.IsSelected = true;
-					Editor.cew.fyn.Add(g);
+					Editor.ModelData.fyn.Add(g);
 				}
 			}
 		}
@@ -295,7 +295,7 @@ public sealed class SelectionToolPanel : UserControl
 	{
 		DialogResult m;
 		// Only Measure mode asks anything; every mode still resets fyr and redraws below.
-		switch(Editor.ceo)
+		switch(Editor.CurrentEditMode)
 		{
 			case MainForm.EditMode.Measure :
 				m = MessageBox.Show(ResourceStringCache.GetString(123452736), Messages.gww, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -303,7 +303,7 @@ public sealed class SelectionToolPanel : UserControl
 				{
 					ViewResetter.gdk(Editor,-1);
 					CanvasOverlay.StopOverlay();
-					Editor.cew.fyt = new List<PointF>();
+					Editor.ModelData.fyt = new List<PointF>();
 					PointTool.SetMode(Editor,ModeKind.Normal);
 				}
 				else if(m==DialogResult.No)
@@ -320,7 +320,7 @@ public sealed class SelectionToolPanel : UserControl
 				else if(m==DialogResult.Cancel)
 				{
 					CanvasOverlay.StopOverlay();
-					Editor.cew.fyt = new List<PointF>();
+					Editor.ModelData.fyt = new List<PointF>();
 					PointTool.SetMode(Editor,ModeKind.Normal);
 
 					// Cancel drops the points but leaves polyline mode checked.
@@ -331,7 +331,7 @@ public sealed class SelectionToolPanel : UserControl
 				break;
 		}
 		// fyr is set to the current number of items in fys.
-		Editor.cew.fyr = Editor.cew.fys.Count;
+		Editor.ModelData.fyr = Editor.ModelData.fys.Count;
 		Editor.Canvas.Invalidate();
 	}
 
@@ -358,7 +358,7 @@ public sealed class SelectionToolPanel : UserControl
 			PolygonSelector.Deactivate();
 			// Entering polyline drawing puts the editor in Measure mode, which
 			// ConfirmPendingChanges checks.
-			Editor.ceo			= MainForm.EditMode.Measure;
+			Editor.CurrentEditMode			= MainForm.EditMode.Measure;
 			PointTool.SetMode(Editor,ModeKind.Normal);
 		}
 		else
@@ -366,7 +366,7 @@ public sealed class SelectionToolPanel : UserControl
 			ModelPart.SetItemValue(0, ToolKind.Polyline, false, 100);
 			Editor.PolylineModeItem.Checked	= false;
 			PolygonSelector.Deactivate();
-			Editor.ceo			= MainForm.EditMode.None;
+			Editor.CurrentEditMode			= MainForm.EditMode.None;
 			PointTool.ResetTool();
 		}
 	}

@@ -67,15 +67,15 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			BatchRunner.elh = VariableKind.Elastic;
 		}
 		bool hasResults = false;
-		if (Document.cew.fyn.Count > 0)
+		if (Document.ModelData.fyn.Count > 0)
 		{
 			hasResults = true;
 		}
-		if (Document.cew.fys.Count > 0)
+		if (Document.ModelData.fys.Count > 0)
 		{
 			hasResults = true;
 		}
-		if (Document.cew.fyo.Count > 0)
+		if (Document.ModelData.fyo.Count > 0)
 		{
 			hasResults = true;
 		}
@@ -219,18 +219,18 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 	
 	private void OnGridModeCheckedChanged(object sender, System.EventArgs e)
 	{
-		Document.ceb = gridModeButton.Checked;
+		Document.IsModified = gridModeButton.Checked;
 		if (gridModeButton.Checked)
 		{
 			DialogResult answer = System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450816), Messages.gww, MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
 			if (answer == System.Windows.Forms.DialogResult.Yes)
 			{
-				if (Document.cew.fyn.Count > 0)
+				if (Document.ModelData.fyn.Count > 0)
 				{
-					System.Threading.Tasks.Parallel.ForEach(Document.cew.fyl, SelectionToolbar.DelegateCache.PartitionResetAction ?? (SelectionToolbar.DelegateCache.PartitionResetAction = new Action<Cell>(SelectionToolbar.DelegateCache.Instance.bef)));
+					System.Threading.Tasks.Parallel.ForEach(Document.ModelData.fyl, SelectionToolbar.DelegateCache.PartitionResetAction ?? (SelectionToolbar.DelegateCache.PartitionResetAction = new Action<Cell>(SelectionToolbar.DelegateCache.Instance.bef)));
 				}
-				Document.cew.fyn = new System.Collections.Generic.List<Cell>();
-				Document.cew.fys = new System.Collections.Generic.List<AnalysisResult>();
+				Document.ModelData.fyn = new System.Collections.Generic.List<Cell>();
+				Document.ModelData.fys = new System.Collections.Generic.List<AnalysisResult>();
 				Document.TabGroups.RemoveRange(1, Document.TabGroups.Count - 1);
 				foreach (string directory in System.IO.Directory.EnumerateDirectories(Paths.bwo() + StringTable.Text10))
 				{
@@ -298,14 +298,14 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 					Document.TabControl.TabPages.Remove(page);
 				}
 			}
-			System.Threading.Tasks.Parallel.For(0, Document.cew.fxq, new System.Action<int>(ResetCellRow));
-			Document.cew.fyo = new System.Collections.Generic.List<MeshNode>();
-			Document.cew.fyn = new System.Collections.Generic.List<Cell>();
-			Document.cew.fys = new System.Collections.Generic.List<AnalysisResult>();
-			Document.cew.fyr = Document.cew.fys.Count;
+			System.Threading.Tasks.Parallel.For(0, Document.ModelData.fxq, new System.Action<int>(ResetCellRow));
+			Document.ModelData.fyo = new System.Collections.Generic.List<MeshNode>();
+			Document.ModelData.fyn = new System.Collections.Generic.List<Cell>();
+			Document.ModelData.fys = new System.Collections.Generic.List<AnalysisResult>();
+			Document.ModelData.fyr = Document.ModelData.fys.Count;
 		}
 		Persistence.gcd(Document);
-		if (Document.ceh)
+		if (Document.IsRegionFiltered)
 		{
 			PostProcessor.ApplyElementStates(Document);
 		}
@@ -321,7 +321,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		if (System.Windows.Forms.MessageBox.Show(Messages.gwy, Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 		{
 			ResetSelection();
-			if (Document.ceh)
+			if (Document.IsRegionFiltered)
 			{
 				PostProcessor.ApplyElementStates(Document);
 			}
@@ -624,10 +624,10 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 	
 	private void ResetCellRow(int row)
 	{
-		for (int column = 0; column < System.Linq.Enumerable.Count(Document.cew.fyj[row]); column++)
+		for (int column = 0; column < System.Linq.Enumerable.Count(Document.ModelData.fyj[row]); column++)
 		{
-			Document.cew.fyj[row][column].BoundaryFlag = 0;
-			Document.cew.fyj[row][column].Marker = 0;
+			Document.ModelData.fyj[row][column].BoundaryFlag = 0;
+			Document.ModelData.fyj[row][column].Marker = 0;
 		}
 	}
 	

@@ -29,7 +29,7 @@ internal sealed class SeriesExtractor
                     {
                         PointPairList points = new PointPairList();
 
-                        foreach (Cell cell in form.Data.Connections)
+                        foreach (Cell cell in form.ModelData.Connections)
                         {
                             x = cell.X;
                             y = cell.ldj[layer][series];

@@ -21,18 +21,18 @@ internal class SessionIO
 
         using (StreamWriter writer = new StreamWriter(Paths.bwo() + StringTable.Text01 + "\\Info.txt"))
         {
-            writer.WriteLine("Chromatograms|" + asd.cew.fxq);
+            writer.WriteLine("Chromatograms|" + asd.ModelData.fxq);
             writer.WriteLine("ChromatogramNumber|Peaks");
-            for (i = 0; i < asd.cew.fxq; i++)
-                writer.WriteLine("ID|" + i + "|" + asd.cew.fyj[i].Count());
+            for (i = 0; i < asd.ModelData.fxq; i++)
+                writer.WriteLine("ID|" + i + "|" + asd.ModelData.fyj[i].Count());
             writer.Close();
         }
 
         using (StreamWriter writer1 = new StreamWriter(Paths.bwo() + StringTable.Text01 + "\\Chromatograms.ch4m"))
         {
-            for (i = 0; i < asd.cew.fxq; i++)
-                for (j = 0; j < asd.cew.fyj[i].Count(); j++)
-                    writer1.WriteLine(asd.cew.fyj[i][j].X + "|" + asd.cew.fyj[i][j].Y + "|" + Convert.ToInt32(asd.cew.fyj[i][j].IsLocked) + "|" + Convert.ToInt32(asd.cew.fyj[i][j].IsFixed) + "|" + asd.cew.fyj[i][j].BoundaryFlag + "|" + asd.cew.fyj[i][j].Marker);
+            for (i = 0; i < asd.ModelData.fxq; i++)
+                for (j = 0; j < asd.ModelData.fyj[i].Count(); j++)
+                    writer1.WriteLine(asd.ModelData.fyj[i][j].X + "|" + asd.ModelData.fyj[i][j].Y + "|" + Convert.ToInt32(asd.ModelData.fyj[i][j].IsLocked) + "|" + Convert.ToInt32(asd.ModelData.fyj[i][j].IsFixed) + "|" + asd.ModelData.fyj[i][j].BoundaryFlag + "|" + asd.ModelData.fyj[i][j].Marker);
             writer1.Close();
         }
     }
@@ -67,15 +67,15 @@ internal class SessionIO
                 {
                     // A "Chromatograms" row must come before any "ID" row, because the ID branch
                     // indexes into the array allocated here.
-                    asd.cew.fxq = Convert.ToInt32(words[1]);
-                    asd.cew.fyj = new List<Cell>[asd.cew.fxq];
+                    asd.ModelData.fxq = Convert.ToInt32(words[1]);
+                    asd.ModelData.fyj = new List<Cell>[asd.ModelData.fxq];
                 }
 
                 if (words[0] == "ID")
                 {
-                    asd.cew.fyj[Convert.ToInt32(words[1])] = new List<Cell>();
+                    asd.ModelData.fyj[Convert.ToInt32(words[1])] = new List<Cell>();
                     for (int k = 0; k < Convert.ToInt32(words[2]); k++)
-                        asd.cew.fyj[Convert.ToInt32(words[1])].Add(new Cell());
+                        asd.ModelData.fyj[Convert.ToInt32(words[1])].Add(new Cell());
                 }
             }
             reader.Close();
@@ -83,41 +83,41 @@ internal class SessionIO
 
         using (StreamReader reader1 = new StreamReader(Paths.bwo() + str + "\\Chromatograms.ch4m"))
         {
-            asd.cew.fyl = new List<Cell>();
-            asd.cew.fzo = new float[(int)asd.cew.fxo];
-            for (i = 0; i < asd.cew.fxq; i++)
+            asd.ModelData.fyl = new List<Cell>();
+            asd.ModelData.fzo = new float[(int)asd.ModelData.fxo];
+            for (i = 0; i < asd.ModelData.fxq; i++)
             {
                 List<Cell> ad = new List<Cell>();
-                for (j = 0; j < asd.cew.fyj[i].Count(); j++)
+                for (j = 0; j < asd.ModelData.fyj[i].Count(); j++)
                 {
                     words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     // ler is called before the fields are assigned, so the values read from the
                     // file are not overwritten.
-                    asd.cew.fyj[i][j].ler();
-                    asd.cew.fyj[i][j].X = Convert.ToSingle(words[0]);
-                    asd.cew.fyj[i][j].Y = Convert.ToSingle(words[1]);
-                    asd.cew.fyj[i][j].IsLocked = Convert.ToBoolean(Convert.ToInt32(words[2]));
-                    asd.cew.fyj[i][j].IsFixed = Convert.ToBoolean(Convert.ToInt32(words[3]));
-                    asd.cew.fyj[i][j].BoundaryFlag = Convert.ToInt32(words[4]);
-                    asd.cew.fyj[i][j].Marker = Convert.ToInt32(words[5]);
-                    asd.cew.fyj[i][j].IsActive = true;
+                    asd.ModelData.fyj[i][j].ler();
+                    asd.ModelData.fyj[i][j].X = Convert.ToSingle(words[0]);
+                    asd.ModelData.fyj[i][j].Y = Convert.ToSingle(words[1]);
+                    asd.ModelData.fyj[i][j].IsLocked = Convert.ToBoolean(Convert.ToInt32(words[2]));
+                    asd.ModelData.fyj[i][j].IsFixed = Convert.ToBoolean(Convert.ToInt32(words[3]));
+                    asd.ModelData.fyj[i][j].BoundaryFlag = Convert.ToInt32(words[4]);
+                    asd.ModelData.fyj[i][j].Marker = Convert.ToInt32(words[5]);
+                    asd.ModelData.fyj[i][j].IsActive = true;
                     // Every loaded peak adds a point to fym, whatever its flags. Points are
                     // appended, because fym is not cleared here.
-                    asd.cew.fym.Add(new System.Drawing.PointF(asd.cew.fyj[i][j].X, asd.cew.fyj[i][j].Y));
+                    asd.ModelData.fym.Add(new System.Drawing.PointF(asd.ModelData.fyj[i][j].X, asd.ModelData.fyj[i][j].Y));
 
                     // Any peak with a positive lcw is marked with lcy and also kept in fyn.
-                    if (asd.cew.fyj[i][j].Marker > 0)
+                    if (asd.ModelData.fyj[i][j].Marker > 0)
                     {
-                        asd.cew.fyj[i][j].IsSelected = true;
-                        asd.cew.fyn.Add(asd.cew.fyj[i][j]);
+                        asd.ModelData.fyj[i][j].IsSelected = true;
+                        asd.ModelData.fyn.Add(asd.ModelData.fyj[i][j]);
                     }
-                    ad.Add(asd.cew.fyj[i][j]);
+                    ad.Add(asd.ModelData.fyj[i][j]);
 
                 }
                 // Each chromatogram's peaks go into fyl in reverse file order. For example, rows
                 // a,b,c then d,e give fyl = c,b,a,e,d.
                 ad.Reverse();
-                asd.cew.fyl.AddRange(ad);
+                asd.ModelData.fyl.AddRange(ad);
             }
             reader1.Close();
         }
@@ -139,27 +139,27 @@ internal class SessionIO
                 words = reader.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 if (words[0] == "Chromatograms")
                 {
-                    asd.cew.fxq = Convert.ToInt32(words[1]);
+                    asd.ModelData.fxq = Convert.ToInt32(words[1]);
                 }
                 if (words[0] == "Peaks")
                 {
-                    asd.cew.fxr = Convert.ToInt32(words[1]);
+                    asd.ModelData.fxr = Convert.ToInt32(words[1]);
                 }
                 if (words[0] == "xLeft")
                 {
-                    asd.cew.fyx = Convert.ToSingle(words[1]);
+                    asd.ModelData.fyx = Convert.ToSingle(words[1]);
                 }
                 if (words[0] == "yBottom")
                 {
-                    asd.cew.fyz = Convert.ToSingle(words[1]);
+                    asd.ModelData.fyz = Convert.ToSingle(words[1]);
                 }
                 if (words[0] == "xRight")
                 {
-                    asd.cew.fyy = Convert.ToSingle(words[1]);
+                    asd.ModelData.fyy = Convert.ToSingle(words[1]);
                 }
                 if (words[0] == "yTop")
                 {
-                    asd.cew.fza = Convert.ToSingle(words[1]);
+                    asd.ModelData.fza = Convert.ToSingle(words[1]);
                 }
             }
             reader.Close();
@@ -167,13 +167,13 @@ internal class SessionIO
 
         using (StreamReader reader1 = new StreamReader(Paths.bwo() + str + "\\Chromatograms.ch4m"))
         {
-            asd.cew.fyj = new List<Cell>[asd.cew.fxq];
-            asd.cew.fyl = new List<Cell>();
-            asd.cew.fzo = new float[(int)asd.cew.fxo];
-            for (int i = 0; i < asd.cew.fxq; i++)
+            asd.ModelData.fyj = new List<Cell>[asd.ModelData.fxq];
+            asd.ModelData.fyl = new List<Cell>();
+            asd.ModelData.fzo = new float[(int)asd.ModelData.fxo];
+            for (int i = 0; i < asd.ModelData.fxq; i++)
             {
                 List<Cell> chromatogram = new List<Cell>();
-                for (int j = 0; j < asd.cew.fxr; j++)
+                for (int j = 0; j < asd.ModelData.fxr; j++)
                 {
                     words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     ch = new Cell();
@@ -189,16 +189,16 @@ internal class SessionIO
                     // Unlike the indexed loader, only peaks with lcx set add a point to fym.
                     // Nothing is added to fyl here.
                     if (ch.ShowLabel)
-                        asd.cew.fym.Add(new System.Drawing.PointF(ch.X, ch.Y));
+                        asd.ModelData.fym.Add(new System.Drawing.PointF(ch.X, ch.Y));
                     chromatogram.Add(ch);
 
                     if (ch.Marker > 0)
                     {
                         ch.IsSelected = true;
-                        asd.cew.fyn.Add(ch);
+                        asd.ModelData.fyn.Add(ch);
                     }
                 }
-                asd.cew.fyj[i] = chromatogram;
+                asd.ModelData.fyj[i] = chromatogram;
             }
             reader1.Close();
         }

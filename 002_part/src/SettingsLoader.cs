@@ -195,6 +195,6 @@ internal sealed class SettingsLoader {
         }
 
         // Redraws the chart so the loaded limits take effect.
-        form.ChartPanel.Plot.Invalidate();
+        form.GraphPanelView.Plot.Invalidate();
     }
 }

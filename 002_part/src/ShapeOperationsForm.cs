@@ -64,7 +64,7 @@ public sealed partial class ShapeOperationsForm : Form {
 
         // FindString matches by prefix, so a stored name can select a longer entry that starts
         // with it.
-        int index = shapeNameCombo.FindString(Context.pPatternName);
+        int index = shapeNameCombo.FindString(Context.CurrentName);
         if (index != -1) {
             shapeNameCombo.SelectedIndex = index;
         } else {

@@ -968,7 +968,7 @@ public sealed partial class ShapeToolbar : UserControl
     public void Sesion_Anterior(object sender, EventArgs e)
     {
         SessionManager.GoToPreviousSession();
-        mainForm.RefreshView(0);
+        mainForm.UpdateTabMenus(0);
     }
     private void Sesion_Siguiente(object sender, EventArgs e)
     {
@@ -984,7 +984,7 @@ public sealed partial class ShapeToolbar : UserControl
     private void Clear_All(object sender, EventArgs e)
     {
         CloseWindows_Transporte_Normal();
-        if (mainForm.ElementStatesActive)
+        if (mainForm.IsRegionFiltered)
         {
             PostProcessor.ApplyElementStates(mainForm);
         }
@@ -1017,7 +1017,7 @@ public sealed partial class ShapeToolbar : UserControl
             Ribbon_Add(null);
             // Volver a la colección guardada
             mainForm.ExtraSections = SavedShapes;
-            if (mainForm.ElementStatesActive)
+            if (mainForm.IsRegionFiltered)
             {
                 PostProcessor.ApplyElementStates(mainForm);
             }

@@ -32,14 +32,14 @@ internal sealed class StartupSequence
 
         // Pending edges are put in node-number order after everything is loaded and before
         // segments are built from them.
-        Project.cew.PendingEdges = Project.cew.PendingEdges.OrderBy(t => t.NodeNumber).ToList();
+        Project.ModelData.PendingEdges = Project.ModelData.PendingEdges.OrderBy(t => t.NodeNumber).ToList();
 
         SegmentBuilder.BuildSegments();
         ViewFitter.FitViewToData();
         DrawingExporter.bxr(Project);
 
         // Redraw happens last so it shows the fully rebuilt state.
-        Project.cey.Refresh();
+        Project.InfoPanel.Refresh();
     }
 
     #endregion Transform

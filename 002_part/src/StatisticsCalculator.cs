@@ -18,7 +18,7 @@ internal sealed partial class StatisticsCalculator
     {
         // Captured before the rebuild, so this refers to the same Data object whose Nodes and
         // Edges lists are reassigned below.
-        var data = Chart.Data;
+        var data = Chart.ModelData;
 
         ComputeBounds();
         BuildSegments();
@@ -41,25 +41,25 @@ internal sealed partial class StatisticsCalculator
 
         // Each max starts at float.MinValue and each min at float.MaxValue, so the first cell
         // overwrites them. With no active cells these sentinels stay in place.
-        Chart.Data.XScale = float.MinValue;
-        Chart.Data.YScale = float.MinValue;
-        Chart.Data.Minimum = float.MaxValue;
-        Chart.Data.Maximum = float.MaxValue;
+        Chart.ModelData.XScale = float.MinValue;
+        Chart.ModelData.YScale = float.MinValue;
+        Chart.ModelData.Minimum = float.MaxValue;
+        Chart.ModelData.Maximum = float.MaxValue;
 
-        Chart.Data.Radius = float.MinValue;
-        Chart.Data.Bias = float.MinValue;
-        Chart.Data.Gap = float.MaxValue;
-        Chart.Data.Thickness = float.MaxValue;
+        Chart.ModelData.Radius = float.MinValue;
+        Chart.ModelData.Bias = float.MinValue;
+        Chart.ModelData.Gap = float.MaxValue;
+        Chart.ModelData.Thickness = float.MaxValue;
 
-        Chart.Data.Edges = new List<Cell>();
-        Chart.Data.UniquePoints = new HashSet<PointF>();
+        Chart.ModelData.Edges = new List<Cell>();
+        Chart.ModelData.UniquePoints = new HashSet<PointF>();
 
-        for (var j = 0; j < Chart.Data.Height; j++)
+        for (var j = 0; j < Chart.ModelData.Height; j++)
         {
             // reverse order
-            for (var ix = Enumerable.Count(Chart.Data.EdgesByLayer[j]) - 1; ix >= 0; ix--)
+            for (var ix = Enumerable.Count(Chart.ModelData.EdgesByLayer[j]) - 1; ix >= 0; ix--)
             {
-                var p = Chart.Data.EdgesByLayer[j][ix];
+                var p = Chart.ModelData.EdgesByLayer[j][ix];
 
                 if (p.IsActive)
                 {
@@ -69,23 +69,23 @@ internal sealed partial class StatisticsCalculator
                     // Neighbor sets are replaced here, so links from an earlier pass are dropped.
                     p.Neighbors = new HashSet<Cell>();
 
-                    Chart.Data.Edges.Add(p);
+                    Chart.ModelData.Edges.Add(p);
                     // A HashSet holds one entry per distinct coordinate. Two cells at the same
                     // point therefore count once here but twice in Edges.
-                    Chart.Data.UniquePoints.Add(p.ToPointF());
+                    Chart.ModelData.UniquePoints.Add(p.ToPointF());
 
                     // min max of active cells
-                    if (Chart.Data.XScale < p.X) { Chart.Data.XScale = p.X; }
-                    if (Chart.Data.YScale < p.Y) { Chart.Data.YScale = p.Y; }
-                    if (Chart.Data.Minimum > p.X) { Chart.Data.Minimum = p.X; }
-                    if (Chart.Data.Maximum > p.Y) { Chart.Data.Maximum = p.Y; }
+                    if (Chart.ModelData.XScale < p.X) { Chart.ModelData.XScale = p.X; }
+                    if (Chart.ModelData.YScale < p.Y) { Chart.ModelData.YScale = p.Y; }
+                    if (Chart.ModelData.Minimum > p.X) { Chart.ModelData.Minimum = p.X; }
+                    if (Chart.ModelData.Maximum > p.Y) { Chart.ModelData.Maximum = p.Y; }
                 }
 
                 // overall min max
-                if (Chart.Data.Radius < p.X) { Chart.Data.Radius = p.X; }
-                if (Chart.Data.Bias < p.Y) { Chart.Data.Bias = p.Y; }
-                if (Chart.Data.Gap > p.X) { Chart.Data.Gap = p.X; }
-                if (Chart.Data.Thickness > p.Y) { Chart.Data.Thickness = p.Y; }
+                if (Chart.ModelData.Radius < p.X) { Chart.ModelData.Radius = p.X; }
+                if (Chart.ModelData.Bias < p.Y) { Chart.ModelData.Bias = p.Y; }
+                if (Chart.ModelData.Gap > p.X) { Chart.ModelData.Gap = p.X; }
+                if (Chart.ModelData.Thickness > p.Y) { Chart.ModelData.Thickness = p.Y; }
             }
         }
     }
@@ -98,31 +98,31 @@ internal sealed partial class StatisticsCalculator
     {
         var id = 1;
 
-        Chart.Data.Connections = new List<Cell>();
-        Chart.Data.Nodes = new List<Element>();
+        Chart.ModelData.Connections = new List<Cell>();
+        Chart.ModelData.Nodes = new List<Element>();
 
         // start and end carry over from the last non-empty layer. If layer 0 is empty, the default
         // (0,0) pair is used.
         PointF start; start = default(PointF);
         PointF end; end = default(PointF);
 
-        for (var i = 0; i < Chart.Data.Width; i++)
+        for (var i = 0; i < Chart.ModelData.Width; i++)
         {
-            if (Enumerable.Count(Chart.Data.NodesByLayer[i]) > 0)
+            if (Enumerable.Count(Chart.ModelData.NodesByLayer[i]) > 0)
             {
                 // Takes items 1 and 2 of the last node's GetNodes() as the reference segment, so
                 // GetNodes() must return at least three items.
-                Chart.Data.Connections.Add(Chart.Data.NodesByLayer[i][Enumerable.Count(Chart.Data.NodesByLayer[i]) - 1].GetNodes()[1]);
-                Chart.Data.Connections.Add(Chart.Data.NodesByLayer[i][Enumerable.Count(Chart.Data.NodesByLayer[i]) - 1].GetNodes()[2]);
+                Chart.ModelData.Connections.Add(Chart.ModelData.NodesByLayer[i][Enumerable.Count(Chart.ModelData.NodesByLayer[i]) - 1].GetNodes()[1]);
+                Chart.ModelData.Connections.Add(Chart.ModelData.NodesByLayer[i][Enumerable.Count(Chart.ModelData.NodesByLayer[i]) - 1].GetNodes()[2]);
 
-                start = new PointF(Chart.Data.NodesByLayer[i][Enumerable.Count(Chart.Data.NodesByLayer[i]) - 1].GetNodes()[1].X, Chart.Data.NodesByLayer[i][Enumerable.Count(Chart.Data.NodesByLayer[i]) - 1].GetNodes()[1].Y);
-                end = new PointF(Chart.Data.NodesByLayer[i][Enumerable.Count(Chart.Data.NodesByLayer[i]) - 1].GetNodes()[2].X, Chart.Data.NodesByLayer[i][Enumerable.Count(Chart.Data.NodesByLayer[i]) - 1].GetNodes()[2].Y);
+                start = new PointF(Chart.ModelData.NodesByLayer[i][Enumerable.Count(Chart.ModelData.NodesByLayer[i]) - 1].GetNodes()[1].X, Chart.ModelData.NodesByLayer[i][Enumerable.Count(Chart.ModelData.NodesByLayer[i]) - 1].GetNodes()[1].Y);
+                end = new PointF(Chart.ModelData.NodesByLayer[i][Enumerable.Count(Chart.ModelData.NodesByLayer[i]) - 1].GetNodes()[2].X, Chart.ModelData.NodesByLayer[i][Enumerable.Count(Chart.ModelData.NodesByLayer[i]) - 1].GetNodes()[2].Y);
             }
 
             // reverse order
-            for (var ix = Enumerable.Count(Chart.Data.NodesByLayer[i]) - 1; ix >= 0; ix--)
+            for (var ix = Enumerable.Count(Chart.ModelData.NodesByLayer[i]) - 1; ix >= 0; ix--)
             {
-                var p = Chart.Data.NodesByLayer[i][ix];
+                var p = Chart.ModelData.NodesByLayer[i][ix];
 
                 if (p.IsPlaced)
                 {
@@ -135,7 +135,7 @@ internal sealed partial class StatisticsCalculator
                     p.Weight = intersectY - p.Center.Y;
                     NeighborLinker.LinkNeighbors(p);
 
-                    Chart.Data.Nodes.Add(p);
+                    Chart.ModelData.Nodes.Add(p);
                 }
             }
 
@@ -150,10 +150,10 @@ internal sealed partial class StatisticsCalculator
                 }
                 else
                 {
-                    Chart.Data.Coefficients = new float[Chart.Data.Width];
+                    Chart.ModelData.Coefficients = new float[Chart.ModelData.Width];
                     // Coefficients is reallocated and filled for every layer on each pass of the
                     // outer loop.
-                    Parallel.For(0, Chart.Data.Width, ParallelTask);
+                    Parallel.For(0, Chart.ModelData.Width, ParallelTask);
                 }
 
                 StressMath.UpdateLayerStress(i);
@@ -161,7 +161,7 @@ internal sealed partial class StatisticsCalculator
         }
 
         // remove duplicates
-        Chart.Data.Connections = Chart.Data.Connections.GroupBy(PointGroupKeySelector).Select(h => h.First()).ToList();
+        Chart.ModelData.Connections = Chart.ModelData.Connections.GroupBy(PointGroupKeySelector).Select(h => h.First()).ToList();
     }
 
     /// <summary>
@@ -169,7 +169,7 @@ internal sealed partial class StatisticsCalculator
     /// </summary>
     private static void BoundsTask()
     {
-        foreach (Element element in Chart.Data.Nodes)
+        foreach (Element element in Chart.ModelData.Nodes)
         {
             element.Offset = LayoutUpdater.Evaluate(element);
         }
@@ -180,7 +180,7 @@ internal sealed partial class StatisticsCalculator
     /// </summary>
     private static void StatisticsTask()
     {
-        foreach (Element element in Chart.Data.Nodes)
+        foreach (Element element in Chart.ModelData.Nodes)
         {
             StressMath.ComputePrincipalStress(element);
         }
@@ -191,7 +191,7 @@ internal sealed partial class StatisticsCalculator
     /// </summary>
     private static void SegmentTask()
     {
-        Chart.Data.Connections = Chart.Data.Connections.OrderBy(cell => cell.X).ToList();
+        Chart.ModelData.Connections = Chart.ModelData.Connections.OrderBy(cell => cell.X).ToList();
     }
 
     /// <summary>
@@ -199,7 +199,7 @@ internal sealed partial class StatisticsCalculator
     /// </summary>
     private static void ParallelTask(int layer)
     {
-        Chart.Data.Coefficients[layer] = 0f;
+        Chart.ModelData.Coefficients[layer] = 0f;
     }
 
     /// <summary>

@@ -17,9 +17,9 @@ internal sealed class StressMath
             float previous = 0;
             float accumulated = 0;
 
-            for (int index = Project.Data.NodesByLayer[layer].Count() - 1; index >= 0; index--)
+            for (int index = Project.ModelData.NodesByLayer[layer].Count() - 1; index >= 0; index--)
             {
-                Element element = Project.Data.NodesByLayer[layer][index];
+                Element element = Project.ModelData.NodesByLayer[layer][index];
 
                 float midX = (element.GetNodes()[1].X + element.GetNodes()[2].X) / 2f;
                 float midY = (element.GetNodes()[1].Y + element.GetNodes()[2].Y) / 2f;
@@ -32,7 +32,7 @@ internal sealed class StressMath
                 // elements already visited.
                 accumulated = Project.ReportItems[element.MaterialIndex].GetDensity() * (2f * halfHeight) + previous;
 
-                element.Stress = accumulated + Project.Data.Coefficients[layer] * 10000f;
+                element.Stress = accumulated + Project.ModelData.Coefficients[layer] * 10000f;
 
                 if (element.Preload > 0)
                 {

@@ -106,7 +106,7 @@ public class ValueSampler2
             carry = high - low;
             // The carry survives only when this element and the one before it in
             // NodesByLayer[Kind] share a material. An element with Role 0 always keeps it.
-            if (element.Role - 1 >= 0 && element.MaterialIndex != Model.cew.NodesByLayer[element.Kind][element.Role - 1].MaterialIndex)
+            if (element.Role - 1 >= 0 && element.MaterialIndex != Model.ModelData.NodesByLayer[element.Kind][element.Role - 1].MaterialIndex)
             {
                 carry = 0f;
             }

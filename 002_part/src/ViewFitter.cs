@@ -15,31 +15,31 @@ internal sealed partial class ViewFitter {
         bounds.MaxX = float.MinValue;
         bounds.MinY = float.MaxValue;
         bounds.MaxY = float.MinValue;
-        if (ActiveWorkspace.cew.fxo > 0) {
-            System.Threading.Tasks.Parallel.For(0, ActiveWorkspace.cew.fxq, new System.Action<int>(bounds.cay));
+        if (ActiveWorkspace.ModelData.fxo > 0) {
+            System.Threading.Tasks.Parallel.For(0, ActiveWorkspace.ModelData.fxq, new System.Action<int>(bounds.cay));
             // Only the mesh extents are stored in the cew fields, before the other sources widen
             // the bounds.
-            ActiveWorkspace.cew.fyx = bounds.MinX;
-            ActiveWorkspace.cew.fyy = bounds.MinY;
-            ActiveWorkspace.cew.fyz = bounds.MaxX;
-            ActiveWorkspace.cew.fza = bounds.MaxY;
+            ActiveWorkspace.ModelData.fyx = bounds.MinX;
+            ActiveWorkspace.ModelData.fyy = bounds.MinY;
+            ActiveWorkspace.ModelData.fyz = bounds.MaxX;
+            ActiveWorkspace.ModelData.fza = bounds.MaxY;
         }
         if (ActiveWorkspace.PolylineModeItem.Checked) {
             System.Threading.Tasks.Parallel.ForEach<Shape>(ActiveWorkspace.ExtraSections, new System.Action<Shape>(bounds.cay));
         }
-        if (ActiveWorkspace.cei) {
-            bounds.MinX = System.Math.Min(bounds.MinX, ActiveWorkspace.cej.X);
-            bounds.MaxX = System.Math.Max(bounds.MaxX, ActiveWorkspace.cek.X);
-            bounds.MinY = System.Math.Min(bounds.MinY, ActiveWorkspace.cej.Y);
-            bounds.MaxY = System.Math.Max(bounds.MaxY, ActiveWorkspace.cek.Y);
+        if (ActiveWorkspace.IsDragging) {
+            bounds.MinX = System.Math.Min(bounds.MinX, ActiveWorkspace.DragStart.X);
+            bounds.MaxX = System.Math.Max(bounds.MaxX, ActiveWorkspace.DragEnd.X);
+            bounds.MinY = System.Math.Min(bounds.MinY, ActiveWorkspace.DragStart.Y);
+            bounds.MaxY = System.Math.Max(bounds.MaxY, ActiveWorkspace.DragEnd.Y);
         }
         // When nothing contributed, MinX stays at float.MaxValue and MaxX at float.MinValue. MaxX
         // minus MinX then overflows to negative infinity, the check below fails, and the view is
         // left unchanged.
-        ActiveWorkspace.cew.fzb = bounds.MaxX - bounds.MinX;
-        ActiveWorkspace.cew.fzc = bounds.MaxY - bounds.MinY;
-        if (!float.IsInfinity(ActiveWorkspace.cew.fzb) && !float.IsInfinity(ActiveWorkspace.cew.fzc)) {
-            System.Drawing.RectangleF rect = new System.Drawing.RectangleF(bounds.MinX, bounds.MinY, ActiveWorkspace.cew.fzb, ActiveWorkspace.cew.fzc);
+        ActiveWorkspace.ModelData.fzb = bounds.MaxX - bounds.MinX;
+        ActiveWorkspace.ModelData.fzc = bounds.MaxY - bounds.MinY;
+        if (!float.IsInfinity(ActiveWorkspace.ModelData.fzb) && !float.IsInfinity(ActiveWorkspace.ModelData.fzc)) {
+            System.Drawing.RectangleF rect = new System.Drawing.RectangleF(bounds.MinX, bounds.MinY, ActiveWorkspace.ModelData.fzb, ActiveWorkspace.ModelData.fzc);
             // Pads 5% of the width and height on every side. A 100-wide box becomes 110 wide.
             System.Drawing.RectangleF view = System.Drawing.RectangleF.Inflate(rect, rect.Width / 20f, rect.Height / 20f);
             ActiveWorkspace.Canvas.SetView(view.X, view.Y, view.X + view.Width, view.Y + view.Height);

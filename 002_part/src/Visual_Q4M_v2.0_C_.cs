@@ -103,7 +103,7 @@ public sealed class ExportDialog : Form
         listViewGroup.Name = "Unit Force";
         seriesListView.Groups.Add(listViewGroup);
         ListViewItem f = new ListViewItem("Strip");
-        for (int i = 0; i < mainForm.cew.fyn.Count; i++)
+        for (int i = 0; i < mainForm.ModelData.fyn.Count; i++)
         {
             f.Text = "Strip " + (i + 1);
             // One item per entry of mainForm.cew.fyn, in order, so an item's Index is the
@@ -1645,13 +1645,13 @@ public sealed class ExportDialog : Form
                 filterIndex = saveFileDialog.FilterIndex;
 
                 // Save 
-                if (mainForm.cez.igm.Checked)
+                if (mainForm.GraphView.igm.Checked)
                     ExportStatistics(saveFileDialog.FileName);
                 // Both exports can run on one save. They write the same summary and all-strips
                 // file names, so when both are enabled the sample-value files replace the
                 // statistics files of those two names. Only the per-strip files differ ("strip"
                 // against "unitforce").
-                if (mainForm.cez.ign.Checked)
+                if (mainForm.GraphView.ign.Checked)
                     ExportSampleValues(saveFileDialog.FileName);
             }
             else

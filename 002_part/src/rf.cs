@@ -15,19 +15,19 @@ sealed class GridStorage {
 
         using (StreamWriter sw1 = new StreamWriter(Paths.GetDataFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356132)))
         {
-            sw1.WriteLine(ResourceStringCache.GetString(123356047) + espera.Grid.Rows);
-            sw1.WriteLine(ResourceStringCache.GetString(123356036) + espera.Grid.Columns);
+            sw1.WriteLine(ResourceStringCache.GetString(123356047) + espera.ModelData.Rows);
+            sw1.WriteLine(ResourceStringCache.GetString(123356036) + espera.ModelData.Columns);
             sw1.Close();
         }
 
         using (StreamWriter sw2 = new StreamWriter(Paths.GetDataFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356049)))
         {
             Cell2[][] plataforma;
-            plataforma = espera.Grid.Cells;
+            plataforma = espera.ModelData.Cells;
 
-            for (int i = 0; i < espera.Grid.Rows; i++)
+            for (int i = 0; i < espera.ModelData.Rows; i++)
             {
-                for (int j = 0; j < espera.Grid.Columns; j++)
+                for (int j = 0; j < espera.ModelData.Columns; j++)
                 {
                     // One line per cell holds eleven fields: i, j, Variable, Value1, Value2, then
                     // X and Y of Point1, Point2 and Point3. Load depends on this exact order.
@@ -64,12 +64,12 @@ sealed class GridStorage {
 
                 if (ulqSplit[0] == ResourceStringCache.GetString(123356068))
                 {
-                    espera.Grid.Rows = Convert.ToInt32(ulqSplit[1]);
+                    espera.ModelData.Rows = Convert.ToInt32(ulqSplit[1]);
                 }
 
                 if (ulqSplit[0] == ResourceStringCache.GetString(123356082))
                 {
-                    espera.Grid.Columns = Convert.ToInt32(ulqSplit[1]);
+                    espera.ModelData.Columns = Convert.ToInt32(ulqSplit[1]);
                 }
             }
 
@@ -78,26 +78,26 @@ sealed class GridStorage {
 
         using (StreamReader sr2 = new StreamReader(Paths.GetDataFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356049)))
         {
-            espera.Grid.Cells = new Cell2[espera.Grid.Rows][];
+            espera.ModelData.Cells = new Cell2[espera.ModelData.Rows][];
             // Rows and Columns must already be read from the first file, because they size the
             // jagged array that the loop below fills.
-            Parallel.For(0, espera.Grid.Rows, i => espera.Grid.Cells[i] = new Cell2[espera.Grid.Columns]);
+            Parallel.For(0, espera.ModelData.Rows, i => espera.ModelData.Cells[i] = new Cell2[espera.ModelData.Columns]);
 
-            for (int i = 0; i < espera.Grid.Rows; i++) {
-                for (int j = 0; j < espera.Grid.Columns; j++)
+            for (int i = 0; i < espera.ModelData.Rows; i++) {
+                for (int j = 0; j < espera.ModelData.Columns; j++)
                 {
                     // Each line is taken in the same row-major order Save wrote it, so the stored
                     // i and j fields are never read. Cell fields are found only by position, 2
                     // through 10.
                     ulqSplit = sr2.ReadLine().Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                    espera.Grid.Cells[i][j] = new Cell2();
+                    espera.ModelData.Cells[i][j] = new Cell2();
 
-                    espera.Grid.Cells[i][j].Variable = Geometry.ParseEnum<VariableKind>(ulqSplit[2]);
-                    espera.Grid.Cells[i][j].Value1 = Convert.ToInt32(ulqSplit[3]);
-                    espera.Grid.Cells[i][j].Value2 = Convert.ToInt32(ulqSplit[4]);
-                    espera.Grid.Cells[i][j].Point1 = new PointF(Convert.ToSingle(ulqSplit[5]), Convert.ToSingle(ulqSplit[6]));
-                    espera.Grid.Cells[i][j].Point2 = new PointF(Convert.ToSingle(ulqSplit[7]), Convert.ToSingle(ulqSplit[8]));
-                    espera.Grid.Cells[i][j].Point3 = new PointF(Convert.ToSingle(ulqSplit[9]), Convert.ToSingle(ulqSplit[10]));
+                    espera.ModelData.Cells[i][j].Variable = Geometry.ParseEnum<VariableKind>(ulqSplit[2]);
+                    espera.ModelData.Cells[i][j].Value1 = Convert.ToInt32(ulqSplit[3]);
+                    espera.ModelData.Cells[i][j].Value2 = Convert.ToInt32(ulqSplit[4]);
+                    espera.ModelData.Cells[i][j].Point1 = new PointF(Convert.ToSingle(ulqSplit[5]), Convert.ToSingle(ulqSplit[6]));
+                    espera.ModelData.Cells[i][j].Point2 = new PointF(Convert.ToSingle(ulqSplit[7]), Convert.ToSingle(ulqSplit[8]));
+                    espera.ModelData.Cells[i][j].Point3 = new PointF(Convert.ToSingle(ulqSplit[9]), Convert.ToSingle(ulqSplit[10]));
 
                 }
             }

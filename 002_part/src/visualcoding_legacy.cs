@@ -280,7 +280,7 @@ internal sealed class StatisticsResult
         float minimum = float.MaxValue;
         float maximum = float.MinValue;
 
-        foreach (Element element in Model.Mesh.Elements)
+        foreach (Element element in Model.ModelData.Elements)
         {
             if (!element.IsPlaced)
             {
@@ -326,7 +326,7 @@ internal sealed class StatisticsResult
             }
         }
 
-        foreach (Cell cell in Model.Mesh.Cells)
+        foreach (Cell cell in Model.ModelData.Cells)
         {
             // Average throws on a cell with no values, so every cell must have got at least one
             // value above.
@@ -353,7 +353,7 @@ internal sealed class StatisticsResult
         float minimum = float.MaxValue;
         float maximum = float.MinValue;
 
-        foreach (Element element in Model.Mesh.Elements)
+        foreach (Element element in Model.ModelData.Elements)
         {
             if (!element.IsPlaced)
             {
