@@ -66,7 +66,7 @@ internal sealed class ChartChannelUpdater
 
             }
         }
-        xma1.cmz(xma1.TabControl.SelectedIndex);
+        xma1.UpdateTabMenus(xma1.TabControl.SelectedIndex);
     }
 
     private static void UpdateChart(MainForm xma1, Catalog xoo, List<List<bool>> xb)

@@ -42,7 +42,7 @@ public sealed class ChartViewModes {
     // runs.
     CurrentWindow.TabControl.Size = new System.Drawing.Size(CurrentWindow.Canvas.Width, 81);
     CurrentWindow.SplitterMain.Panel1Collapsed = false;
-    CurrentWindow.SidePanel.Enabled = true;
+    CurrentWindow.InfoPanel.Enabled = true;
     // A fresh list drops any points picked during a tool mode; the status text is refreshed right
     // after so it reflects the empty selection.
     CurrentWindow.SelectionPoints = new System.Collections.Generic.List<System.Drawing.PointF>();
@@ -59,7 +59,7 @@ public sealed class ChartViewModes {
     CurrentWindow.SelectionToggleLabel.Visible = false;
     CurrentWindow.ZoomToggleLabel.Visible = false;
     CurrentWindow.ZoomToggleLabel.Enabled = false;
-    CurrentWindow.SetZoomMode(false);
+    CurrentWindow.SetRegionSelection(false);
     CurrentWindow.ShowGridLinesItem.Checked = false;
     CurrentWindow.ShowSelectionItem.Checked = false;
     // The polyline item is unchecked only when data nodes exist; with no nodes it keeps whatever
@@ -98,7 +98,7 @@ public sealed class ChartViewModes {
     // panel at (6, 3).
     CurrentWindow.TabControl.Size = new System.Drawing.Size(CurrentWindow.SplitterMain.Width + 2, 81);
     CurrentWindow.SplitterMain.Panel1Collapsed = true;
-    CurrentWindow.SidePanel.Enabled = false;
+    CurrentWindow.InfoPanel.Enabled = false;
     // Focus goes to the canvas so keyboard input reaches it instead of the disabled tab strip.
     CurrentWindow.Canvas.Focus();
     GridOverlay.Disable();
@@ -122,7 +122,7 @@ public sealed class ChartViewModes {
     CurrentWindow.TabControl.Location = new System.Drawing.Point(0, 0);
     CurrentWindow.TabControl.Size = new System.Drawing.Size(CurrentWindow.SplitterMain.Width + 2, 81);
     CurrentWindow.SplitterMain.Panel1Collapsed = true;
-    CurrentWindow.SidePanel.Enabled = false;
+    CurrentWindow.InfoPanel.Enabled = false;
     ViewFitter.FitViewToData();
   }
 }

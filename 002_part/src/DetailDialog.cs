@@ -620,7 +620,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 			// An existing chart is replaced in place, keeping its tab index.
 			grp.TabGroups[ictid] = c;
 			grp.TabControl.TabPages[ictid].Text=nameBox.Text;
-			grp.cmz(ictid);
+			grp.UpdateTabMenus(ictid);
 		}
 		
 		grp.ActivePane=chi;

@@ -29,7 +29,7 @@ using System.Windows.Forms;
             
             //------------------------
             this.Context = mainForm;
-			// When cev is off, the optional branch is removed from the root by key. From then on
+			// When IsDemoMode is off, the optional branch is removed from the root by key. From then on
 			// every later child of the root sits one index lower, and SetNodeTexts allows for
 			// that.
 			if (!mainForm.IsDemoMode) {

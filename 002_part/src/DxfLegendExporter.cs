@@ -4,7 +4,7 @@ internal sealed partial class DxfLegendExporter {
 	}
 	/// <summary>
 	/// Writes the legend as a column of text entries and colour ticks or boxes. It starts at
-	/// Host.cew.fyx/fza, shifted by the margins. offset is a vertical cursor in units of textHeight
+	/// Host.ModelData.fyx/fza, shifted by the margins. offset is a vertical cursor in units of textHeight
 	/// and grows downward.
 	/// </summary>
 	public static void ExportLegend(netDxf.DxfDocument document, Catalog catalog) {

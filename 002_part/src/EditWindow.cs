@@ -412,7 +412,7 @@ public sealed class EditWindow : Form
     /// <param name="e"></param>
     private void Canvas_MouseDownToggle(object sender, MouseEventArgs e)
     {
-        if (e.Button == MouseButtons.Left && Document.IsHovering)
+        if (e.Button == MouseButtons.Left && Document.IsOrthogonalMode)
         {
             if (Document.Annotations.Contains(ActiveSelection.Current))
             {

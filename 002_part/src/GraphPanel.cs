@@ -24,7 +24,7 @@ public sealed partial class GraphPanel : UserControl
 		// with no added margin.
 		this.zedGraph.GraphPane.YAxis.Scale.MaxGrace = 0.0;
 		this.zedGraph.GraphPane.Y2Axis.Scale.MaxGrace = 0.0;
-		// The extra-result submenu is shown only when the owner's cev flag is set when the panel
+		// The extra-result submenu is shown only when the owner's IsDemoMode flag is set when the panel
 		// is created. A later change to the flag does not update it.
 		this.extraMenuItem.Visible = owner.IsDemoMode;
 	}

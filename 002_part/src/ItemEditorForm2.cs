@@ -21,7 +21,7 @@ public sealed class ItemEditorForm2 : Form
 
     /// <summary>
     /// The static CurrentProject and MainForm must be assigned before construction. The constructor
-    /// reads CurrentProject.Markers and CurrentProject.cev, and saving writes to MainForm.MaterialList.
+    /// reads CurrentProject.Markers and CurrentProject.IsDemoMode, and saving writes to MainForm.MaterialList.
     /// </summary>
     public ItemEditorForm2(int @as = -1)
     {

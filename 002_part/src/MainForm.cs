@@ -183,7 +183,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     private System.Windows.Forms.ToolStripMenuItem DecryptExcelItem;
     internal System.Windows.Forms.ToolStripMenuItem SaveProjectMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem SaveProjectAsMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem AnalysisMenu;
+    internal System.Windows.Forms.ToolStripMenuItem AnalysisMenu;
     private System.Windows.Forms.ToolStripMenuItem AnalysisFormItem;
     private System.Windows.Forms.ToolStripMenuItem CurveSelectionItem;
     internal System.Windows.Forms.MenuStrip MenuBar;
@@ -1145,7 +1145,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         }
     }
     private void OnGraphSettings(object sender, System.EventArgs e) {
-        GraphSettingsForm form = new GraphSettingsForm(this);
+        GraphSettingsForm form = new GraphSettingsForm(ChartControl);
         form.ShowDialog(this);
     }
     /// <summary>

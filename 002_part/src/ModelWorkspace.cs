@@ -413,7 +413,7 @@ public sealed class ModelWorkspace : UserControl
             }
             // Everything that could change the model while a job runs is disabled. Nothing in this
             // class turns these controls back on.
-            Context.AnalysisMenuItem.Enabled = false;
+            Context.AnalysisMenu.Enabled = false;
             this.OutputButton.Enabled = false;
             this.EditButton.Enabled = false;
             this.PropertiesButton.Enabled = false;
@@ -570,9 +570,9 @@ public sealed class ModelWorkspace : UserControl
                 this.BlockTabControl.Enabled = false;
             }
 
-            Context.EditorPanel.UpdateSelection();
-            Context.EditorPanel.Dock = DockStyle.Fill;
-            Context.SplitterCharts.Panel2.Controls.Add(Context.EditorPanel);
+            Context.GraphPanelView.UpdateSelection();
+            Context.GraphPanelView.Dock = DockStyle.Fill;
+            Context.SplitterCharts.Panel2.Controls.Add(Context.GraphPanelView);
             Context.SplitterCharts.Panel2Collapsed = false;
             // Gives the editor a pane 400 pixels wide on the right. For example, a width of 1200
             // gives a distance of 800.
@@ -598,8 +598,8 @@ public sealed class ModelWorkspace : UserControl
             CursorOverlay.DisableCursor();
             // Detaches the canvas mouse handler from the editor panel. Removing a handler that was
             // never attached does nothing.
-            Context.Canvas.MouseDown -= new MouseEventHandler(Context.EditorPanel.UpdateSelection);
-            Context.SplitterCharts.Panel2.Controls.Remove(Context.EditorPanel);
+            Context.Canvas.MouseDown -= new MouseEventHandler(Context.GraphPanelView.UpdateSelection);
+            Context.SplitterCharts.Panel2.Controls.Remove(Context.GraphPanelView);
             Context.SplitterCharts.Panel2.Controls.Clear();
             Context.SplitterCharts.Panel2Collapsed = true;
         }
@@ -639,7 +639,7 @@ public sealed class ModelWorkspace : UserControl
             this.PropertyTabControl.Enabled = false;
             this.GridTabControl.Enabled = false;
             this.BlockTabControl.Enabled = false;
-            Context.AnalysisMenuItem.Enabled = false;
+            Context.AnalysisMenu.Enabled = false;
             // The analysis form is modeless. Since the chart button is disabled, the closing
             // branch runs only when something else calls this method.
             analysisForm.Show(this);
@@ -655,7 +655,7 @@ public sealed class ModelWorkspace : UserControl
         this.PropertyTabControl.Enabled = true;
         this.GridTabControl.Enabled = true;
         this.BlockTabControl.Enabled = true;
-        Context.AnalysisMenuItem.Enabled = true;
+        Context.AnalysisMenu.Enabled = true;
     }
 
     /// <summary>

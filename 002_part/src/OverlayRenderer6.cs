@@ -54,7 +54,7 @@ internal sealed class OverlayRenderer6
     }
 
     /// <summary>
-    /// Draws nothing on the first tab, when cel is set, or when fyn is empty.
+    /// Draws nothing on the first tab, when IsMiddleButtonDown is set, or when fyn is empty.
     /// </summary>
     public static void DrawOverlay(object sender, Canvas2DRenderEventArgs e)
     {

@@ -41,7 +41,7 @@ public sealed class PuzzleForm : System.Windows.Forms.Form
     /// </summary>
     private void ApplyButton_Click(object sender, System.EventArgs e)
     {
-        // Walks every member of every row in cew; lcv 0 members are never changed.
+        // Walks every member of every row in ModelData; lcv 0 members are never changed.
         for(int i = 0; i < parentForm.ModelData.fxq; i++)
             for(int j = 0; j < parentForm.ModelData.fyj[i].Count(); j++)
             {

@@ -62,8 +62,8 @@ class RecentFiles
 
     private static void OnRecentFileClick(object sender, System.EventArgs e)
     {
-        // The menu item's text is the stored path, so ToString passes that path to cmz.
-        Owner.cmz(sender.ToString());
+        // The menu item's text is the stored path, so ToString passes that path to OpenProject.
+        Owner.OpenProject(sender.ToString());
     }
 
     public static MainForm Owner;

@@ -34,7 +34,7 @@ class RenderOverlay
 
     private static void OnRender(object sender, Canvas2DRenderEventArgs e)
     {
-        // Nothing is drawn while Owner.cel is set, even if rendering is enabled.
+        // Nothing is drawn while Owner.IsMiddleButtonDown is set, even if rendering is enabled.
         if (IsRenderEnabled && !Owner.IsMiddleButtonDown)
         {
             for (int i = 0; i < Owner.ModelData.fxo; i++)

@@ -271,7 +271,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			ModelPart.SetItemValue(0, ToolKind.Lithology, true, 100);
 			ResetSelection();
 		}
-		Document.cmz(0);
+		Document.UpdateTabMenus(0);
 	}
 	
 	public void OnOpenLayerClick(object sender, System.EventArgs e)

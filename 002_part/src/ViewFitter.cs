@@ -6,7 +6,7 @@ internal sealed partial class ViewFitter {
 
     /// <summary>
     /// Fits the view to the union of the mesh, the extra sections when polyline mode is on, and the
-    /// cej..cek box when cei is set.
+    /// DragStart..DragEnd box when IsDragging is set.
     /// </summary>
     public static void FitViewToData() {
         ViewFitter.Bounds2 bounds = new ViewFitter.Bounds2();
@@ -17,7 +17,7 @@ internal sealed partial class ViewFitter {
         bounds.MaxY = float.MinValue;
         if (ActiveWorkspace.ModelData.fxo > 0) {
             System.Threading.Tasks.Parallel.For(0, ActiveWorkspace.ModelData.fxq, new System.Action<int>(bounds.cay));
-            // Only the mesh extents are stored in the cew fields, before the other sources widen
+            // Only the mesh extents are stored in the ModelData fields, before the other sources widen
             // the bounds.
             ActiveWorkspace.ModelData.fyx = bounds.MinX;
             ActiveWorkspace.ModelData.fyy = bounds.MinY;

@@ -82,7 +82,7 @@ internal sealed partial class BackgroundDataIo {
 		// The first tenth of half the total count is spread over the load phase, for example a
 		// total of 400 gives a span of 20.
 		int span = (int)(0.1 * (double)ZipExtractor.TotalCount / 2.0);
-		form.LockedCount = 0;
+		form.PendingSeriesCount = 0;
 		form.CurveGroups = new System.Collections.Generic.List<System.Collections.Generic.List<CellValue>>();
 		int step = 0;
 		for (i = 0; i < form.Layers.Count; i++)
@@ -114,7 +114,7 @@ internal sealed partial class BackgroundDataIo {
 			}
 			if (form.Layers[i].GetIsLocked())
 			{
-				form.LockedCount++;
+				form.PendingSeriesCount++;
 			}
 			// The step counts layers while the divisor sums multipliers, so with multipliers above
 			// one the bar advances less than the span; a total multiplier of zero throws.

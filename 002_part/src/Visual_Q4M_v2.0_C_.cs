@@ -106,7 +106,7 @@ public sealed class ExportDialog : Form
         for (int i = 0; i < mainForm.ModelData.fyn.Count; i++)
         {
             f.Text = "Strip " + (i + 1);
-            // One item per entry of mainForm.cew.fyn, in order, so an item's Index is the
+            // One item per entry of mainForm.ModelData.fyn, in order, so an item's Index is the
             // zero-based strip number used to load that strip; the text shows it one-based.
             ListViewItem item2 = new ListViewItem(new string[] { "Strip " + (i + 1) }, listViewGroup);
             item2.Checked = true;
