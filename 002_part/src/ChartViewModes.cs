@@ -42,12 +42,12 @@ public sealed class ChartViewModes {
     // runs.
     CurrentWindow.TabControl.Size = new System.Drawing.Size(CurrentWindow.Canvas.Width, 81);
     CurrentWindow.SplitterMain.Panel1Collapsed = false;
-    CurrentWindow.SidePanel.Enabled = true;
+    CurrentWindow.InfoPanel.Enabled = true;
     // A fresh list drops any points picked during a tool mode; the status text is refreshed right
     // after so it reflects the empty selection.
     CurrentWindow.SelectionPoints = new System.Collections.Generic.List<System.Drawing.PointF>();
     StatusUpdater.UpdateStatusText();
-    CurrentWindow.CurrentMode = MainForm.EditMode.ItemCursor;
+    CurrentWindow.CurrentEditMode = MainForm.EditMode.ItemCursor;
     CurrentWindow.ShowModelItem.Checked = true;
     CurrentWindow.ShowRegionItem.Checked = false;
     CurrentWindow.ShowModelItem.Enabled = true;
@@ -59,12 +59,12 @@ public sealed class ChartViewModes {
     CurrentWindow.SelectionToggleLabel.Visible = false;
     CurrentWindow.ZoomToggleLabel.Visible = false;
     CurrentWindow.ZoomToggleLabel.Enabled = false;
-    CurrentWindow.SetZoomMode(false);
+    CurrentWindow.SetRegionSelection(false);
     CurrentWindow.ShowGridLinesItem.Checked = false;
     CurrentWindow.ShowSelectionItem.Checked = false;
     // The polyline item is unchecked only when data nodes exist; with no nodes it keeps whatever
     // state it had.
-    if(CurrentWindow.Data.Nodes.Count() > 0)
+    if(CurrentWindow.ModelData.Nodes.Count() > 0)
       CurrentWindow.PolylineModeItem.Checked = false;
     // Overlays and selection tools are shut down before the default visibility and view fit are
     // applied, so none of them keep handling input or painting in the normal view.
@@ -73,7 +73,7 @@ public sealed class ChartViewModes {
     MouseSelectionTool.Deactivate();
     PolygonSelector.Deactivate();
     DisplayPresets.ApplyDefaultVisibility(CurrentWindow);
-    CurrentWindow.Navigator.Select(0);
+    CurrentWindow.Renderer.Select(0);
     ViewFitter.FitViewToData();
   }
 
@@ -98,7 +98,7 @@ public sealed class ChartViewModes {
     // panel at (6, 3).
     CurrentWindow.TabControl.Size = new System.Drawing.Size(CurrentWindow.SplitterMain.Width + 2, 81);
     CurrentWindow.SplitterMain.Panel1Collapsed = true;
-    CurrentWindow.SidePanel.Enabled = false;
+    CurrentWindow.InfoPanel.Enabled = false;
     // Focus goes to the canvas so keyboard input reaches it instead of the disabled tab strip.
     CurrentWindow.Canvas.Focus();
     GridOverlay.Disable();
@@ -122,7 +122,7 @@ public sealed class ChartViewModes {
     CurrentWindow.TabControl.Location = new System.Drawing.Point(0, 0);
     CurrentWindow.TabControl.Size = new System.Drawing.Size(CurrentWindow.SplitterMain.Width + 2, 81);
     CurrentWindow.SplitterMain.Panel1Collapsed = true;
-    CurrentWindow.SidePanel.Enabled = false;
+    CurrentWindow.InfoPanel.Enabled = false;
     ViewFitter.FitViewToData();
   }
 }

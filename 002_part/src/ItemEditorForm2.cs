@@ -21,7 +21,7 @@ public sealed class ItemEditorForm2 : Form
 
     /// <summary>
     /// The static CurrentProject and MainForm must be assigned before construction. The constructor
-    /// reads CurrentProject.Markers and CurrentProject.cev, and saving writes to MainForm.MaterialList.
+    /// reads CurrentProject.Markers and CurrentProject.IsDemoMode, and saving writes to MainForm.MaterialList.
     /// </summary>
     public ItemEditorForm2(int @as = -1)
     {
@@ -50,10 +50,10 @@ public sealed class ItemEditorForm2 : Form
         // SectionKindButton_Click therefore depend on that order.
         SectionKindComboBox.DataSource = Enum.GetNames(typeof(StochasticVariable.dstType));
         SectionKindComboBox.SelectedIndex = 0;
-        FreeStationLabel.Visible = CurrentProject.cev;
-        FreeStationCheck.Visible = CurrentProject.cev;
-        CountSpin.Visible = CurrentProject.cev;
-        CountUnitLabel.Visible = CurrentProject.cev;
+        FreeStationLabel.Visible = CurrentProject.IsDemoMode;
+        FreeStationCheck.Visible = CurrentProject.IsDemoMode;
+        CountSpin.Visible = CurrentProject.IsDemoMode;
+        CountUnitLabel.Visible = CurrentProject.IsDemoMode;
         #endregion
     }
 

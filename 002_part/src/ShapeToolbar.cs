@@ -968,7 +968,7 @@ public sealed partial class ShapeToolbar : UserControl
     public void Sesion_Anterior(object sender, EventArgs e)
     {
         SessionManager.GoToPreviousSession();
-        mainForm.RefreshView(0);
+        mainForm.UpdateTabMenus(0);
     }
     private void Sesion_Siguiente(object sender, EventArgs e)
     {
@@ -984,7 +984,7 @@ public sealed partial class ShapeToolbar : UserControl
     private void Clear_All(object sender, EventArgs e)
     {
         CloseWindows_Transporte_Normal();
-        if (mainForm.ElementStatesActive)
+        if (mainForm.IsRegionFiltered)
         {
             PostProcessor.ApplyElementStates(mainForm);
         }
@@ -997,7 +997,7 @@ public sealed partial class ShapeToolbar : UserControl
         mainForm.MeasureModeItem.Checked = false;
         mainForm.ShowSelectionItem.Checked = false;
         // The polyline item is unchecked only when the layer list has entries.
-        if (mainForm.LayerList.Items.Count > 0)
+        if (mainForm.ModelData.Items.Count > 0)
         {
             mainForm.PolylineModeItem.Checked = false;
         }
@@ -1017,7 +1017,7 @@ public sealed partial class ShapeToolbar : UserControl
             Ribbon_Add(null);
             // Volver a la colección guardada
             mainForm.ExtraSections = SavedShapes;
-            if (mainForm.ElementStatesActive)
+            if (mainForm.IsRegionFiltered)
             {
                 PostProcessor.ApplyElementStates(mainForm);
             }
@@ -1026,7 +1026,7 @@ public sealed partial class ShapeToolbar : UserControl
             ChartViewModes.ResetView();
             mainForm.MeasureModeItem.Checked = false;
             mainForm.ShowSelectionItem.Checked = false;
-            if (mainForm.LayerList.Items.Count > 0)
+            if (mainForm.ModelData.Items.Count > 0)
             {
                 mainForm.PolylineModeItem.Checked = false;
             }
