@@ -33,7 +33,7 @@ internal sealed class DocumentCommands
     public static void SaveState()
     {
         states.RemoveRange(currentIndex + 1, states.Count - currentIndex - 1);
-        states.Add(new bool[][] { Host.Model.Cells.Select(c => c.Selected).ToArray(), Host.Model.Cells.Select(c => c.IsCut).ToArray() });
+        states.Add(new bool[][] { Host.ModelData.Cells.Select(c => c.Selected).ToArray(), Host.ModelData.Cells.Select(c => c.IsCut).ToArray() });
         currentIndex = states.Count - 1;
     }
 
@@ -67,7 +67,7 @@ internal sealed class DocumentCommands
     {
         int i = 0;
         // A state saved before cells were added or removed covers only the cells it had.
-        foreach (var cell in Host.Model.Cells.Take(states[index][0].Length))
+        foreach (var cell in Host.ModelData.Cells.Take(states[index][0].Length))
         {
             cell.Selected = states[index][0][i];
             cell.IsCut = states[index][1][i];

@@ -22,14 +22,14 @@ public sealed class ProjectState : Form
 
     private void ProjectState_Load(object sender, EventArgs e)
     {
-        GridNode marker = isz.Chart.Markers[isz.SelectedMarkerRow][isz.SelectedMarkerColumn];
+        GridNode marker = isz.ModelData.Markers[isz.SelectedRow][isz.SelectedColumn];
         xBox.Value = Convert.ToDecimal(marker.X);
         yBox.Value = Convert.ToDecimal(marker.Y);
     }
 
     private void okButton_Click(object sender, EventArgs e)
     {
-        GridNode marker = isz.Chart.Markers[isz.SelectedMarkerRow][isz.SelectedMarkerColumn];
+        GridNode marker = isz.ModelData.Markers[isz.SelectedRow][isz.SelectedColumn];
         marker.X = (float)xBox.Value;
         marker.Y = (float)yBox.Value;
         isz.Canvas.Invalidate();
