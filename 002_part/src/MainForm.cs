@@ -55,8 +55,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     internal EditorToolsPanel PointToolState;
     internal SelectionToolPanel MeasureToolState;
     internal bool IsFullscreen;
-    private System.Drawing.PointF selectionStart;
-    private System.Drawing.PointF selectionEnd;
+    internal System.Drawing.PointF selectionStart;
+    internal System.Drawing.PointF selectionEnd;
     internal System.Drawing.PointF CursorWorldPoint;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.ToolStripMenuItem FileMenu;

@@ -148,7 +148,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
 
         if (owner.IsRegionFiltered)
         {
-            Overlay.SetRectangle(true, System.Drawing.Color.Black, owner.DragStart, owner.DragEnd);
+            Overlay.SetRectangle(true, System.Drawing.Color.Black, owner.selectionStart, owner.selectionEnd);
             owner.Canvas.Invalidate();
         }
 
