@@ -148,10 +148,10 @@ public sealed partial class AnalysisForm : Form
 			int num = 0;
 			while (num < this.mainForm.Layers.Count)
 			{
-				item.Text = this.mainForm.Layers[num].mha();
+				item.Text = this.mainForm.Layers[num].GetLabel();
 				this.layersListView.Items.Add(new ListViewItem(new string[]
 				{
-					this.mainForm.Layers[num].mha()
+					this.mainForm.Layers[num].GetLabel()
 				}, group));
 				num++;
 			}
@@ -199,15 +199,15 @@ public sealed partial class AnalysisForm : Form
 			{
 				string groupName = e.Item.Group.Name;
 				this.layerIndex = this.layersListView.Groups[groupName].Items.IndexOf(e.Item);
-				this.maxValue = this.mainForm.Layers[this.layerIndex].mhk().OrderByDescending((float value) => value).FirstOrDefault<float>();
-				this.minValue = this.mainForm.Layers[this.layerIndex].mhk().OrderByDescending((float value) => value).FirstOrDefault<float>();
-				this.startStep = this.mainForm.Layers[this.layerIndex].axa();
-				this.endStep = this.mainForm.Layers[this.layerIndex].axb();
+				this.maxValue = this.mainForm.Layers[this.layerIndex].GetBuffer4().OrderByDescending((float value) => value).FirstOrDefault<float>();
+				this.minValue = this.mainForm.Layers[this.layerIndex].GetBuffer4().OrderByDescending((float value) => value).FirstOrDefault<float>();
+				this.startStep = this.mainForm.Layers[this.layerIndex].GetRowIndex();
+				this.endStep = this.mainForm.Layers[this.layerIndex].GetColumnIndex();
 				this.stepCount = this.endStep - this.startStep;
 				bool flag2 = this.stepCount == 0;
 				if (flag2)
 				{
-					this.stepCount = this.mainForm.Layers[this.layerIndex].awv();
+					this.stepCount = this.mainForm.Layers[this.layerIndex].GetLeftCount();
 				}
 			}
 		}
@@ -255,7 +255,7 @@ public sealed partial class AnalysisForm : Form
 				this.MaxAbsY = 0f;
 			}
 		}
-		float num = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].mgx();
+		float num = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].GetThreshold();
 		this.valueBox.Text = ((double)this.progressBar.Value / 100.0 * (double)num).ToString(ResourceStringCache.GetString(123380117));
 	}
 
@@ -270,7 +270,7 @@ public sealed partial class AnalysisForm : Form
 			this.MaxAbsX = 0f;
 			this.maxYBox.Text = ResourceStringCache.GetString(123380117);
 			this.MaxAbsY = 0f;
-			float num = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].mgx();
+			float num = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].GetThreshold();
 			this.valueBox.Text = ((double)this.progressBar.Value / 100.0 * (double)num).ToString(ResourceStringCache.GetString(123380117));
 			NodeHighlighter.HighlightedNodes = new List<int>();
 			this.mainForm.Canvas.Invalidate();
@@ -331,7 +331,7 @@ public sealed partial class AnalysisForm : Form
 			Parallel.For(0, this.mainForm.cew.fxq, new Action<int>(context.FillOriginalPoints));
 			this.referencePoints = new PointF[this.mainForm.cew.fxq][];
 			Parallel.For(0, this.mainForm.cew.fxq, new Action<int>(context.FillReferencePoints));
-			this.totalTime = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].mgx();
+			this.totalTime = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].GetThreshold();
 			int num = this.modeComboBox.SelectedIndex;
 			if (num != 1)
 			{
@@ -364,7 +364,7 @@ public sealed partial class AnalysisForm : Form
 	private void OnWorkerProgressChanged(object sender, ProgressChangedEventArgs e)
 	{
 		this.progressBar.Value = e.ProgressPercentage;
-		this.valueBox.Text = (checked(this.currentTime + (float)this.mainForm.Layers[this.layerIndex].axa() * this.mainForm.Layers[this.layerIndex].mgx())).ToString(ResourceStringCache.GetString(123380117));
+		this.valueBox.Text = (checked(this.currentTime + (float)this.mainForm.Layers[this.layerIndex].GetRowIndex() * this.mainForm.Layers[this.layerIndex].GetThreshold())).ToString(ResourceStringCache.GetString(123380117));
 		this.MaxAbsX = Math.Max(this.MaxAbsX, Math.Abs(this.currentX));
 		this.maxXBox.Text = this.MaxAbsX.ToString(ResourceStringCache.GetString(123380117));
 		this.MaxAbsY = Math.Max(this.MaxAbsY, Math.Abs(this.currentY));
@@ -398,9 +398,9 @@ public sealed partial class AnalysisForm : Form
 					{
 						this.ShowAggregateFrame(i);
 					}
-					this.currentTime = this.mainForm.Layers[this.layerIndex].mhd()[i];
-					this.currentX = this.mainForm.Layers[this.layerIndex].mhk()[i];
-					this.currentY = this.mainForm.Layers[this.layerIndex].axh()[i];
+					this.currentTime = this.mainForm.Layers[this.layerIndex].GetBuffer1()[i];
+					this.currentX = this.mainForm.Layers[this.layerIndex].GetBuffer4()[i];
+					this.currentY = this.mainForm.Layers[this.layerIndex].GetBuffer13()[i];
 					Thread.Sleep(Convert.ToInt32(this.speedTrackBar.Maximum) - this.speed);
 					bool cancellationPending = this.worker.CancellationPending;
 					if (cancellationPending)

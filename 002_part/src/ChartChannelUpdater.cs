@@ -80,7 +80,7 @@ internal sealed class ChartChannelUpdater
             if (xoo.PaneState.Index > -1) DataImporter.StartFullLoad(xoo.PaneState.Index, xb, ResourceStringCache.GetString(123441509), true);
             CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);
             // The chart is marked done only when loading and the settings both succeeded.
-            xoo.PaneState.den = true;
+            xoo.PaneState.AutoScale = true;
         }
         catch (Exception ex)
         {
@@ -98,7 +98,7 @@ internal sealed class ChartChannelUpdater
         try
         {
             CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);
-            xoo.PaneState.den = true;
+            xoo.PaneState.AutoScale = true;
         }
         catch (Exception ex)
         {

@@ -33,7 +33,7 @@ sealed class ChartExporter
             // one such marker.
             if (child.name != "-")
             {
-                Series.NestedResults[num5][smr][rsm].lpr = child.name;
+                Series.NestedResults[num5][smr][rsm].CurveName = child.name;
 
                 // Section header: point count in five columns, then the tuned label; the count is
                 // taken before any log conversion.
@@ -45,7 +45,7 @@ sealed class ChartExporter
                 if (child.useLogScale)
                 {
                     pl_stat = pq.gpw(child.primaryPoints);
-                    Series.NestedResults[num5][smr][rsm].lps.Add(pl_stat);
+                    Series.NestedResults[num5][smr][rsm].PrimaryPoints.Add(pl_stat);
                 }
 
                 int i = 1;
@@ -95,7 +95,7 @@ sealed class ChartExporter
                 if (child.useLogScale)
                 {
                     pl_stat1 = pq.gpx(child.secondaryPoints);
-                    Series.NestedResults[num5][smr][rsm].lpt.Add(pl_stat1);
+                    Series.NestedResults[num5][smr][rsm].SecondaryPoints.Add(pl_stat1);
                 }
 
                 i = 1;

@@ -274,9 +274,9 @@ public sealed partial class ChartForm : Form
         // is ignored.
         try
         {
-            FirstValueBox.Text = mainForm.Clipboard.FirstValue().ToString(ResourceStringCache.GetString(123384335));
-            SecondValueBox.Text = mainForm.Clipboard.SecondValue().ToString(ResourceStringCache.GetString(123384335));
-            ThirdValueBox.Text = mainForm.Clipboard.ThirdValue().ToString(ResourceStringCache.GetString(123384335));
+            FirstValueBox.Text = mainForm.Clipboard.GetLeft().ToString(ResourceStringCache.GetString(123384335));
+            SecondValueBox.Text = mainForm.Clipboard.GetTop().ToString(ResourceStringCache.GetString(123384335));
+            ThirdValueBox.Text = mainForm.Clipboard.GetRight().ToString(ResourceStringCache.GetString(123384335));
         }
         catch (Exception)
         {
@@ -321,11 +321,11 @@ public sealed partial class ChartForm : Form
 
         if (!hasError)
         {
-            mainForm.Clipboard.FirstValue(Convert.ToSingle(FirstValueBox.Text));
-            mainForm.Clipboard.SecondValue(Convert.ToSingle(SecondValueBox.Text));
-            mainForm.Clipboard.ThirdValue(Convert.ToSingle(ThirdValueBox.Text));
+            mainForm.Clipboard.SetLeft(Convert.ToSingle(FirstValueBox.Text));
+            mainForm.Clipboard.SetTop(Convert.ToSingle(SecondValueBox.Text));
+            mainForm.Clipboard.SetRight(Convert.ToSingle(ThirdValueBox.Text));
             // The scale factor is reset to 1 on every successful accept.
-            mainForm.Clipboard.ScaleFactor(1f);
+            mainForm.Clipboard.SetBottom(1f);
             mainForm.Chart.Threshold = Convert.ToSingle(ToleranceSpinner.Value);
             // Only layers whose Offset is exactly zero take derived values. For example, a
             // threshold of 0.65 gives Offset 0.65 and Scale 10 * 0.65 + 1 = 7.5.

@@ -34,7 +34,7 @@ internal sealed partial class ParallelRowRunner
         item.SyncLock = new object();
         // The column count comes from axc() on layer i, so the row index must also be a valid
         // layer index.
-        System.Threading.Tasks.Parallel.For(0, Model.Layers[item.RowIndex].axc(), new Action<int>(item.ProcessColumn));
+        System.Threading.Tasks.Parallel.For(0, Model.Layers[item.RowIndex].GetMultiplier(), new Action<int>(item.ProcessColumn));
     }
     #endregion
 

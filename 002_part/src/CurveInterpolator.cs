@@ -19,11 +19,11 @@ internal sealed class CurveInterpolator
     {
         // The X, Y and Z lists are read as parallel series of sourceCount points. interval is used
         // as the source spacing.
-        List<float> sourceXs = Model.Layers[layerIndex].mhd();
-        List<float> sourceYs = Model.Layers[layerIndex].mhk();
-        List<float> sourceZs = Model.Layers[layerIndex].axh();
-        float interval = Model.Layers[layerIndex].mgx();
-        int sourceCount = Model.Layers[layerIndex].aww();
+        List<float> sourceXs = Model.Layers[layerIndex].GetBuffer1();
+        List<float> sourceYs = Model.Layers[layerIndex].GetBuffer4();
+        List<float> sourceZs = Model.Layers[layerIndex].GetBuffer13();
+        float interval = Model.Layers[layerIndex].GetThreshold();
+        int sourceCount = Model.Layers[layerIndex].GetRightCount();
 
         // Resampling starts at the first source X, so index 0 always matches exactly and index - 1
         // is never read for it.
@@ -72,14 +72,14 @@ internal sealed class CurveInterpolator
         resultZs.Add(sourceZs[sourceZs.Count - 1]);
         resultXs.Add(sourceXs[sourceXs.Count - 1]);
 
-        Model.Layers[layerIndex].awv(resultXs);
-        Model.Layers[layerIndex].awy(resultYs);
-        Model.Layers[layerIndex].axh(resultZs);
+        Model.Layers[layerIndex].SetBuffer1(resultXs);
+        Model.Layers[layerIndex].SetBuffer4(resultYs);
+        Model.Layers[layerIndex].SetBuffer13(resultZs);
         // The counts are set from the new list length, and the stored spacing becomes step.
-        Model.Layers[layerIndex].aww(resultXs.Count);
-        Model.Layers[layerIndex].awv(resultXs.Count);
-        Model.Layers[layerIndex].awz(resultXs.Count);
-        Model.Layers[layerIndex].awv(step);
+        Model.Layers[layerIndex].SetRightCount(resultXs.Count);
+        Model.Layers[layerIndex].SetLeftCount(resultXs.Count);
+        Model.Layers[layerIndex].SetDepthCount(resultXs.Count);
+        Model.Layers[layerIndex].SetThreshold(step);
     }
 
     /// <summary>

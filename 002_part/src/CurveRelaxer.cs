@@ -85,8 +85,8 @@ internal sealed class CurveRelaxer
                 float curvature = chart.Cells[band][segment].Curvature.X;
                 if (chart.Cells[band][segment].Mode != SeriesStyle.ConstraintMode.None && curvature != 0)
                 {
-                    int firstRow = chart.Markers[band][segment].Position.GetRow();
-                    int lastRow = chart.Markers[band+1][segment].Position.GetRow();
+                    int firstRow = chart.Markers[band][segment].Index.GetRow();
+                    int lastRow = chart.Markers[band+1][segment].Index.GetRow();
 
                     float baseStep = 0;
                     float exponent = curvature;
@@ -205,8 +205,8 @@ internal sealed class CurveRelaxer
                 float curvature = chart.Cells[band][segment].Curvature.Y;
                 if (chart.Cells[band][segment].Mode != SeriesStyle.ConstraintMode.None && curvature != 0)
                 {
-                    int firstColumn = chart.Markers[band][segment].Position.GetColumn();
-                    int lastColumn = chart.Markers[band][segment + 1].Position.GetColumn();
+                    int firstColumn = chart.Markers[band][segment].Index.GetColumn();
+                    int lastColumn = chart.Markers[band][segment + 1].Index.GetColumn();
 
                     float baseStep = 0;
                     float exponent = curvature;

@@ -57,7 +57,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439284),
                 max.ToString(format),
                 ResourceStringCache.GetString(123439450),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         // The Y component uses the same title layout as X, but its curves come from
@@ -71,7 +71,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439284),
                 max.ToString(format),
                 ResourceStringCache.GetString(123439450),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputXVEL)
@@ -85,7 +85,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443079),
                 GraphBuilder.SecondSeries.Max().ToString(format),
                 ResourceStringCache.GetString(123443091),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputYVEL)
@@ -97,7 +97,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443079),
                 GraphBuilder.SecondSeries.Max().ToString(format),
                 ResourceStringCache.GetString(123443091),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputXDIS)
@@ -111,7 +111,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439373),
                 DisplacementCurves.Range_ZgXDis.Max().ToString(format),
                 ResourceStringCache.GetString(123439385),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputYDIS)
@@ -125,7 +125,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439373),
                 DisplacementCurves.Range_ZgXDis.Max().ToString(format),
                 ResourceStringCache.GetString(123439385),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputXSA)
@@ -141,9 +141,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYSA)
@@ -158,9 +158,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputXSV)
@@ -173,9 +173,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYSV)
@@ -190,9 +190,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputXSD)
@@ -205,9 +205,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYSD)
@@ -222,9 +222,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         // Fourier charts index wvNumberVolumeFourier rather than wvNumberSurface. They show 1/k
@@ -238,9 +238,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123439405),
-                (1f / DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer3()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
-                DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer3()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYFFT)
@@ -250,9 +250,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123439405),
-                (1f / DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer3()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
-                DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer3()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
 
@@ -264,9 +264,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYPS)
@@ -278,9 +278,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
 
@@ -307,7 +307,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439284),
                 max.ToString(format),
                 ResourceStringCache.GetString(123439450),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputYACC)
@@ -324,7 +324,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439284),
                 max.ToString(format),
                 ResourceStringCache.GetString(123439450),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputXVEL)
@@ -341,7 +341,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443079),
                 GraphBuilder.SecondSeries.Max().ToString(format),
                 ResourceStringCache.GetString(123443091),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputYVEL)
@@ -358,7 +358,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443079),
                 GraphBuilder.SecondSeries.Max().ToString(format),
                 ResourceStringCache.GetString(123443091),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputXDIS)
@@ -375,7 +375,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439373),
                 DisplacementCurves.Range_ZgXDis.Max().ToString(format),
                 ResourceStringCache.GetString(123439385),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputYDIS)
@@ -392,7 +392,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439373),
                 DisplacementCurves.Range_ZgXDis.Max().ToString(format),
                 ResourceStringCache.GetString(123439385),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputXSA)
@@ -410,9 +410,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYSA)
@@ -430,9 +430,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputXSV)
@@ -450,9 +450,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYSV)
@@ -470,9 +470,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputXSD)
@@ -490,9 +490,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYSD)
@@ -510,9 +510,9 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputXFFT)
@@ -529,9 +529,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123439405),
-                (1f / DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer3()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
-                DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer3()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYFFT)
@@ -546,9 +546,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123439405),
-                (1f / DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer3()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
-                DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer3()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputXPS)
@@ -563,9 +563,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYPS)
@@ -580,9 +580,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
 
@@ -623,9 +623,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYSR)
@@ -635,9 +635,9 @@ public sealed class CurveSettingsBuilder
             config.Title = string.Concat(
                 Paths.TitlePrefix,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
 

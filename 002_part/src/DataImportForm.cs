@@ -247,28 +247,28 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 			// ends up in the message box in OnImportClick.
 			this.pointCountLabel.Text = ResourceStringCache.GetString(123376662) + this.series.GetBuffer1()[this.series.GetBuffer1().Count<float>() - 1];
 			this.stepLabel.Text = ResourceStringCache.GetString(123376699) + this.timeStep;
-			this.series.GetOptions().hux = this.seriesNameBox.Text;
+			this.series.GetOptions().Name = this.seriesNameBox.Text;
 			this.series.SetLeftCount(this.series.GetBuffer4().Count<float>() - 1);
 			this.series.SetRightCount(this.series.GetBuffer4().Count<float>() - 1);
 			this.series.SetTopCount(1);
 			this.series.SetBottomCount(1);
 			this.series.SetDepthCount(this.series.GetBuffer4().Count<float>() - 1);
 			this.series.SetThreshold(this.timeStep);
-			this.series.GetLowerRange().epb = 1;
-			this.series.GetUpperRange().epb = 2;
-			this.series.GetLowerDimension().arr = 1f;
-			this.series.GetUpperDimension().arr = 0f;
-			this.series.GetOptions().huy = this.seriesNameBox.Text;
-			this.series.GetLowerRange().epc = 1;
-			this.series.GetUpperRange().epc = 2;
-			this.series.GetLowerDimension().ars = 1f;
-			this.series.GetUpperDimension().ars = 0f;
+			this.series.GetLowerRange().Row = 1;
+			this.series.GetUpperRange().Row = 2;
+			this.series.GetLowerDimension().X = 1f;
+			this.series.GetUpperDimension().X = 0f;
+			this.series.GetOptions().Value = this.seriesNameBox.Text;
+			this.series.GetLowerRange().Column = 1;
+			this.series.GetUpperRange().Column = 2;
+			this.series.GetLowerDimension().Y = 1f;
+			this.series.GetUpperDimension().Y = 0f;
 			this.series.CornerA.Y = 0f;
 			this.xComponent = this.series.GetBuffer4();
 			// The peak is the absolute value of the sample with the largest magnitude, so a record
 			// whose extreme is -0.3 has peak 0.3. On an empty record FirstOrDefault gives 0.
 			this.series.CornerA.X = System.Math.Abs(this.series.GetBuffer4().OrderByDescending((float d) => System.Math.Abs(d)).FirstOrDefault<float>());
-			this.series.GetUpperDimension().arr = this.series.CornerA.X;
+			this.series.GetUpperDimension().X = this.series.CornerA.X;
 			// Setting scaleBox raises OnScaleChanged. At this point the factor is peak/peak = 1,
 			// so the data is unchanged but replotted. The cast throws if the peak is above the box
 			// maximum of 1000, and OnImportClick turns that into a message box.
@@ -280,9 +280,9 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		if (this.editMode == DataImportForm.EditMode.AddComponent)
 		{
 			this.series.SetLabel(this.seriesNameInput.Text);
-			this.series.GetOptions().huy = this.seriesNameBox.Text;
-			this.series.GetLowerRange().epc = 1;
-			this.series.GetUpperRange().epc = 2;
+			this.series.GetOptions().Value = this.seriesNameBox.Text;
+			this.series.GetLowerRange().Column = 1;
+			this.series.GetUpperRange().Column = 2;
 			this.series.SetBuffer13(new List<float>());
 			StreamReader componentReader = new System.IO.StreamReader(path);
 			char[] componentSeparators = new char[]
@@ -330,7 +330,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 			}
 			this.yComponent = this.series.GetBuffer13();
 			this.series.CornerA.Y = System.Math.Abs(this.series.GetBuffer13().OrderByDescending((float d) => System.Math.Abs(d)).FirstOrDefault<float>());
-			this.series.GetUpperDimension().ars = this.series.CornerA.Y;
+			this.series.GetUpperDimension().Y = this.series.CornerA.Y;
 			this.scaleBox.Value = (decimal)this.series.CornerA.Y;
 			new CurvePlotter2(this.graph, this.series.GetBuffer1(), this.series.GetBuffer13());
 			this.tabs.SelectedIndex = 1;
@@ -393,12 +393,12 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		{
 			if (this.editMode == DataImportForm.EditMode.Create)
 			{
-				this.series.GetOptions().hux = this.seriesNameBox.Text;
+				this.series.GetOptions().Name = this.seriesNameBox.Text;
 				saved = this.SaveSeries(this.seriesNameInput.Text);
 			}
 			if (this.editMode == DataImportForm.EditMode.AddComponent)
 			{
-				this.series.GetOptions().huy = this.seriesNameBox.Text;
+				this.series.GetOptions().Value = this.seriesNameBox.Text;
 			}
 			if (saved)
 			{
@@ -454,11 +454,11 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		{
 			// Cancelling in component mode resets the second-component fields and zero-fills the
 			// component buffers to the first component's length, undoing any partial import.
-			this.series.GetOptions().huy = this.series.GetOptions().hux;
-			this.series.GetLowerRange().epc = 1;
-			this.series.GetUpperRange().epc = 2;
-			this.series.GetLowerDimension().ars = 1f;
-			this.series.GetUpperDimension().ars = 0f;
+			this.series.GetOptions().Value = this.series.GetOptions().Name;
+			this.series.GetLowerRange().Column = 1;
+			this.series.GetUpperRange().Column = 2;
+			this.series.GetLowerDimension().Y = 1f;
+			this.series.GetUpperDimension().Y = 0f;
 			this.series.CornerA.Y = 0f;
 			this.series.SetBuffer13(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
 			this.series.SetBuffer14(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));

@@ -50,7 +50,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		this.graphControl.GraphPane.XAxis.Title.Text=ctc.XAxisTitle;
 		this.graphControl.GraphPane.YAxis.Title.Text=ctc.YAxisTitle;
 		this.graphControl.GraphPane.Y2Axis.Title.Text=ctc.Y2AxisTitle;
-		this.graphControl.GraphPane.Title.IsVisible=ctc.dec;
+		this.graphControl.GraphPane.Title.IsVisible=ctc.TitleVisible;
 		this.graphControl.GraphPane.XAxis.IsVisible=ctc.XAxisTitleVisible;
 		this.graphControl.GraphPane.YAxis.IsVisible=ctc.YAxisTitleVisible;
 		this.graphControl.GraphPane.Y2Axis.IsVisible=ctc.Y2AxisTitleVisible;
@@ -59,11 +59,11 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		this.graphControl.GraphPane.YAxis.Title.FontSpec.Size=ctc.YAxisTitleFontSize;
 		this.graphControl.GraphPane.Y2Axis.Title.FontSpec.Size=ctc.Y2AxisTitleFontSize;
 		this.graphControl.GraphPane.Y2Axis.IsVisible=ctc.Y2AxisVisible;
-		this.graphControl.GraphPane.XAxis.Scale.FontSpec.Size=ctc.del;
+		this.graphControl.GraphPane.XAxis.Scale.FontSpec.Size=ctc.XScaleFontSize;
 		this.graphControl.GraphPane.YAxis.Scale.FontSpec.Size=ctc.YScaleFontSize;
 		this.graphControl.GraphPane.Y2Axis.Scale.FontSpec.Size=ctc.YScaleFontSize;
 		this.graphControl.GraphPane.XAxis.Type=ctc.XAxisType;
-		this.graphControl.GraphPane.YAxis.Type=ctc.dev;
+		this.graphControl.GraphPane.YAxis.Type=ctc.YAxisType;
 		this.graphControl.GraphPane.XAxis.Scale.Min=(double)ctc.XMin;
 		this.graphControl.GraphPane.XAxis.Scale.Max=(double)ctc.XMax;
 		this.graphControl.GraphPane.YAxis.Scale.Min=(double)ctc.YMin;
@@ -122,8 +122,8 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		else
 			showEnvUpCheck.Enabled = false;
 		
-		showTitleCheck.Checked=ctc.dec;
-		editTitle.Enabled=ctc.dec;
+		showTitleCheck.Checked=ctc.TitleVisible;
+		editTitle.Enabled=ctc.TitleVisible;
 		
 		showXAxisCheck.Checked=ctc.XAxisTitleVisible;
 		editXLabel.Enabled=ctc.XAxisTitleVisible; 
@@ -141,13 +141,13 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		// going through it.
 		if (ctc.XAxisType == AxisType.Log) 
 			xLogCheck.Checked=this.graphControl.GraphPane.XAxis.Scale.IsLog;
-		if (ctc.dev == AxisType.Log) 
+		if (ctc.YAxisType == AxisType.Log) 
 			yLogCheck.Checked=this.graphControl.GraphPane.YAxis.Scale.IsLog;
 
 		// Runs after the log boxes, so the stored AutoScale value is what this box ends with.
 		// Setting it fires KeepVisibilityState_cbCheckedChanged.
 		autoScaleCheck.Checked = ctc.AutoScale;
-		xFontSize.Value = (decimal)ctc.del;
+		xFontSize.Value = (decimal)ctc.XScaleFontSize;
 		yFontSize.Value = (decimal)ctc.YScaleFontSize;
 		
 		// Recalculates the scales so the YAxis MajorStep read below is current.

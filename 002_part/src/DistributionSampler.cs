@@ -22,17 +22,17 @@ public sealed class DistributionSampler
     public static float SampleValue(Random random, Element element)
     {
         StochasticVariable variable = DistributionSampler.Model.ReportItems[element.MaterialIndex];
-        bool isRandom = variable.Parameter2.lfx;
-        bool useSlope = variable.Parameter2.lgi;
-        float mean = variable.Parameter2.lfy;
-        float maximum = variable.Parameter2.lfz;
-        float minimum = variable.Parameter2.lga;
-        float deviation = variable.Parameter2.lgb;
-        float rate = variable.Parameter2.lgc;
-        float reference = variable.Parameter2.lgd;
-        bool fixedDeviation = variable.Parameter2.lgh;
-        float lowerBound = variable.Parameter2.lga;
-        float upperBound = variable.Parameter2.lfz;
+        bool isRandom = variable.Parameter2.Visible;
+        bool useSlope = variable.Parameter2.IsAutoScale;
+        float mean = variable.Parameter2.Minimum;
+        float maximum = variable.Parameter2.Maximum;
+        float minimum = variable.Parameter2.Scale;
+        float deviation = variable.Parameter2.Offset;
+        float rate = variable.Parameter2.LowerBound;
+        float reference = variable.Parameter2.UpperBound;
+        bool fixedDeviation = variable.Parameter2.IsLocked;
+        float lowerBound = variable.Parameter2.Scale;
+        float upperBound = variable.Parameter2.Maximum;
         float result = variable.Minimum();
         // In slope mode the maximum grows with the vertical span of the element's four nodes plus
         // the carry from the previous element. For example, minimum 1, rate 2, span 3, reference 6

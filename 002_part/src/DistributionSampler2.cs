@@ -34,18 +34,18 @@ public sealed class DistributionSampler2
 		List<float> list;
 		float result;
 		float stdDev;
-		bool isStochastic = variable.Parameter1.lfx;
-		bool useRange = variable.Parameter1.lgi;
-		mean = variable.Parameter1.lfy;
-		upper = variable.Parameter1.lfz;
-		lower = variable.Parameter1.lga;
-		stdDev = variable.Parameter1.lgb;
-		float slope = variable.Parameter1.lgc;
-		float divisor = variable.Parameter1.lgd;
-		bool fixedSpread = variable.Parameter1.lgh;
-		float rangeMin = variable.Parameter1.lga;
-		float rangeMax = variable.Parameter1.lfz;
-		result = variable.Mean;
+		bool isStochastic = variable.Parameter1.Visible;
+		bool useRange = variable.Parameter1.IsAutoScale;
+		mean = variable.Parameter1.Minimum;
+		upper = variable.Parameter1.Maximum;
+		lower = variable.Parameter1.Scale;
+		stdDev = variable.Parameter1.Offset;
+		float slope = variable.Parameter1.LowerBound;
+		float divisor = variable.Parameter1.UpperBound;
+		bool fixedSpread = variable.Parameter1.IsLocked;
+		float rangeMin = variable.Parameter1.Scale;
+		float rangeMax = variable.Parameter1.Maximum;
+		result = variable.Mean();
 		if (useRange)
 		{
 			list = new List<float>();
@@ -89,7 +89,7 @@ public sealed class DistributionSampler2
 				if (!useRange)
 				{
 					// Without a geometric range, the linear case returns the material mean.
-					upper = variable.Mean;
+					upper = variable.Mean();
 				}
 				result = upper;
 				break;

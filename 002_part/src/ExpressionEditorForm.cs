@@ -123,7 +123,7 @@ public sealed class ExpressionEditorForm : Form
 		// Any other value preloads the text from the report item at that index.
 		if (this.EntryIndex > -1)
 		{
-			this.ExpressionBox.Text = ExpressionEditorForm.Library.ReportItems[this.EntryIndex].mno();
+			this.ExpressionBox.Text = ExpressionEditorForm.Library.ReportItems[this.EntryIndex].Description();
 		}
 	}
 
@@ -133,7 +133,7 @@ public sealed class ExpressionEditorForm : Form
 		// failed parse leaves the item as it was and keeps the dialog open.
 		if (this.ValidateExpression())
 		{
-			ExpressionEditorForm.Workspace.CurrentItem.mep(this.ExpressionBox.Text);
+			ExpressionEditorForm.Workspace.CurrentItem.Description(this.ExpressionBox.Text);
 			base.Close();
 		}
 	}
@@ -166,20 +166,20 @@ public sealed class ExpressionEditorForm : Form
 		ModelEvaluator evaluator = new ModelEvaluator();
 		// Every input is set to 1 so the trial parse has a value for each one. Inputs left unset
 		// could fail the parse even when the formula is well formed.
-		evaluator.Scale(1f);
-		evaluator.Offset(1f);
-		evaluator.Gain(1f);
-		evaluator.Bias(1f);
-		evaluator.Threshold(1f);
-		evaluator.Damping(1f);
-		evaluator.Stiffness(1f);
-		evaluator.Mass(1f);
-		evaluator.Pressure(1f);
-		evaluator.Density(1f);
-		evaluator.Width(1f);
-		evaluator.Height(1f);
-		evaluator.Speed(1f);
-		evaluator.Weight(1f);
+		evaluator.Scale = 1f;
+		evaluator.Offset = 1f;
+		evaluator.Gain = 1f;
+		evaluator.Bias = 1f;
+		evaluator.Threshold = 1f;
+		evaluator.Damping = 1f;
+		evaluator.Stiffness = 1f;
+		evaluator.Mass = 1f;
+		evaluator.Pressure = 1f;
+		evaluator.Density = 1f;
+		evaluator.Width = 1f;
+		evaluator.Height = 1f;
+		evaluator.Speed = 1f;
+		evaluator.Weight = 1f;
 		// The function and constant callbacks are registered before the parse, because the parse
 		// resolves names as it goes and needs both of them in place.
 		parser.jqs(new ExpressionParser.ValidatorCallbackOne(evaluator.EvaluateFunction));

@@ -25,7 +25,7 @@ internal sealed class FileState
 		int l = State.model.Elements[i][j].MaterialIndex;
 		// MaterialIndex indexes ReportItems directly, so every material used by an element needs
 		// an entry there.
-		return EvaluateFormula(i, j, State.ReportItems[l].Formula);
+		return EvaluateFormula(i, j, State.ReportItems[l].Unit());
 	}
 
 	/// <summary>
@@ -35,7 +35,7 @@ internal sealed class FileState
 	public static float ComputeValue(int i, int j, string kind)
 	{
 		int l = State.model.Elements[i][j].MaterialIndex;
-		return EvaluateFormula(i, j, State.ReportItems[l].SecondaryFormula);
+		return EvaluateFormula(i, j, State.ReportItems[l].Description());
 	}
 
 	/// <summary>
@@ -52,14 +52,14 @@ internal sealed class FileState
 
 		int k = State.model.Elements[i][j].MaterialIndex;
 
-		geometryAttributes.Scale = State.ReportItems[k].Scale;
-		geometryAttributes.Offset = State.ReportItems[k].Offset;
-		geometryAttributes.Gain = State.ReportItems[k].Gain;
-		geometryAttributes.Bias = State.ReportItems[k].Bias;
-		geometryAttributes.Threshold = State.ReportItems[k].Threshold;
-		geometryAttributes.Damping = State.ReportItems[k].Damping;
-		geometryAttributes.Stiffness = State.ReportItems[k].Stiffness;
-		geometryAttributes.Mass = State.ReportItems[k].Mass;
+		geometryAttributes.Scale = State.ReportItems[k].Mean();
+		geometryAttributes.Offset = State.ReportItems[k].Weight();
+		geometryAttributes.Gain = State.ReportItems[k].Threshold();
+		geometryAttributes.Bias = State.ReportItems[k].Coefficient();
+		geometryAttributes.Threshold = State.ReportItems[k].Minimum();
+		geometryAttributes.Damping = State.ReportItems[k].Maximum();
+		geometryAttributes.Stiffness = State.ReportItems[k].Spread();
+		geometryAttributes.Mass = State.ReportItems[k].Offset();
 		geometryAttributes.Pressure = State.model.Elements[i][j].Stress;
 		geometryAttributes.Density = State.model.Elements[i][j].NetStress;
 		geometryAttributes.Width = State.model.Elements[i][j].Strength;

@@ -193,11 +193,11 @@ internal sealed partial class GraphDataBuilder
         {
             if (resultKind == GraphDataBuilder.ResultKind.Utilization)
             {
-                markerCurve.Add((double)mainForm.ReportItems[element.MaterialIndex].meo(), (double)element.Center.Y);
+                markerCurve.Add((double)mainForm.ReportItems[element.MaterialIndex].Maximum(), (double)element.Center.Y);
             }
             if (resultKind == GraphDataBuilder.ResultKind.PressHead)
             {
-                markerCurve.Add((double)mainForm.ReportItems[element.MaterialIndex].mer(), (double)element.Center.Y);
+                markerCurve.Add((double)mainForm.ReportItems[element.MaterialIndex].Scale(), (double)element.Center.Y);
             }
             // Only Utilization, PressHead and SpeedHead add markers, one per element; other kinds
             // leave markerCurve empty.
@@ -205,7 +205,7 @@ internal sealed partial class GraphDataBuilder
             {
                 continue;
             }
-            markerCurve.Add((double)mainForm.ReportItems[element.MaterialIndex].met(), (double)element.Center.Y);
+            markerCurve.Add((double)mainForm.ReportItems[element.MaterialIndex].Threshold(), (double)element.Center.Y);
         }
     }
 

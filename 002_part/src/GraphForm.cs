@@ -281,7 +281,7 @@ public sealed partial class GraphForm : Form
 
     private void LoadPrimary()
     {
-        editTextBox.Text = Dataset.GetOptions().PrimaryName;
+        editTextBox.Text = Dataset.GetOptions().Name;
         // These references are kept so that clearing the detrend checkbox can put the buffers
         // back. Scaling replaces the buffers with new lists, so these stay as they were when the
         // form loaded.
@@ -302,7 +302,7 @@ public sealed partial class GraphForm : Form
             // Showing the channel's current peak in the input makes the scale ratio in
             // ValueInput_ValueChanged start at 1.
             valueInput.Value = (decimal)Dataset.CornerA.X;
-            editTextBox.Text = Dataset.GetOptions().PrimaryName;
+            editTextBox.Text = Dataset.GetOptions().Name;
             RefreshView();
             // A channel whose peak is zero holds no data, so the value table button is disabled
             // for it.
@@ -322,7 +322,7 @@ public sealed partial class GraphForm : Form
         if (radioSecondary.Checked)
         {
             valueInput.Value = (decimal)Dataset.CornerA.Y;
-            editTextBox.Text = Dataset.GetOptions().SecondaryName;
+            editTextBox.Text = Dataset.GetOptions().Value;
             RefreshView();
             if (Dataset.CornerA.Y == 0)
             {
@@ -358,7 +358,7 @@ public sealed partial class GraphForm : Form
             // The peak is recomputed from the scaled data instead of copying the input, so the
             // next ratio divides by the peak actually stored. Max needs a non-empty buffer.
             Dataset.CornerA.X = Dataset.GetBuffer4().Select(value => Math.Abs(value)).Max();
-            Dataset.GetUpperDimension().FirstValue = Dataset.CornerA.X;
+            Dataset.GetUpperDimension().X = Dataset.CornerA.X;
         }
         if (radioSecondary.Checked)
         {
@@ -370,7 +370,7 @@ public sealed partial class GraphForm : Form
             Dataset.SetBuffer13(Dataset.GetBuffer13().Select(value => value * scaleY).ToList());
             new CurvePlotter2(graphControl, Dataset.GetBuffer1(), Dataset.GetBuffer13());
             Dataset.CornerA.Y = Dataset.GetBuffer13().Select(value => Math.Abs(value)).Max();
-            Dataset.GetUpperDimension().SecondValue = Dataset.CornerA.Y;
+            Dataset.GetUpperDimension().Y = Dataset.CornerA.Y;
         }
         // Recomputes the derived buffers (time, frequency and spectrum views) from the rescaled
         // raw data. It runs for both channels because it works on the whole Dataset.
@@ -383,13 +383,13 @@ public sealed partial class GraphForm : Form
         // could match.
         if (radioPrimary.Checked)
         {
-            Dataset.GetOptions().PrimaryName = editTextBox.Text;
+            Dataset.GetOptions().Name = editTextBox.Text;
 
             return;
         }
         if (radioSecondary.Checked)
         {
-            Dataset.GetOptions().SecondaryName = editTextBox.Text;
+            Dataset.GetOptions().Value = editTextBox.Text;
         }
     }
 
@@ -874,11 +874,11 @@ public sealed partial class GraphForm : Form
         {
             radioPrimary.Checked = true;
             // With no second channel of its own, the second name falls back to the primary name.
-            Dataset.GetOptions().SecondaryName = Dataset.GetOptions().PrimaryName;
-            Dataset.GetLowerRange().Channel = 1;
-            Dataset.GetUpperRange().Channel = 2;
-            Dataset.GetLowerDimension().SecondValue = 1;
-            Dataset.GetUpperDimension().SecondValue = 0;
+            Dataset.GetOptions().Value = Dataset.GetOptions().Name;
+            Dataset.GetLowerRange().Column = 1;
+            Dataset.GetUpperRange().Column = 2;
+            Dataset.GetLowerDimension().Y = 1;
+            Dataset.GetUpperDimension().Y = 0;
             // CornerA.Y = 0 is the "no second channel" marker read in Load, Import and the radio
             // handlers.
             Dataset.CornerA.Y = 0;

@@ -41,7 +41,7 @@ public sealed partial class GraphPanel : UserControl
 		GraphPanel.validIndices = new List<int>();
 		for (int num = 0; num < this.mainForm.Layers.Count; num++)
 		{
-			if (this.mainForm.Layers[num].mhi())
+			if (this.mainForm.Layers[num].GetIsVisible())
 			{
 				GraphPanel.validIndices.Add(num);
 			}

@@ -143,11 +143,11 @@ public sealed class ItemEditorForm2 : Form
             HeightCheck.CheckState = this.CurrentItem.FixState();
             VelocityCheck.CheckState = this.CurrentItem.ExportState();
 
-            SubBoxA.Visible = this.CurrentItem.Parameter1.lfx;
-            SubBoxB.Visible = this.CurrentItem.Parameter2.lfx;
-            SubBoxC.Visible = this.CurrentItem.Parameter3.lfx;
-            SubBoxD.Visible = this.CurrentItem.Parameter4.lfx;
-            SubBoxE.Visible = this.CurrentItem.Parameter5.lfx;
+            SubBoxA.Visible = this.CurrentItem.Parameter1.Visible;
+            SubBoxB.Visible = this.CurrentItem.Parameter2.Visible;
+            SubBoxC.Visible = this.CurrentItem.Parameter3.Visible;
+            SubBoxD.Visible = this.CurrentItem.Parameter4.Visible;
+            SubBoxE.Visible = this.CurrentItem.Parameter5.Visible;
         }
         else if (EditIndex == -1)
         {
@@ -649,11 +649,11 @@ public sealed class ItemEditorForm2 : Form
             {
                 var fault = CurrentProject.ReportItems[EditIndex];
 
-                this.SubBoxA.Visible = fault.Parameter1.lfx;
-                this.SubBoxB.Visible = fault.Parameter2.lfx;
-                this.SubBoxC.Visible = fault.Parameter3.lfx;
-                this.SubBoxD.Visible = fault.Parameter4.lfx;
-                this.SubBoxE.Visible = fault.Parameter5.lfx;
+                this.SubBoxA.Visible = fault.Parameter1.Visible;
+                this.SubBoxB.Visible = fault.Parameter2.Visible;
+                this.SubBoxC.Visible = fault.Parameter3.Visible;
+                this.SubBoxD.Visible = fault.Parameter4.Visible;
+                this.SubBoxE.Visible = fault.Parameter5.Visible;
             }
         }
         else
@@ -755,7 +755,7 @@ public sealed class ItemEditorForm2 : Form
         }
 
         // Si il n'y a PAS de matériau secondaire de neutre, alors la valeur "Aucun" est automatiquement attribuée
-        if (CurrentItem.Parameter1.lfx == false && CurrentItem.Parameter2.lfx == false && CurrentItem.Parameter3.lfx == false && CurrentItem.Parameter4.lfx == false && CurrentItem.Parameter5.lfx == false)
+        if (CurrentItem.Parameter1.Visible == false && CurrentItem.Parameter2.Visible == false && CurrentItem.Parameter3.Visible == false && CurrentItem.Parameter4.Visible == false && CurrentItem.Parameter5.Visible == false)
         {
             this.SectionKindComboBox.SelectedIndex = 0; // "Aucun"
         }

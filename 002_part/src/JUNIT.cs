@@ -25,7 +25,7 @@ public static class ValueSampler
     }
     /// <summary>
     /// Returns one sampled material value for the element. Parameter3 supplies the settings by
-    /// default; when Parameter3.IsSquared is set, Parameter4 supplies them instead. Later steps can
+    /// default; when Parameter3.IsLogarithmic is set, Parameter4 supplies them instead. Later steps can
     /// overwrite the value in a fixed order: the formula for FixState, then the formula for
     /// ExportState, then the height range, then the random draw.
     /// </summary>
@@ -35,35 +35,35 @@ public static class ValueSampler
         float value, mean, max, min, stdDev;
         List<float> heights;
         bool isRandom, fromHeight, isSquared, symmetric;
-        isRandom = variable.Parameter3.IsRandom;
-        fromHeight = variable.Parameter3.FromHeight;
-        mean = variable.Parameter3.Mean;
-        max = variable.Parameter3.Max;
-        min = variable.Parameter3.Min;
-        stdDev = variable.Parameter3.StdDev;
-        float gradient = variable.Parameter3.Gradient;
-        float referenceLength = variable.Parameter3.ReferenceLength;
-        isSquared = variable.Parameter3.IsSquared;
-        symmetric = variable.Parameter3.Symmetric;
-        float lower = variable.Parameter3.Min;
-        float upper = variable.Parameter3.Max;
+        isRandom = variable.Parameter3.Visible;
+        fromHeight = variable.Parameter3.IsAutoScale;
+        mean = variable.Parameter3.Minimum;
+        max = variable.Parameter3.Maximum;
+        min = variable.Parameter3.Scale;
+        stdDev = variable.Parameter3.Offset;
+        float gradient = variable.Parameter3.LowerBound;
+        float referenceLength = variable.Parameter3.UpperBound;
+        isSquared = variable.Parameter3.IsLogarithmic;
+        symmetric = variable.Parameter3.IsLocked;
+        float lower = variable.Parameter3.Scale;
+        float upper = variable.Parameter3.Maximum;
         value = variable.Scale();
-        if (variable.Parameter3.IsSquared == true)
+        if (variable.Parameter3.IsLogarithmic == true)
         {
-            isRandom = variable.Parameter4.IsRandom;
-            fromHeight = variable.Parameter4.FromHeight;
-            mean = variable.Parameter4.Mean;
-            max = variable.Parameter4.Max;
-            min = variable.Parameter4.Min;
-            stdDev = variable.Parameter4.StdDev;
-            gradient = variable.Parameter4.Gradient;
-            referenceLength = variable.Parameter4.ReferenceLength;
-            // This reads Parameter3.IsSquared, not Parameter4, so the squaring step later in this
+            isRandom = variable.Parameter4.Visible;
+            fromHeight = variable.Parameter4.IsAutoScale;
+            mean = variable.Parameter4.Minimum;
+            max = variable.Parameter4.Maximum;
+            min = variable.Parameter4.Scale;
+            stdDev = variable.Parameter4.Offset;
+            gradient = variable.Parameter4.LowerBound;
+            referenceLength = variable.Parameter4.UpperBound;
+            // This reads Parameter3.IsLogarithmic, not Parameter4, so the squaring step later in this
             // method still follows Parameter3's flag.
-            isSquared = variable.Parameter3.IsSquared;
-            symmetric = variable.Parameter4.Symmetric;
-            lower = variable.Parameter4.Min;
-            upper = variable.Parameter4.Max;
+            isSquared = variable.Parameter3.IsLogarithmic;
+            symmetric = variable.Parameter4.IsLocked;
+            lower = variable.Parameter4.Scale;
+            upper = variable.Parameter4.Maximum;
             value = variable.Threshold();
         }
         // An Indeterminate FixState replaces the sampled value with an expression result. The
@@ -73,21 +73,21 @@ public static class ValueSampler
         {
             ModelEvaluator evaluator;
             evaluator = new ModelEvaluator();
-            evaluator.Scale(variable.Mean());
-            evaluator.Offset(variable.Weight());
-            evaluator.Gain(variable.Threshold());
-            evaluator.Bias(variable.Coefficient());
-            evaluator.Threshold(variable.Minimum());
-            evaluator.Damping(variable.Maximum());
-            evaluator.Stiffness(variable.Spread());
-            evaluator.Mass(variable.Offset());
-            evaluator.Pressure(element.Stress);
-            evaluator.Density(element.NetStress);
-            evaluator.Width(element.Strength);
-            evaluator.Height(element.Response);
-            evaluator.Speed(element.Preload);
-            evaluator.Angle(element.Offset);
-            evaluator.Weight(element.Weight);
+            evaluator.Scale = variable.Mean();
+            evaluator.Offset = variable.Weight();
+            evaluator.Gain = variable.Threshold();
+            evaluator.Bias = variable.Coefficient();
+            evaluator.Threshold = variable.Minimum();
+            evaluator.Damping = variable.Maximum();
+            evaluator.Stiffness = variable.Spread();
+            evaluator.Mass = variable.Offset();
+            evaluator.Pressure = element.Stress;
+            evaluator.Density = element.NetStress;
+            evaluator.Width = element.Strength;
+            evaluator.Height = element.Response;
+            evaluator.Speed = element.Preload;
+            evaluator.Angle = element.Offset;
+            evaluator.Weight = element.Weight;
 
             ExpressionParser parser;
             parser = new ExpressionParser();
@@ -102,21 +102,21 @@ public static class ValueSampler
         {
             ModelEvaluator exportEvaluator;
             exportEvaluator = new ModelEvaluator();
-            exportEvaluator.Scale(variable.Mean());
-            exportEvaluator.Offset(variable.Weight());
-            exportEvaluator.Gain(variable.Threshold());
-            exportEvaluator.Bias(variable.Coefficient());
-            exportEvaluator.Threshold(variable.Minimum());
-            exportEvaluator.Damping(variable.Maximum());
-            exportEvaluator.Stiffness(variable.Spread());
-            exportEvaluator.Mass(variable.Offset());
-            exportEvaluator.Pressure(element.Stress);
-            exportEvaluator.Density(element.NetStress);
-            exportEvaluator.Width(element.Strength);
-            exportEvaluator.Height(element.Response);
-            exportEvaluator.Speed(element.Preload);
-            exportEvaluator.Angle(element.Offset);
-            exportEvaluator.Weight(element.Weight);
+            exportEvaluator.Scale = variable.Mean();
+            exportEvaluator.Offset = variable.Weight();
+            exportEvaluator.Gain = variable.Threshold();
+            exportEvaluator.Bias = variable.Coefficient();
+            exportEvaluator.Threshold = variable.Minimum();
+            exportEvaluator.Damping = variable.Maximum();
+            exportEvaluator.Stiffness = variable.Spread();
+            exportEvaluator.Mass = variable.Offset();
+            exportEvaluator.Pressure = element.Stress;
+            exportEvaluator.Density = element.NetStress;
+            exportEvaluator.Width = element.Strength;
+            exportEvaluator.Height = element.Response;
+            exportEvaluator.Speed = element.Preload;
+            exportEvaluator.Angle = element.Offset;
+            exportEvaluator.Weight = element.Weight;
 
             ExpressionParser exportParser;
             exportParser = new ExpressionParser();
@@ -162,8 +162,8 @@ public static class ValueSampler
         else if (variable.FixState() == CheckState.Indeterminate)
         {
             mean = value;
-            min = mean - mean * (float)variable.Parameter3.Percent / 100f;
-            max = mean + mean * (float)variable.Parameter3.Percent / 100f;
+            min = mean - mean * (float)variable.Parameter3.TickInterval / 100f;
+            max = mean + mean * (float)variable.Parameter3.TickInterval / 100f;
             stdDev = (max - min) / 8;
         }
         if (isRandom == true)
@@ -198,12 +198,12 @@ public static class ValueSampler
                 // With None, the value from the earlier steps is passed through unchanged.
                 case StochasticVariable.dstType.None: break;
             }
-            // Squared parameters convert the drawn value with v*v*Parameter1.Mean/9.81. For
+            // Squared parameters convert the drawn value with v*v*Parameter1.Minimum/9.81. For
             // example, a v of 3 with a mean of 9.81 gives 9. This conversion applies only to
             // random draws.
             if (isSquared == true)
             {
-                value = value * value * variable.Parameter1.Mean / 9.81f;
+                value = value * value * variable.Parameter1.Minimum / 9.81f;
             }
         }
         // Carries this element's range width forward to the next element. The carry resets to 0

@@ -38,8 +38,8 @@ internal sealed class LegendRenderer
 		// Sorted order keeps the legend stable between repaints.
 		foreach (int item in Enumerable.OrderBy(hashSet, (int g) => g))
 		{
-			SolidBrush brush = new SolidBrush(ActiveModel.ReportItems[item].Color);
-			string text = ActiveModel.ReportItems[item].Name;
+			SolidBrush brush = new SolidBrush(ActiveModel.ReportItems[item].Color());
+			string text = ActiveModel.ReportItems[item].Name();
 			// Material 0 is always shown under this fixed label rather than its own name.
 			if (item == 0)
 			{

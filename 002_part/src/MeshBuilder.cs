@@ -49,7 +49,7 @@ internal sealed class MeshBuilder {
                     // A MaterialIndex that is past the end of ReportItems keeps the grid shadow
                     // colour rather than throwing.
                     if (element.MaterialIndex < CurrentWorkspace.ReportItems.Count) {
-                        color = CurrentWorkspace.ReportItems[element.MaterialIndex].mnf();
+                        color = CurrentWorkspace.ReportItems[element.MaterialIndex].Color();
                     }
                     // Pure black is treated as "no colour". It is drawn as the grid shadow colour
                     // with alpha forced to 25, so the quad shows up faint whatever alpha was

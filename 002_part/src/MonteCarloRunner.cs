@@ -90,7 +90,7 @@ internal sealed class MonteCarloRunner
                     {
                         // For example, a ratio of 0.25 gives 0.25 / 1.25 * 1e4 = 2000, which is
                         // added to the alpha sample.
-                        preloadShare = (float)(project.ReportItems[project.Data.NodesByLayer[layer][index].MaterialIndex].GetRatio() / (1.0f + project.ReportItems[project.Data.NodesByLayer[layer][index].MaterialIndex].GetRatio()) * 1f * 1e4f);
+                        preloadShare = (float)(project.ReportItems[project.Data.NodesByLayer[layer][index].MaterialIndex].Minimum() / (1.0f + project.ReportItems[project.Data.NodesByLayer[layer][index].MaterialIndex].Minimum()) * 1f * 1e4f);
                     }
 
                     project.Data.NodesByLayer[layer][index].SamplesAlpha[sample].Add(Convert.ToSingle(((DistributionSampler2.SampleValue(random, current)) + preloadShare) * project.ZoomScale));
@@ -145,7 +145,7 @@ internal sealed class MonteCarloRunner
 
         float result = 0;
 
-        if (Paths.AggregateMode == Statistics.position.Mean) result = (float)Statistics.Mean(values);
+        if (Paths.AggregateMode == Statistics.position.Average) result = (float)Statistics.Mean(values);
         if (Paths.AggregateMode == Statistics.position.Median) result = (float)Statistics.Median2(values);
         if (Paths.AggregateMode == Statistics.position.Mode) result = (float)Statistics.Mode2(values);
 

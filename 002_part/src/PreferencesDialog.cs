@@ -329,11 +329,11 @@ public sealed partial class PreferencesDialog : Form
       // one not, the result is 5500 for both X and Y.
       samples[i].CornerB.X = samples.Average(m =>
       {
-        if (m.max.X > 100) return (float)(Math.Pow(10, 3)); else return (float)(Math.Pow(10, 4));
+        if (m.CornerA.X > 100) return (float)(Math.Pow(10, 3)); else return (float)(Math.Pow(10, 4));
       });
       samples[i].CornerB.Y = samples.Average(m =>
       {
-        if (m.max.X > 100) return (float)(Math.Pow(10, 3)); else return (float)(Math.Pow(10, 4));
+        if (m.CornerA.X > 100) return (float)(Math.Pow(10, 3)); else return (float)(Math.Pow(10, 4));
       });
       // Grid rows and samples are matched by index.
       samples[i].SetLabel(gridView.Rows[i].Cells[1].Value.ToString()); // aktualizace názvu
@@ -446,7 +446,7 @@ public sealed partial class PreferencesDialog : Form
       try
       {
         // Any failure while reading the description leaves the tooltip unset.
-        gridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = (samples[e.RowIndex]).GetOptions().hux;
+        gridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = (samples[e.RowIndex]).GetOptions().Name;
       }
       catch
       {

@@ -60,10 +60,10 @@ internal sealed class ProjectStorage
             }
             sw.WriteLine(ResourceStringCache.GetString(123367024));
 
-            sw.WriteLine("x_gl_origin|" + cs.Clipboard.OriginX());
-            sw.WriteLine("y_gl_origin|" + cs.Clipboard.OriginY());
-            sw.WriteLine("z_gl_origin|" + cs.Clipboard.OriginZ());
-            sw.WriteLine("scale|" + cs.Clipboard.Scale());
+            sw.WriteLine("x_gl_origin|" + cs.Clipboard.GetLeft());
+            sw.WriteLine("y_gl_origin|" + cs.Clipboard.GetTop());
+            sw.WriteLine("z_gl_origin|" + cs.Clipboard.GetRight());
+            sw.WriteLine("scale|" + cs.Clipboard.GetBottom());
             sw.WriteLine(ResourceStringCache.GetString(123367024));
 
             sw.WriteLine("model_lineweight|" + cs.Data.Threshold);
@@ -152,22 +152,22 @@ internal sealed class ProjectStorage
 
                 if (metaData.Count() > 1 && metaData[0] == "x_gl_origin")
                 {
-                    cs.Clipboard.OriginX(Convert.ToSingle(metaData[1]));
+                    cs.Clipboard.SetLeft(Convert.ToSingle(metaData[1]));
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "y_gl_origin")
                 {
-                    cs.Clipboard.OriginY(Convert.ToSingle(metaData[1]));
+                    cs.Clipboard.SetTop(Convert.ToSingle(metaData[1]));
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "z_gl_origin")
                 {
-                    cs.Clipboard.OriginZ(Convert.ToSingle(metaData[1]));
+                    cs.Clipboard.SetRight(Convert.ToSingle(metaData[1]));
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "scale")
                 {
-                    cs.Clipboard.Scale(Convert.ToSingle(metaData[1]));
+                    cs.Clipboard.SetBottom(Convert.ToSingle(metaData[1]));
                 }
 
                 if (metaData.Count() > 1 && metaData[0] == "model_lineweight")

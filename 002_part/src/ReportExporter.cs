@@ -25,7 +25,7 @@ public sealed class ReportExporter
 
         using (StreamWriter writer = File.CreateText(folder + ResourceStringCache.GetString(123386426) + layerIndex + partIndex + ResourceStringCache.GetString(123359207)))
         {
-            writer.WriteLine(ResourceStringCache.GetString(123359229) + layerIndex + partIndex + ResourceStringCache.GetString(123359107) + State.Layers[layerIndex].mha());
+            writer.WriteLine(ResourceStringCache.GetString(123359229) + layerIndex + partIndex + ResourceStringCache.GetString(123359107) + State.Layers[layerIndex].GetLabel());
 
             writer.WriteLine(ResourceStringCache.GetString(123359149));
 
@@ -33,19 +33,19 @@ public sealed class ReportExporter
             // A zero avz is replaced before it is written, and the new value stays on the layer.
             // With avy 7.5 it becomes (7.5 - 1) / 10 = 0.65; when avy is zero or negative it falls
             // back to 0.65.
-            if (State.Layers[layerIndex].avz == 0)
+            if (State.Layers[layerIndex].Offset == 0)
             {
-                if (State.Layers[layerIndex].avy > 0)
+                if (State.Layers[layerIndex].Scale > 0)
                 {
-                    State.Layers[layerIndex].avz = (State.Layers[layerIndex].avy - 1) / 10;
+                    State.Layers[layerIndex].Offset = (State.Layers[layerIndex].Scale - 1) / 10;
                 }
                 else
                 {
-                    State.Layers[layerIndex].avz = 0.65f;
+                    State.Layers[layerIndex].Offset = 0.65f;
                 }
             }
             writer.WriteLine(ResourceStringCache.GetString(123358216));
-            writer.WriteLine("{0,10}{1,10}{2,10}{3,10}{4,10}", State.Clipboard.hmn(), State.Layers[layerIndex].avz.ToString(ResourceStringCache.GetString(123380117)), State.Clipboard.hml(), State.Clipboard.hmm(), State.Clipboard.hmk());
+            writer.WriteLine("{0,10}{1,10}{2,10}{3,10}{4,10}", State.Clipboard.GetBottom(), State.Layers[layerIndex].Offset.ToString(ResourceStringCache.GetString(123380117)), State.Clipboard.GetTop(), State.Clipboard.GetRight(), State.Clipboard.GetLeft());
 
             writer.WriteLine(ResourceStringCache.GetString(123358443));
             // The node, element and result-group counts go out here, before the sections they
@@ -53,28 +53,28 @@ public sealed class ReportExporter
             writer.WriteLine("{0,5}{1,5}{2,5}", State.cew.fyk.Count(), State.cew.fyl.Count(), State.cew.fys.Count);
 
             writer.WriteLine(ResourceStringCache.GetString(123358354));
-            writer.WriteLine("{0,5}{1,5}{2,5}{3,5}{4,5}{5,5}{6,5}{7,5}", State.Layers[layerIndex].awv(), State.Layers[layerIndex].aww(), State.Layers[layerIndex].awx(), State.Layers[layerIndex].awy(), State.Layers[layerIndex].awz(), 1, 2, 1);
+            writer.WriteLine("{0,5}{1,5}{2,5}{3,5}{4,5}{5,5}{6,5}{7,5}", State.Layers[layerIndex].GetLeftCount(), State.Layers[layerIndex].GetRightCount(), State.Layers[layerIndex].GetTopCount(), State.Layers[layerIndex].GetBottomCount(), State.Layers[layerIndex].GetDepthCount(), 1, 2, 1);
 
             // X is used unless it is exactly zero, in which case Y is written instead.
-            float mainValue = State.Layers[layerIndex].auv.X;
-            if (State.Layers[layerIndex].auv.X == 0)
+            float mainValue = State.Layers[layerIndex].Origin.X;
+            if (State.Layers[layerIndex].Origin.X == 0)
             {
-                mainValue = State.Layers[layerIndex].auv.Y;
+                mainValue = State.Layers[layerIndex].Origin.Y;
             }
 
             writer.WriteLine(ResourceStringCache.GetString(123358589));
 
             writer.WriteLine("{0,10}{1,10}{2,10}{3,10}{4,10}{5,5}{6,5}{7,5}{8,5}{9,10}",
-                State.Layers[layerIndex].mgx().ToString(ResourceStringCache.GetString(123380117)),
-                State.Layers[layerIndex].mgz().arr.ToString(ResourceStringCache.GetString(123380117)),
-                State.Layers[layerIndex].mgz().ars.ToString(ResourceStringCache.GetString(123380117)),
-                State.Layers[layerIndex].mhf().arr.ToString(ResourceStringCache.GetString(123380117)),
-                State.Layers[layerIndex].mhf().ars.ToString(ResourceStringCache.GetString(123380117)),
+                State.Layers[layerIndex].GetThreshold().ToString(ResourceStringCache.GetString(123380117)),
+                State.Layers[layerIndex].GetLowerDimension().X.ToString(ResourceStringCache.GetString(123380117)),
+                State.Layers[layerIndex].GetLowerDimension().Y.ToString(ResourceStringCache.GetString(123380117)),
+                State.Layers[layerIndex].GetUpperDimension().X.ToString(ResourceStringCache.GetString(123380117)),
+                State.Layers[layerIndex].GetUpperDimension().Y.ToString(ResourceStringCache.GetString(123380117)),
 
-                 State.Layers[layerIndex].mhe().epb.ToString().PadLeft(5, ' '),
-                 State.Layers[layerIndex].mhe().epc.ToString().PadLeft(5, ' '),
-                 State.Layers[layerIndex].mgy().epb.ToString().PadLeft(5, ' '),
-                 State.Layers[layerIndex].mgy().epc.ToString().PadLeft(5, ' '),
+                 State.Layers[layerIndex].GetUpperRange().Row.ToString().PadLeft(5, ' '),
+                 State.Layers[layerIndex].GetUpperRange().Column.ToString().PadLeft(5, ' '),
+                 State.Layers[layerIndex].GetLowerRange().Row.ToString().PadLeft(5, ' '),
+                 State.Layers[layerIndex].GetLowerRange().Column.ToString().PadLeft(5, ' '),
 
                  mainValue.ToString(ResourceStringCache.GetString(123381830)));
             writer.WriteLine(ResourceStringCache.GetString(123358691));
@@ -190,7 +190,7 @@ public sealed class ReportExporter
 
                     // The node ids are written in the order 1, 0, 3, 2 and not as stored. Every
                     // element must have at least four nodes, or the indexing throws.
-                    writer.WriteLine(elementNumber++.ToString().PadLeft(5, ' ') + element.GetNodes()[1].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[0].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[3].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[2].Number.ToString().PadLeft(5, ' ') + State.ReportItems[element.MaterialIndex].mnd().ToString().PadLeft(5, ' ') + element.Scale.ToString(ResourceStringCache.GetString(123385388)).PadLeft(10, ' ') + element.Bias.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + element.Shift.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.Ratio.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.SamplesDeltaMean.ToString(ResourceStringCache.GetString(123372602)).PadLeft(10, ' ') + element.GetGroupIndex().ToString().PadLeft(5, ' '));
+                    writer.WriteLine(elementNumber++.ToString().PadLeft(5, ' ') + element.GetNodes()[1].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[0].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[3].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[2].Number.ToString().PadLeft(5, ' ') + State.ReportItems[element.MaterialIndex].Id().ToString().PadLeft(5, ' ') + element.Scale.ToString(ResourceStringCache.GetString(123385388)).PadLeft(10, ' ') + element.Bias.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + element.Shift.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.Ratio.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + element.SamplesDeltaMean.ToString(ResourceStringCache.GetString(123372602)).PadLeft(10, ' ') + element.GetGroupIndex().ToString().PadLeft(5, ' '));
                 }
             }
 

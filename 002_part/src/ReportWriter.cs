@@ -50,37 +50,37 @@ public sealed class ReportWriter
 		}
 		using (StreamWriter streamWriter = File.CreateText(directory + ResourceStringCache.GetString(123386426) + layerIndex + runIndex + ResourceStringCache.GetString(123359207)))
 		{
-			streamWriter.WriteLine(ResourceStringCache.GetString(123359229) + layerIndex + runIndex + ResourceStringCache.GetString(123359107) + State.Layers[layerIndex].GetName());
+			streamWriter.WriteLine(ResourceStringCache.GetString(123359229) + layerIndex + runIndex + ResourceStringCache.GetString(123359107) + State.Layers[layerIndex].GetLabel());
 			streamWriter.WriteLine(ResourceStringCache.GetString(123359149));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123382267));
 			// A missing diffusivity is derived and stored on the layer before it is written:
 			// (Ratio − 1) / 10, so a Ratio of 3 gives 0.2; with no positive Ratio it falls back to
 			// 0.65.
-			if (State.Layers[layerIndex].Diffusivity == 0f)
+			if (State.Layers[layerIndex].Offset == 0f)
 			{
-				if (State.Layers[layerIndex].Ratio > 0f)
+				if (State.Layers[layerIndex].Scale > 0f)
 				{
-					State.Layers[layerIndex].Diffusivity = (State.Layers[layerIndex].Ratio - 1f) / 10f;
+					State.Layers[layerIndex].Offset = (State.Layers[layerIndex].Scale - 1f) / 10f;
 				}
 				else
 				{
-					State.Layers[layerIndex].Diffusivity = 0.65f;
+					State.Layers[layerIndex].Offset = 0.65f;
 				}
 			}
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358216));
-			streamWriter.WriteLine(State.Clipboard.GetDensity().ToString().PadLeft(10, ' ') + State.Layers[layerIndex].Diffusivity.ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Clipboard.GetConductivity().ToString().PadLeft(10, ' ') + State.Clipboard.GetInitialValue().ToString().PadLeft(10, ' ') + State.Clipboard.GetBaseValue().ToString().PadLeft(10, ' '));
+			streamWriter.WriteLine(State.Clipboard.GetBottom().ToString().PadLeft(10, ' ') + State.Layers[layerIndex].Offset.ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Clipboard.GetTop().ToString().PadLeft(10, ' ') + State.Clipboard.GetRight().ToString().PadLeft(10, ' ') + State.Clipboard.GetLeft().ToString().PadLeft(10, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358443));
 			streamWriter.WriteLine(Enumerable.Count(State.Model.AllElements).ToString().PadLeft(5, ' ') + Enumerable.Count(State.Model.Cells).ToString().PadLeft(5, ' ') + State.Model.Results.Count.ToString().PadLeft(5, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358354));
-			streamWriter.WriteLine((State.Layers[layerIndex].CountTemperatureLoads()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].CountProcessLoads()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].CountTemperatureRestraints()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].CountFlowRestraints()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].CountInitialConditions()).ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' ') + 2.ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' '));
+			streamWriter.WriteLine((State.Layers[layerIndex].GetLeftCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetRightCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetTopCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetBottomCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetDepthCount()).ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' ') + 2.ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' '));
 			// A zero Range.X falls back to Range.Y.
-			float rangeValue = State.Layers[layerIndex].Range.X;
-			if (State.Layers[layerIndex].Range.X == 0f)
+			float rangeValue = State.Layers[layerIndex].Origin.X;
+			if (State.Layers[layerIndex].Origin.X == 0f)
 			{
-				rangeValue = State.Layers[layerIndex].Range.Y;
+				rangeValue = State.Layers[layerIndex].Origin.Y;
 			}
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358589));
-			streamWriter.WriteLine(State.Layers[layerIndex].GetInitialTemperature().ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Layers[layerIndex].GetPressure().First.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetPressure().Second.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetVoltage().First.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetVoltage().Second.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetOutputSteps().Count.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetOutputSteps().Interval.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetTimeSteps().Count.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetTimeSteps().Interval.ToString().PadLeft(5, ' ') + rangeValue.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' '));
+			streamWriter.WriteLine(State.Layers[layerIndex].GetThreshold().ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Layers[layerIndex].GetLowerDimension().X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetLowerDimension().Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetUpperDimension().X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetUpperDimension().Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetUpperRange().Row.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetUpperRange().Column.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetLowerRange().Row.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetLowerRange().Column.ToString().PadLeft(5, ' ') + rangeValue.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358691));
 			streamWriter.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex.ToString() + runIndex.ToString() + ResourceStringCache.GetString(123355268));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123385246));
@@ -197,9 +197,9 @@ public sealed class ReportWriter
 						// With a positive preload, the offset is ratio / (1 + ratio) * 10000; a
 						// ratio of 1 gives 5000, which is added to the sampled temperature before
 						// scaling.
-						preloadOffset = (State.ReportItems[element.MaterialIndex].GetRatio() / (1f + State.ReportItems[element.MaterialIndex].GetRatio())) * 1f * 10000f;
+						preloadOffset = (State.ReportItems[element.MaterialIndex].Minimum() / (1f + State.ReportItems[element.MaterialIndex].Minimum())) * 1f * 10000f;
 					}
-					if (!State.ReportItems[element.MaterialIndex].IsSeeded)
+					if (!State.ReportItems[element.MaterialIndex].IsEnabled)
 					{ 
 						// Temperature, pressure and velocity are multiplied by ZoomScale, while
 						// fraction is not; velocity is divided by 1000 and fraction by 100.
@@ -208,7 +208,7 @@ public sealed class ReportWriter
 						velocity = ValueSampler.SampleValue(freshRandom, element) / 1000f * State.ZoomScale;
 						fraction = ValueSampler2.SampleValue(freshRandom, element) / 100f;
 					}
-					else if (State.ReportItems[element.MaterialIndex].IsSeeded)
+					else if (State.ReportItems[element.MaterialIndex].IsEnabled)
 					{
 						temperature = (DistributionSampler2.SampleValue(seededRandom, element) + (double)preloadOffset) * State.ZoomScale;
 						pressure = DistributionSampler.SampleValue(seededRandom, element) * State.ZoomScale;
@@ -217,7 +217,7 @@ public sealed class ReportWriter
 					}
 					// The nodes are written in the order 1, 0, 3, 2, and the velocity value is
 					// written twice.
-					streamWriter.WriteLine(rowNumber++.ToString().PadLeft(5, ' ') + element.GetNodes()[1].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[0].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[3].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[2].Number.ToString().PadLeft(5, ' ') + State.ReportItems[element.MaterialIndex].GetTypeNumber().ToString().PadLeft(5, ' ') + temperature.ToString(ResourceStringCache.GetString(123385388)).PadLeft(10, ' ') + pressure.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + velocity.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + velocity.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + fraction.ToString(ResourceStringCache.GetString(123372602)).PadLeft(10, ' ') + element.GetGroupIndex().ToString().PadLeft(5, ' '));
+					streamWriter.WriteLine(rowNumber++.ToString().PadLeft(5, ' ') + element.GetNodes()[1].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[0].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[3].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[2].Number.ToString().PadLeft(5, ' ') + State.ReportItems[element.MaterialIndex].Id().ToString().PadLeft(5, ' ') + temperature.ToString(ResourceStringCache.GetString(123385388)).PadLeft(10, ' ') + pressure.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + velocity.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + velocity.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + fraction.ToString(ResourceStringCache.GetString(123372602)).PadLeft(10, ' ') + element.GetGroupIndex().ToString().PadLeft(5, ' '));
 				}
 			}
 			streamWriter.WriteLine(ResourceStringCache.GetString(123357340));

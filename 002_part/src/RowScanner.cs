@@ -30,7 +30,7 @@ internal sealed class RowScanner
     public static void ProcessRow(int rowIndex)
     {
         object LockObject = new object();
-        Parallel.For(0, Model.Layers[rowIndex].axc(),
+        Parallel.For(0, Model.Layers[rowIndex].GetMultiplier(),
             delegate(int i)
             {
                 lock (LockObject)

@@ -29,7 +29,7 @@ internal sealed class SaveFileStore
 			// The StreamWriter constructor overwrites an existing file of the same name instead of
 			// appending. It throws if the folder does not exist or the variable name holds
 			// characters that are not allowed in a path.
-			StreamWriter streamWriter = new StreamWriter(Paths.GetBaseDirectory() + StringTable.Text04 + ResourceStringCache.GetString(123386426) + index + ResourceStringCache.GetString(123377856) + variable.Name + ResourceStringCache.GetString(123366524));
+			StreamWriter streamWriter = new StreamWriter(Paths.GetBaseDirectory() + StringTable.Text04 + ResourceStringCache.GetString(123386426) + index + ResourceStringCache.GetString(123377856) + variable.Name() + ResourceStringCache.GetString(123366524));
 			try
 			{
 				// The loaders split each line on '|' and compare the first piece with a fixed key.
@@ -37,11 +37,11 @@ internal sealed class SaveFileStore
 				// the loader looks for, or the value is silently skipped on reload. A '|' inside a
 				// name, unit, description or notes cuts the value short on reload, because only
 				// the piece after the key is kept.
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366409) + variable.Name);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366409) + variable.Name());
 				// The three channels go on one line. The loaders read pieces 1 to 3 of this line,
 				// so all three must stay in this order: R, G, B. Alpha is not saved, and
 				// Color.FromArgb with three arguments restores it as fully opaque.
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366003) + variable.Color.R + ResourceStringCache.GetString(123378933) + variable.Color.G + ResourceStringCache.GetString(123378933) + variable.Color.B);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366003) + variable.Color().R + ResourceStringCache.GetString(123378933) + variable.Color().G + ResourceStringCache.GetString(123378933) + variable.Color().B);
 				// These lines carry no key the loaders look for, so reading ignores them. Adding
 				// or removing them does not change what is restored.
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
@@ -49,32 +49,32 @@ internal sealed class SaveFileStore
 				// Convert.ToSingle reads them back with the culture current at load time. For
 				// example, 1.5 saved as "1,5" under a comma-decimal culture does not read back as
 				// 1.5 under a dot-decimal culture.
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365902) + variable.Mean);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365919) + variable.Scale);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365922) + variable.Minimum);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365939) + variable.Maximum);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365902) + variable.Mean());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365919) + variable.Scale());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365922) + variable.Minimum());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365939) + variable.Maximum());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366086) + variable.Weight);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366108) + variable.Threshold);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366122) + variable.Coefficient);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366131) + variable.Offset);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366021) + variable.Spread);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366059) + variable.Count);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366086) + variable.Weight());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366108) + variable.Threshold());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366122) + variable.Coefficient());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366131) + variable.Offset());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366021) + variable.Spread());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366059) + variable.Count());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
 				// CheckState is written as its enum name, such as "Checked". Geometry.ParseEnum
 				// reads that name back, so renaming enum members makes older files unreadable for
 				// this field.
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366078) + variable.FixState);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366235) + variable.Order);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366253) + variable.Unit);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366256) + variable.ExportState);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366168) + variable.Description);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366078) + variable.FixState());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366235) + variable.Order());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366253) + variable.Unit());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366256) + variable.ExportState());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366168) + variable.Description());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
 				// LoadWorkspace uses this Id as an index into mainForm.Markers. A value outside
 				// that collection stops the whole load.
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366190) + variable.Id);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366190) + variable.Id());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366205) + variable.Notes);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366205) + variable.Notes());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
 				streamWriter.WriteLine(ResourceStringCache.GetString(123366338) + variable.Distribution);
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
@@ -82,71 +82,71 @@ internal sealed class SaveFileStore
 				// regard to case.
 				streamWriter.WriteLine(ResourceStringCache.GetString(123366358) + variable.IsEnabled.ToString());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366392) + variable.Parameter1.IsActive.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366279) + variable.Parameter1.Value);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366312) + variable.Parameter1.Lower);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123366321) + variable.Parameter1.Upper);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366392) + variable.Parameter1.Visible.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366279) + variable.Parameter1.Minimum);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366312) + variable.Parameter1.Scale);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123366321) + variable.Parameter1.Maximum);
 				streamWriter.WriteLine(ResourceStringCache.GetString(123365466) + variable.Parameter1.Step);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365475) + variable.Parameter1.Deviation);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365492) + variable.Parameter1.Amplitude);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365405) + variable.Parameter1.UseDecimalPlaces.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365475) + variable.Parameter1.Offset);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365492) + variable.Parameter1.LowerBound);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365405) + variable.Parameter1.ShowLabels.ToString());
 				// DecimalPlaces is read back with Convert.ToDecimal, which is also
 				// culture-dependent.
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365435) + variable.Parameter1.DecimalPlaces);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365569) + variable.Parameter1.UseDecimalComma.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365613) + variable.Parameter1.IsFixed.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365435) + variable.Parameter1.TickInterval);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365569) + variable.Parameter1.IsAutoScale.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365613) + variable.Parameter1.IsLocked.ToString());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365518) + variable.Parameter2.IsActive.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365525) + variable.Parameter2.Value);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365566) + variable.Parameter2.Lower);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365703) + variable.Parameter2.Upper);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365518) + variable.Parameter2.Visible.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365525) + variable.Parameter2.Minimum);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365566) + variable.Parameter2.Scale);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365703) + variable.Parameter2.Maximum);
 				streamWriter.WriteLine(ResourceStringCache.GetString(123365736) + variable.Parameter2.Step);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365745) + variable.Parameter2.Deviation);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365658) + variable.Parameter2.Amplitude);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365667) + variable.Parameter2.UseDecimalPlaces.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365833) + variable.Parameter2.DecimalPlaces);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365847) + variable.Parameter2.UseDecimalComma.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365875) + variable.Parameter2.IsFixed.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365745) + variable.Parameter2.Offset);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365658) + variable.Parameter2.LowerBound);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365667) + variable.Parameter2.ShowLabels.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365833) + variable.Parameter2.TickInterval);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365847) + variable.Parameter2.IsAutoScale.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365875) + variable.Parameter2.IsLocked.ToString());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365788) + variable.Parameter3.IsActive.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123365797) + variable.Parameter3.Value);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369032) + variable.Parameter3.Lower);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369043) + variable.Parameter3.Upper);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365788) + variable.Parameter3.Visible.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123365797) + variable.Parameter3.Minimum);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369032) + variable.Parameter3.Scale);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369043) + variable.Parameter3.Maximum);
 				streamWriter.WriteLine(ResourceStringCache.GetString(123369062) + variable.Parameter3.Step);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368969) + variable.Parameter3.Deviation);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368988) + variable.Parameter3.Amplitude);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368969) + variable.Parameter3.Offset);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368988) + variable.Parameter3.LowerBound);
 				// Only parameter blocks 3 and 4 have an IsLinked line. Adding one to other blocks
 				// needs matching keys in both loaders.
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368999) + variable.Parameter3.IsLinked.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369160) + variable.Parameter3.UseDecimalPlaces.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369168) + variable.Parameter3.DecimalPlaces);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369208) + variable.Parameter3.UseDecimalComma.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369094) + variable.Parameter3.IsFixed.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368999) + variable.Parameter3.IsLogarithmic.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369160) + variable.Parameter3.ShowLabels.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369168) + variable.Parameter3.TickInterval);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369208) + variable.Parameter3.IsAutoScale.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369094) + variable.Parameter3.IsLocked.ToString());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369121) + variable.Parameter4.IsActive.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369141) + variable.Parameter4.Value);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369307) + variable.Parameter4.Lower);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369321) + variable.Parameter4.Upper);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369121) + variable.Parameter4.Visible.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369141) + variable.Parameter4.Minimum);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369307) + variable.Parameter4.Scale);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369321) + variable.Parameter4.Maximum);
 				streamWriter.WriteLine(ResourceStringCache.GetString(123369343) + variable.Parameter4.Step);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369229) + variable.Parameter4.Deviation);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369235) + variable.Parameter4.Amplitude);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369249) + variable.Parameter4.IsLinked.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369269) + variable.Parameter4.UseDecimalPlaces.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369432) + variable.Parameter4.DecimalPlaces);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369443) + variable.Parameter4.UseDecimalComma.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369460) + variable.Parameter4.IsFixed.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369229) + variable.Parameter4.Offset);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369235) + variable.Parameter4.LowerBound);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369249) + variable.Parameter4.IsLogarithmic.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369269) + variable.Parameter4.ShowLabels.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369432) + variable.Parameter4.TickInterval);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369443) + variable.Parameter4.IsAutoScale.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369460) + variable.Parameter4.IsLocked.ToString());
 				streamWriter.WriteLine(ResourceStringCache.GetString(123367024));
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369362) + variable.Parameter5.IsActive.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123369401) + variable.Parameter5.Value);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368514) + variable.Parameter5.Lower);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368555) + variable.Parameter5.Upper);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369362) + variable.Parameter5.Visible.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123369401) + variable.Parameter5.Minimum);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368514) + variable.Parameter5.Scale);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368555) + variable.Parameter5.Maximum);
 				streamWriter.WriteLine(ResourceStringCache.GetString(123368572) + variable.Parameter5.Step);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368453) + variable.Parameter5.Deviation);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368494) + variable.Parameter5.Amplitude);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368503) + variable.Parameter5.UseDecimalPlaces.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368669) + variable.Parameter5.DecimalPlaces);
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368699) + variable.Parameter5.UseDecimalComma.ToString());
-				streamWriter.WriteLine(ResourceStringCache.GetString(123368583) + variable.Parameter5.IsFixed.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368453) + variable.Parameter5.Offset);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368494) + variable.Parameter5.LowerBound);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368503) + variable.Parameter5.ShowLabels.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368669) + variable.Parameter5.TickInterval);
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368699) + variable.Parameter5.IsAutoScale.ToString());
+				streamWriter.WriteLine(ResourceStringCache.GetString(123368583) + variable.Parameter5.IsLocked.ToString());
 				// Close flushes the buffered text to disk. The Dispose in finally still releases
 				// the file if a write throws part way, which leaves a truncated file behind.
 				streamWriter.Close();
@@ -208,78 +208,78 @@ internal sealed class SaveFileStore
 						// and are ignored.
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123381960))
 						{
-							variable.Name = array[1];
+							variable.Name(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123380083))
 						{
 							// The Count > 1 guard ensures only two pieces. A color line with fewer
 							// than four pieces throws IndexOutOfRangeException here, and a channel
 							// outside 0 to 255 makes Color.FromArgb throw.
-							variable.Color = Color.FromArgb(Convert.ToInt32(array[1]), Convert.ToInt32(array[2]), Convert.ToInt32(array[3]));
+							variable.Color(Color.FromArgb(Convert.ToInt32(array[1]), Convert.ToInt32(array[2]), Convert.ToInt32(array[3])));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123394108))
 						{
 							// The value must parse as a float in the current culture. Otherwise a
 							// FormatException stops the load, and this file is not added.
-							variable.Mean = Convert.ToSingle(array[1]);
+							variable.Mean(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123401327))
 						{
-							variable.Scale = Convert.ToSingle(array[1]);
+							variable.Scale(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123390717))
 						{
-							variable.Minimum = Convert.ToSingle(array[1]);
+							variable.Minimum(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123401331))
 						{
-							variable.Maximum = Convert.ToSingle(array[1]);
+							variable.Maximum(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123391134))
 						{
-							variable.Weight = Convert.ToSingle(array[1]);
+							variable.Weight(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123391142))
 						{
-							variable.Threshold = Convert.ToSingle(array[1]);
+							variable.Threshold(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123403543))
 						{
-							variable.Coefficient = Convert.ToSingle(array[1]);
+							variable.Coefficient(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368608))
 						{
-							variable.Offset = Convert.ToSingle(array[1]);
+							variable.Offset(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123403616))
 						{
-							variable.Spread = Convert.ToSingle(array[1]);
+							variable.Spread(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123403333))
 						{
-							variable.Count = Convert.ToInt32(array[1]);
+							variable.Count(Convert.ToInt32(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368779))
 						{
 							// An unknown enum name, for example from a renamed member, makes the
 							// load fail here.
-							variable.FixState = Geometry.ParseEnum<CheckState>(array[1]);
+							variable.FixState(Geometry.ParseEnum<CheckState>(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368785))
 						{
-							variable.Order = Convert.ToInt32(array[1]);
+							variable.Order(Convert.ToInt32(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368804))
 						{
-							variable.Unit = array[1];
+							variable.Unit(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368712))
 						{
-							variable.ExportState = Geometry.ParseEnum<CheckState>(array[1]);
+							variable.ExportState(Geometry.ParseEnum<CheckState>(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368721))
 						{
-							variable.Description = array[1];
+							variable.Description(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368736))
 						{
@@ -287,12 +287,12 @@ internal sealed class SaveFileStore
 							// workspace loads. An Id outside its range throws, and the variable is
 							// not added. Label is taken from the marker's name at load time rather
 							// than from the file.
-							variable.Id = Convert.ToInt32(array[1]);
-							variable.Label = mainForm.Markers[variable.Id].name;
+							variable.Id(Convert.ToInt32(array[1]));
+							variable.Label(mainForm.Markers[variable.Id()].name);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123403051))
 						{
-							variable.Notes = array[1];
+							variable.Notes(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368752))
 						{
@@ -306,19 +306,19 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368936))
 						{
-							variable.Parameter1.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter1.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368944))
 						{
-							variable.Parameter1.Value = Convert.ToSingle(array[1]);
+							variable.Parameter1.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368858))
 						{
-							variable.Parameter1.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter1.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368876))
 						{
-							variable.Parameter1.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter1.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368886))
 						{
@@ -326,47 +326,47 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368024))
 						{
-							variable.Parameter1.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter1.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368034))
 						{
-							variable.Parameter1.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter1.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368052))
 						{
-							variable.Parameter1.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter1.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367955))
 						{
 							// Convert.ToDecimal parses with the current culture, like the float
 							// fields.
-							variable.Parameter1.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter1.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367994))
 						{
-							variable.Parameter1.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter1.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368135))
 						{
 							// The IsFixed flags of the parameter blocks are restored only here.
 							// ReadPages does not read them.
-							variable.Parameter1.IsFixed = Convert.ToBoolean(array[1]);
+							variable.Parameter1.IsLocked = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368161))
 						{
-							variable.Parameter2.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter2.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368073))
 						{
-							variable.Parameter2.Value = Convert.ToSingle(array[1]);
+							variable.Parameter2.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368083))
 						{
-							variable.Parameter2.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter2.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368101))
 						{
-							variable.Parameter2.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter2.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368271))
 						{
@@ -374,43 +374,43 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368273))
 						{
-							variable.Parameter2.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter2.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368315))
 						{
-							variable.Parameter2.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter2.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368205))
 						{
-							variable.Parameter2.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter2.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368212))
 						{
-							variable.Parameter2.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter2.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368243))
 						{
-							variable.Parameter2.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter2.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368408))
 						{
-							variable.Parameter2.IsFixed = Convert.ToBoolean(array[1]);
+							variable.Parameter2.IsLocked = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368442))
 						{
-							variable.Parameter3.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter3.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368332))
 						{
-							variable.Parameter3.Value = Convert.ToSingle(array[1]);
+							variable.Parameter3.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368336))
 						{
-							variable.Parameter3.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter3.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368356))
 						{
-							variable.Parameter3.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter3.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367496))
 						{
@@ -418,47 +418,47 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367516))
 						{
-							variable.Parameter3.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter3.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367520))
 						{
-							variable.Parameter3.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter3.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367540))
 						{
-							variable.Parameter3.IsLinked = Convert.ToBoolean(array[1]);
+							variable.Parameter3.IsLogarithmic = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367454))
 						{
-							variable.Parameter3.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter3.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367463))
 						{
-							variable.Parameter3.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter3.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367624))
 						{
-							variable.Parameter3.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter3.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367639))
 						{
-							variable.Parameter3.IsFixed = Convert.ToBoolean(array[1]);
+							variable.Parameter3.IsLocked = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367667))
 						{
-							variable.Parameter4.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter4.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367552))
 						{
-							variable.Parameter4.Value = Convert.ToSingle(array[1]);
+							variable.Parameter4.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367575))
 						{
-							variable.Parameter4.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter4.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367590))
 						{
-							variable.Parameter4.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter4.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367605))
 						{
@@ -466,47 +466,47 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367748))
 						{
-							variable.Parameter4.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter4.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367787))
 						{
-							variable.Parameter4.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter4.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367802))
 						{
-							variable.Parameter4.IsLinked = Convert.ToBoolean(array[1]);
+							variable.Parameter4.IsLogarithmic = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367695))
 						{
-							variable.Parameter4.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter4.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367699))
 						{
-							variable.Parameter4.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter4.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367719))
 						{
-							variable.Parameter4.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter4.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367881))
 						{
-							variable.Parameter4.IsFixed = Convert.ToBoolean(array[1]);
+							variable.Parameter4.IsLocked = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367888))
 						{
-							variable.Parameter5.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter5.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367928))
 						{
-							variable.Parameter5.Value = Convert.ToSingle(array[1]);
+							variable.Parameter5.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367810))
 						{
-							variable.Parameter5.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter5.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367828))
 						{
-							variable.Parameter5.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter5.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367870))
 						{
@@ -514,27 +514,27 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371072))
 						{
-							variable.Parameter5.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter5.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371114))
 						{
-							variable.Parameter5.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter5.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371132))
 						{
-							variable.Parameter5.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter5.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371035))
 						{
-							variable.Parameter5.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter5.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371042))
 						{
-							variable.Parameter5.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter5.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371215))
 						{
-							variable.Parameter5.IsFixed = Convert.ToBoolean(array[1]);
+							variable.Parameter5.IsLocked = Convert.ToBoolean(array[1]);
 						}
 					}
 					// The variable is added only after every line has parsed. A file that throws
@@ -585,83 +585,83 @@ internal sealed class SaveFileStore
 						array = streamReader.ReadLine().Split(new char[1] { '|' }, StringSplitOptions.RemoveEmptyEntries);
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123381960))
 						{
-							variable.Name = array[1];
+							variable.Name(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123380083))
 						{
 							// This needs four pieces, even though the guard checks for only two. A
 							// short color line throws here.
-							variable.Color = Color.FromArgb(Convert.ToInt32(array[1]), Convert.ToInt32(array[2]), Convert.ToInt32(array[3]));
+							variable.Color(Color.FromArgb(Convert.ToInt32(array[1]), Convert.ToInt32(array[2]), Convert.ToInt32(array[3])));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123394108))
 						{
-							variable.Mean = Convert.ToSingle(array[1]);
+							variable.Mean(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123401327))
 						{
-							variable.Scale = Convert.ToSingle(array[1]);
+							variable.Scale(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123390717))
 						{
-							variable.Minimum = Convert.ToSingle(array[1]);
+							variable.Minimum(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123401331))
 						{
-							variable.Maximum = Convert.ToSingle(array[1]);
+							variable.Maximum(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123391134))
 						{
-							variable.Weight = Convert.ToSingle(array[1]);
+							variable.Weight(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123391142))
 						{
-							variable.Threshold = Convert.ToSingle(array[1]);
+							variable.Threshold(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123403543))
 						{
-							variable.Coefficient = Convert.ToSingle(array[1]);
+							variable.Coefficient(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368608))
 						{
-							variable.Offset = Convert.ToSingle(array[1]);
+							variable.Offset(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123403616))
 						{
-							variable.Spread = Convert.ToSingle(array[1]);
+							variable.Spread(Convert.ToSingle(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123403333))
 						{
-							variable.Count = Convert.ToInt32(array[1]);
+							variable.Count(Convert.ToInt32(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368779))
 						{
-							variable.FixState = Geometry.ParseEnum<CheckState>(array[1]);
+							variable.FixState(Geometry.ParseEnum<CheckState>(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368785))
 						{
-							variable.Order = Convert.ToInt32(array[1]);
+							variable.Order(Convert.ToInt32(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368804))
 						{
-							variable.Unit = array[1];
+							variable.Unit(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368712))
 						{
-							variable.ExportState = Geometry.ParseEnum<CheckState>(array[1]);
+							variable.ExportState(Geometry.ParseEnum<CheckState>(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368721))
 						{
-							variable.Description = array[1];
+							variable.Description(array[1]);
 						}
 						// Only the number is stored here. Nothing is looked up from it, so Label
 						// stays at its default.
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368736))
 						{
-							variable.Id = Convert.ToInt32(array[1]);
+							variable.Id(Convert.ToInt32(array[1]));
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123403051))
 						{
-							variable.Notes = array[1];
+							variable.Notes(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368752))
 						{
@@ -669,19 +669,19 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368936))
 						{
-							variable.Parameter1.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter1.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368944))
 						{
-							variable.Parameter1.Value = Convert.ToSingle(array[1]);
+							variable.Parameter1.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368858))
 						{
-							variable.Parameter1.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter1.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368876))
 						{
-							variable.Parameter1.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter1.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368886))
 						{
@@ -689,39 +689,39 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368024))
 						{
-							variable.Parameter1.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter1.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368034))
 						{
-							variable.Parameter1.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter1.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368052))
 						{
-							variable.Parameter1.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter1.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367955))
 						{
-							variable.Parameter1.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter1.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367994))
 						{
-							variable.Parameter1.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter1.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368161))
 						{
-							variable.Parameter2.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter2.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368073))
 						{
-							variable.Parameter2.Value = Convert.ToSingle(array[1]);
+							variable.Parameter2.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368083))
 						{
-							variable.Parameter2.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter2.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368101))
 						{
-							variable.Parameter2.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter2.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368271))
 						{
@@ -729,39 +729,39 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368273))
 						{
-							variable.Parameter2.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter2.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368315))
 						{
-							variable.Parameter2.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter2.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368205))
 						{
-							variable.Parameter2.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter2.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368212))
 						{
-							variable.Parameter2.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter2.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368243))
 						{
-							variable.Parameter2.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter2.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368442))
 						{
-							variable.Parameter3.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter3.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368332))
 						{
-							variable.Parameter3.Value = Convert.ToSingle(array[1]);
+							variable.Parameter3.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368336))
 						{
-							variable.Parameter3.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter3.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123368356))
 						{
-							variable.Parameter3.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter3.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367496))
 						{
@@ -769,43 +769,43 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367516))
 						{
-							variable.Parameter3.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter3.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367520))
 						{
-							variable.Parameter3.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter3.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367540))
 						{
-							variable.Parameter3.IsLinked = Convert.ToBoolean(array[1]);
+							variable.Parameter3.IsLogarithmic = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367454))
 						{
-							variable.Parameter3.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter3.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367463))
 						{
-							variable.Parameter3.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter3.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367624))
 						{
-							variable.Parameter3.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter3.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367667))
 						{
-							variable.Parameter4.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter4.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367552))
 						{
-							variable.Parameter4.Value = Convert.ToSingle(array[1]);
+							variable.Parameter4.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367575))
 						{
-							variable.Parameter4.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter4.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367590))
 						{
-							variable.Parameter4.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter4.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367605))
 						{
@@ -813,43 +813,43 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367748))
 						{
-							variable.Parameter4.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter4.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367787))
 						{
-							variable.Parameter4.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter4.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367802))
 						{
-							variable.Parameter4.IsLinked = Convert.ToBoolean(array[1]);
+							variable.Parameter4.IsLogarithmic = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367695))
 						{
-							variable.Parameter4.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter4.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367699))
 						{
-							variable.Parameter4.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter4.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367719))
 						{
-							variable.Parameter4.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter4.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367888))
 						{
-							variable.Parameter5.IsActive = Convert.ToBoolean(array[1]);
+							variable.Parameter5.Visible = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367928))
 						{
-							variable.Parameter5.Value = Convert.ToSingle(array[1]);
+							variable.Parameter5.Minimum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367810))
 						{
-							variable.Parameter5.Lower = Convert.ToSingle(array[1]);
+							variable.Parameter5.Scale = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367828))
 						{
-							variable.Parameter5.Upper = Convert.ToSingle(array[1]);
+							variable.Parameter5.Maximum = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123367870))
 						{
@@ -857,23 +857,23 @@ internal sealed class SaveFileStore
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371072))
 						{
-							variable.Parameter5.Deviation = Convert.ToSingle(array[1]);
+							variable.Parameter5.Offset = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371114))
 						{
-							variable.Parameter5.Amplitude = Convert.ToSingle(array[1]);
+							variable.Parameter5.LowerBound = Convert.ToSingle(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371132))
 						{
-							variable.Parameter5.UseDecimalPlaces = Convert.ToBoolean(array[1]);
+							variable.Parameter5.ShowLabels = Convert.ToBoolean(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371035))
 						{
-							variable.Parameter5.DecimalPlaces = Convert.ToDecimal(array[1]);
+							variable.Parameter5.TickInterval = Convert.ToDecimal(array[1]);
 						}
 						if (array.Count() > 1 && array[0] == ResourceStringCache.GetString(123371042))
 						{
-							variable.Parameter5.UseDecimalComma = Convert.ToBoolean(array[1]);
+							variable.Parameter5.IsAutoScale = Convert.ToBoolean(array[1]);
 						}
 					}
 					streamReader.Close();

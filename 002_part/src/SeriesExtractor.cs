@@ -21,11 +21,11 @@ internal sealed class SeriesExtractor
         // Every cell's Values must cover every layer and series index, otherwise indexing throws.
         for (layer = 0; layer < form.Layers.Count; layer++)
         {
-            if (form.Layers[layer].IsVisible() == true)
+            if (form.Layers[layer].GetIsVisible() == true)
             {
-                for (series = 0; series < form.Layers[layer].SeriesCount(); series++)
+                for (series = 0; series < form.Layers[layer].GetMultiplier(); series++)
                 {
-                    if (form.Layers[layer].SeriesVisible[series])
+                    if (form.Layers[layer].Flags[series])
                     {
                         PointPairList points = new PointPairList();
 

@@ -132,6 +132,12 @@ public sealed class SeriesSettings
 
 	private List<float> buffer21;
 
+	private bool isRunning;
+
+	private bool isFailed;
+
+	private bool isQueued;
+
 	/// <summary>
 	/// Only some buffers are created here. Buffers 2, 10, 11, 19 and 20 stay null until their
 	/// setters are called, so their getters can return null.
@@ -564,5 +570,20 @@ public sealed class SeriesSettings
 	public void SetBuffer21(List<float> value)
 	{
 		this.buffer21 = value;
+	}
+
+	public void SetRunning(bool value)
+	{
+		this.isRunning = value;
+	}
+
+	public void SetFailed(bool value)
+	{
+		this.isFailed = value;
+	}
+
+	public void SetQueued(bool value)
+	{
+		this.isQueued = value;
 	}
 }

@@ -166,63 +166,63 @@ public sealed class SettingsDialog2 : Form
 	/// </summary>
 	private void LoadValues()
 	{
-		this.firstEnableCheck.Checked = SettingsDialog2.Instance.CurrentItem.meh.lgi;
-		bool flag = SettingsDialog2.Instance.CurrentItem.meh.lga == 0f;
+		this.firstEnableCheck.Checked = SettingsDialog2.Instance.CurrentItem.Parameter1.IsAutoScale;
+		bool flag = SettingsDialog2.Instance.CurrentItem.Parameter1.Scale == 0f;
 		if (flag)
 		{
-			SettingsDialog2.Instance.CurrentItem.meh.lga = this.firstDefault;
+			SettingsDialog2.Instance.CurrentItem.Parameter1.Scale = this.firstDefault;
 		}
-		this.FirstValueBox.Text = SettingsDialog2.Instance.CurrentItem.meh.lga.ToString(ResourceStringCache.GetString(123385388));
-		this.FirstLowerBox.Text = SettingsDialog2.Instance.CurrentItem.meh.lgc.ToString(ResourceStringCache.GetString(123385388));
-		this.FirstUpperBox.Text = SettingsDialog2.Instance.CurrentItem.meh.lgd.ToString(ResourceStringCache.GetString(123385388));
-		this.secondEnableCheck.Checked = SettingsDialog2.Instance.CurrentItem.mei.lgi;
-		bool flag2 = SettingsDialog2.Instance.CurrentItem.mei.lga == 0f;
+		this.FirstValueBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter1.Scale.ToString(ResourceStringCache.GetString(123385388));
+		this.FirstLowerBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter1.LowerBound.ToString(ResourceStringCache.GetString(123385388));
+		this.FirstUpperBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter1.UpperBound.ToString(ResourceStringCache.GetString(123385388));
+		this.secondEnableCheck.Checked = SettingsDialog2.Instance.CurrentItem.Parameter2.IsAutoScale;
+		bool flag2 = SettingsDialog2.Instance.CurrentItem.Parameter2.Scale == 0f;
 		if (flag2)
 		{
-			SettingsDialog2.Instance.CurrentItem.mei.lga = this.secondDefault;
+			SettingsDialog2.Instance.CurrentItem.Parameter2.Scale = this.secondDefault;
 		}
 		// NumericUpDown.Value throws when the value is outside Minimum..Maximum. For SecondNumeric
 		// that range is 0 to 0.499, so the stored value must fit it.
-		this.SecondNumeric.Value = System.Convert.ToDecimal(SettingsDialog2.Instance.CurrentItem.mei.lga);
-		this.SecondLowerBox.Text = SettingsDialog2.Instance.CurrentItem.mei.lgc.ToString(ResourceStringCache.GetString(123381830));
-		this.SecondUpperBox.Text = SettingsDialog2.Instance.CurrentItem.mei.lgd.ToString(ResourceStringCache.GetString(123381830));
-		this.thirdEnableCheck.Checked = SettingsDialog2.Instance.CurrentItem.mej.lgi;
-		this.thirdAlternateCheck.Checked = SettingsDialog2.Instance.CurrentItem.mej.lgf;
+		this.SecondNumeric.Value = System.Convert.ToDecimal(SettingsDialog2.Instance.CurrentItem.Parameter2.Scale);
+		this.SecondLowerBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter2.LowerBound.ToString(ResourceStringCache.GetString(123381830));
+		this.SecondUpperBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter2.UpperBound.ToString(ResourceStringCache.GetString(123381830));
+		this.thirdEnableCheck.Checked = SettingsDialog2.Instance.CurrentItem.Parameter3.IsAutoScale;
+		this.thirdAlternateCheck.Checked = SettingsDialog2.Instance.CurrentItem.Parameter3.IsLogarithmic;
 		// Setting the alternate check above already fired its CheckedChanged handler. The boxes it
 		// filled are overwritten here with the stored values.
 		bool @checked = this.thirdAlternateCheck.Checked;
 		if (@checked)
 		{
-			bool flag3 = SettingsDialog2.Instance.CurrentItem.mek.lga == 0f;
+			bool flag3 = SettingsDialog2.Instance.CurrentItem.Parameter4.Scale == 0f;
 			if (flag3)
 			{
-				SettingsDialog2.Instance.CurrentItem.mek.lga = SettingsDialog2.Instance.CurrentItem.mek.lfy;
+				SettingsDialog2.Instance.CurrentItem.Parameter4.Scale = SettingsDialog2.Instance.CurrentItem.Parameter4.Minimum;
 			}
-			this.ThirdValueBox.Text = SettingsDialog2.Instance.CurrentItem.mek.lga.ToString(ResourceStringCache.GetString(123385388));
-			this.ThirdLowerBox.Text = SettingsDialog2.Instance.CurrentItem.mek.lgc.ToString(ResourceStringCache.GetString(123385388));
-			this.ThirdUpperBox.Text = SettingsDialog2.Instance.CurrentItem.mek.lgd.ToString(ResourceStringCache.GetString(123385388));
+			this.ThirdValueBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter4.Scale.ToString(ResourceStringCache.GetString(123385388));
+			this.ThirdLowerBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter4.LowerBound.ToString(ResourceStringCache.GetString(123385388));
+			this.ThirdUpperBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter4.UpperBound.ToString(ResourceStringCache.GetString(123385388));
 		}
 		else
 		{
-			bool flag4 = SettingsDialog2.Instance.CurrentItem.mej.lga == 0f;
+			bool flag4 = SettingsDialog2.Instance.CurrentItem.Parameter3.Scale == 0f;
 			if (flag4)
 			{
-				SettingsDialog2.Instance.CurrentItem.mej.lga = this.thirdDefault;
+				SettingsDialog2.Instance.CurrentItem.Parameter3.Scale = this.thirdDefault;
 			}
-			this.ThirdValueBox.Text = SettingsDialog2.Instance.CurrentItem.mej.lga.ToString(ResourceStringCache.GetString(123404156));
-			this.ThirdLowerBox.Text = SettingsDialog2.Instance.CurrentItem.mej.lgc.ToString(ResourceStringCache.GetString(123404156));
-			this.ThirdUpperBox.Text = SettingsDialog2.Instance.CurrentItem.mej.lgd.ToString(ResourceStringCache.GetString(123404156));
+			this.ThirdValueBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter3.Scale.ToString(ResourceStringCache.GetString(123404156));
+			this.ThirdLowerBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter3.LowerBound.ToString(ResourceStringCache.GetString(123404156));
+			this.ThirdUpperBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter3.UpperBound.ToString(ResourceStringCache.GetString(123404156));
 		}
-		this.fourthEnableCheck.Checked = SettingsDialog2.Instance.CurrentItem.mel.lgi;
-		bool flag5 = SettingsDialog2.Instance.CurrentItem.mel.lga == 0f;
+		this.fourthEnableCheck.Checked = SettingsDialog2.Instance.CurrentItem.Parameter5.IsAutoScale;
+		bool flag5 = SettingsDialog2.Instance.CurrentItem.Parameter5.Scale == 0f;
 		if (flag5)
 		{
-			SettingsDialog2.Instance.CurrentItem.mel.lga = this.fourthDefault;
+			SettingsDialog2.Instance.CurrentItem.Parameter5.Scale = this.fourthDefault;
 		}
 		// FourthNumeric keeps the default range of 0 to 100, so the stored value must fit it.
-		this.FourthNumeric.Value = System.Convert.ToDecimal(SettingsDialog2.Instance.CurrentItem.mel.lga);
-		this.FourthLowerBox.Text = SettingsDialog2.Instance.CurrentItem.mel.lgc.ToString(ResourceStringCache.GetString(123381830));
-		this.FourthUpperBox.Text = SettingsDialog2.Instance.CurrentItem.mel.lgd.ToString(ResourceStringCache.GetString(123381830));
+		this.FourthNumeric.Value = System.Convert.ToDecimal(SettingsDialog2.Instance.CurrentItem.Parameter5.Scale);
+		this.FourthLowerBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter5.LowerBound.ToString(ResourceStringCache.GetString(123381830));
+		this.FourthUpperBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter5.UpperBound.ToString(ResourceStringCache.GetString(123381830));
 	}
 
 	/// <summary>
@@ -236,15 +236,15 @@ public sealed class SettingsDialog2 : Form
 		if (@checked)
 		{
 			this.ThirdValueBox.Text = this.thirdAlternateDefault.ToString(ResourceStringCache.GetString(123385388));
-			this.ThirdLowerBox.Text = SettingsDialog2.Instance.CurrentItem.mek.lgc.ToString(ResourceStringCache.GetString(123385388));
-			this.ThirdUpperBox.Text = SettingsDialog2.Instance.CurrentItem.mek.lgd.ToString(ResourceStringCache.GetString(123381830));
+			this.ThirdLowerBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter4.LowerBound.ToString(ResourceStringCache.GetString(123385388));
+			this.ThirdUpperBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter4.UpperBound.ToString(ResourceStringCache.GetString(123381830));
 			this.thirdUnitLabel.Text = ResourceStringCache.GetString(123384010);
 		}
 		else
 		{
 			this.ThirdValueBox.Text = this.thirdDefault.ToString(ResourceStringCache.GetString(123404156));
-			this.ThirdLowerBox.Text = SettingsDialog2.Instance.CurrentItem.mej.lgc.ToString(ResourceStringCache.GetString(123404156));
-			this.ThirdUpperBox.Text = SettingsDialog2.Instance.CurrentItem.mej.lgd.ToString(ResourceStringCache.GetString(123381830));
+			this.ThirdLowerBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter3.LowerBound.ToString(ResourceStringCache.GetString(123404156));
+			this.ThirdUpperBox.Text = SettingsDialog2.Instance.CurrentItem.Parameter3.UpperBound.ToString(ResourceStringCache.GetString(123381830));
 			this.thirdUnitLabel.Text = ResourceStringCache.GetString(123402979);
 		}
 	}
@@ -273,7 +273,7 @@ public sealed class SettingsDialog2 : Form
 	{
 		try
 		{
-			SettingsDialog2.Instance.CurrentItem.meh.lgb = System.Convert.ToSingle(this.FirstLowerBox.Text) / 8f;
+			SettingsDialog2.Instance.CurrentItem.Parameter1.Offset = System.Convert.ToSingle(this.FirstLowerBox.Text) / 8f;
 		}
 		catch (Exception)
 		{
@@ -296,7 +296,7 @@ public sealed class SettingsDialog2 : Form
 	{
 		try
 		{
-			SettingsDialog2.Instance.CurrentItem.mei.lgb = System.Convert.ToSingle(this.SecondLowerBox.Text) / 8f;
+			SettingsDialog2.Instance.CurrentItem.Parameter2.Offset = System.Convert.ToSingle(this.SecondLowerBox.Text) / 8f;
 		}
 		catch (Exception)
 		{
@@ -332,12 +332,12 @@ public sealed class SettingsDialog2 : Form
 			bool flag = !this.thirdAlternateCheck.Checked;
 			if (flag)
 			{
-				SettingsDialog2.Instance.CurrentItem.mej.lgb = System.Convert.ToSingle(this.ThirdLowerBox.Text) / 8f;
+				SettingsDialog2.Instance.CurrentItem.Parameter3.Offset = System.Convert.ToSingle(this.ThirdLowerBox.Text) / 8f;
 			}
 			bool @checked = this.thirdAlternateCheck.Checked;
 			if (@checked)
 			{
-				SettingsDialog2.Instance.CurrentItem.mek.lgb = System.Convert.ToSingle(this.ThirdLowerBox.Text) / 8f;
+				SettingsDialog2.Instance.CurrentItem.Parameter4.Offset = System.Convert.ToSingle(this.ThirdLowerBox.Text) / 8f;
 			}
 		}
 		catch (Exception)
@@ -361,7 +361,7 @@ public sealed class SettingsDialog2 : Form
 	{
 		try
 		{
-			SettingsDialog2.Instance.CurrentItem.mel.lgb = System.Convert.ToSingle(this.FourthLowerBox.Text) / 8f;
+			SettingsDialog2.Instance.CurrentItem.Parameter5.Offset = System.Convert.ToSingle(this.FourthLowerBox.Text) / 8f;
 		}
 		catch (Exception)
 		{
@@ -399,21 +399,21 @@ public sealed class SettingsDialog2 : Form
 		bool flag2 = !flag;
 		if (flag2)
 		{
-			SettingsDialog2.Instance.CurrentItem.meh.lfx = this.firstEnableCheck.Checked;
-			SettingsDialog2.Instance.CurrentItem.meh.lgi = this.firstEnableCheck.Checked;
-			SettingsDialog2.Instance.CurrentItem.meh.lfy = System.Convert.ToSingle(this.FirstValueBox.Text);
-			SettingsDialog2.Instance.CurrentItem.meh.lga = System.Convert.ToSingle(this.FirstValueBox.Text);
-			SettingsDialog2.Instance.CurrentItem.meh.lfz = System.Convert.ToSingle(this.FirstValueBox.Text);
-			SettingsDialog2.Instance.CurrentItem.meh.lgc = System.Convert.ToSingle(this.FirstLowerBox.Text);
-			SettingsDialog2.Instance.CurrentItem.meh.lgd = System.Convert.ToSingle(this.FirstUpperBox.Text);
+			SettingsDialog2.Instance.CurrentItem.Parameter1.Visible = this.firstEnableCheck.Checked;
+			SettingsDialog2.Instance.CurrentItem.Parameter1.IsAutoScale = this.firstEnableCheck.Checked;
+			SettingsDialog2.Instance.CurrentItem.Parameter1.Minimum = System.Convert.ToSingle(this.FirstValueBox.Text);
+			SettingsDialog2.Instance.CurrentItem.Parameter1.Scale = System.Convert.ToSingle(this.FirstValueBox.Text);
+			SettingsDialog2.Instance.CurrentItem.Parameter1.Maximum = System.Convert.ToSingle(this.FirstValueBox.Text);
+			SettingsDialog2.Instance.CurrentItem.Parameter1.LowerBound = System.Convert.ToSingle(this.FirstLowerBox.Text);
+			SettingsDialog2.Instance.CurrentItem.Parameter1.UpperBound = System.Convert.ToSingle(this.FirstUpperBox.Text);
 			SettingsDialog2.Instance.DensityBox.Text = this.FirstValueBox.Text;
-			SettingsDialog2.Instance.CurrentItem.mei.lfx = this.secondEnableCheck.Checked;
-			SettingsDialog2.Instance.CurrentItem.mei.lgi = this.secondEnableCheck.Checked;
-			SettingsDialog2.Instance.CurrentItem.mei.lfy = System.Convert.ToSingle(this.SecondNumeric.Value);
-			SettingsDialog2.Instance.CurrentItem.mei.lga = System.Convert.ToSingle(this.SecondNumeric.Value);
-			SettingsDialog2.Instance.CurrentItem.mei.lfz = System.Convert.ToSingle(this.SecondNumeric.Value);
-			SettingsDialog2.Instance.CurrentItem.mei.lgc = System.Convert.ToSingle(this.SecondLowerBox.Text);
-			SettingsDialog2.Instance.CurrentItem.mei.lgd = System.Convert.ToSingle(this.SecondUpperBox.Text);
+			SettingsDialog2.Instance.CurrentItem.Parameter2.Visible = this.secondEnableCheck.Checked;
+			SettingsDialog2.Instance.CurrentItem.Parameter2.IsAutoScale = this.secondEnableCheck.Checked;
+			SettingsDialog2.Instance.CurrentItem.Parameter2.Minimum = System.Convert.ToSingle(this.SecondNumeric.Value);
+			SettingsDialog2.Instance.CurrentItem.Parameter2.Scale = System.Convert.ToSingle(this.SecondNumeric.Value);
+			SettingsDialog2.Instance.CurrentItem.Parameter2.Maximum = System.Convert.ToSingle(this.SecondNumeric.Value);
+			SettingsDialog2.Instance.CurrentItem.Parameter2.LowerBound = System.Convert.ToSingle(this.SecondLowerBox.Text);
+			SettingsDialog2.Instance.CurrentItem.Parameter2.UpperBound = System.Convert.ToSingle(this.SecondUpperBox.Text);
 			SettingsDialog2.Instance.RatioSpin.Value = System.Convert.ToDecimal(this.SecondNumeric.Value);
 			// The alternate check picks which record, mek or mej, gets the third section's value
 			// and range, and which editor box shows it. The enable and alternate flags go to mej
@@ -421,29 +421,29 @@ public sealed class SettingsDialog2 : Form
 			bool @checked = this.thirdAlternateCheck.Checked;
 			if (@checked)
 			{
-				SettingsDialog2.Instance.CurrentItem.mej.lfx = this.thirdEnableCheck.Checked;
-				SettingsDialog2.Instance.CurrentItem.mej.lgi = this.thirdEnableCheck.Checked;
-				SettingsDialog2.Instance.CurrentItem.mej.lgf = this.thirdAlternateCheck.Checked;
-				SettingsDialog2.Instance.CurrentItem.mek.lfx = this.thirdEnableCheck.Checked;
-				SettingsDialog2.Instance.CurrentItem.mek.lgi = this.thirdEnableCheck.Checked;
-				SettingsDialog2.Instance.CurrentItem.mek.lgf = this.thirdAlternateCheck.Checked;
-				SettingsDialog2.Instance.CurrentItem.mek.lfy = System.Convert.ToSingle(this.ThirdValueBox.Text);
-				SettingsDialog2.Instance.CurrentItem.mek.lga = System.Convert.ToSingle(this.ThirdValueBox.Text);
-				SettingsDialog2.Instance.CurrentItem.mek.lfz = System.Convert.ToSingle(this.ThirdValueBox.Text);
-				SettingsDialog2.Instance.CurrentItem.mek.lgc = System.Convert.ToSingle(this.ThirdLowerBox.Text);
-				SettingsDialog2.Instance.CurrentItem.mek.lgd = System.Convert.ToSingle(this.ThirdUpperBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter3.Visible = this.thirdEnableCheck.Checked;
+				SettingsDialog2.Instance.CurrentItem.Parameter3.IsAutoScale = this.thirdEnableCheck.Checked;
+				SettingsDialog2.Instance.CurrentItem.Parameter3.IsLogarithmic = this.thirdAlternateCheck.Checked;
+				SettingsDialog2.Instance.CurrentItem.Parameter4.Visible = this.thirdEnableCheck.Checked;
+				SettingsDialog2.Instance.CurrentItem.Parameter4.IsAutoScale = this.thirdEnableCheck.Checked;
+				SettingsDialog2.Instance.CurrentItem.Parameter4.IsLogarithmic = this.thirdAlternateCheck.Checked;
+				SettingsDialog2.Instance.CurrentItem.Parameter4.Minimum = System.Convert.ToSingle(this.ThirdValueBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter4.Scale = System.Convert.ToSingle(this.ThirdValueBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter4.Maximum = System.Convert.ToSingle(this.ThirdValueBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter4.LowerBound = System.Convert.ToSingle(this.ThirdLowerBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter4.UpperBound = System.Convert.ToSingle(this.ThirdUpperBox.Text);
 				SettingsDialog2.Instance.VelocityBox.Text = this.ThirdValueBox.Text;
 			}
 			else
 			{
-				SettingsDialog2.Instance.CurrentItem.mej.lfx = this.thirdEnableCheck.Checked;
-				SettingsDialog2.Instance.CurrentItem.mej.lgi = this.thirdEnableCheck.Checked;
-				SettingsDialog2.Instance.CurrentItem.mej.lgf = this.thirdAlternateCheck.Checked;
-				SettingsDialog2.Instance.CurrentItem.mej.lfy = System.Convert.ToSingle(this.ThirdValueBox.Text);
-				SettingsDialog2.Instance.CurrentItem.mej.lga = System.Convert.ToSingle(this.ThirdValueBox.Text);
-				SettingsDialog2.Instance.CurrentItem.mej.lfz = System.Convert.ToSingle(this.ThirdValueBox.Text);
-				SettingsDialog2.Instance.CurrentItem.mej.lgc = System.Convert.ToSingle(this.ThirdLowerBox.Text);
-				SettingsDialog2.Instance.CurrentItem.mej.lgd = System.Convert.ToSingle(this.ThirdUpperBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter3.Visible = this.thirdEnableCheck.Checked;
+				SettingsDialog2.Instance.CurrentItem.Parameter3.IsAutoScale = this.thirdEnableCheck.Checked;
+				SettingsDialog2.Instance.CurrentItem.Parameter3.IsLogarithmic = this.thirdAlternateCheck.Checked;
+				SettingsDialog2.Instance.CurrentItem.Parameter3.Minimum = System.Convert.ToSingle(this.ThirdValueBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter3.Scale = System.Convert.ToSingle(this.ThirdValueBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter3.Maximum = System.Convert.ToSingle(this.ThirdValueBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter3.LowerBound = System.Convert.ToSingle(this.ThirdLowerBox.Text);
+				SettingsDialog2.Instance.CurrentItem.Parameter3.UpperBound = System.Convert.ToSingle(this.ThirdUpperBox.Text);
 				SettingsDialog2.Instance.HeightBox.Text = this.ThirdValueBox.Text;
 			}
 			// Enabling the third section's range always clears HeightCheck in the editor.
@@ -457,13 +457,13 @@ public sealed class SettingsDialog2 : Form
 			// ThirdAlternateCheck_CheckedChanged, which refills the third boxes with the plain
 			// defaults. Moving it earlier would store those defaults in place of what was typed.
 			this.thirdAlternateCheck.Checked = false;
-			SettingsDialog2.Instance.CurrentItem.mel.lfx = this.fourthEnableCheck.Checked;
-			SettingsDialog2.Instance.CurrentItem.mel.lgi = this.fourthEnableCheck.Checked;
-			SettingsDialog2.Instance.CurrentItem.mel.lfy = System.Convert.ToSingle(this.FourthNumeric.Value);
-			SettingsDialog2.Instance.CurrentItem.mel.lga = System.Convert.ToSingle(this.FourthNumeric.Value);
-			SettingsDialog2.Instance.CurrentItem.mel.lfz = System.Convert.ToSingle(this.FourthNumeric.Value);
-			SettingsDialog2.Instance.CurrentItem.mel.lgc = System.Convert.ToSingle(this.FourthLowerBox.Text);
-			SettingsDialog2.Instance.CurrentItem.mel.lgd = System.Convert.ToSingle(this.FourthUpperBox.Text);
+			SettingsDialog2.Instance.CurrentItem.Parameter5.Visible = this.fourthEnableCheck.Checked;
+			SettingsDialog2.Instance.CurrentItem.Parameter5.IsAutoScale = this.fourthEnableCheck.Checked;
+			SettingsDialog2.Instance.CurrentItem.Parameter5.Minimum = System.Convert.ToSingle(this.FourthNumeric.Value);
+			SettingsDialog2.Instance.CurrentItem.Parameter5.Scale = System.Convert.ToSingle(this.FourthNumeric.Value);
+			SettingsDialog2.Instance.CurrentItem.Parameter5.Maximum = System.Convert.ToSingle(this.FourthNumeric.Value);
+			SettingsDialog2.Instance.CurrentItem.Parameter5.LowerBound = System.Convert.ToSingle(this.FourthLowerBox.Text);
+			SettingsDialog2.Instance.CurrentItem.Parameter5.UpperBound = System.Convert.ToSingle(this.FourthUpperBox.Text);
 			SettingsDialog2.Instance.DepthSpin.Value = System.Convert.ToDecimal(this.FourthNumeric.Value);
 			// With no section's range enabled, the editor's section kind goes back to its first
 			// entry.

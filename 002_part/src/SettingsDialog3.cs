@@ -101,59 +101,59 @@ public sealed class SettingsDialog3 : Form
     /// </summary>
     private void LoadValues()
     {
-        this.heightAutoCheck.Checked = SettingsDialog3.MainForm.CurrentItem.meh.lfx;
+        this.heightAutoCheck.Checked = SettingsDialog3.MainForm.CurrentItem.Parameter1.Visible;
         // With a format made only of '#' digits, 0 formats as a blank, and Convert.ToSingle
         // rejects a blank. So the zero fallback below keeps this box parseable. The limit and
         // offset boxes have no fallback, and a stored 0 there makes OK fail.
-        this.startValueBox.Text = (SettingsDialog3.MainForm.CurrentItem.meh.lfy).ToString("##.# ");
-        if (SettingsDialog3.MainForm.CurrentItem.meh.lfy == 0f)
+        this.startValueBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter1.Minimum).ToString("##.# ");
+        if (SettingsDialog3.MainForm.CurrentItem.Parameter1.Minimum == 0f)
         {
             this.startValueBox.Text = (this.defaultHeight).ToString("##.# ");
         }
-        this.startLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.meh.lga).ToString("##.# ");
-        this.startOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.meh.lfz).ToString("##.# ");
-        this.crosswindAutoCheck.Checked = SettingsDialog3.MainForm.CurrentItem.mei.lfx;
+        this.startLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter1.Scale).ToString("##.# ");
+        this.startOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter1.Maximum).ToString("##.# ");
+        this.crosswindAutoCheck.Checked = SettingsDialog3.MainForm.CurrentItem.Parameter2.Visible;
         // Convert.ToDecimal and NumericUpDown.Value throw if the stored value lies outside the
         // control's Minimum..Maximum, so it must stay within the designer range.
-        this.rangeNumeric.Value = Convert.ToDecimal(SettingsDialog3.MainForm.CurrentItem.mei.lfy);
-        if (SettingsDialog3.MainForm.CurrentItem.mei.lfy == 0f)
+        this.rangeNumeric.Value = Convert.ToDecimal(SettingsDialog3.MainForm.CurrentItem.Parameter2.Minimum);
+        if (SettingsDialog3.MainForm.CurrentItem.Parameter2.Minimum == 0f)
         {
             this.rangeNumeric.Value = Convert.ToDecimal(this.defaultCrosswind);
         }
-        this.rangeLowBox.Text = (SettingsDialog3.MainForm.CurrentItem.mei.lga).ToString("#.## ");
-        this.rangeHighBox.Text = (SettingsDialog3.MainForm.CurrentItem.mei.lfz).ToString("#.## ");
-        this.downwindAutoCheck.Checked = SettingsDialog3.MainForm.CurrentItem.mej.lfx;
+        this.rangeLowBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter2.Scale).ToString("#.## ");
+        this.rangeHighBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter2.Maximum).ToString("#.## ");
+        this.downwindAutoCheck.Checked = SettingsDialog3.MainForm.CurrentItem.Parameter3.Visible;
         // The downwind group keeps two records: mej in tonnes and mek in speed units. The flag
         // chooses which one fills the shared boxes.
-        this.speedModeCheck.Checked = SettingsDialog3.MainForm.CurrentItem.mej.lgf;
+        this.speedModeCheck.Checked = SettingsDialog3.MainForm.CurrentItem.Parameter3.IsLogarithmic;
         if (!this.speedModeCheck.Checked)
         {
-            this.splitValueBox.Text = (SettingsDialog3.MainForm.CurrentItem.mej.lfy).ToString("###.#");
-            if (SettingsDialog3.MainForm.CurrentItem.mej.lfy == 0f)
+            this.splitValueBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter3.Minimum).ToString("###.#");
+            if (SettingsDialog3.MainForm.CurrentItem.Parameter3.Minimum == 0f)
             {
                 this.splitValueBox.Text = (this.defaultDownwindWeight).ToString("###.#");
             }
-            this.splitLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.mej.lga).ToString("###.#");
-            this.splitOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.mej.lfz).ToString("###.#");
+            this.splitLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter3.Scale).ToString("###.#");
+            this.splitOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter3.Maximum).ToString("###.#");
         }
         else if (this.speedModeCheck.Checked)
         {
-            this.splitValueBox.Text = (SettingsDialog3.MainForm.CurrentItem.mek.lfy).ToString("##.# ");
-            if (SettingsDialog3.MainForm.CurrentItem.mek.lfy == 0f)
+            this.splitValueBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter4.Minimum).ToString("##.# ");
+            if (SettingsDialog3.MainForm.CurrentItem.Parameter4.Minimum == 0f)
             {
                 this.splitValueBox.Text = (this.defaultDownwindSpeed).ToString("##.# ");
             }
-            this.splitLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.mek.lga).ToString("##.# ");
-            this.splitOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.mek.lfz).ToString("##.# ");
+            this.splitLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter4.Scale).ToString("##.# ");
+            this.splitOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter4.Maximum).ToString("##.# ");
         }
-        this.upwindAutoCheck.Checked = SettingsDialog3.MainForm.CurrentItem.mel.lfx;
-        this.extraNumeric.Value = Convert.ToDecimal(SettingsDialog3.MainForm.CurrentItem.mel.lfy);
-        if (SettingsDialog3.MainForm.CurrentItem.mel.lfy == 0f)
+        this.upwindAutoCheck.Checked = SettingsDialog3.MainForm.CurrentItem.Parameter5.Visible;
+        this.extraNumeric.Value = Convert.ToDecimal(SettingsDialog3.MainForm.CurrentItem.Parameter5.Minimum);
+        if (SettingsDialog3.MainForm.CurrentItem.Parameter5.Minimum == 0f)
         {
             this.extraNumeric.Value = Convert.ToDecimal(this.defaultUpwind);
         }
-        this.extraLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.mel.lga).ToString("#.## ");
-        this.extraOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.mel.lfz).ToString("#.## ");
+        this.extraLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter5.Scale).ToString("#.## ");
+        this.extraOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter5.Maximum).ToString("#.## ");
     }
 
     /// <summary>
@@ -165,8 +165,8 @@ public sealed class SettingsDialog3 : Form
         if (this.speedModeCheck.Checked)
         {
             this.splitValueBox.Text = (this.defaultDownwindSpeed).ToString("##.# ");
-            this.splitLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.mek.lga).ToString("##.# ");
-            this.splitOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.mek.lfz).ToString("##.# ");
+            this.splitLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter4.Scale).ToString("##.# ");
+            this.splitOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter4.Maximum).ToString("##.# ");
             this.splitValueUnitLabel.Text = "h";
             this.splitLimitUnitLabel.Text = "h";
             this.splitOffsetUnitLabel.Text = "h";
@@ -175,8 +175,8 @@ public sealed class SettingsDialog3 : Form
         if (!this.speedModeCheck.Checked)
         {
             this.splitValueBox.Text = (this.defaultDownwindWeight).ToString("###.#");
-            this.splitLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.mej.lga).ToString("###.#");
-            this.splitOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.mej.lfz).ToString("###.#");
+            this.splitLimitBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter3.Scale).ToString("###.#");
+            this.splitOffsetBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter3.Maximum).ToString("###.#");
             this.splitValueUnitLabel.Text = "T";
             this.splitLimitUnitLabel.Text = "T";
             this.splitOffsetUnitLabel.Text = "T";
@@ -299,15 +299,15 @@ public sealed class SettingsDialog3 : Form
         if (!hasError)
         {
             SettingsDialog3.MainForm.DensityBox.Text = this.startValueBox.Text;
-            SettingsDialog3.MainForm.CurrentItem.meh.lfx = this.heightAutoCheck.Checked;
-            SettingsDialog3.MainForm.CurrentItem.meh.lfy = Convert.ToSingle(this.startValueBox.Text);
-            SettingsDialog3.MainForm.CurrentItem.meh.lga = Convert.ToSingle(this.startLimitBox.Text);
-            SettingsDialog3.MainForm.CurrentItem.meh.lfz = Convert.ToSingle(this.startOffsetBox.Text);
+            SettingsDialog3.MainForm.CurrentItem.Parameter1.Visible = this.heightAutoCheck.Checked;
+            SettingsDialog3.MainForm.CurrentItem.Parameter1.Minimum = Convert.ToSingle(this.startValueBox.Text);
+            SettingsDialog3.MainForm.CurrentItem.Parameter1.Scale = Convert.ToSingle(this.startLimitBox.Text);
+            SettingsDialog3.MainForm.CurrentItem.Parameter1.Maximum = Convert.ToSingle(this.startOffsetBox.Text);
             SettingsDialog3.MainForm.RatioSpin.Value = Convert.ToDecimal(this.rangeNumeric.Value);
-            SettingsDialog3.MainForm.CurrentItem.mei.lfx = this.crosswindAutoCheck.Checked;
-            SettingsDialog3.MainForm.CurrentItem.mei.lfy = Convert.ToSingle(this.rangeNumeric.Value);
-            SettingsDialog3.MainForm.CurrentItem.mei.lga = Convert.ToSingle(this.rangeLowBox.Text);
-            SettingsDialog3.MainForm.CurrentItem.mei.lfz = Convert.ToSingle(this.rangeHighBox.Text);
+            SettingsDialog3.MainForm.CurrentItem.Parameter2.Visible = this.crosswindAutoCheck.Checked;
+            SettingsDialog3.MainForm.CurrentItem.Parameter2.Minimum = Convert.ToSingle(this.rangeNumeric.Value);
+            SettingsDialog3.MainForm.CurrentItem.Parameter2.Scale = Convert.ToSingle(this.rangeLowBox.Text);
+            SettingsDialog3.MainForm.CurrentItem.Parameter2.Maximum = Convert.ToSingle(this.rangeHighBox.Text);
             if (!this.speedModeCheck.Checked)
             {
                 SettingsDialog3.MainForm.HeightBox.Text = this.splitValueBox.Text;
@@ -316,11 +316,11 @@ public sealed class SettingsDialog3 : Form
                 // rather than throwing.
                 float speed = (float)Math.Sqrt((double)(Convert.ToSingle(this.splitValueBox.Text) / Convert.ToSingle(this.startValueBox.Text) * 9.81f));
                 SettingsDialog3.MainForm.VelocityBox.Text = speed.ToString("##.# ");
-                SettingsDialog3.MainForm.CurrentItem.mej.lfx = this.downwindAutoCheck.Checked;
-                SettingsDialog3.MainForm.CurrentItem.mej.lfy = Convert.ToSingle(this.splitValueBox.Text);
-                SettingsDialog3.MainForm.CurrentItem.mej.lga = Convert.ToSingle(this.splitLimitBox.Text);
-                SettingsDialog3.MainForm.CurrentItem.mej.lfz = Convert.ToSingle(this.splitOffsetBox.Text);
-                SettingsDialog3.MainForm.CurrentItem.mej.lgf = this.speedModeCheck.Checked;
+                SettingsDialog3.MainForm.CurrentItem.Parameter3.Visible = this.downwindAutoCheck.Checked;
+                SettingsDialog3.MainForm.CurrentItem.Parameter3.Minimum = Convert.ToSingle(this.splitValueBox.Text);
+                SettingsDialog3.MainForm.CurrentItem.Parameter3.Scale = Convert.ToSingle(this.splitLimitBox.Text);
+                SettingsDialog3.MainForm.CurrentItem.Parameter3.Maximum = Convert.ToSingle(this.splitOffsetBox.Text);
+                SettingsDialog3.MainForm.CurrentItem.Parameter3.IsLogarithmic = this.speedModeCheck.Checked;
             }
             else if (this.speedModeCheck.Checked)
             {
@@ -329,22 +329,22 @@ public sealed class SettingsDialog3 : Form
                 float weight = Convert.ToSingle(this.startValueBox.Text) / 9.81f * Convert.ToSingle(this.splitValueBox.Text) * Convert.ToSingle(this.splitValueBox.Text);
                 SettingsDialog3.MainForm.HeightBox.Text = weight.ToString("###.#");
                 SettingsDialog3.MainForm.VelocityBox.Text = this.splitValueBox.Text;
-                SettingsDialog3.MainForm.CurrentItem.mej.lfx = this.downwindAutoCheck.Checked;
-                SettingsDialog3.MainForm.CurrentItem.mej.lgf = this.speedModeCheck.Checked;
-                SettingsDialog3.MainForm.CurrentItem.mek.lfx = this.downwindAutoCheck.Checked;
-                SettingsDialog3.MainForm.CurrentItem.mek.lfy = Convert.ToSingle(this.splitValueBox.Text);
-                SettingsDialog3.MainForm.CurrentItem.mek.lga = Convert.ToSingle(this.splitLimitBox.Text);
-                SettingsDialog3.MainForm.CurrentItem.mek.lfz = Convert.ToSingle(this.splitOffsetBox.Text);
-                SettingsDialog3.MainForm.CurrentItem.mek.lgf = this.speedModeCheck.Checked;
+                SettingsDialog3.MainForm.CurrentItem.Parameter3.Visible = this.downwindAutoCheck.Checked;
+                SettingsDialog3.MainForm.CurrentItem.Parameter3.IsLogarithmic = this.speedModeCheck.Checked;
+                SettingsDialog3.MainForm.CurrentItem.Parameter4.Visible = this.downwindAutoCheck.Checked;
+                SettingsDialog3.MainForm.CurrentItem.Parameter4.Minimum = Convert.ToSingle(this.splitValueBox.Text);
+                SettingsDialog3.MainForm.CurrentItem.Parameter4.Scale = Convert.ToSingle(this.splitLimitBox.Text);
+                SettingsDialog3.MainForm.CurrentItem.Parameter4.Maximum = Convert.ToSingle(this.splitOffsetBox.Text);
+                SettingsDialog3.MainForm.CurrentItem.Parameter4.IsLogarithmic = this.speedModeCheck.Checked;
             }
             // Clearing the mode fires its handler and reloads the tonne defaults into the boxes.
             // This happens after all downwind values have been written.
             this.speedModeCheck.Checked = false;
             SettingsDialog3.MainForm.DepthSpin.Value = Convert.ToDecimal(this.extraNumeric.Value);
-            SettingsDialog3.MainForm.CurrentItem.mel.lfx = this.upwindAutoCheck.Checked;
-            SettingsDialog3.MainForm.CurrentItem.mel.lfy = Convert.ToSingle(this.extraNumeric.Value);
-            SettingsDialog3.MainForm.CurrentItem.mel.lga = Convert.ToSingle(this.extraLimitBox.Text);
-            SettingsDialog3.MainForm.CurrentItem.mel.lfz = Convert.ToSingle(this.extraOffsetBox.Text);
+            SettingsDialog3.MainForm.CurrentItem.Parameter5.Visible = this.upwindAutoCheck.Checked;
+            SettingsDialog3.MainForm.CurrentItem.Parameter5.Minimum = Convert.ToSingle(this.extraNumeric.Value);
+            SettingsDialog3.MainForm.CurrentItem.Parameter5.Scale = Convert.ToSingle(this.extraLimitBox.Text);
+            SettingsDialog3.MainForm.CurrentItem.Parameter5.Maximum = Convert.ToSingle(this.extraOffsetBox.Text);
             // When no group is set to Auto, the editor's section kind is reset to its first entry.
             if (!this.heightAutoCheck.Checked && !this.crosswindAutoCheck.Checked && !this.downwindAutoCheck.Checked && !this.upwindAutoCheck.Checked)
             {

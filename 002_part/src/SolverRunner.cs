@@ -203,7 +203,7 @@ public sealed class SolverRunner
                     }
                 }
 
-                Owner.Layers[row].SetIterationCount(JobGridForm.cellResults[row][sample].QValues.Count);
+                Owner.Layers[row].SetDivisor(JobGridForm.cellResults[row][sample].QValues.Count);
             }
             else
             {
@@ -211,7 +211,7 @@ public sealed class SolverRunner
                 {
                     // Without convergence mode, a sample is rerun until it reaches the iteration
                     // count stored on the layer.
-                    if (JobGridForm.cellResults[row][sample].QValues.Count < Owner.Layers[row].GetIterationCount())
+                    if (JobGridForm.cellResults[row][sample].QValues.Count < Owner.Layers[row].GetDivisor())
                     {
                         Retry(row, sample, untilConverged);
                     }

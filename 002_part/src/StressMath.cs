@@ -30,7 +30,7 @@ internal sealed class StressMath
                 previous = accumulated;
                 // For example, density 20 and a height of 0.5 add 10 to the sum carried from the
                 // elements already visited.
-                accumulated = Project.ReportItems[element.MaterialIndex].GetDensity() * (2f * halfHeight) + previous;
+                accumulated = Project.ReportItems[element.MaterialIndex].Mean() * (2f * halfHeight) + previous;
 
                 element.Stress = accumulated + Project.Data.Coefficients[layer] * 10000f;
 
@@ -44,7 +44,7 @@ internal sealed class StressMath
                     element.NetStress = element.Stress;
                 }
 
-                element.Response = element.NetStress * Project.ReportItems[element.MaterialIndex].GetCoefficient();
+                element.Response = element.NetStress * Project.ReportItems[element.MaterialIndex].Offset();
 
                 if (element.Preload > 0)
                 {

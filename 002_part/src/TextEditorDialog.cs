@@ -28,7 +28,7 @@ public sealed class TextEditorDialog : System.Windows.Forms.Form {
     textBox.Text = initialText;
   }
   private void OkButton_Click(object sender, System.EventArgs e) {
-    SharedProject.CurrentItem.SetText(textBox.Text);
+    SharedProject.CurrentItem.Notes(textBox.Text);
     this.Close();
   }
   protected override void Dispose(bool disposing) {

@@ -156,12 +156,12 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
             // GetData() into the text box. The check below must run after it so it can replace an
             // empty result. If the code equals the current index, for example 0 on a fresh form,
             // no event fires.
-            this.PresetComboBox.SelectedIndex = Store.ReportItems[EditIndex].GetVarCode();
+            this.PresetComboBox.SelectedIndex = Store.ReportItems[EditIndex].Order();
             // When the item has no data text, its numeric value is shown instead. For example,
             // empty data with value 2.5 shows "2.5".
-            if (Store.ReportItems[EditIndex].GetData() == string.Empty)
+            if (Store.ReportItems[EditIndex].Unit() == string.Empty)
             {
-                this.ValueTextBox.Text = Store.ReportItems[EditIndex].GetValue().ToString();
+                this.ValueTextBox.Text = Store.ReportItems[EditIndex].Scale().ToString();
             }
         }
         else
@@ -181,7 +181,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
             case 0:
                 if (EditIndex > -1)
                 {
-                    this.ValueTextBox.Text = Store.ReportItems[EditIndex].GetData();
+                    this.ValueTextBox.Text = Store.ReportItems[EditIndex].Unit();
                 }
                 break;
             case 1:
@@ -238,8 +238,8 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         {
             // The combo index is stored as the var code, so Load can restore it through
             // SelectedIndex.
-            ValueEditorForm.Host.CurrentItem.SetVarCode(PresetComboBox.SelectedIndex);
-            ValueEditorForm.Host.CurrentItem.SetData(this.ValueTextBox.Text);
+            ValueEditorForm.Host.CurrentItem.Order(PresetComboBox.SelectedIndex);
+            ValueEditorForm.Host.CurrentItem.Unit(this.ValueTextBox.Text);
             Close();
         }
     }
@@ -272,19 +272,19 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         ModelEvaluator myMSG = new ModelEvaluator();
         // Every evaluator input is set to 1 so the callbacks have values to use during the parse.
         // The numbers do not reach the stored item.
-        myMSG.Scale(1f);
-        myMSG.Offset(1f);
-        myMSG.Gain(1f);
-        myMSG.Bias(1f);
-        myMSG.Threshold(1f);
-        myMSG.Damping(1f);
-        myMSG.Stiffness(1f);
-        myMSG.Mass(1f);
-        myMSG.Pressure(1f);
-        myMSG.Density(1f);
-        myMSG.Width(1f);
-        myMSG.Height(1f);
-        myMSG.Speed(1f);
+        myMSG.Scale = 1f;
+        myMSG.Offset = 1f;
+        myMSG.Gain = 1f;
+        myMSG.Bias = 1f;
+        myMSG.Threshold = 1f;
+        myMSG.Damping = 1f;
+        myMSG.Stiffness = 1f;
+        myMSG.Mass = 1f;
+        myMSG.Pressure = 1f;
+        myMSG.Density = 1f;
+        myMSG.Width = 1f;
+        myMSG.Height = 1f;
+        myMSG.Speed = 1f;
         // Both callbacks must be registered before Parse, so that function and constant names in
         // the text can be resolved.
         myRAH.Register(new ExpressionParser.ValidatorCallbackOne(myMSG.EvaluateFunction));

@@ -18,17 +18,17 @@ public class ValueSampler2
     public static float SampleValue(Random random, Element element)
     {
         StochasticVariable variable = Model.ReportItems[element.MaterialIndex];
-        bool isPoint = variable.Parameter5.lfx;
-        bool isDeviation = variable.Parameter5.lgi;
-        float mean = variable.Parameter5.lfy;
-        float high = variable.Parameter5.lfz;
-        float low = variable.Parameter5.lga;
-        float spread = variable.Parameter5.lgb;
-        float factor = variable.Parameter5.lgc;
-        float divisor = variable.Parameter5.lgd;
-        bool useSpread = variable.Parameter5.lgh;
-        float lowerBound = variable.Parameter5.lga;
-        float upperBound = variable.Parameter5.lfz;
+        bool isPoint = variable.Parameter5.Visible;
+        bool isDeviation = variable.Parameter5.IsAutoScale;
+        float mean = variable.Parameter5.Minimum;
+        float high = variable.Parameter5.Maximum;
+        float low = variable.Parameter5.Scale;
+        float spread = variable.Parameter5.Offset;
+        float factor = variable.Parameter5.LowerBound;
+        float divisor = variable.Parameter5.UpperBound;
+        bool useSpread = variable.Parameter5.IsLocked;
+        float lowerBound = variable.Parameter5.Scale;
+        float upperBound = variable.Parameter5.Maximum;
         float result;
 
         // A zero maximum becomes 0.0001. This is the result when isPoint is false or the

@@ -758,13 +758,13 @@ public sealed partial class MainForm2 : Form
                 {
                     // Realization curves are added only where lpr is non-null, but they plot lps
                     // and lpt, so those two are assumed to be present whenever lpr is.
-                    if (mainForm.Layers[i].Flags[j] && mainForm.NestedResults[marker][i][j].lpr != null)
+                    if (mainForm.Layers[i].Flags[j] && mainForm.NestedResults[marker][i][j].CurveName != null)
                     {
-                        LineItem firstRealization = pane.AddCurve(ResultKind.Realization.ToString(), mainForm.NestedResults[marker][i][j].lps, Color.Gray, SymbolType.None);
+                        LineItem firstRealization = pane.AddCurve(ResultKind.Realization.ToString(), mainForm.NestedResults[marker][i][j].PrimaryPoints, Color.Gray, SymbolType.None);
                         firstRealization.Line.Style = DashStyle.Solid;
                         firstRealization.Line.Width = 1;
                         firstRealization.Tag = ResourceStringCache.GetString(123372975);
-                        LineItem secondRealization = pane.AddCurve(ResultKind.Realization.ToString(), mainForm.NestedResults[marker][i][j].lpt, Color.Gray, SymbolType.None);
+                        LineItem secondRealization = pane.AddCurve(ResultKind.Realization.ToString(), mainForm.NestedResults[marker][i][j].SecondaryPoints, Color.Gray, SymbolType.None);
                         secondRealization.Line.Style = DashStyle.Solid;
                         secondRealization.Line.Width = 1;
                         secondRealization.IsY2Axis = true;
@@ -798,13 +798,13 @@ public sealed partial class MainForm2 : Form
                 {
                     for (j = 0; j < mainForm.Layers[i].GetMultiplier(); j++)
                     {
-                        if (mainForm.Layers[i].Flags[j] && mainForm.NestedResults[markerIndex][i][j].lpr != null)
+                        if (mainForm.Layers[i].Flags[j] && mainForm.NestedResults[markerIndex][i][j].CurveName != null)
                         {
-                            LineItem firstRealization = pane.AddCurve(ResultKind.Realization.ToString(), mainForm.NestedResults[markerIndex][i][j].lps, Color.Gray, SymbolType.None);
+                            LineItem firstRealization = pane.AddCurve(ResultKind.Realization.ToString(), mainForm.NestedResults[markerIndex][i][j].PrimaryPoints, Color.Gray, SymbolType.None);
                             firstRealization.Line.Style = DashStyle.Solid;
                             firstRealization.Line.Width = 1;
                             firstRealization.Tag = ResourceStringCache.GetString(123372975);
-                            LineItem secondRealization = pane.AddCurve(ResultKind.Realization.ToString(), mainForm.NestedResults[markerIndex][i][j].lpt, Color.Gray, SymbolType.None);
+                            LineItem secondRealization = pane.AddCurve(ResultKind.Realization.ToString(), mainForm.NestedResults[markerIndex][i][j].SecondaryPoints, Color.Gray, SymbolType.None);
                             secondRealization.Line.Style = DashStyle.Solid;
                             secondRealization.Line.Width = 1;
                             secondRealization.IsY2Axis = true;
