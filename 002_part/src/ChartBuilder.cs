@@ -43,7 +43,7 @@ class ChartBuilder
                     }
                 });
 
-                if (Paths.Position == Statistics.position.Mean)
+                if (Paths.Position == Statistics.position.Average)
                     PositionStats.Add(Statistics.Mean(samples));
 
                 if (Paths.Position == Statistics.position.Median)
@@ -110,7 +110,7 @@ class ChartBuilder
                     }
                 });
 
-                if (Paths.Position == Statistics.position.Mean)
+                if (Paths.Position == Statistics.position.Average)
                     PositionStats.Add(Statistics.Mean(samples));
 
                 if (Paths.Position == Statistics.position.Median)
