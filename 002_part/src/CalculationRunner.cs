@@ -128,6 +128,14 @@ internal sealed partial class CalculationRunner {
 
         public DelegateCache() {
         }
+
+        public float SelectPeakAverage(Cell neighbor) {
+            return neighbor.PeakAverage;
+        }
+
+        public float SelectTimeAverage(Cell neighbor) {
+            return neighbor.TimeAverage;
+        }
     }
 
     public static MainForm MainForm;

@@ -43,7 +43,7 @@ class ChartBuilder
                     }
                 });
 
-                if (Paths.bwk == Statistics.position.Mean)
+                if (Paths.bwk == Statistics.position.Average)
                     PositionStats.Add(Statistics.Mean(samples));
 
                 if (Paths.bwk == Statistics.position.Median)
@@ -110,7 +110,7 @@ class ChartBuilder
                     }
                 });
 
-                if (Paths.bwk == Statistics.position.Mean)
+                if (Paths.bwk == Statistics.position.Average)
                     PositionStats.Add(Statistics.Mean(samples));
 
                 if (Paths.bwk == Statistics.position.Median)

@@ -187,12 +187,70 @@ internal sealed partial class ChartBuilder2
         public CurveList Curves;
     }
 
+    /// <summary>
+    /// Writes slot index of the five statistic arrays: the centre chosen by Paths.Position, that
+    /// centre plus and minus the standard deviation, and the largest and smallest sample.
+    /// </summary>
+    private static void StoreStatistics(int index, List<double> samples)
+    {
+        double centre = Statistics.Mean(samples);
+        if (Paths.Position == Statistics.position.Median)
+            centre = Statistics.Median2(samples);
+        if (Paths.Position == Statistics.position.Mode)
+            centre = Statistics.Mode2(samples);
+        double deviation = Statistics.StandardDeviation(samples);
+        average[index] = centre;
+        stdDevUpper[index] = centre + deviation;
+        stdDevLower[index] = centre - deviation;
+        envelopeUpper[index] = samples.Max();
+        envelopeLower[index] = samples.Min();
+    }
+
+    /// <summary>
+    /// Adds one series as a thin realization curve; CurveList is not thread-safe, so the add runs
+    /// under the lock.
+    /// </summary>
+    internal static void AddRealization(CurveList curves, object syncRoot, double[] x, IEnumerable<float> y)
+    {
+        LineItem item = new LineItem(ResultKind.Realization.ToString(), x, y.Select(value => (double)value).ToArray(), Color.LightGray, SymbolType.None);
+        item.Line.Width = 1f;
+        lock (syncRoot)
+        {
+            curves.Add(item);
+        }
+    }
+
     private sealed partial class ParallelStatsState
     {
         public object SyncRoot;
         public LineItem CurrentItem;
         public double[] ConvertedValues;
         public ChartContext Context;
+
+        /// <summary>
+        /// The samples at one index are the ratios of each series to its comparison series, as in
+        /// ChartBuilder.BuildCurves.
+        /// </summary>
+        public void ComputeSampleStatistics(int index)
+        {
+            SampleBuffer buffer = new SampleBuffer();
+            buffer.State = this;
+            buffer.Index = index;
+            buffer.Samples = new List<double>();
+            Parallel.For(0, Context.Comparison.Count, i =>
+            {
+                lock (buffer.State.SyncRoot)
+                {
+                    buffer.Samples.Add(Context.Series[i].GetBuffer10()[buffer.Index] / Context.Comparison[i].GetBuffer10()[buffer.Index]);
+                }
+            });
+            StoreStatistics(buffer.Index, buffer.Samples);
+        }
+
+        public void AddSeriesCurve(int i)
+        {
+            AddRealization(Context.Curves, SyncRoot, ConvertedValues, Context.Series[i].GetBuffer10().Zip(Context.Comparison[i].GetBuffer10(), (value, reference) => value / reference));
+        }
     }
 
     private sealed class SeriesContext
@@ -218,6 +276,27 @@ internal sealed partial class ChartBuilder2
         public LineItem CurrentItem;
         public double[] ConvertedValues;
         public SeriesContext Context;
+
+        public void ComputeSampleStatistics(int index)
+        {
+            SeriesSampleBuffer buffer = new SeriesSampleBuffer();
+            buffer.State = this;
+            buffer.Index = index;
+            buffer.Samples = new List<double>();
+            Parallel.For(0, Context.Series.Count, i =>
+            {
+                lock (buffer.State.SyncRoot)
+                {
+                    buffer.Samples.Add(Context.Series[i].GetBuffer19()[buffer.Index]);
+                }
+            });
+            StoreStatistics(buffer.Index, buffer.Samples);
+        }
+
+        public void AddSeriesCurve(int i)
+        {
+            AddRealization(Context.Curves, SyncRoot, ConvertedValues, Context.Series[i].GetBuffer19());
+        }
     }
 
     private sealed class SeriesSampleBuffer

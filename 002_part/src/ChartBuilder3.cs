@@ -93,6 +93,27 @@ internal sealed partial class ChartBuilder3
         public Double[] XValues;
 
         public ChartRequest Request;
+
+        /// <summary>
+        /// Slot index of the averages is the mean of every source's second list at that index.
+        /// </summary>
+        public void ComputeAverage(Int32 index)
+        {
+            var state = new SeriesState();
+            state.Worker = this;
+            state.Index = index;
+            state.Values = new List<Double>();
+            foreach (FloatSeriesSet source in Request.Sources)
+            {
+                state.Values.Add(source.GetSecond()[state.Index]);
+            }
+            averages[state.Index] = Statistics.Mean(state.Values);
+        }
+
+        public void AddSeriesCurve(Int32 i)
+        {
+            ChartBuilder2.AddRealization(Request.Result, SyncRoot, XValues, Request.Sources[i].GetSecond());
+        }
     }
 
     private sealed class SeriesState

@@ -1034,6 +1034,11 @@ public sealed partial class CurveEditorForm : Form
 		{
 		}
 
+		public bool ics(SoilCurve curve)
+		{
+			return curve.name == SearchName;
+		}
+
 	}
 	private MenuStrip curveMenuStrip;
 	private ToolStripMenuItem curveMenu;

@@ -14,6 +14,13 @@ internal sealed partial class CurveProcessor
         public CurveHandlers()
         {
         }
+        /// <summary>
+        /// Values are sorted by themselves.
+        /// </summary>
+        public double ayd(double value)
+        {
+            return value;
+        }
     }
     public CurveProcessor()
     {

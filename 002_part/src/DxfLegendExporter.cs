@@ -150,5 +150,11 @@ internal sealed partial class DxfLegendExporter {
 		public Catalog Source;
 		public LegendContext() {
 		}
+		/// <summary>
+		/// The entry of the layer kind the exported series is drawn as.
+		/// </summary>
+		public bool Matches(Catalog.LayerEntry entry) {
+			return entry.Kind == Source.Style.Mode;
+		}
 	}
 }

@@ -104,6 +104,11 @@ internal sealed partial class DxfSheetWriter
 		public LegendFilter()
 		{
 		}
+
+		public bool jat(Catalog.LayerEntry entry)
+		{
+			return entry.Kind == Velocity;
+		}
 	}
 
 	private sealed partial class GeometryFilter
@@ -112,6 +117,11 @@ internal sealed partial class DxfSheetWriter
 
 		public GeometryFilter()
 		{
+		}
+
+		public bool jav(Catalog.LayerEntry entry)
+		{
+			return entry.Kind == Velocity;
 		}
 	}
 }

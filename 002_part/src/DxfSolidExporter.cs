@@ -44,5 +44,10 @@ internal sealed partial class DxfSolidExporter
     private sealed partial class LayerFilter
     {
         public ToolKind Region;
+
+        public bool gvf(Catalog.LayerEntry entry)
+        {
+            return entry.Kind == Region;
+        }
     }
 }

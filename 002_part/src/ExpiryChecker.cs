@@ -90,5 +90,13 @@ internal sealed partial class ExpiryChecker
         public DelegateCache()
         {
         }
+        public bool eai(NetworkInterface networkInterface)
+        {
+            return networkInterface.OperationalStatus == OperationalStatus.Up;
+        }
+        public string mji(NetworkInterface networkInterface)
+        {
+            return networkInterface.GetPhysicalAddress().ToString();
+        }
     }
 }

@@ -243,5 +243,21 @@ internal sealed partial class GraphDataBuilder
         public DelegateCache()
         {
         }
+
+        /// <summary>
+        /// One progress step per multiplier slot of a layer.
+        /// </summary>
+        public int SelectTotal(SeriesSettings layer)
+        {
+            return layer.GetMultiplier();
+        }
+
+        /// <summary>
+        /// Elements are ordered along the vertical cut by the height of their centre.
+        /// </summary>
+        public float SelectOrder(Element element)
+        {
+            return element.Center.Y;
+        }
     }
 }

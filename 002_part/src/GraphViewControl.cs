@@ -2334,5 +2334,12 @@ public sealed partial class GraphViewControl : UserControl {
         /// </summary>
         public Int32 NodeIndex;
         public GraphViewControl Owner;
+
+        /// <summary>
+        /// Tree nodes are named by their layer's label (see current_Load).
+        /// </summary>
+        public bool MatchesNode(SeriesSettings layer) {
+            return layer.GetLabel() == Owner.seriesTree.Nodes[NodeIndex].Name;
+        }
     }
 }

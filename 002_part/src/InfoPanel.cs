@@ -15,12 +15,28 @@ internal sealed partial class InfoPanel
         public DisplayHandlers()
         {
         }
+
+        /// <summary>
+        /// The entry of the velocity vector layer, the one PlotPainter draws this panel for.
+        /// </summary>
+        public bool axw(Catalog.LayerEntry entry)
+        {
+            return entry.Kind == ToolKind.VectorVel;
+        }
     }
     private sealed partial class SelectionState
     {
         public Catalog.LayerEntry Selected;
         public SelectionState()
         {
+        }
+
+        /// <summary>
+        /// The series titled with the selected entry's name.
+        /// </summary>
+        public bool axy(Catalog series)
+        {
+            return series.Style.Title == Selected.Name;
         }
     }
     public InfoPanel()

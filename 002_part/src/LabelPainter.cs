@@ -20,5 +20,13 @@ internal partial class LabelPainter
     {
         public static Func<Catalog.LayerEntry, bool> MatchPredicate;
         public static readonly PredicateCache Instance = new PredicateCache();
+
+        /// <summary>
+        /// The label of the limits layer, the one PlotPainter draws this label for.
+        /// </summary>
+        public bool Matches(Catalog.LayerEntry entry)
+        {
+            return entry.Kind == ToolKind.Limits;
+        }
     }
 }

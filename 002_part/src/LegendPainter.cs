@@ -15,6 +15,14 @@ internal sealed partial class LegendPainter
         public LegendHandlers()
         {
         }
+
+        /// <summary>
+        /// The entry of the output layer, the one PlotPainter draws this legend for.
+        /// </summary>
+        public bool aug(Catalog.LayerEntry entry)
+        {
+            return entry.Kind == ToolKind.Output;
+        }
     }
 
     public LegendPainter()

@@ -92,12 +92,20 @@ internal sealed partial class LegendWriter
         public LegendState()
         {
         }
+        public bool ean(Catalog.LayerEntry entry)
+        {
+            return entry.Kind == VectorKind;
+        }
     }
     private sealed partial class GridState
     {
         public ToolKind VectorKind;
         public GridState()
         {
+        }
+        public bool eap(Catalog.LayerEntry entry)
+        {
+            return entry.Kind == VectorKind;
         }
     }
 }

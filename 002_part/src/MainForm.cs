@@ -2855,5 +2855,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         public static readonly MainForm.CurveFilterCache CurveFilterCacheHelper = new MainForm.CurveFilterCache();
         public CurveFilterCache() {
         }
+        public bool IsCurveVisible(ZedGraph.CurveItem curve) {
+            return curve.IsVisible;
+        }
     }
 }

@@ -145,7 +145,7 @@ internal sealed class MonteCarloRunner
 
         float result = 0;
 
-        if (Paths.AggregateMode == Statistics.position.Mean) result = (float)Statistics.Mean(values);
+        if (Paths.AggregateMode == Statistics.position.Average) result = (float)Statistics.Mean(values);
         if (Paths.AggregateMode == Statistics.position.Median) result = (float)Statistics.Median2(values);
         if (Paths.AggregateMode == Statistics.position.Mode) result = (float)Statistics.Mode2(values);
 

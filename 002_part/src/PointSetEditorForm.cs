@@ -1095,6 +1095,11 @@ public sealed partial class PointSetEditorForm : Form
         public static readonly PointSetEditorForm.ShapeActions Instance = new PointSetEditorForm.ShapeActions();
 
         public static Action<Shape> ClearHighlightAction;
+
+        internal void ClearHighlight(Shape shape)
+        {
+            shape.IsHighlighted = false;
+        }
     }
 
     private sealed class TreeSelectionHandler
@@ -1127,6 +1132,11 @@ public sealed partial class PointSetEditorForm : Form
     private sealed partial class UncheckedStateContext
     {
         public TreeNode Node;
+
+        internal bool MatchesNodeId(Shape shape)
+        {
+            return shape.Id == Convert.ToInt32(this.Node.Name);
+        }
     }
 
     private sealed class ChildCheckContext
@@ -1147,6 +1157,11 @@ public sealed partial class PointSetEditorForm : Form
     private sealed partial class CheckedStateContext
     {
         public TreeNode Node;
+
+        internal bool MatchesNodeId(Shape shape)
+        {
+            return shape.Id == Convert.ToInt32(this.Node.Name);
+        }
     }
 
     private sealed class ChildNodeContext
@@ -1211,6 +1226,14 @@ public sealed partial class PointSetEditorForm : Form
         public TreeNode Node;
 
         public PointSetEditorForm Owner;
+
+        /// <summary>
+        /// Adds the group node under the root.
+        /// </summary>
+        internal void AddToTree()
+        {
+            this.Owner.TreeView.Nodes[0].Nodes.Add(this.Node);
+        }
     }
 
     private sealed class PointSelectionContext
@@ -1230,6 +1253,22 @@ public sealed partial class PointSetEditorForm : Form
         public TreeNode Node;
 
         public PointSetEditorForm.EntryContext EntryContext;
+
+        /// <summary>
+        /// Adds the shape node under the group node keyed by the shape's GroupName, creating that
+        /// group first when no used name gave one.
+        /// </summary>
+        internal void AddToTree()
+        {
+            TreeNodeCollection groups = this.EntryContext.Owner.TreeView.Nodes[0].Nodes;
+            string groupName = this.EntryContext.Entry.GroupName;
+            if (!groups.ContainsKey(groupName))
+            {
+                TreeNode groupNode = groups.Add(groupName, groupName, 0, 0);
+                groupNode.NodeFont = this.Node.NodeFont;
+            }
+            groups[groupName].Nodes.Add(this.Node);
+        }
     }
 
     private sealed class PointTextContext
@@ -1253,6 +1292,11 @@ public sealed partial class PointSetEditorForm : Form
     private sealed partial class TreeCheckContext
     {
         public TreeViewEventArgs Args;
+
+        internal bool MatchesNodeId(Shape shape)
+        {
+            return shape.Id == Convert.ToInt32(this.Args.Node.Name);
+        }
     }
 
     private sealed class DeleteContext

@@ -1107,5 +1107,10 @@ public sealed partial class PolygonEditForm : Form
     private sealed partial class IdFilter
     {
         public int TargetId;
+
+        public bool Matches(Shape shape)
+        {
+            return shape.Id == TargetId;
+        }
     }
 }

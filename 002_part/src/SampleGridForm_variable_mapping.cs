@@ -259,6 +259,11 @@ public sealed partial class SampleGridForm : Form
 
 		// Fields
 		public string CategoryName;
+
+		public bool lpk(SoilCurve marker)
+		{
+			return marker.name == CategoryName;
+		}
 	}
 }
 

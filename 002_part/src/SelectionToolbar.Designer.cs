@@ -690,5 +690,13 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		
 		public static System.Action<Cell> PartitionResetAction;
 
+		/// <summary>
+		/// Takes a cell out of the selection state it has while in fyn (see ToggleInRect).
+		/// </summary>
+		public void bef(Cell cell)
+		{
+			cell.Marker = 0;
+			cell.IsSelected = false;
+		}
 	}
 }

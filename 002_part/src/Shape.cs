@@ -24,6 +24,8 @@ public sealed class Shape
     public Color LineColor;
     public float Area;
     public float Width;
+    public System.Drawing.Drawing2D.DashStyle DashStyle;
+    public System.Drawing.Drawing2D.LineCap LineCap;
     public float Order;
     public int Region;
     public bool RandomizeColors;

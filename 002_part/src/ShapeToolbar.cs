@@ -1849,22 +1849,155 @@ public sealed partial class ShapeToolbar : UserControl
         /// toolbar.
         /// </summary>
         public static readonly DelegateCache Instance = new DelegateCache();
+
+        /// <summary>
+        /// The style actions change only selected shapes: a new shape's look (grey, width 2, solid,
+        /// flat ends, not filled).
+        /// </summary>
+        public void ResetShapeStyle(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.IsFilled = false;
+                shape.LineColor = ChartViewModes.GrayColor;
+                shape.Width = 2f;
+                shape.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+                shape.LineCap = System.Drawing.Drawing2D.LineCap.Flat;
+            }
+        }
+        public void ClearShapeFill(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.IsFilled = false;
+            }
+        }
+        /// <summary>
+        /// Opens a closed shape or closes an open one, then rebuilds its segments and triangles.
+        /// </summary>
+        public void ToggleShapeClosed(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.IsClosed = !shape.IsClosed;
+                shape.Update();
+            }
+        }
+        /// <summary>
+        /// Twice the width a new shape gets.
+        /// </summary>
+        public void ApplyWidthStyle(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.Width = 4f;
+            }
+        }
+        public void RefreshShapeOutline(Shape shape)
+        {
+            shape.Update();
+        }
+        public void ApplyDashStyle(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+            }
+        }
+        public void ApplyCapStyle(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.LineCap = System.Drawing.Drawing2D.LineCap.Round;
+            }
+        }
+        public bool SelectVisibleShapes(Shape shape)
+        {
+            return shape.IsVisible;
+        }
+        /// <summary>
+        /// A shape being edited is the one highlighted (Shape.Release ends editing).
+        /// </summary>
+        public bool SelectEditableShapes(Shape shape)
+        {
+            return shape.IsHighlighted;
+        }
+        public float ShapeSortKey(Shape shape)
+        {
+            return shape.Order;
+        }
+        public bool HasLockedShape(Shape shape)
+        {
+            return shape.Segments.Any(segment => segment.IsLocked);
+        }
+        /// <summary>
+        /// Deleted shapes are left empty (Shape.Delete).
+        /// </summary>
+        public bool RemoveEmptyShapes(Shape shape)
+        {
+            return shape.Points.Count == 0;
+        }
     }
 
     private sealed partial class DropDownClickContext
     {
         public ShapeToolbar Owner;
         public ToolStripMenuItem ClickedItem;
+
+        /// <summary>
+        /// Moves a selected shape into the clicked group.
+        /// </summary>
+        public void MoveToItem(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.GroupName = ClickedItem.Name;
+            }
+        }
+        public void MoveToNewName(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.GroupName = Owner.NewShapeName;
+            }
+        }
     }
 
     private sealed partial class ToolStripClickContext
     {
         public ToolStripMenuItem ClickedItem;
         public ShapeToolbar Owner;
+
+        public void AssignToItem(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.GroupName = ClickedItem.Name;
+            }
+        }
+        public void AssignToNewName(Shape shape)
+        {
+            if (shape.IsSelected)
+            {
+                shape.GroupName = Owner.NewShapeName;
+            }
+        }
     }
 
     private sealed partial class NameCaptureContext
     {
         public string CapturedName;
+
+        /// <summary>
+        /// Deletes a shape of the captured group the way Delete_VentanaCompleta deletes one.
+        /// </summary>
+        public void RemoveCaptured(Shape shape)
+        {
+            if (shape.GroupName == CapturedName)
+            {
+                shape.IsSelected = false;
+                shape.Delete();
+            }
+        }
     }
 }

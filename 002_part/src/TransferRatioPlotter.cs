@@ -56,7 +56,7 @@ internal sealed class TransferRatioPlotter
                 Parallel.For(0, s.Count, (i) => vs[i] = s[i].GetBuffer19()[k]);
                 // Exactly one of the three branches adds a value; if Paths.bwk is none of them,
                 // the lists stay shorter and the ratio loop would read past their end.
-                if (Paths.bwk == Statistics.position.Mean) listIn_0.Add(Statistics.Mean(vs.ToList()));
+                if (Paths.bwk == Statistics.position.Average) listIn_0.Add(Statistics.Mean(vs.ToList()));
                 if (Paths.bwk == Statistics.position.Median) listIn_0.Add(Statistics.Median2(vs.ToList()));
                 if (Paths.bwk == Statistics.position.Mode) listIn_0.Add(Statistics.Mode2(vs.ToList()));
                 // The period at index k is added before this check, so the first period above
@@ -69,7 +69,7 @@ internal sealed class TransferRatioPlotter
             {
                 double[] vs = new double[xx.Count];
                 Parallel.For(0, xx.Count, (i) => vs[i] = xx[i].GetBuffer19()[k]);
-                if (Paths.bwk == Statistics.position.Mean) lo_1.Add(Statistics.Mean(vs.ToList()));
+                if (Paths.bwk == Statistics.position.Average) lo_1.Add(Statistics.Mean(vs.ToList()));
                 if (Paths.bwk == Statistics.position.Median) lo_1.Add(Statistics.Median2(vs.ToList()));
                 if (Paths.bwk == Statistics.position.Mode) lo_1.Add(Statistics.Mode2(vs.ToList()));
                 if (s[0].GetBuffer3()[k] > Cutoff) break;
@@ -139,7 +139,7 @@ internal sealed class TransferRatioPlotter
             {
                 double[] vs = new double[s.Count];
                 Parallel.For(0, s.Count, (i) => vs[i] = s[i].GetBuffer19()[k]);
-                if (Paths.bwk == Statistics.position.Mean) listIn_0.Add(Statistics.Mean(vs.ToList()));
+                if (Paths.bwk == Statistics.position.Average) listIn_0.Add(Statistics.Mean(vs.ToList()));
                 if (Paths.bwk == Statistics.position.Median) listIn_0.Add(Statistics.Median2(vs.ToList()));
                 if (Paths.bwk == Statistics.position.Mode) listIn_0.Add(Statistics.Mode2(vs.ToList()));
                 if (s[0].GetBuffer3()[k] > Cutoff) break;
@@ -149,7 +149,7 @@ internal sealed class TransferRatioPlotter
             {
                 double[] vs = new double[xx.Count];
                 Parallel.For(0, xx.Count, (i) => vs[i] = xx[i].GetBuffer19()[k]);
-                if (Paths.bwk == Statistics.position.Mean) lo_1.Add(Statistics.Mean(vs.ToList()));
+                if (Paths.bwk == Statistics.position.Average) lo_1.Add(Statistics.Mean(vs.ToList()));
                 if (Paths.bwk == Statistics.position.Median) lo_1.Add(Statistics.Median2(vs.ToList()));
                 if (Paths.bwk == Statistics.position.Mode) lo_1.Add(Statistics.Mode2(vs.ToList()));
                 if (s[0].GetBuffer3()[k] > Cutoff) break;

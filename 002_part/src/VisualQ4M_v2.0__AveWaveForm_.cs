@@ -75,6 +75,27 @@ internal sealed partial class ChartBuilder5
 		public double[] Values;
 
 		public ChartBuilder5.ChartState State;
+
+		/// <summary>
+		/// Slot position of the average is the mean of every set's fourth list at that position.
+		/// </summary>
+		public void AverageAt(int position)
+		{
+			ChartBuilder5.SeriesState seriesState = new ChartBuilder5.SeriesState();
+			seriesState.Owner = this;
+			seriesState.Position = position;
+			seriesState.Samples = new System.Collections.Generic.List<double>();
+			foreach (FloatSeriesSet set in this.State.Items)
+			{
+				seriesState.Samples.Add(set.GetFourth()[seriesState.Position]);
+			}
+			ChartBuilder5.average[seriesState.Position] = Statistics.Mean(seriesState.Samples);
+		}
+
+		public void AddSeriesAt(int index)
+		{
+			ChartBuilder2.AddRealization(this.State.Curves, this.Lock, this.Values, this.State.Items[index].GetFourth());
+		}
 	}
 
 	private sealed class SeriesState

@@ -213,7 +213,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer7()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -243,7 +243,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer8()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -269,7 +269,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer9()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -295,7 +295,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer10()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -321,7 +321,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pu[k].GetBuffer11()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -351,7 +351,7 @@ public sealed class ExportDialog : Form
                     {
                         d3[k] = pd[k].GetBuffer10()[j];
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         dx.Add(Statistics.Mean(d3.ToList()));
                     }
@@ -379,7 +379,7 @@ public sealed class ExportDialog : Form
                     {
                         d3[k] = pu[k].GetBuffer10()[j];
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         dy.Add(Statistics.Mean(d3.ToList()));
                     }
@@ -443,7 +443,7 @@ public sealed class ExportDialog : Form
                             sd.Add(pu[k].GetBuffer7()[j] / pd[k].GetBuffer7()[j]);
                         }
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -953,7 +953,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer16()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -979,7 +979,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer17()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -1005,7 +1005,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer18()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -1031,7 +1031,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer19()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -1057,7 +1057,7 @@ public sealed class ExportDialog : Form
                     {
                         sd.Add(pd[k].GetBuffer20()[j]);
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
@@ -1086,7 +1086,7 @@ public sealed class ExportDialog : Form
                     {
                         d3[k] = pd1[k].GetBuffer19()[j];
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         dx.Add(Statistics.Mean(d3.ToList()));
                     }
@@ -1110,7 +1110,7 @@ public sealed class ExportDialog : Form
                     {
                         d3[k] = pd[k].GetBuffer19()[j];
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         dy.Add(Statistics.Mean(d3.ToList()));
                     }
@@ -1166,7 +1166,7 @@ public sealed class ExportDialog : Form
                             sd.Add(pd[k].GetBuffer16()[j] / pd1[k].GetBuffer16()[j]);
                         }
                     }
-                    if (Paths.bwk == Statistics.position.Mean)
+                    if (Paths.bwk == Statistics.position.Average)
                     {
                         data.Add(Statistics.Mean(sd));
                     }
