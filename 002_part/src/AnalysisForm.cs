@@ -953,6 +953,19 @@ public sealed partial class AnalysisForm : Form
 		public AnalysisForm form;
 
 		public PointF initialPoint;
+
+		/// <summary>
+		/// Keeps the row's node positions, which RestoreLayerPositions puts back after the run.
+		/// </summary>
+		public void FillOriginalPoints(int row)
+		{
+			this.form.originalPoints[row] = this.form.mainForm.ModelData.EdgesByLayer[row].Select(cell => cell.GetPoint()).ToArray();
+		}
+
+		public void FillReferencePoints(int row)
+		{
+			this.form.referencePoints[row] = Enumerable.Repeat(this.initialPoint, this.form.mainForm.ModelData.EdgesByLayer[row].Count).ToArray();
+		}
 	}
 
 	private sealed partial class ComputeContext
@@ -962,5 +975,21 @@ public sealed partial class AnalysisForm : Form
 		public int seriesIndex;
 
 		public List<Cell>[] allSeries;
+
+		/// <summary>
+		/// Moves the row's nodes from their kept positions by the layer's motion at this frame, times
+		/// the scale, in the directions checked.
+		/// </summary>
+		public void ApplyFrame(int row)
+		{
+			SeriesSettings layer = this.owner.mainForm.Layers[this.owner.layerIndex];
+			float shiftX = this.owner.xCheckBox.Checked ? this.owner.scale * layer.GetBuffer4()[this.seriesIndex] : 0f;
+			float shiftY = this.owner.yCheckBox.Checked ? this.owner.scale * layer.GetBuffer13()[this.seriesIndex] : 0f;
+			for (int i = 0; i < this.allSeries[row].Count; i++)
+			{
+				this.allSeries[row][i].X = this.owner.originalPoints[row][i].X + shiftX;
+				this.allSeries[row][i].Y = this.owner.originalPoints[row][i].Y + shiftY;
+			}
+		}
 	}
 }

@@ -264,5 +264,11 @@ internal sealed partial class ArrowOverlay {
 		public static readonly ArrowOverlay.RowWorker Instance = new ArrowOverlay.RowWorker();
 		public RowWorker() {
 		}
+		/// <summary>
+		/// Gives the row one text slot per cell; the drawing loop fills the slots of flagged cells.
+		/// </summary>
+		public void ProcessRow(int row) {
+			Host.NodeTable[row] = new string[System.Linq.Enumerable.Count<Cell>(Host.ModelData.EdgesByLayer[row])];
+		}
 	}
 }

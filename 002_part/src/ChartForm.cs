@@ -878,5 +878,33 @@ public sealed partial class ChartForm : Form
         /// Shared by the parallel CheckColumn calls started in Load.
         /// </summary>
         public bool Succeeded;
+
+        /// <summary>
+        /// An element missing one of its four corner nodes makes the node row report a problem;
+        /// the scan stops at the first one.
+        /// </summary>
+        public void CollectStatus(Element element, ParallelLoopState loopState)
+        {
+            if (element.GetNodes().Any(node => node == null))
+            {
+                StatusText = ResourceStringCache.GetString(123384794);
+                loopState.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Every placed element of the column must have a material from ReportItems; entry 0 is the
+        /// one skipped on load, so it does not count as a material.
+        /// </summary>
+        public void CheckColumn(int column)
+        {
+            foreach (Element element in Owner.mainForm.ModelData.NodesByLayer[column])
+            {
+                if (element.IsPlaced && (element.MaterialIndex < 1 || element.MaterialIndex >= Owner.mainForm.ReportItems.Count))
+                {
+                    Succeeded = false;
+                }
+            }
+        }
     }
 }

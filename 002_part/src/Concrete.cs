@@ -42,6 +42,17 @@ internal sealed partial class ParallelRowRunner
     {
         public object SyncLock;
         public int RowIndex;
+
+        /// <summary>
+        /// Resets one column of the row, as RowScanner.ProcessRow does for each of them.
+        /// </summary>
+        public void ProcessColumn(int column)
+        {
+            lock (SyncLock)
+            {
+                Model.Layers[RowIndex][column].tmo = 0;
+            }
+        }
     }
 }
 

@@ -622,5 +622,26 @@ internal sealed partial class DxfExporter2
         public float MaxX;
         public float MinY;
         public float MaxY;
+
+        /// <summary>
+        /// Widens the bounds by the row's nodes: every node when the boundary layer is drawn, else
+        /// the active ones only.
+        /// </summary>
+        public void eds(int row)
+        {
+            foreach (Cell cell in Model.ModelData.EdgesByLayer[row])
+            {
+                if (HasBoundary || cell.IsActive)
+                {
+                    lock (this)
+                    {
+                        MinX = Math.Min(MinX, cell.X);
+                        MaxX = Math.Max(MaxX, cell.X);
+                        MinY = Math.Min(MinY, cell.Y);
+                        MaxY = Math.Max(MaxY, cell.Y);
+                    }
+                }
+            }
+        }
     }
 }

@@ -170,5 +170,36 @@ public sealed partial class PostProcessor
         public ParallelCallbacks()
         {
         }
+
+        /// <summary>
+        /// An element of the row stays placed when its four nodes lie in the region and its
+        /// material is one of the selected names; every node is switched off, so the second pass
+        /// can switch on exactly the nodes of placed elements.
+        /// </summary>
+        public void RunFirstPass(int row)
+        {
+            foreach (Element element in mainForm.ModelData.NodesByLayer[row])
+            {
+                element.IsPlaced = element.GetNodes().All(node => region.Contains(node.GetPoint())) && selectedNames.Contains(mainForm.ReportItems[element.MaterialIndex].Name());
+                foreach (Cell node in element.GetNodes())
+                {
+                    node.IsActive = false;
+                }
+            }
+        }
+
+        public void RunSecondPass(int row)
+        {
+            foreach (Element element in mainForm.ModelData.NodesByLayer[row])
+            {
+                if (element.IsPlaced)
+                {
+                    foreach (Cell node in element.GetNodes())
+                    {
+                        node.IsActive = true;
+                    }
+                }
+            }
+        }
     }
 }

@@ -887,7 +887,7 @@ public sealed partial class MainForm2 : Form
     {
         // Layers are swept before the per-row loop, so the loop works on the swept state.
         ParallelSweeper.ProcessAllLayers(mainForm);
-        RowCursor cursor = new RowCursor(); cursor.rowIndex = 0;
+        RowCursor cursor = new RowCursor(); cursor.rowIndex = 0; cursor.owner = this;
         while (cursor.rowIndex < mainForm.Layers.Count)
         {
             int j; int k;
@@ -1766,10 +1766,40 @@ public sealed partial class MainForm2 : Form
         public double binHigh;
         public int binCount;
         public BinContext context;
+
+        /// <summary>
+        /// Counts the value when it lies in [binLow, binHigh).
+        /// </summary>
+        public void CountValue(int i)
+        {
+            double value = context.valueSet.values[i];
+            if (value >= binLow && value < binHigh)
+            {
+                lock (context.lockObject)
+                {
+                    binCount++;
+                }
+            }
+        }
     }
 
     private sealed partial class RowCursor
     {
         public int rowIndex;
+        public MainForm2 owner;
+
+        /// <summary>
+        /// The two passes rewrite the row's layer files, as the curve selection dialog does after a
+        /// change: the value files and the settings with the sensor flags.
+        /// </summary>
+        public void ProcessPrimary()
+        {
+            RdmFile.Writefile(owner.mainForm, rowIndex);
+        }
+
+        public void ProcessSecondary()
+        {
+            RdmFile.Writesensor(owner.mainForm, rowIndex);
+        }
     }
 }

@@ -167,6 +167,20 @@ internal sealed partial class BackgroundDataIo {
 	{
 
 		public int Index;
+
+		/// <summary>
+		/// The two passes rewrite the layer's files from what was loaded, as the curve selection
+		/// dialog does: the value files, and the settings with the flags of missing steps cleared.
+		/// </summary>
+		public void RunFirst()
+		{
+			RdmFile.Writefile(BackgroundDataIo.CurrentSet, this.Index);
+		}
+
+		public void RunSecond()
+		{
+			RdmFile.Writesensor(BackgroundDataIo.CurrentSet, this.Index);
+		}
 	}
 
 	public enum TransferMode
