@@ -233,18 +233,7 @@ internal sealed partial class ChartBuilder2
         /// </summary>
         public void ComputeSampleStatistics(int index)
         {
-            SampleBuffer buffer = new SampleBuffer();
-            buffer.State = this;
-            buffer.Index = index;
-            buffer.Samples = new List<double>();
-            Parallel.For(0, Context.Comparison.Count, i =>
-            {
-                lock (buffer.State.SyncRoot)
-                {
-                    buffer.Samples.Add(Context.Series[i].GetBuffer10()[buffer.Index] / Context.Comparison[i].GetBuffer10()[buffer.Index]);
-                }
-            });
-            StoreStatistics(buffer.Index, buffer.Samples);
+            StoreStatistics(index, Context.Comparison.Select((reference, i) => (double)(Context.Series[i].GetBuffer10()[index] / reference.GetBuffer10()[index])).ToList());
         }
 
         public void AddSeriesCurve(int i)
@@ -279,18 +268,7 @@ internal sealed partial class ChartBuilder2
 
         public void ComputeSampleStatistics(int index)
         {
-            SeriesSampleBuffer buffer = new SeriesSampleBuffer();
-            buffer.State = this;
-            buffer.Index = index;
-            buffer.Samples = new List<double>();
-            Parallel.For(0, Context.Series.Count, i =>
-            {
-                lock (buffer.State.SyncRoot)
-                {
-                    buffer.Samples.Add(Context.Series[i].GetBuffer19()[buffer.Index]);
-                }
-            });
-            StoreStatistics(buffer.Index, buffer.Samples);
+            StoreStatistics(index, Context.Series.Select(series => (double)series.GetBuffer19()[index]).ToList());
         }
 
         public void AddSeriesCurve(int i)

@@ -99,15 +99,7 @@ internal sealed partial class ChartBuilder3
         /// </summary>
         public void ComputeAverage(Int32 index)
         {
-            var state = new SeriesState();
-            state.Worker = this;
-            state.Index = index;
-            state.Values = new List<Double>();
-            foreach (FloatSeriesSet source in Request.Sources)
-            {
-                state.Values.Add(source.GetSecond()[state.Index]);
-            }
-            averages[state.Index] = Statistics.Mean(state.Values);
+            averages[index] = Statistics.Mean(Request.Sources.Select(source => (Double)source.GetSecond()[index]).ToList());
         }
 
         public void AddSeriesCurve(Int32 i)

@@ -1939,27 +1939,29 @@ public sealed partial class ShapeToolbar : UserControl
         }
     }
 
+    /// <summary>
+    /// The group menus move only the selected shapes into the named group.
+    /// </summary>
+    private static void MoveSelectedShape(Shape shape, string groupName)
+    {
+        if (shape.IsSelected)
+        {
+            shape.GroupName = groupName;
+        }
+    }
+
     private sealed partial class DropDownClickContext
     {
         public ShapeToolbar Owner;
         public ToolStripMenuItem ClickedItem;
 
-        /// <summary>
-        /// Moves a selected shape into the clicked group.
-        /// </summary>
         public void MoveToItem(Shape shape)
         {
-            if (shape.IsSelected)
-            {
-                shape.GroupName = ClickedItem.Name;
-            }
+            MoveSelectedShape(shape, ClickedItem.Name);
         }
         public void MoveToNewName(Shape shape)
         {
-            if (shape.IsSelected)
-            {
-                shape.GroupName = Owner.NewShapeName;
-            }
+            MoveSelectedShape(shape, Owner.NewShapeName);
         }
     }
 
@@ -1970,17 +1972,11 @@ public sealed partial class ShapeToolbar : UserControl
 
         public void AssignToItem(Shape shape)
         {
-            if (shape.IsSelected)
-            {
-                shape.GroupName = ClickedItem.Name;
-            }
+            MoveSelectedShape(shape, ClickedItem.Name);
         }
         public void AssignToNewName(Shape shape)
         {
-            if (shape.IsSelected)
-            {
-                shape.GroupName = Owner.NewShapeName;
-            }
+            MoveSelectedShape(shape, Owner.NewShapeName);
         }
     }
 

@@ -81,15 +81,7 @@ internal sealed partial class ChartBuilder5
 		/// </summary>
 		public void AverageAt(int position)
 		{
-			ChartBuilder5.SeriesState seriesState = new ChartBuilder5.SeriesState();
-			seriesState.Owner = this;
-			seriesState.Position = position;
-			seriesState.Samples = new System.Collections.Generic.List<double>();
-			foreach (FloatSeriesSet set in this.State.Items)
-			{
-				seriesState.Samples.Add(set.GetFourth()[seriesState.Position]);
-			}
-			ChartBuilder5.average[seriesState.Position] = Statistics.Mean(seriesState.Samples);
+			ChartBuilder5.average[position] = Statistics.Mean(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(this.State.Items, (FloatSeriesSet set) => (double)set.GetFourth()[position])));
 		}
 
 		public void AddSeriesAt(int index)
