@@ -187,12 +187,59 @@ internal sealed partial class ChartBuilder2
         public CurveList Curves;
     }
 
+    /// <summary>
+    /// Writes slot index of the five statistic arrays: the centre chosen by Paths.Position, that
+    /// centre plus and minus the standard deviation, and the largest and smallest sample.
+    /// </summary>
+    private static void StoreStatistics(int index, List<double> samples)
+    {
+        double centre = Statistics.Mean(samples);
+        if (Paths.Position == Statistics.position.Median)
+            centre = Statistics.Median2(samples);
+        if (Paths.Position == Statistics.position.Mode)
+            centre = Statistics.Mode2(samples);
+        double deviation = Statistics.StandardDeviation(samples);
+        average[index] = centre;
+        stdDevUpper[index] = centre + deviation;
+        stdDevLower[index] = centre - deviation;
+        envelopeUpper[index] = samples.Max();
+        envelopeLower[index] = samples.Min();
+    }
+
+    /// <summary>
+    /// Adds one series as a thin realization curve; CurveList is not thread-safe, so the add runs
+    /// under the lock.
+    /// </summary>
+    internal static void AddRealization(CurveList curves, object syncRoot, double[] x, IEnumerable<float> y)
+    {
+        LineItem item = new LineItem(ResultKind.Realization.ToString(), x, y.Select(value => (double)value).ToArray(), Color.LightGray, SymbolType.None);
+        item.Line.Width = 1f;
+        lock (syncRoot)
+        {
+            curves.Add(item);
+        }
+    }
+
     private sealed partial class ParallelStatsState
     {
         public object SyncRoot;
         public LineItem CurrentItem;
         public double[] ConvertedValues;
         public ChartContext Context;
+
+        /// <summary>
+        /// The samples at one index are the ratios of each series to its comparison series, as in
+        /// ChartBuilder.BuildCurves.
+        /// </summary>
+        public void ComputeSampleStatistics(int index)
+        {
+            StoreStatistics(index, Context.Comparison.Select((reference, i) => (double)(Context.Series[i].GetBuffer10()[index] / reference.GetBuffer10()[index])).ToList());
+        }
+
+        public void AddSeriesCurve(int i)
+        {
+            AddRealization(Context.Curves, SyncRoot, ConvertedValues, Context.Series[i].GetBuffer10().Zip(Context.Comparison[i].GetBuffer10(), (value, reference) => value / reference));
+        }
     }
 
     private sealed class SeriesContext
@@ -218,6 +265,16 @@ internal sealed partial class ChartBuilder2
         public LineItem CurrentItem;
         public double[] ConvertedValues;
         public SeriesContext Context;
+
+        public void ComputeSampleStatistics(int index)
+        {
+            StoreStatistics(index, Context.Series.Select(series => (double)series.GetBuffer19()[index]).ToList());
+        }
+
+        public void AddSeriesCurve(int i)
+        {
+            AddRealization(Context.Curves, SyncRoot, ConvertedValues, Context.Series[i].GetBuffer19());
+        }
     }
 
     private sealed class SeriesSampleBuffer

@@ -93,6 +93,19 @@ internal sealed partial class ChartBuilder3
         public Double[] XValues;
 
         public ChartRequest Request;
+
+        /// <summary>
+        /// Slot index of the averages is the mean of every source's second list at that index.
+        /// </summary>
+        public void ComputeAverage(Int32 index)
+        {
+            averages[index] = Statistics.Mean(Request.Sources.Select(source => (Double)source.GetSecond()[index]).ToList());
+        }
+
+        public void AddSeriesCurve(Int32 i)
+        {
+            ChartBuilder2.AddRealization(Request.Result, SyncRoot, XValues, Request.Sources[i].GetSecond());
+        }
     }
 
     private sealed class SeriesState

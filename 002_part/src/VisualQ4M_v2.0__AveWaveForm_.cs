@@ -75,6 +75,19 @@ internal sealed partial class ChartBuilder5
 		public double[] Values;
 
 		public ChartBuilder5.ChartState State;
+
+		/// <summary>
+		/// Slot position of the average is the mean of every set's fourth list at that position.
+		/// </summary>
+		public void AverageAt(int position)
+		{
+			ChartBuilder5.average[position] = Statistics.Mean(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(this.State.Items, (FloatSeriesSet set) => (double)set.GetFourth()[position])));
+		}
+
+		public void AddSeriesAt(int index)
+		{
+			ChartBuilder2.AddRealization(this.State.Curves, this.Lock, this.Values, this.State.Items[index].GetFourth());
+		}
 	}
 
 	private sealed class SeriesState
