@@ -241,7 +241,7 @@ internal sealed class BackgroundJobs
 		BackgroundJobs.Editor.UpdateView(0);
 		// SelectionPoints was emptied after the last shape, so this passes an empty point list to
 		// the select tool.
-		BackgroundJobs.Editor.SelectTool.Points = BackgroundJobs.Editor.SelectionPoints;
+		BackgroundJobs.Editor.SelectTool.PendingPoints = BackgroundJobs.Editor.SelectionPoints;
 		BackgroundJobs.Editor.SelectionPoints = new List<PointF>();
 		BackgroundJobs.progressDialog.Close();
 	}

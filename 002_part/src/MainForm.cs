@@ -1620,7 +1620,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
             }
             switch (CurrentEditMode) {
             case MainForm.EditMode.Select:
-                SelectTool.CancelTool();
+                SelectTool.Undo();
                 break;
             case MainForm.EditMode.Zoom:
                 ZoomToolState.UncheckOthers(null);
@@ -1679,7 +1679,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
                 UndoTool.OnShowModelClick(null, null);
                 break;
             case MainForm.EditMode.Select:
-                SelectTool.OnUndoClick(null, null);
+                SelectTool.Sesion_Anterior(null, null);
                 break;
             case MainForm.EditMode.Zoom:
                 ZoomToolState.OnUndoClick(null, null);

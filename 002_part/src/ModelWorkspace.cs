@@ -135,7 +135,7 @@ public sealed class ModelWorkspace : UserControl
         if (Context.Mesh.Elements.Count() > 0)
         {
             Context.CurrentMode = MainForm.EditMode.Simulate;
-            Context.Canvas.ContextMenuStrip = Context.SelectTool.CanvasMenu;
+            Context.Canvas.ContextMenuStrip = Context.SelectTool.CanvasContextMenu;
             PolygonSelector.Deactivate();
             // Pending element states are applied before the export starts, so the export sees the
             // current states.
@@ -172,7 +172,7 @@ public sealed class ModelWorkspace : UserControl
     public void OnRegionClick(object sender, EventArgs e)
     {
         Context.CurrentMode = MainForm.EditMode.Region;
-        Context.Canvas.ContextMenuStrip = Context.SelectTool.CanvasMenu;
+        Context.Canvas.ContextMenuStrip = Context.SelectTool.CanvasContextMenu;
         PolygonSelector.Activate(true, true, true, true);
         Context.SelectionToggleLabel.Visible = true;
         Context.ZoomToggleLabel.Visible = true;
@@ -196,10 +196,10 @@ public sealed class ModelWorkspace : UserControl
         }
         // A fresh list replaces the selection rather than appending to it. This leaves the
         // selection holding exactly the current extra sections.
-        Context.SelectTool.SelectedShapes = new List<Shape>();
+        Context.SelectTool.SavedShapes = new List<Shape>();
         foreach (Shape current2 in Context.ExtraSections)
         {
-            Context.SelectTool.SelectedShapes.Add(current2);
+            Context.SelectTool.SavedShapes.Add(current2);
         }
         ChartViewModes.ResetView(Context.SelectTool);
     }

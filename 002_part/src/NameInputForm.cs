@@ -62,7 +62,7 @@ public sealed partial class NameInputForm : Form
             return;
         }
 
-        this.mainForm.SelectTool.jsz = this.nameTextBox.Text;
+        this.mainForm.SelectTool.NewShapeName = this.nameTextBox.Text;
         this.Close();
     }
     /// <summary>
@@ -73,7 +73,7 @@ public sealed partial class NameInputForm : Form
     private void cancelButton_Click(object sender, EventArgs e)
     {
         // An empty name is written on cancel in place of the entered text.
-        this.mainForm.SelectTool.jsz = String.Empty;
+        this.mainForm.SelectTool.NewShapeName = String.Empty;
         this.Close();
     }
 }

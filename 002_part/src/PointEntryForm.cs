@@ -328,7 +328,7 @@ public sealed class PointEntryForm : Form {
 					// the first one.
 					if (this.Owner.SelectionPoints.Count > 2) {
 						if (this.Owner.SelectionPoints[0].Equals(this.Owner.SelectionPoints[this.Owner.SelectionPoints.Count - 1])) {
-							this.Owner.SelectTool.FinishPolygon();
+							this.Owner.SelectTool.Undo();
                         }
 					}
 					this.pointInput.Text = ResourceStringCache.GetString(123346484);
@@ -351,7 +351,7 @@ public sealed class PointEntryForm : Form {
 				this.Owner.ExtraSections.Add(node);
 				// ColorSettings is updated only while the named form is open.
 				if (Application.OpenForms[ResourceStringCache.GetString(123354347)] != null)
-					this.Owner.ColorSettings.AddShape(node);
+					this.Owner.ColorSettings.AddEntryNode(node);
 				this.Owner.SelectionPoints = new List<PointF>();
 				this.AddShapeName(nodeName);
 				this.shapeNameCombo.SelectedItem = nodeName;
@@ -379,7 +379,7 @@ public sealed class PointEntryForm : Form {
 	private void ModeTabs_KeyDown(object sender, KeyEventArgs ev) {
 		// Escape finishes the current polygon and restores the normal colour of the point box.
 		if (ev.KeyData == Keys.Escape) {
-			this.Owner.SelectTool.FinishPolygon();
+			this.Owner.SelectTool.Undo();
 			this.pointInput.BackColor = SystemColors.GradientActiveCaption;
         }
 	}

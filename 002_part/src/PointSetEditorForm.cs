@@ -201,7 +201,7 @@ public sealed partial class PointSetEditorForm : Form
     }
 
     /// <summary>
-    /// The dialog leaves the typed name in SharedState.SelectTool.EnteredName. The same string
+    /// The dialog leaves the typed name in SharedState.SelectTool.NewShapeName. The same string
     /// becomes both the node key (Name) and its label, and it is added to UsedNames so RebuildTree
     /// recreates the group.
     /// </summary>
@@ -209,7 +209,7 @@ public sealed partial class PointSetEditorForm : Form
     {
         NameInputForm nameInputForm = new NameInputForm(PointSetEditorForm.SharedState);
         nameInputForm.ShowDialog(this);
-        string enteredName = PointSetEditorForm.SharedState.SelectTool.EnteredName;
+        string enteredName = PointSetEditorForm.SharedState.SelectTool.NewShapeName;
         TreeNode treeNode = new TreeNode(enteredName);
         treeNode.Name = enteredName;
         treeNode.ImageIndex = 0;
@@ -344,7 +344,7 @@ public sealed partial class PointSetEditorForm : Form
         }
         Shape shape = new Shape(obs, name, list, closed, addMouse, ChartViewModes.GrayColor, 0f, 2f, false);
         PointSetEditorForm.SharedState.ExtraSections.Add(shape);
-        PointSetEditorForm.SharedState.ColorSettings.ApplyTo(shape);
+        PointSetEditorForm.SharedState.ColorSettings.AddEntryNode(shape);
         PointSetEditorForm.SharedState.Canvas.Invalidate();
     }
 

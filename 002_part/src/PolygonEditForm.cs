@@ -342,7 +342,7 @@ public sealed partial class PolygonEditForm : Form
             // snapping to reproduce the same coordinates.
             if (CurrentShape.Points.Count > 1 && Document.CursorWorldPoint == CurrentShape.Points[0])
             {
-                Document.SelectTool.FinishShape();
+                Document.SelectTool.Undo();
             }
         }
     }

@@ -121,8 +121,8 @@ public sealed partial class PolygonTool
         if (((e.Button == MouseButtons.Left) && !HistoryHelper.DrawingStarted))
         {
             HistoryHelper.DrawingStarted = true;
-            Editor.CoordinateReadout.XDisplay.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-            Editor.CoordinateReadout.YDisplay.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+            Editor.CoordinateReadout.entryInput.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+            Editor.CoordinateReadout.pointInput.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
         }
         else if ((e.Button == MouseButtons.Left))
         {
@@ -135,7 +135,7 @@ public sealed partial class PolygonTool
             // shape.
             if (((Editor.SelectionPoints.Count > 1) && (Editor.CursorWorldPoint == Editor.SelectionPoints[0])))
             {
-                Editor.SelectTool.Complete();
+                Editor.SelectTool.Undo();
             }
         }
     }
@@ -158,13 +158,13 @@ public sealed partial class PolygonTool
             // cleared for the next line either way.
             if ((Editor.SelectionPoints.Count == 2))
             {
-                if ((Editor.SelectTool.LayerName != string.Empty))
+                if ((Editor.SelectTool.ShapeName != string.Empty))
                 {
-                    Shape shape = new Shape(ResourceStringCache.GetString(123385424), Editor.SelectTool.LayerName, Editor.SelectionPoints, false, false, ChartViewModes.GrayColor, (float)(0f), (float)(2f), false);
+                    Shape shape = new Shape(ResourceStringCache.GetString(123385424), Editor.SelectTool.ShapeName, Editor.SelectionPoints, false, false, ChartViewModes.GrayColor, (float)(0f), (float)(2f), false);
                     Editor.ExtraSections.Add(shape);
                     if ((Application.OpenForms[ResourceStringCache.GetString(123354347)] != null))
                     {
-                        Editor.ColorSettings.AddShape(shape);
+                        Editor.ColorSettings.AddEntryNode(shape);
                     }
                 }
                 else
@@ -205,7 +205,7 @@ public sealed partial class PolygonTool
                 Editor.ExtraSections.Remove(removed);
                 if ((Application.OpenForms[ResourceStringCache.GetString(123354347)] != null))
                 {
-                    Editor.ColorSettings.RemoveShape(removed);
+                    Editor.ColorSettings.RemoveEntryNode(removed);
                 }
             }
             foreach (Shape remaining in Editor.ExtraSections)
@@ -223,11 +223,11 @@ public sealed partial class PolygonTool
 
     public static void BuildShapeFromInputs()
     {
-        System.Windows.Forms.NumericUpDown sidesInput = Editor.CoordinateReadout.SidesInput;
-        System.Windows.Forms.NumericUpDown widthInput = Editor.CoordinateReadout.WidthInput;
-        System.Windows.Forms.NumericUpDown heightInput = Editor.CoordinateReadout.HeightInput;
-        System.Windows.Forms.NumericUpDown centerXInput = Editor.CoordinateReadout.CenterXInput;
-        System.Windows.Forms.NumericUpDown centerYInput = Editor.CoordinateReadout.CenterYInput;
+        System.Windows.Forms.NumericUpDown sidesInput = Editor.CoordinateReadout.sidesInput;
+        System.Windows.Forms.NumericUpDown widthInput = Editor.CoordinateReadout.toleranceInput;
+        System.Windows.Forms.NumericUpDown heightInput = Editor.CoordinateReadout.spacingInput;
+        System.Windows.Forms.NumericUpDown centerXInput = Editor.CoordinateReadout.xOffsetInput;
+        System.Windows.Forms.NumericUpDown centerYInput = Editor.CoordinateReadout.yOffsetInput;
         Editor.SelectionPoints = new List<PointF>();
         if ((sidesInput.Value == 4))
         {

@@ -70,13 +70,13 @@ public sealed class RangeDialog : Form
 	/// </summary>
 	private void RangeDialog_FormClosed(object sender, FormClosedEventArgs e)
 	{
-		this.Owner.LowerPercentile = Convert.ToSingle(this.lowerUpDown.Value);
-		this.Owner.UpperPercentile = Convert.ToSingle(this.upperUpDown.Value);
-		this.Owner.RangeLabel.Text = string.Concat(new object[]
+		this.Owner.CustomX = Convert.ToSingle(this.lowerUpDown.Value);
+		this.Owner.CustomY = Convert.ToSingle(this.upperUpDown.Value);
+		this.Owner.CustomModeRadio.Text = string.Concat(new object[]
 		{
-			this.Owner.LowerPercentile,
+			this.Owner.CustomX,
 			ResourceStringCache.GetString(123383915),
-			this.Owner.UpperPercentile,
+			this.Owner.CustomY,
 			ResourceStringCache.GetString(123383910)
 		});
 	}

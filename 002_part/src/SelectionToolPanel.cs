@@ -354,7 +354,7 @@ public sealed class SelectionToolPanel : UserControl
 		if(polylineButton.Checked)
 		{
 			UncheckOtherTools(polylineButton);
-			Editor.Canvas.ContextMenuStrip = Editor.SelectTool.jut;
+			Editor.Canvas.ContextMenuStrip = Editor.SelectTool.CanvasContextMenu;
 			PolygonSelector.Deactivate();
 			// Entering polyline drawing puts the editor in Measure mode, which
 			// ConfirmPendingChanges checks.

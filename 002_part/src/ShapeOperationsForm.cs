@@ -159,7 +159,7 @@ public sealed partial class ShapeOperationsForm : Form {
                 Context.ExtraSections.Remove(wk);
             }
             if (Application.OpenForms[ResourceStringCache.GetString(123354347)] != null) {
-                Context.ColorSettings.RemoveLayer(wk);
+                Context.ColorSettings.RemoveEntryNode(wk);
             }
 
             Shape line = new Shape();
@@ -174,7 +174,7 @@ public sealed partial class ShapeOperationsForm : Form {
 
                 Context.ExtraSections.Add(line);
                 if (Application.OpenForms[ResourceStringCache.GetString(123354347)] != null) {
-                    Context.ColorSettings.AddLayer(line);
+                    Context.ColorSettings.AddEntryNode(line);
                 }
             }
         }
@@ -200,7 +200,7 @@ public sealed partial class ShapeOperationsForm : Form {
                 Context.ExtraSections.Remove(wk);
             }
             if (Application.OpenForms[ResourceStringCache.GetString(123354347)] != null) {
-                Context.ColorSettings.RemoveLayer(wk);
+                Context.ColorSettings.RemoveEntryNode(wk);
             }
         }
 
@@ -253,7 +253,7 @@ public sealed partial class ShapeOperationsForm : Form {
                     false);
                 Context.ExtraSections.Add(polyline);
                 if (Application.OpenForms[ResourceStringCache.GetString(123354347)] != null) {
-                    Context.ColorSettings.AddLayer(polyline);
+                    Context.ColorSettings.AddEntryNode(polyline);
                 }
                  }
             }
@@ -305,7 +305,7 @@ public sealed partial class ShapeOperationsForm : Form {
                     false);
                 Context.ExtraSections.Add(polyline);
                 if (Application.OpenForms[ResourceStringCache.GetString(123354347)] != null) {
-                    Context.ColorSettings.AddLayer(polyline);
+                    Context.ColorSettings.AddEntryNode(polyline);
                 }
                 // Originals are removed only after the new shape has been added, and only when the
                 // chain was not empty.
@@ -313,7 +313,7 @@ public sealed partial class ShapeOperationsForm : Form {
                     foreach (Shape w in removeobj) {
                         Context.ExtraSections.Remove(w);
                         if (Application.OpenForms[ResourceStringCache.GetString(123354347)] != null) {
-                            Context.ColorSettings.RemoveLayer(w);
+                            Context.ColorSettings.RemoveEntryNode(w);
                         }
                     }
                 }
@@ -376,7 +376,7 @@ public sealed partial class ShapeOperationsForm : Form {
                     false);
                 Context.ExtraSections.Add(polyline);
                 if (Application.OpenForms[ResourceStringCache.GetString(123354347)] != null) {
-                    Context.ColorSettings.AddLayer(polyline);
+                    Context.ColorSettings.AddEntryNode(polyline);
                 }
                 StatusUpdater.UpdateStatusText();
             } else {
@@ -446,7 +446,7 @@ public sealed partial class ShapeOperationsForm : Form {
                     false);
                 Context.ExtraSections.Add(polyline);
                 if (Application.OpenForms[ResourceStringCache.GetString(123354347)] != null) {
-                    Context.ColorSettings.AddLayer(polyline);
+                    Context.ColorSettings.AddEntryNode(polyline);
                 }
                 StatusUpdater.UpdateStatusText();
 

@@ -382,7 +382,7 @@ public sealed partial class ShapeToolbar : UserControl
         {
             MarkerOverlay.selectedTarget = null;
             mainForm.Annotations = new List<Cell>();
-            mainForm.ZoneState.selectionLabel.Text = ResourceStringCache.GetString(123346166);
+            mainForm.ZoneState.InfoBox.Text = ResourceStringCache.GetString(123346166);
         }
         Ribbon_Add(null);
         StatusUpdater.UpdateStatusText();
@@ -926,12 +926,12 @@ public sealed partial class ShapeToolbar : UserControl
         {
             CloseWindows_Transporte_Normal();
             mainForm.ZoneState = new EditWindow(0);
-            mainForm.ZoneState.Host = mainForm;
+            mainForm.ZoneState.Document = mainForm;
             mainForm.ZoneState.Show(this);
         }
         else
         {
-            mainForm.ZoneState.modeTabs.SelectedIndex = 0;
+            mainForm.ZoneState.ModeTabs.SelectedIndex = 0;
         }
     }
     private void Show_Zona2(object sender, EventArgs e)
@@ -940,12 +940,12 @@ public sealed partial class ShapeToolbar : UserControl
         {
             CloseWindows_Transporte_Normal();
             mainForm.ZoneState = new EditWindow(1);
-            mainForm.ZoneState.Host = mainForm;
+            mainForm.ZoneState.Document = mainForm;
             mainForm.ZoneState.Show(this);
         }
         else
         {
-            mainForm.ZoneState.modeTabs.SelectedIndex = 1;
+            mainForm.ZoneState.ModeTabs.SelectedIndex = 1;
         }
     }
     private void Show_Zona3(object sender, EventArgs e)
@@ -954,12 +954,12 @@ public sealed partial class ShapeToolbar : UserControl
         {
             CloseWindows_Transporte_Normal();
             mainForm.ZoneState = new EditWindow(2);
-            mainForm.ZoneState.Host = mainForm;
+            mainForm.ZoneState.Document = mainForm;
             mainForm.ZoneState.Show(this);
         }
         else
         {
-            mainForm.ZoneState.modeTabs.SelectedIndex = 2;
+            mainForm.ZoneState.ModeTabs.SelectedIndex = 2;
         }
     }
     /// <summary>

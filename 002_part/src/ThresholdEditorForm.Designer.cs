@@ -47,7 +47,7 @@ public sealed class ThresholdEditorForm : Form
             valueGrid.Rows[i].Cells[2].Value = scaleValues[i].ToString(ResourceStringCache.GetString(123381830));
             valueGrid.Rows[i].Cells[3].Value = ((scaleValues[i] - 1d) / 10d).ToString(ResourceStringCache.GetString(123381830));
         }
-        globalCheckBox.Checked = chartHost.geo.Enabled;
+        globalCheckBox.Checked = chartHost.ToleranceSpinner.Enabled;
     }
 
     private void OnGridKeyDown(object sender, KeyEventArgs e)
@@ -126,7 +126,7 @@ public sealed class ThresholdEditorForm : Form
             }
         }
         mainForm.cew.fzl = !globalCheckBox.Checked;
-        chartHost.geo.Enabled = globalCheckBox.Checked;
+        chartHost.ToleranceSpinner.Enabled = globalCheckBox.Checked;
         Close();
     }
 
