@@ -522,7 +522,7 @@ public sealed partial class AnalysisForm : Form
 		this.mainForm.TabControl.TabPages.Remove(this.mainForm.TabControl.SelectedTab);
 		this.mainForm.TabControl.SelectedIndex = 0;
 		this.mainForm.TabControl.Enabled = true;
-		this.mainForm.Toolbar.apj(null, null);
+		this.mainForm.Toolbar.ToggleChartTab(null, null);
 	}
 
 	protected override void Dispose(bool disposing)

@@ -341,7 +341,7 @@ public sealed partial class ChartForm : Form
             // The spinner holds whole numbers from 1 to 1000, so the conversion is exact.
             mainForm.Chart.SampleCount = Convert.ToInt32(LimitSpinner.Value);
             mainForm.Chart.Weight = Convert.ToSingle(weightBox.Text);
-            mainForm.Toolbar.RunButton.Enabled = true;
+            mainForm.Toolbar.PropertiesButton.Enabled = true;
             // Close does not end this handler, so the plot mode and layer updates below still run
             // after the form starts closing.
             Close();

@@ -153,7 +153,7 @@ internal sealed class DataImporter
                                     }
                                     catch
                                     {
-                                        if (Document.Toolbar.amv)
+                                        if (Document.Toolbar.IsDetailPanelOpen)
                                         {
                                             Document.cez.igk.Invoke((Action)delegate { nl.fcv(i); });
                                         }

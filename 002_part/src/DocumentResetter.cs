@@ -174,6 +174,6 @@ internal sealed class DocumentResetter
                 DocumentResetter.Editor.TabControl.TabPages.Remove(page);
             }
         }
-        DocumentResetter.Editor.Toolbar.anx.Enabled = false;
+        DocumentResetter.Editor.Toolbar.PropertiesButton.Enabled = false;
     }
 }

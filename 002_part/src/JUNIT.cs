@@ -888,7 +888,7 @@ internal static class PointTool
                 ModelPart.SetItemValue(0, ToolKind.Polyline, false, 100);
                 mainForm.PolylineModeItem.Checked = false;
                 PolygonSelector.Deactivate();
-                mainForm.MeasureToolState.Reset();
+                mainForm.MeasureToolState.UncheckOtherTools(null);
                 mainForm.Canvas.Invalidate();
             }
         }

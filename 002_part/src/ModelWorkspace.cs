@@ -238,8 +238,8 @@ public sealed class ModelWorkspace : UserControl
             Context.CurrentMode = MainForm.EditMode.Grid;
             // The pan tool state is reset both before its menu is attached and again at the end.
             // The second reset clears anything the redraw or view reset left behind.
-            Context.PanToolState.ResetState();
-            Context.Canvas.ContextMenuStrip = Context.PanToolState.CanvasMenu;
+            Context.PanToolState.ResetSelection();
+            Context.Canvas.ContextMenuStrip = Context.PanToolState.ColorMenu;
             PolygonSelector.Deactivate();
             if (Context.NeedsPostProcess)
             {
@@ -259,7 +259,7 @@ public sealed class ModelWorkspace : UserControl
             Context.Viewer.Redraw(0);
             ChartViewModes.ResetView(Context.PanToolState);
             Context.PolylineModeItem.Checked = false;
-            Context.PanToolState.ResetState();
+            Context.PanToolState.ResetSelection();
         } // End if
     }
 

@@ -54,7 +54,7 @@ internal sealed class PolygonSelector {
         int count = CurrentProject.SelectionPoints.Count < 3 || CurrentProject.Data.Edges == null ? 0
             : CurrentProject.Data.Edges.Count(cell => Geometry.IsInPolygon(cell.GetPoint(), CurrentProject.SelectionPoints));
         if (CurrentProject.GridState != null) {
-            CurrentProject.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + count + ResourceStringCache.GetString(123463178);
+            CurrentProject.GridState.infoTextBox.Text = ResourceStringCache.GetString(123463278) + count + ResourceStringCache.GetString(123463178);
         }
     }
 

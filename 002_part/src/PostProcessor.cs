@@ -34,11 +34,11 @@ public sealed partial class PostProcessor
             return;
         }
         region = new RectangleF();
-        region.X = mainForm.ViewPresets[index].ect;
-        region.Y = mainForm.ViewPresets[index].ecu;
-        region.Width = mainForm.ViewPresets[index].ecv;
-        region.Height = mainForm.ViewPresets[index].ecw;
-        selectedNames = mainForm.ViewPresets[index].ecx;
+        region.X = mainForm.ViewPresets[index].X;
+        region.Y = mainForm.ViewPresets[index].Y;
+        region.Width = mainForm.ViewPresets[index].Width;
+        region.Height = mainForm.ViewPresets[index].Height;
+        selectedNames = mainForm.ViewPresets[index].Names;
         // Grows the region by 1 on every side, so the width and height each grow by 2.
         region.Inflate(1f, 1f);
         worker = new BackgroundWorker();
@@ -116,7 +116,7 @@ public sealed partial class PostProcessor
     {
         StatisticsCalculator.UpdateStatistics();
         UpdateSummaries();
-        if (mainForm.Toolbar.amw)
+        if (mainForm.Toolbar.IsHistoryPanelOpen)
         {
             mainForm.cfb.fal();
         }

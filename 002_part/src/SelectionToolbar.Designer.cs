@@ -22,7 +22,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		BatchRunner.ele = owner;
 		CurveEditorForm.Owner = owner;
 		ValueEditorForm.Store = owner;
-		FileState.jpj = owner;
+		FileState.State = owner;
 		ProjectLoader.CurrentProject = owner;
 		BatchRunner.elf = -1;
 	}

@@ -18,13 +18,13 @@ internal sealed class StartupSequence
         SeriesStorage.LoadSeries(Project);
         SaveFileStore.LoadWorkspace(Project);
         // The progress bar advances at fixed percentages between load steps.
-        ZipExtractor.ProgressDialog.bfl.Value = 50;
+        ZipExtractor.ProgressDialog.ProgressBar.Value = 50;
         SessionIO.LoadProject(Project, StringTable.Text01);
-        ZipExtractor.ProgressDialog.bfl.Value = 55;
+        ZipExtractor.ProgressDialog.ProgressBar.Value = 55;
         xj.jey(Project, StringTable.Text01);
-        ZipExtractor.ProgressDialog.bfl.Value = 60;
+        ZipExtractor.ProgressDialog.ProgressBar.Value = 60;
         ResultFileIO.LoadResults(Project);
-        ZipExtractor.ProgressDialog.bfl.Value = 80;
+        ZipExtractor.ProgressDialog.ProgressBar.Value = 80;
         ProjectStorage.LoadProject(Project);
         BackgroundDataIo.Start(Project, BackgroundDataIo.TransferMode.Read);
         ie.ebn(Project);

@@ -56,7 +56,7 @@ internal sealed class StressMath
                     element.Strength = element.Response;
                 }
 
-                element.SortKey = FileState.GetSortKey(layer, index);
+                element.SortKey = FileState.ComputeValue(layer, index);
             }
         }
     }

@@ -563,7 +563,7 @@ internal sealed class MouseSelectionTool
 		if (host.GridState != null)
 		{
 			// The count covers shapes whose IsActive is set, not individual segments.
-			host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + count + ResourceStringCache.GetString(123463178);
+			host.GridState.infoTextBox.Text = ResourceStringCache.GetString(123463278) + count + ResourceStringCache.GetString(123463178);
 		}
 	}
 
@@ -675,7 +675,7 @@ internal sealed class MouseSelectionTool
 			{
 				source.AddRange(item3.Segments);
 			}
-			host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsSelected).Count() + ResourceStringCache.GetString(123463178);
+			host.GridState.infoTextBox.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsSelected).Count() + ResourceStringCache.GetString(123463178);
 		}
 		host.Canvas.Invalidate();
 	}
@@ -729,7 +729,7 @@ internal sealed class MouseSelectionTool
 				{
 					source.AddRange(item3.Segments);
 				}
-				host.GridState.StatusLabel.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsSelected).Count() + ResourceStringCache.GetString(123463178);
+				host.GridState.infoTextBox.Text = ResourceStringCache.GetString(123463278) + source.Where(segment => segment.IsSelected).Count() + ResourceStringCache.GetString(123463178);
 			}
 		}
 	}
