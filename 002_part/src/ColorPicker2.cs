@@ -203,6 +203,77 @@ public sealed partial class ColorPicker2 : UserControl
             ResumeLayout(false);
         }
 
+        public void AddColorChanged(ItemEventHandler value)
+        {
+            mColorChanged = (ItemEventHandler)Delegate.Combine(mColorChanged, value);
+        }
+
+        public Color GetSelectedColor()
+        {
+            return _BackColor;
+        }
+
+        public void SetSelectedColor(Color c)
+        {
+            mDialog.SetSelectedColor(_BackColor = c);
+            Invalidate();
+        }
+
+        public void SetTransparent(bool f)
+        {
+            mDialog.SetTransparent(f);
+        }
+
+        public bool IsDropDownOpen()
+        {
+            return _ColorDropDown != null && _ColorDropDown.Visible;
+        }
+
+        /// <summary>
+        /// Fills the face inside a 4-pixel margin with the selected colour.
+        /// </summary>
+        private void ColorPickerButton_Paint(object sender, PaintEventArgs e)
+        {
+            Rectangle face = new Rectangle(4, 4, Width - 9, Height - 9);
+            using (SolidBrush brush = new SolidBrush(_BackColor))
+            {
+                e.Graphics.FillRectangle(brush, face);
+            }
+            e.Graphics.DrawRectangle(Enabled ? Pens.Black : SystemPens.GrayText, face);
+        }
+
+        /// <summary>
+        /// Opens the palette below the button.
+        /// </summary>
+        private void ColorPickerButton_Click(object sender, EventArgs e)
+        {
+            if (_ColorDropDown == null)
+            {
+                _ColorDropDown = new ColorDropDown(mDialog);
+            }
+            Checked = true;
+            _ColorDropDown.Show(this, new Point(0, Height));
+        }
+
+        /// <summary>
+        /// Once the palette is closed, releases the button and takes over the palette's colour,
+        /// raising the change when it differs.
+        /// </summary>
+        private void mMainTimer_Tick(object sender, EventArgs e)
+        {
+            if (IsDropDownOpen())
+            {
+                return;
+            }
+            Checked = false;
+            if (mDialog.GetSelectedColor() != _BackColor)
+            {
+                _BackColor = mDialog.GetSelectedColor();
+                Invalidate();
+                mColorChanged?.Invoke(this, new ColorChangedEventArgs(_BackColor));
+            }
+        }
+
         #region Fields
 
         /// <summary>
@@ -366,6 +437,22 @@ public sealed partial class ColorPicker2 : UserControl
                 FlatStyle = FlatStyle.Flat;
                 Paint += this.ColorSwatch_Paint;
             }
+
+            /// <summary>
+            /// Fills the swatch with its colour; a checked swatch gets a double frame.
+            /// </summary>
+            private void ColorSwatch_Paint(object sender, PaintEventArgs e)
+            {
+                using (SolidBrush brush = new SolidBrush(ForeColor))
+                {
+                    e.Graphics.FillRectangle(brush, ClientRectangle);
+                }
+                e.Graphics.DrawRectangle(Pens.Gray, 0, 0, Width - 1, Height - 1);
+                if (Checked)
+                {
+                    e.Graphics.DrawRectangle(Pens.Black, 1, 1, Width - 3, Height - 3);
+                }
+            }
         }
         #endregion
 
@@ -436,6 +523,11 @@ public sealed partial class ColorPicker2 : UserControl
                     // click.
                     this.mColorChanged.Invoke(this, new ColorChangedEventArgs(GetSelectedColor()));
                 }
+            }
+
+            public Color GetSelectedColor()
+            {
+                return mDialog.GetSelectedColor();
             }
         }
         #endregion
