@@ -166,27 +166,27 @@ public sealed class ExpressionEditorForm : Form
 		ModelEvaluator evaluator = new ModelEvaluator();
 		// Every input is set to 1 so the trial parse has a value for each one. Inputs left unset
 		// could fail the parse even when the formula is well formed.
-		evaluator.Scale(1f);
-		evaluator.Offset(1f);
-		evaluator.Gain(1f);
-		evaluator.Bias(1f);
-		evaluator.Threshold(1f);
-		evaluator.Damping(1f);
-		evaluator.Stiffness(1f);
-		evaluator.Mass(1f);
-		evaluator.Pressure(1f);
-		evaluator.Density(1f);
-		evaluator.Width(1f);
-		evaluator.Height(1f);
-		evaluator.Speed(1f);
-		evaluator.Weight(1f);
+		evaluator.Scale = 1f;
+		evaluator.Offset = 1f;
+		evaluator.Gain = 1f;
+		evaluator.Bias = 1f;
+		evaluator.Threshold = 1f;
+		evaluator.Damping = 1f;
+		evaluator.Stiffness = 1f;
+		evaluator.Mass = 1f;
+		evaluator.Pressure = 1f;
+		evaluator.Density = 1f;
+		evaluator.Width = 1f;
+		evaluator.Height = 1f;
+		evaluator.Speed = 1f;
+		evaluator.Weight = 1f;
 		// The function and constant callbacks are registered before the parse, because the parse
 		// resolves names as it goes and needs both of them in place.
-		parser.jqs(new ExpressionParser.ValidatorCallbackOne(evaluator.EvaluateFunction));
-		parser.jqs(new ExpressionParser.NameResolver(evaluator.EvaluateConstant));
+		parser.AddVariableHandler(new ExpressionParser.NameResolver(evaluator.EvaluateFunction));
+		parser.AddFunctionHandler(new ExpressionParser.ValidatorCallbackOne(evaluator.EvaluateConstant));
 		try
 		{
-			parser.jqs(this.ExpressionBox.Text);
+			parser.Evaluate(this.ExpressionBox.Text);
 			return true;
 		}
 		catch (ErrorCodeException error)

@@ -73,26 +73,26 @@ public static class ValueSampler
         {
             ModelEvaluator evaluator;
             evaluator = new ModelEvaluator();
-            evaluator.Scale(variable.Mean());
-            evaluator.Offset(variable.Weight());
-            evaluator.Gain(variable.Threshold());
-            evaluator.Bias(variable.Coefficient());
-            evaluator.Threshold(variable.Minimum());
-            evaluator.Damping(variable.Maximum());
-            evaluator.Stiffness(variable.Spread());
-            evaluator.Mass(variable.Offset());
-            evaluator.Pressure(element.Stress);
-            evaluator.Density(element.NetStress);
-            evaluator.Width(element.Strength);
-            evaluator.Height(element.Response);
-            evaluator.Speed(element.Preload);
-            evaluator.Angle(element.Offset);
-            evaluator.Weight(element.Weight);
+            evaluator.Scale = variable.Mean();
+            evaluator.Offset = variable.Weight();
+            evaluator.Gain = variable.Threshold();
+            evaluator.Bias = variable.Coefficient();
+            evaluator.Threshold = variable.Minimum();
+            evaluator.Damping = variable.Maximum();
+            evaluator.Stiffness = variable.Spread();
+            evaluator.Mass = variable.Offset();
+            evaluator.Pressure = element.Stress;
+            evaluator.Density = element.NetStress;
+            evaluator.Width = element.Strength;
+            evaluator.Height = element.Response;
+            evaluator.Speed = element.Preload;
+            evaluator.Angle = element.Offset;
+            evaluator.Weight = element.Weight;
 
             ExpressionParser parser;
             parser = new ExpressionParser();
-            parser.Register(new ExpressionParser.ValidatorCallbackOne(evaluator.EvaluateFunction));
-            parser.Register(new ExpressionParser.NameResolver(evaluator.EvaluateConstant));
+            parser.AddVariableHandler(new ExpressionParser.NameResolver(evaluator.EvaluateFunction));
+            parser.AddFunctionHandler(new ExpressionParser.ValidatorCallbackOne(evaluator.EvaluateConstant));
             value = (float)parser.Evaluate(variable.Unit());
         }
         // An Indeterminate ExportState evaluates the Description expression instead. Its result is
@@ -102,26 +102,26 @@ public static class ValueSampler
         {
             ModelEvaluator exportEvaluator;
             exportEvaluator = new ModelEvaluator();
-            exportEvaluator.Scale(variable.Mean());
-            exportEvaluator.Offset(variable.Weight());
-            exportEvaluator.Gain(variable.Threshold());
-            exportEvaluator.Bias(variable.Coefficient());
-            exportEvaluator.Threshold(variable.Minimum());
-            exportEvaluator.Damping(variable.Maximum());
-            exportEvaluator.Stiffness(variable.Spread());
-            exportEvaluator.Mass(variable.Offset());
-            exportEvaluator.Pressure(element.Stress);
-            exportEvaluator.Density(element.NetStress);
-            exportEvaluator.Width(element.Strength);
-            exportEvaluator.Height(element.Response);
-            exportEvaluator.Speed(element.Preload);
-            exportEvaluator.Angle(element.Offset);
-            exportEvaluator.Weight(element.Weight);
+            exportEvaluator.Scale = variable.Mean();
+            exportEvaluator.Offset = variable.Weight();
+            exportEvaluator.Gain = variable.Threshold();
+            exportEvaluator.Bias = variable.Coefficient();
+            exportEvaluator.Threshold = variable.Minimum();
+            exportEvaluator.Damping = variable.Maximum();
+            exportEvaluator.Stiffness = variable.Spread();
+            exportEvaluator.Mass = variable.Offset();
+            exportEvaluator.Pressure = element.Stress;
+            exportEvaluator.Density = element.NetStress;
+            exportEvaluator.Width = element.Strength;
+            exportEvaluator.Height = element.Response;
+            exportEvaluator.Speed = element.Preload;
+            exportEvaluator.Angle = element.Offset;
+            exportEvaluator.Weight = element.Weight;
 
             ExpressionParser exportParser;
             exportParser = new ExpressionParser();
-            exportParser.Register(new ExpressionParser.ValidatorCallbackOne(exportEvaluator.EvaluateFunction));
-            exportParser.Register(new ExpressionParser.NameResolver(exportEvaluator.EvaluateConstant));
+            exportParser.AddVariableHandler(new ExpressionParser.NameResolver(exportEvaluator.EvaluateFunction));
+            exportParser.AddFunctionHandler(new ExpressionParser.ValidatorCallbackOne(exportEvaluator.EvaluateConstant));
             value = (float)exportParser.Evaluate(variable.Description());
             value = value * value * variable.Mean() / 9.81f;
         }

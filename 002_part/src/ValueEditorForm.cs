@@ -272,26 +272,26 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         ModelEvaluator myMSG = new ModelEvaluator();
         // Every evaluator input is set to 1 so the callbacks have values to use during the parse.
         // The numbers do not reach the stored item.
-        myMSG.Scale(1f);
-        myMSG.Offset(1f);
-        myMSG.Gain(1f);
-        myMSG.Bias(1f);
-        myMSG.Threshold(1f);
-        myMSG.Damping(1f);
-        myMSG.Stiffness(1f);
-        myMSG.Mass(1f);
-        myMSG.Pressure(1f);
-        myMSG.Density(1f);
-        myMSG.Width(1f);
-        myMSG.Height(1f);
-        myMSG.Speed(1f);
+        myMSG.Scale = 1f;
+        myMSG.Offset = 1f;
+        myMSG.Gain = 1f;
+        myMSG.Bias = 1f;
+        myMSG.Threshold = 1f;
+        myMSG.Damping = 1f;
+        myMSG.Stiffness = 1f;
+        myMSG.Mass = 1f;
+        myMSG.Pressure = 1f;
+        myMSG.Density = 1f;
+        myMSG.Width = 1f;
+        myMSG.Height = 1f;
+        myMSG.Speed = 1f;
         // Both callbacks must be registered before Parse, so that function and constant names in
         // the text can be resolved.
-        myRAH.Register(new ExpressionParser.ValidatorCallbackOne(myMSG.EvaluateFunction));
-        myRAH.Register(new ExpressionParser.NameResolver(myMSG.EvaluateConstant));
+        myRAH.AddVariableHandler(new ExpressionParser.NameResolver(myMSG.EvaluateFunction));
+        myRAH.AddFunctionHandler(new ExpressionParser.ValidatorCallbackOne(myMSG.EvaluateConstant));
         try
         {
-            myRAH.Parse(this.ValueTextBox.Text);
+            myRAH.Evaluate(this.ValueTextBox.Text);
             return true;
         }
         catch (ErrorCodeException ex)
