@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 public sealed class ItemEditorForm2 : Form
 {

@@ -1145,7 +1145,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         }
     }
     private void OnGraphSettings(object sender, System.EventArgs e) {
-        GraphSettingsForm form = new GraphSettingsForm(this);
+        GraphSettingsForm form = new GraphSettingsForm(ChartControl);
         form.ShowDialog(this);
     }
     /// <summary>
