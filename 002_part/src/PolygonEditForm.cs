@@ -353,8 +353,8 @@ public sealed partial class PolygonEditForm : Form
         // handlers then read the snapped position from CursorWorldPoint.
         if (Document.SnapEnabled && ActiveSelection.Current != null)
         {
-            Document.CursorWorldPoint.X = Document.SnapGrid.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
-            Document.CursorWorldPoint.Y = Document.SnapGrid.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
+            Document.CursorWorldPoint.X = Document.SnapGrid.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
+            Document.CursorWorldPoint.Y = Document.SnapGrid.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
         }
         ((Control) Document.Canvas).Invalidate();
     }
@@ -506,8 +506,8 @@ public sealed partial class PolygonEditForm : Form
         {
             if (Document.SnapEnabled && ActiveSelection.Current != null)
             {
-                Document.CursorWorldPoint.X = Document.SnapGrid.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
-                Document.CursorWorldPoint.Y = Document.SnapGrid.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
+                Document.CursorWorldPoint.X = Document.SnapGrid.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
+                Document.CursorWorldPoint.Y = Document.SnapGrid.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
             }
             CurrentShape.Points[SelectedPointIndex] = Document.CursorWorldPoint;
             if (CurrentShape.IsClosed)

@@ -36,7 +36,7 @@ internal sealed class CanvasMouseTracker
 
                 // Assumes a four-node element; GetNodes must return at least four nodes or
                 // indexing throws.
-                List<PointF> mesh = new List<PointF> { ActiveSelection.CurrentElement.GetNodes()[0].ToPointF(), ActiveSelection.CurrentElement.GetNodes()[1].ToPointF(), ActiveSelection.CurrentElement.GetNodes()[2].ToPointF(), ActiveSelection.CurrentElement.GetNodes()[3].ToPointF() };
+                List<PointF> mesh = new List<PointF> { ActiveSelection.CurrentElement.GetNodes()[0].GetPoint(), ActiveSelection.CurrentElement.GetNodes()[1].GetPoint(), ActiveSelection.CurrentElement.GetNodes()[2].GetPoint(), ActiveSelection.CurrentElement.GetNodes()[3].GetPoint() };
                 HistoryCleaner.Outlines.Add(mesh);
             }
 

@@ -133,10 +133,10 @@ public sealed class SelectionToolbar2 : UserControl
         {
             // The hit box is centred on the current item's location and sized from
             // DrawingDefaults.DefaultWidth. The click only counts inside that box.
-            RectangleF rect = new RectangleF(GeometryHelper.GetCorner(ActiveSelection.Current.GetLocation(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
+            RectangleF rect = new RectangleF(GeometryHelper.GetCorner(ActiveSelection.Current.GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth));
             if (Geometry.Contains(Host.CursorWorldPoint, rect))
             {
-                ActiveSelection.Current.IsCut = !ActiveSelection.Current.IsCut;
+                ActiveSelection.Current.IsLocked = !ActiveSelection.Current.IsLocked;
                 // The state is saved after every single toggle, so each click can be undone on its
                 // own.
                 DocumentCommands.SaveState();

@@ -234,7 +234,7 @@ sealed class SelectTool {
             // The location of the selected object is used when there is one, so a measurement can
             // start exactly on that object rather than at the cursor.
             if (ActiveSelection.Current != null) {
-                DistanceMeasure.StartPoint = ActiveSelection.Current.GetLocation();
+                DistanceMeasure.StartPoint = ActiveSelection.Current.GetPoint();
             }
             else {
                 DistanceMeasure.StartPoint = Editor.CursorWorldPoint;
@@ -243,7 +243,7 @@ sealed class SelectTool {
         }
         else if (e.Button == MouseButtons.Left && clickCount == 1) {
             if (ActiveSelection.Current != null) {
-                DistanceMeasure.EndPoint = ActiveSelection.Current.GetLocation();
+                DistanceMeasure.EndPoint = ActiveSelection.Current.GetPoint();
             }
             else {
                 DistanceMeasure.EndPoint = Editor.CursorWorldPoint;
