@@ -36,7 +36,7 @@ internal sealed class BackgroundJobs
 		// The operation classes read their editor from static fields, so these must be set before
 		// the worker starts.
 		CellSplitter.Workspace = BackgroundJobs.Editor;
-		TopOps.Editor = BackgroundJobs.Editor;
+		TopOps.State = BackgroundJobs.Editor;
 		ProfileOps.Editor = BackgroundJobs.Editor;
 		LevelAdjuster.Model = BackgroundJobs.Editor;
 		BedrockOps.Editor = BackgroundJobs.Editor;
@@ -162,7 +162,7 @@ internal sealed class BackgroundJobs
 					}
 				case BackgroundJobs.WorkMode.Top:
 					{
-						TopOps.Apply();
+						TopOps.AlignRows();
 						break;
 					}
 				case BackgroundJobs.WorkMode.Bottom:

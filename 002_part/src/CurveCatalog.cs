@@ -27,7 +27,7 @@ internal sealed class CurveCatalog
             {
 
                  CreateSeriesPairB(), pcow_com_0C(), pcow_com_1C(), pcow_com_2C(), pcow_rubidium(), pcow_k40(), pcow_atom_i(), pcow_pg(), pcow_cdx(), pcow_glucur(), pcow_gal(), pcow_sor(), pcow_sor_x4(), pcow_cit(), pcow_fum(), pcow_val(), pcow_cys(), pcow_pro(), pcow_chorisma()
-             }).OrderBy(item => item.Name).ToList();
+             }).OrderBy(item => item.name).ToList();
     }
 
     /// <summary>

@@ -126,7 +126,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 	private void OnFormLoad(object sender, System.EventArgs e)
 	{
 		// The default name is numbered one past the number of stored series.
-		this.seriesNameInput.Text = ResourceStringCache.GetString(123372535) + (PreferencesDialog.dga.Count + 1);
+		this.seriesNameInput.Text = ResourceStringCache.GetString(123372535) + (PreferencesDialog.samples.Count + 1);
 		this.radioUnitless.Checked = false;
 		this.radioMetric.Checked = false;
 		this.radioCentimetric.Checked = false;
@@ -423,9 +423,9 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		this.series.Scale = 7.5f;
 		// With Scale 7.5 the offset is (7.5 - 1) / 10 = 0.65.
 		this.series.Offset = (this.series.Scale - 1f) / 10f;
-		// Names must be unique among the series in PreferencesDialog.dga. On a duplicate the
+		// Names must be unique among the series in PreferencesDialog.samples. On a duplicate the
 		// dialog stays open with the name selected for editing.
-		if (PreferencesDialog.dga.Where((SeriesSettings s) => s.GetLabel() == this.series.GetLabel()).ToList<SeriesSettings>().Count > 0)
+		if (PreferencesDialog.samples.Where((SeriesSettings s) => s.GetLabel() == this.series.GetLabel()).ToList<SeriesSettings>().Count > 0)
 		{
 			System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376968) + name + ResourceStringCache.GetString(123376987), Messages.gww, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			this.seriesNameInput.SelectAll();
@@ -437,7 +437,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 			this.series.SetIsEnabled(true);
 			this.series.Flags.Add(true);
 			SignalMath.ProcessSignal(this.series);
-			PreferencesDialog.dga.Add(this.series);
+			PreferencesDialog.samples.Add(this.series);
 			// A fresh SeriesSettings replaces the saved one so later edits in this dialog don't
 			// change the stored series.
 			this.series = new SeriesSettings();

@@ -78,18 +78,18 @@ internal sealed partial class DxfLegendExporter {
 						netDxf.Entities.Line endTickA;
 						endTickA = new netDxf.Entities.Line(new netDxf.Vector2(left - marginX - charWidth * 7.4, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)), new netDxf.Vector2(left - marginX - charWidth * 7.6, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)));
 						((netDxf.Entities.EntityObject)endTickA).Layer = layer;
-						((netDxf.Entities.EntityObject)endTickA).Color.FromColor(ColorMapper.GetColor(values[i], context.Source.bys.MinX, context.Source.bys.MinY));
+						((netDxf.Entities.EntityObject)endTickA).Color.FromColor(ColorMapper.GetColor(values[i], context.Source.Style.MinX, context.Source.Style.MinY));
 						document.Entities.Add((netDxf.Entities.EntityObject)endTickA);
 						netDxf.Entities.Line endTickB;
 						endTickB = new netDxf.Entities.Line(new netDxf.Vector2(left - marginX - charWidth * 7.7, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)), new netDxf.Vector2(left - marginX - charWidth * 7.9, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)));
 						((netDxf.Entities.EntityObject)endTickB).Layer = layer;
-						((netDxf.Entities.EntityObject)endTickB).Color.FromColor(ColorMapper.GetColor(values[i], context.Source.bys.MinX, context.Source.bys.MinY));
+						((netDxf.Entities.EntityObject)endTickB).Color.FromColor(ColorMapper.GetColor(values[i], context.Source.Style.MinX, context.Source.Style.MinY));
 						document.Entities.Add((netDxf.Entities.EntityObject)endTickB);
 					} else {
 						netDxf.Entities.Line tick;
 						tick = new netDxf.Entities.Line(new netDxf.Vector2(left - marginX - charWidth * 7.4, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)), new netDxf.Vector2(left - marginX - charWidth * 7.9, top + marginY - textHeight * (offset + gap / 2f + i * 0.5)));
 						((netDxf.Entities.EntityObject)tick).Layer = layer;
-						((netDxf.Entities.EntityObject)tick).Color.FromColor(ColorMapper.GetColor(values[i], context.Source.bys.MinX, context.Source.bys.MinY));
+						((netDxf.Entities.EntityObject)tick).Color.FromColor(ColorMapper.GetColor(values[i], context.Source.Style.MinX, context.Source.Style.MinY));
 						document.Entities.Add((netDxf.Entities.EntityObject)tick);
 					}
 			}
@@ -98,7 +98,7 @@ internal sealed partial class DxfLegendExporter {
 			if (context.Source.Style.FillStyle == SeriesStyle.FillKind.Solid) {
 					solid = new netDxf.Entities.Solid();
 					((netDxf.Entities.EntityObject)solid).Color.UseTrueColor = true;
-					((netDxf.Entities.EntityObject)solid).Color = new netDxf.AciColor(ColorMapper.GetColor(values[i], context.Source.bys.MinX, context.Source.bys.MinY));
+					((netDxf.Entities.EntityObject)solid).Color = new netDxf.AciColor(ColorMapper.GetColor(values[i], context.Source.Style.MinX, context.Source.Style.MinY));
 					solid.FirstVertex = new netDxf.Vector2(left - marginX - charWidth * 7.4, top + marginY - textHeight * (offset + i * 0.5));
 					solid.SecondVertex = new netDxf.Vector2(left - marginX - charWidth * 7.9, top + marginY - textHeight * (offset + i * 0.5));
 					solid.ThirdVertex = new netDxf.Vector2(left - marginX - charWidth * 7.4, top + marginY - textHeight * (offset + gap + i * 0.5));

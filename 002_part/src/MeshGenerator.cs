@@ -379,10 +379,10 @@ internal sealed class ContourBuilder
     {
         // The colour mapper is set up before any colour is computed, because GetColor reads these
         // static settings.
-        ColorMapper.MinValue = data.bys.MinY;
-        ColorMapper.MaxValue = data.bys.MaxY;
-        ColorMapper.ColorScale = data.bys.ColorScale;
-        ColorMapper.ShowLegend = data.bys.ShowLegend;
+        ColorMapper.MinValue = data.Style.MinY;
+        ColorMapper.MaxValue = data.Style.MaxY;
+        ColorMapper.ColorScale = data.Style.ColorScale;
+        ColorMapper.ShowLegend = data.Style.ShowLegend;
 
         // Evenly spaced levels: with min 0, max 10 and mge = 3, the step is 5 and the levels are
         // 0, 5 and 10. An mge of 1 divides by zero.

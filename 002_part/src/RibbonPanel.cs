@@ -394,7 +394,7 @@ public sealed partial class RibbonPanel : UserControl {
 				// geometry is shown.
 				ModelPart.SetItemValue(0, ToolKind.DXF, true, 100);
 				FileImportForm fg = new FileImportForm(MainWindow);
-				fg.ksp = filedialog.FileName;
+				fg.FilePath = filedialog.FileName;
 				fg.Show(this);
 				ViewFitter.FitViewToData();
 			} catch (Exception ) {

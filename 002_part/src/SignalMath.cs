@@ -55,8 +55,8 @@ sealed class SignalMath
 			for (index = transform.GetSpectrum().Count / 2; index < transform.GetSpectrum().Count; index++)
 			{
 				float frequency = Convert.ToSingle(transform.GetFrequencies()[index]);
-				amplitude = Convert.ToSingle(transform.GetSpectrum()[index].iah() / range);
-				float magnitude = Convert.ToSingle(transform.GetSpectrum()[index].iai());
+				amplitude = Convert.ToSingle(transform.GetSpectrum()[index].Magnitude() / range);
+				float magnitude = Convert.ToSingle(transform.GetSpectrum()[index].Argument());
 				frequencies.Add(frequency);
 				amplitudes.Add(amplitude);
 				// Density is amplitude squared over (pi times duration times rms squared), divided

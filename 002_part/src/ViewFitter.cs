@@ -67,5 +67,29 @@ internal sealed partial class ViewFitter {
 
         public Bounds2() {
         }
+
+        /// <summary>
+        /// Widens the bounds by every node of one mesh layer; called in parallel, hence the lock.
+        /// </summary>
+        public void cay(int layer) {
+            foreach (Cell node in ActiveWorkspace.ModelData.EdgesByLayer[layer]) {
+                Add(node.X, node.Y);
+            }
+        }
+
+        public void cay(Shape shape) {
+            foreach (System.Drawing.PointF point in shape.Points) {
+                Add(point.X, point.Y);
+            }
+        }
+
+        private void Add(float x, float y) {
+            lock (this) {
+                MinX = System.Math.Min(MinX, x);
+                MaxX = System.Math.Max(MaxX, x);
+                MinY = System.Math.Min(MinY, y);
+                MaxY = System.Math.Max(MaxY, y);
+            }
+        }
     }
 }
