@@ -94,7 +94,7 @@ internal sealed class CellSplitter
 
                 // Starts from the angle check, then forces a skip when three consecutive corners
                 // are snapped and the middle corner's lel lies outside [bvw, bvx].
-                pqt = QuadrilateralAngles.lzx(numo);
+                pqt = QuadrilateralAngles.ComputeAngles(numo);
 
                 // q counts snapped corners. A fully snapped element (q == 4) is never split.
                 int q = 0;

@@ -281,7 +281,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         PreviewBox.Location = new System.Drawing.Point(10, 145);
         Paths.Initialize();
         Paths.EnsureWorkFolder();
-        ExportCoordinator.Owner = this;
+        ExportCoordinator.CurrentProject = this;
         ReportWriter.State = this;
         ReportExporter.State = this;
         ChartExporter.Series = this;

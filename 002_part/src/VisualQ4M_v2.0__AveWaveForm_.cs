@@ -57,6 +57,14 @@ internal sealed partial class ChartBuilder5
 		return chartState.Curves;
 	}
 
+	/// <summary>
+	/// Hides the curve's legend entry, as the other wave charts do.
+	/// </summary>
+	private static void PrepareCurve(ZedGraph.CurveItem curve)
+	{
+		curve.Label.IsVisible = false;
+	}
+
 	private sealed class ChartState
 	{
 
