@@ -189,7 +189,7 @@ internal sealed class DataImporter
 
                 // The mean-only mode skips all derived curves; otherwise both the buffer 4 and
                 // buffer 13 columns get a damped mean, deviation bands and spectral series.
-                if (Document.cew.fya != nf.Average)
+                if (Document.cew.fya != Statistics.position.Average)
                 {
                     List<float> frq = new List<float>();
                     List<float> hvs = new List<float>();

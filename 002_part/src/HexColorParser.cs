@@ -8,6 +8,25 @@ using System.Collections.Generic;
 public sealed partial class HexColorParser
 {
     /// <summary>
+    /// An optional '#' and three, six or eight hex digits, captured as one group.
+    /// </summary>
+    private static readonly Regex hne = new Regex("^#?([0-9a-fA-F]{3}|[0-9a-fA-F]{6}|[0-9a-fA-F]{8})$");
+
+    private byte red;
+    private byte green;
+    private byte blue;
+    private byte alpha = byte.MaxValue;
+
+    public byte hnj() { return red; }
+    public void hnj(byte value) { red = value; }
+    public byte hnk() { return green; }
+    public void hnk(byte value) { green = value; }
+    public byte hnl() { return blue; }
+    public void hnl(byte value) { blue = value; }
+    public byte hnm() { return alpha; }
+    public void hnm(byte value) { alpha = value; }
+
+    /// <summary>
     /// Parses hexadecimal colour text into the four channels, in red, green, blue, alpha order.
     /// </summary>
     public void ParseHex(string value)

@@ -73,12 +73,12 @@ public sealed class PointEditDialog : Form
 		if (this.modeLabel.Text == ResourceStringCache.GetString(123342179))
 		{
 			PointTool.AnchorPoint = new PointF(Convert.ToSingle(this.xTextBox.Text), Convert.ToSingle(this.yTextBox.Text));
-			cb.bll(PointTool.AnchorPoint, PointTool.radius * 2f, false);
+			CirclePreview.Update(PointTool.AnchorPoint, PointTool.radius * 2f, false);
 		}
 		else if (this.modeLabel.Text == ResourceStringCache.GetString(123342206))
 		{
 			PointTool.radius = Convert.ToSingle(this.yTextBox.Text);
-			cb.bll(PointTool.AnchorPoint, PointTool.radius * 2f, false);
+			CirclePreview.Update(PointTool.AnchorPoint, PointTool.radius * 2f, false);
 		}
 		else if (this.modeLabel.Text == ResourceStringCache.GetString(123342089))
 		{
