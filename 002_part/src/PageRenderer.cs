@@ -22,4 +22,14 @@ sealed class PageRenderer
 		// this one, so the order of calls sets the line order.
 		PageLayout.PendingUpdates += PageLayout.DefaultPointSize;
 	}
+
+	/// <summary>
+	/// The one legend row of a layer that shows only its title, drawn as DrawPageText draws its own.
+	/// </summary>
+	internal static void DrawTitle(System.Windows.Forms.PaintEventArgs e, MainForm form, ToolKind kind)
+	{
+		var label = Catalog.Labels.Single(entry => entry.Kind == kind);
+		e.Graphics.DrawString(label.Name, new System.Drawing.Font(@"Arial", 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, form.PendingUpdates);
+		form.PendingUpdates += form.DefaultPointSize;
+	}
 }
