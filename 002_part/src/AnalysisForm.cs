@@ -148,10 +148,10 @@ public sealed partial class AnalysisForm : Form
 			int num = 0;
 			while (num < this.mainForm.Layers.Count)
 			{
-				item.Text = this.mainForm.Layers[num].mha();
+				item.Text = this.mainForm.Layers[num].GetLabel();
 				this.layersListView.Items.Add(new ListViewItem(new string[]
 				{
-					this.mainForm.Layers[num].mha()
+					this.mainForm.Layers[num].GetLabel()
 				}, group));
 				num++;
 			}
@@ -199,15 +199,15 @@ public sealed partial class AnalysisForm : Form
 			{
 				string groupName = e.Item.Group.Name;
 				this.layerIndex = this.layersListView.Groups[groupName].Items.IndexOf(e.Item);
-				this.maxValue = this.mainForm.Layers[this.layerIndex].mhk().OrderByDescending((float value) => value).FirstOrDefault<float>();
-				this.minValue = this.mainForm.Layers[this.layerIndex].mhk().OrderByDescending((float value) => value).FirstOrDefault<float>();
-				this.startStep = this.mainForm.Layers[this.layerIndex].axa();
-				this.endStep = this.mainForm.Layers[this.layerIndex].axb();
+				this.maxValue = this.mainForm.Layers[this.layerIndex].GetBuffer4().OrderByDescending((float value) => value).FirstOrDefault<float>();
+				this.minValue = this.mainForm.Layers[this.layerIndex].GetBuffer4().OrderByDescending((float value) => value).FirstOrDefault<float>();
+				this.startStep = this.mainForm.Layers[this.layerIndex].GetRowIndex();
+				this.endStep = this.mainForm.Layers[this.layerIndex].GetColumnIndex();
 				this.stepCount = this.endStep - this.startStep;
 				bool flag2 = this.stepCount == 0;
 				if (flag2)
 				{
-					this.stepCount = this.mainForm.Layers[this.layerIndex].awv();
+					this.stepCount = this.mainForm.Layers[this.layerIndex].GetLeftCount();
 				}
 			}
 		}
@@ -229,7 +229,7 @@ public sealed partial class AnalysisForm : Form
 	{
 		checked
 		{
-			Parallel.For(0, this.mainForm.cew.fxq, new Action<int>(this.RestoreLayerPositions));
+			Parallel.For(0, this.mainForm.ModelData.fxq, new Action<int>(this.RestoreLayerPositions));
 		}
 		this.mainForm.StepIndices = MeshBuilder.BuildIndexAndCoords();
 		this.mainForm.YValues = MeshBuilder.BuildMarkedPointCoords();
@@ -255,7 +255,7 @@ public sealed partial class AnalysisForm : Form
 				this.MaxAbsY = 0f;
 			}
 		}
-		float num = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].mgx();
+		float num = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].GetThreshold();
 		this.valueBox.Text = ((double)this.progressBar.Value / 100.0 * (double)num).ToString(ResourceStringCache.GetString(123380117));
 	}
 
@@ -270,7 +270,7 @@ public sealed partial class AnalysisForm : Form
 			this.MaxAbsX = 0f;
 			this.maxYBox.Text = ResourceStringCache.GetString(123380117);
 			this.MaxAbsY = 0f;
-			float num = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].mgx();
+			float num = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].GetThreshold();
 			this.valueBox.Text = ((double)this.progressBar.Value / 100.0 * (double)num).ToString(ResourceStringCache.GetString(123380117));
 			NodeHighlighter.HighlightedNodes = new List<int>();
 			this.mainForm.Canvas.Invalidate();
@@ -324,14 +324,14 @@ public sealed partial class AnalysisForm : Form
 	{
 		PointsContext context = new PointsContext();
 		context.form = this;
-		this.originalPoints = new PointF[this.mainForm.cew.fxq][];
+		this.originalPoints = new PointF[this.mainForm.ModelData.fxq][];
 		checked
 		{
 			context.initialPoint = new PointF(float.MinValue, float.MinValue);
-			Parallel.For(0, this.mainForm.cew.fxq, new Action<int>(context.FillOriginalPoints));
-			this.referencePoints = new PointF[this.mainForm.cew.fxq][];
-			Parallel.For(0, this.mainForm.cew.fxq, new Action<int>(context.FillReferencePoints));
-			this.totalTime = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].mgx();
+			Parallel.For(0, this.mainForm.ModelData.fxq, new Action<int>(context.FillOriginalPoints));
+			this.referencePoints = new PointF[this.mainForm.ModelData.fxq][];
+			Parallel.For(0, this.mainForm.ModelData.fxq, new Action<int>(context.FillReferencePoints));
+			this.totalTime = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].GetThreshold();
 			int num = this.modeComboBox.SelectedIndex;
 			if (num != 1)
 			{
@@ -364,7 +364,7 @@ public sealed partial class AnalysisForm : Form
 	private void OnWorkerProgressChanged(object sender, ProgressChangedEventArgs e)
 	{
 		this.progressBar.Value = e.ProgressPercentage;
-		this.valueBox.Text = (checked(this.currentTime + (float)this.mainForm.Layers[this.layerIndex].axa() * this.mainForm.Layers[this.layerIndex].mgx())).ToString(ResourceStringCache.GetString(123380117));
+		this.valueBox.Text = (checked(this.currentTime + (float)this.mainForm.Layers[this.layerIndex].GetRowIndex() * this.mainForm.Layers[this.layerIndex].GetThreshold())).ToString(ResourceStringCache.GetString(123380117));
 		this.MaxAbsX = Math.Max(this.MaxAbsX, Math.Abs(this.currentX));
 		this.maxXBox.Text = this.MaxAbsX.ToString(ResourceStringCache.GetString(123380117));
 		this.MaxAbsY = Math.Max(this.MaxAbsY, Math.Abs(this.currentY));
@@ -398,9 +398,9 @@ public sealed partial class AnalysisForm : Form
 					{
 						this.ShowAggregateFrame(i);
 					}
-					this.currentTime = this.mainForm.Layers[this.layerIndex].mhd()[i];
-					this.currentX = this.mainForm.Layers[this.layerIndex].mhk()[i];
-					this.currentY = this.mainForm.Layers[this.layerIndex].axh()[i];
+					this.currentTime = this.mainForm.Layers[this.layerIndex].GetBuffer1()[i];
+					this.currentX = this.mainForm.Layers[this.layerIndex].GetBuffer4()[i];
+					this.currentY = this.mainForm.Layers[this.layerIndex].GetBuffer13()[i];
 					Thread.Sleep(Convert.ToInt32(this.speedTrackBar.Maximum) - this.speed);
 					bool cancellationPending = this.worker.CancellationPending;
 					if (cancellationPending)
@@ -423,8 +423,8 @@ public sealed partial class AnalysisForm : Form
 			ComputeContext context = new ComputeContext();
 			context.owner = this;
 			context.seriesIndex = curFrame;
-			context.allSeries = this.mainForm.cew.fyj;
-			Parallel.For(0, this.mainForm.cew.fxq, new Action<int>(context.ApplyFrame));
+			context.allSeries = this.mainForm.ModelData.fyj;
+			Parallel.For(0, this.mainForm.ModelData.fxq, new Action<int>(context.ApplyFrame));
 			this.mainForm.StepIndices = MeshBuilder.BuildIndexAndCoords();
 			this.mainForm.YValues = MeshBuilder.BuildMarkedPointCoords();
 			this.mainForm.Canvas.Invalidate();
@@ -438,7 +438,7 @@ public sealed partial class AnalysisForm : Form
 			bool flag = curFrame > 0;
 			if (flag)
 			{
-				Parallel.ForEach<Cell>(this.mainForm.cew.fyl, delegate(Cell obj)
+				Parallel.ForEach<Cell>(this.mainForm.ModelData.fyl, delegate(Cell obj)
 				{
 					obj.X = (float)this.originalPoints[curFrame][obj.Column].X;
 					obj.Y = (float)this.originalPoints[curFrame][obj.Column].Y;
@@ -939,10 +939,10 @@ public sealed partial class AnalysisForm : Form
 		checked
 		{
 			int num = 0;
-			while (num < this.mainForm.cew.fyj[layer].Count<Cell>())
+			while (num < this.mainForm.ModelData.fyj[layer].Count<Cell>())
 			{
-				this.mainForm.cew.fyj[layer][num].X = (float)this.originalPoints[layer][num].X;
-				this.mainForm.cew.fyj[layer][num].Y = (float)this.originalPoints[layer][num].Y;
+				this.mainForm.ModelData.fyj[layer][num].X = (float)this.originalPoints[layer][num].X;
+				this.mainForm.ModelData.fyj[layer][num].Y = (float)this.originalPoints[layer][num].Y;
 				num++;
 			}
 		}

@@ -66,7 +66,7 @@ internal sealed class ChartChannelUpdater
 
             }
         }
-        xma1.cmz(xma1.TabControl.SelectedIndex);
+        xma1.UpdateTabMenus(xma1.TabControl.SelectedIndex);
     }
 
     private static void UpdateChart(MainForm xma1, Catalog xoo, List<List<bool>> xb)
@@ -75,12 +75,12 @@ internal sealed class ChartChannelUpdater
         {
             // The index is used before the -1 check on the next line, so an Index of -1 throws here
             // and ends up in the catch below.
-            var selected = xma1.cew.fyn[Convert.ToInt32(xoo.PaneState.Index)].Number;
+            var selected = xma1.ModelData.fyn[Convert.ToInt32(xoo.PaneState.Index)].Number;
             // Only a non-negative Index triggers a full data load.
             if (xoo.PaneState.Index > -1) DataImporter.StartFullLoad(xoo.PaneState.Index, xb, ResourceStringCache.GetString(123441509), true);
             CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);
             // The chart is marked done only when loading and the settings both succeeded.
-            xoo.PaneState.den = true;
+            xoo.PaneState.AutoScale = true;
         }
         catch (Exception ex)
         {
@@ -98,7 +98,7 @@ internal sealed class ChartChannelUpdater
         try
         {
             CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);
-            xoo.PaneState.den = true;
+            xoo.PaneState.AutoScale = true;
         }
         catch (Exception ex)
         {

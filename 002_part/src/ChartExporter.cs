@@ -20,7 +20,7 @@ sealed class ChartExporter
     /// </summary>
     static public void WriteChartFile(int smr, int rsm)
     {
-        string source = Paths.bwo() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + smr;
+        string source = Paths.GetWorkFolder() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + smr;
         string targetPath = source + ResourceStringCache.GetString(123386426) + smr + rsm + ResourceStringCache.GetString(123359179);
         string EQ = string.Empty;
         // NestedResults is indexed from 1, and num5 advances only for markers that are written, so
@@ -33,7 +33,7 @@ sealed class ChartExporter
             // one such marker.
             if (child.name != "-")
             {
-                Series.NestedResults[num5][smr][rsm].lpr = child.name;
+                Series.NestedResults[num5][smr][rsm].CurveName = child.name;
 
                 // Section header: point count in five columns, then the tuned label; the count is
                 // taken before any log conversion.
@@ -45,7 +45,7 @@ sealed class ChartExporter
                 if (child.useLogScale)
                 {
                     pl_stat = pq.gpw(child.primaryPoints);
-                    Series.NestedResults[num5][smr][rsm].lps.Add(pl_stat);
+                    Series.NestedResults[num5][smr][rsm].PrimaryPoints.Add(pl_stat);
                 }
 
                 int i = 1;
@@ -95,7 +95,7 @@ sealed class ChartExporter
                 if (child.useLogScale)
                 {
                     pl_stat1 = pq.gpx(child.secondaryPoints);
-                    Series.NestedResults[num5][smr][rsm].lpt.Add(pl_stat1);
+                    Series.NestedResults[num5][smr][rsm].SecondaryPoints.Add(pl_stat1);
                 }
 
                 i = 1;

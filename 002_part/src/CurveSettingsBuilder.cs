@@ -57,7 +57,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439284),
                 max.ToString(format),
                 ResourceStringCache.GetString(123439450),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         // The Y component uses the same title layout as X, but its curves come from
@@ -71,7 +71,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439284),
                 max.ToString(format),
                 ResourceStringCache.GetString(123439450),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputXVEL)
@@ -85,7 +85,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443079),
                 GraphBuilder.SecondSeries.Max().ToString(format),
                 ResourceStringCache.GetString(123443091),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputYVEL)
@@ -97,7 +97,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443079),
                 GraphBuilder.SecondSeries.Max().ToString(format),
                 ResourceStringCache.GetString(123443091),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputXDIS)
@@ -111,7 +111,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439373),
                 DisplacementCurves.Range_ZgXDis.Max().ToString(format),
                 ResourceStringCache.GetString(123439385),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputYDIS)
@@ -125,7 +125,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439373),
                 DisplacementCurves.Range_ZgXDis.Max().ToString(format),
                 ResourceStringCache.GetString(123439385),
-                DataImporter.loadedSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgInputXSA)
@@ -137,13 +137,13 @@ public sealed class CurveSettingsBuilder
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYSA)
@@ -154,13 +154,13 @@ public sealed class CurveSettingsBuilder
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputXSV)
@@ -169,13 +169,13 @@ public sealed class CurveSettingsBuilder
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYSV)
@@ -186,13 +186,13 @@ public sealed class CurveSettingsBuilder
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputXSD)
@@ -201,13 +201,13 @@ public sealed class CurveSettingsBuilder
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYSD)
@@ -218,13 +218,13 @@ public sealed class CurveSettingsBuilder
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         // Fourier charts index wvNumberVolumeFourier rather than wvNumberSurface. They show 1/k
@@ -236,11 +236,11 @@ public sealed class CurveSettingsBuilder
             // the lowest index.
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439405),
-                (1f / DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer3()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
-                DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer3()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYFFT)
@@ -248,11 +248,11 @@ public sealed class CurveSettingsBuilder
             config.Curves = FftCurves.zgCreateInputYfft(DataImporter.loadedSegments, Color.Blue);
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439405),
-                (1f / DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer3()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
-                DataImporter.loadedSegments[0].wvNumberVolumeFourier()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer3()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
 
@@ -262,11 +262,11 @@ public sealed class CurveSettingsBuilder
             config.Curves = PowerSpectrumPlotter.zgCreateInputXpowerSpec(DataImporter.loadedSegments, Color.Blue);
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgInputYPS)
@@ -276,11 +276,11 @@ public sealed class CurveSettingsBuilder
             // chart uses.
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.loadedSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.loadedSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.loadedSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
 
@@ -307,7 +307,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439284),
                 max.ToString(format),
                 ResourceStringCache.GetString(123439450),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputYACC)
@@ -324,7 +324,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439284),
                 max.ToString(format),
                 ResourceStringCache.GetString(123439450),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputXVEL)
@@ -341,7 +341,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443079),
                 GraphBuilder.SecondSeries.Max().ToString(format),
                 ResourceStringCache.GetString(123443091),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputYVEL)
@@ -358,7 +358,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123443079),
                 GraphBuilder.SecondSeries.Max().ToString(format),
                 ResourceStringCache.GetString(123443091),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputXDIS)
@@ -375,7 +375,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439373),
                 DisplacementCurves.Range_ZgXDis.Max().ToString(format),
                 ResourceStringCache.GetString(123439385),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputYDIS)
@@ -392,7 +392,7 @@ public sealed class CurveSettingsBuilder
                 ResourceStringCache.GetString(123439373),
                 DisplacementCurves.Range_ZgXDis.Max().ToString(format),
                 ResourceStringCache.GetString(123439385),
-                DataImporter.createdSegments[0].wvNumber()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer1()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439470));
         }
         if (config.Template == ToolKind.zgOutputXSA)
@@ -406,13 +406,13 @@ public sealed class CurveSettingsBuilder
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYSA)
@@ -426,13 +426,13 @@ public sealed class CurveSettingsBuilder
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439497),
                 SlopePlotter.Range_ZginXSurfAccel.Max().ToString(format),
                 ResourceStringCache.GetString(123439515),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputXSV)
@@ -446,13 +446,13 @@ public sealed class CurveSettingsBuilder
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYSV)
@@ -466,13 +466,13 @@ public sealed class CurveSettingsBuilder
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443036),
                 ShearCurves.Range_ZgInXSurfVelocity.Max().ToString(format),
                 ResourceStringCache.GetString(123443054),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputXSD)
@@ -486,13 +486,13 @@ public sealed class CurveSettingsBuilder
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYSD)
@@ -506,13 +506,13 @@ public sealed class CurveSettingsBuilder
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442839),
                 SlopeDisplacementPlotter.Range_ZgInXsdf.Max().ToString(format),
                 ResourceStringCache.GetString(123442849),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputXFFT)
@@ -527,11 +527,11 @@ public sealed class CurveSettingsBuilder
             config.Curves = FftCurves.zgCreateInputXfft(DataImporter.createdSegments, Color.Red);
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439405),
-                (1f / DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer3()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
-                DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer3()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYFFT)
@@ -544,11 +544,11 @@ public sealed class CurveSettingsBuilder
             config.Curves = FftCurves.zgCreateInputYfft(DataImporter.createdSegments, Color.Red);
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123439405),
-                (1f / DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer3()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
-                DataImporter.createdSegments[0].wvNumberVolumeFourier()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer3()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputXPS)
@@ -561,11 +561,11 @@ public sealed class CurveSettingsBuilder
             config.Curves = PowerSpectrumPlotter.zgCreateInputXpowerSpec(DataImporter.createdSegments, Color.Red);
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYPS)
@@ -578,11 +578,11 @@ public sealed class CurveSettingsBuilder
             config.Curves = PowerSpectrumPlotter.zgCreateInputYpowerSpec(DataImporter.createdSegments, Color.Red);
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
 
@@ -593,7 +593,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = TransferRatioPlotter.BuildRatioCurves(DataImporter.createdSegments, DataImporter.loadedSegments, Color.Red);
             var maxIndex = TransferRatioPlotter.Ratios.IndexOf(TransferRatioPlotter.Ratios.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443186),
                 (1d / TransferRatioPlotter.Periods[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -607,7 +607,7 @@ public sealed class CurveSettingsBuilder
             config.Curves = TransferRatioPlotter.BuildRatioCurvesSwapped(DataImporter.createdSegments, DataImporter.loadedSegments, Color.Red);
             var maxIndex = TransferRatioPlotter.Ratios.IndexOf(TransferRatioPlotter.Ratios.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123443186),
                 (1d / TransferRatioPlotter.Periods[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439409),
@@ -621,11 +621,11 @@ public sealed class CurveSettingsBuilder
             config.Curves = ChartBuilder.BuildCurves(DataImporter.createdSegments, DataImporter.loadedSegments, Color.Red);
             var maxIndex = ChartBuilder.PositionStats.IndexOf(ChartBuilder.PositionStats.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
         if (config.Template == ToolKind.zgOutputYSR)
@@ -633,11 +633,11 @@ public sealed class CurveSettingsBuilder
             config.Curves = ChartBuilder.BuildSecondaryCurves(DataImporter.createdSegments, DataImporter.loadedSegments, Color.Red);
             var maxIndex = ChartBuilder.PositionStats.IndexOf(ChartBuilder.PositionStats.Max());
             config.Title = string.Concat(
-                Paths.TitlePrefix,
+                Paths.Position,
                 ResourceStringCache.GetString(123442936),
-                DataImporter.createdSegments[0].wvNumberSurface()[maxIndex].ToString(format),
+                DataImporter.createdSegments[0].GetBuffer2()[maxIndex].ToString(format),
                 ResourceStringCache.GetString(123439409),
-                (1f / DataImporter.createdSegments[0].wvNumberSurface()[maxIndex]).ToString(format),
+                (1f / DataImporter.createdSegments[0].GetBuffer2()[maxIndex]).ToString(format),
                 ResourceStringCache.GetString(123439558));
         }
 

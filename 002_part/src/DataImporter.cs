@@ -66,7 +66,7 @@ internal sealed class DataImporter
     /// </summary>
     static void FullLoad_DoWork(object sender, DoWorkEventArgs e)
     {
-        int seriesIndex = Document.cew.fyn[System.Convert.ToInt32(e.Argument)].Number;
+        int seriesIndex = Document.ModelData.fyn[System.Convert.ToInt32(e.Argument)].Number;
 
         int j = 0;
         int total = 0;
@@ -109,7 +109,7 @@ internal sealed class DataImporter
                         // Path pattern is rxd_hvsr_{layer}\rxd_{layer}{segment}.hv; layer 1
                         // segment 12 and layer 11 segment 2 both give rxd_112, but they sit in
                         // different folders.
-                        string file = Paths.bwo() + StringTable.Text08 + @"\rxd_hvsr_" + i.ToString() + @"\rxd_" + i.ToString() + l.ToString() + ".hv";
+                        string file = Paths.GetWorkFolder() + StringTable.Text08 + @"\rxd_hvsr_" + i.ToString() + @"\rxd_" + i.ToString() + l.ToString() + ".hv";
 
                         if (File.Exists(file))
                         {
@@ -132,7 +132,7 @@ internal sealed class DataImporter
                                 // pair per series, every column exactly 10 characters; with 3
                                 // series that is 7 columns, 70 characters. A shorter row makes
                                 // Substring throw.
-                                int ncol = (2 * Document.cew.fyn.Count()) + 1;
+                                int ncol = (2 * Document.ModelData.fyn.Count()) + 1;
                                 foreach (string line in lines)
                                 {
                                     var hvs = new List<string>();
@@ -155,7 +155,7 @@ internal sealed class DataImporter
                                     {
                                         if (Document.Toolbar.IsDetailPanelOpen)
                                         {
-                                            Document.cez.igk.Invoke((Action)delegate { nl.fcv(i); });
+                                            Document.GraphView.igk.Invoke((Action)delegate { nl.fcv(i); });
                                         }
 
                                         break;
@@ -189,7 +189,7 @@ internal sealed class DataImporter
 
                 // The mean-only mode skips all derived curves; otherwise both the buffer 4 and
                 // buffer 13 columns get a damped mean, deviation bands and spectral series.
-                if (Document.cew.fya != Statistics.position.Average)
+                if (Document.ModelData.fya != Statistics.position.Average)
                 {
                     List<float> frq = new List<float>();
                     List<float> hvs = new List<float>();
@@ -334,7 +334,7 @@ internal sealed class DataImporter
                         int pct = System.Convert.ToInt32(((double)j++ / (double)total) * 100);
                         simpleWorker.ReportProgress(pct);
 
-                        string file = Paths.bwo() + StringTable.Text08 + @"\rxd_hvsr_" + k.ToString() + @"\rxd_" + k.ToString() + ac.ToString() + ".fk";
+                        string file = Paths.GetWorkFolder() + StringTable.Text08 + @"\rxd_hvsr_" + k.ToString() + @"\rxd_" + k.ToString() + ac.ToString() + ".fk";
 
                         if (File.Exists(file))
                         {
@@ -342,7 +342,7 @@ internal sealed class DataImporter
 
                             lines = File.ReadAllLines(file).ToList();
                             var words = lines[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList();
-                            int selectedCol = words.FindIndex(item => item == Document.cew.fyn[i].Number.ToString());
+                            int selectedCol = words.FindIndex(item => item == Document.ModelData.fyn[i].Number.ToString());
 
                             if (selectedCol > -1)
                             {

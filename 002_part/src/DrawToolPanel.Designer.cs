@@ -58,7 +58,7 @@ public sealed class DrawToolPanel : UserControl
 		PolylineEditor.ActiveDocument = owner;
 		PointSetEditorForm.SharedState = owner;
 		DataPreview.MainForm = owner;
-		Recorder.bln = owner;
+		Recorder.Owner = owner;
 		owner.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.Tolerance;
 	}
 
@@ -126,7 +126,7 @@ public sealed class DrawToolPanel : UserControl
 		{
 			if (this.mainForm.PointsBuffer.Count > 0)
 			{
-				if (MessageBox.Show(ResourceStringCache.GetString(123363723), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				if (MessageBox.Show(ResourceStringCache.GetString(123363723), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					this.mainForm.PointsBuffer = new System.Collections.Generic.List<PointF>();
 					this.SetActiveTool(this.drawButton);
@@ -231,13 +231,13 @@ public sealed class DrawToolPanel : UserControl
 
 	public void Undo(object sender, EventArgs e)
 	{
-		Recorder.blu();
+		Recorder.Undo();
 		this.mainForm.Canvas.Invalidate();
 	}
 
 	private void Redo(object sender, EventArgs e)
 	{
-		Recorder.blv();
+		Recorder.Redo();
 		this.mainForm.Canvas.Invalidate();
 	}
 
@@ -252,11 +252,11 @@ public sealed class DrawToolPanel : UserControl
 
 	private void ClearButton_Click(object sender, EventArgs e)
 	{
-		if (MessageBox.Show(ResourceStringCache.GetString(123438273), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+		if (MessageBox.Show(ResourceStringCache.GetString(123438273), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 		{
 			this.mainForm.PointsBuffer = new System.Collections.Generic.List<PointF>();
 			this.SetActiveTool(null);
-			Recorder.bls();
+			Recorder.SaveState();
 			ChartViewModes.ResetView();
 		}
 		PolygonOverlay2.Disable();

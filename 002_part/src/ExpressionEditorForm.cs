@@ -123,7 +123,7 @@ public sealed class ExpressionEditorForm : Form
 		// Any other value preloads the text from the report item at that index.
 		if (this.EntryIndex > -1)
 		{
-			this.ExpressionBox.Text = ExpressionEditorForm.Library.ReportItems[this.EntryIndex].mno();
+			this.ExpressionBox.Text = ExpressionEditorForm.Library.ReportItems[this.EntryIndex].Description();
 		}
 	}
 
@@ -133,7 +133,7 @@ public sealed class ExpressionEditorForm : Form
 		// failed parse leaves the item as it was and keeps the dialog open.
 		if (this.ValidateExpression())
 		{
-			ExpressionEditorForm.Workspace.CurrentItem.mep(this.ExpressionBox.Text);
+			ExpressionEditorForm.Workspace.CurrentItem.Description(this.ExpressionBox.Text);
 			base.Close();
 		}
 	}
@@ -144,7 +144,7 @@ public sealed class ExpressionEditorForm : Form
 		// closes straight away.
 		if (this.ExpressionBox.Text != string.Empty)
 		{
-			if (MessageBox.Show(ResourceStringCache.GetString(123389145), Messages.gww, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			if (MessageBox.Show(ResourceStringCache.GetString(123389145), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				base.Close();
 			}
@@ -191,7 +191,7 @@ public sealed class ExpressionEditorForm : Form
 		}
 		catch (ErrorCodeException error)
 		{
-			MessageBox.Show(error.Message, Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(error.Message, Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			// The error code is used as a character offset. The caret moves there with a
 			// zero-length selection, then focus returns to the box so the user lands on the fault.
 			this.ExpressionBox.Select(error.GetCode(), 0);
@@ -199,7 +199,7 @@ public sealed class ExpressionEditorForm : Form
 		}
 		catch (Exception ex)
 		{
-			MessageBox.Show(ex.Message, Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(ex.Message, Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 		return false;
 	}

@@ -22,10 +22,10 @@ internal sealed class FileState
 	/// <returns>Value of the formula for the element.</returns>
 	public static float ComputeValue(int i, int j)
 	{
-		int l = State.model.Elements[i][j].MaterialIndex;
+		int l = State.ModelData.Elements[i][j].MaterialIndex;
 		// MaterialIndex indexes ReportItems directly, so every material used by an element needs
 		// an entry there.
-		return EvaluateFormula(i, j, State.ReportItems[l].Formula);
+		return EvaluateFormula(i, j, State.ReportItems[l].Unit());
 	}
 
 	/// <summary>
@@ -34,8 +34,8 @@ internal sealed class FileState
 	/// <returns>Value of the formula for the element.</returns>
 	public static float ComputeValue(int i, int j, string kind)
 	{
-		int l = State.model.Elements[i][j].MaterialIndex;
-		return EvaluateFormula(i, j, State.ReportItems[l].SecondaryFormula);
+		int l = State.ModelData.Elements[i][j].MaterialIndex;
+		return EvaluateFormula(i, j, State.ReportItems[l].Description());
 	}
 
 	/// <summary>
@@ -50,23 +50,23 @@ internal sealed class FileState
 
 		double dResult = 0.0;
 
-		int k = State.model.Elements[i][j].MaterialIndex;
+		int k = State.ModelData.Elements[i][j].MaterialIndex;
 
-		geometryAttributes.Scale = State.ReportItems[k].Scale;
-		geometryAttributes.Offset = State.ReportItems[k].Offset;
-		geometryAttributes.Gain = State.ReportItems[k].Gain;
-		geometryAttributes.Bias = State.ReportItems[k].Bias;
-		geometryAttributes.Threshold = State.ReportItems[k].Threshold;
-		geometryAttributes.Damping = State.ReportItems[k].Damping;
-		geometryAttributes.Stiffness = State.ReportItems[k].Stiffness;
-		geometryAttributes.Mass = State.ReportItems[k].Mass;
-		geometryAttributes.Pressure = State.model.Elements[i][j].Stress;
-		geometryAttributes.Density = State.model.Elements[i][j].NetStress;
-		geometryAttributes.Width = State.model.Elements[i][j].Strength;
-		geometryAttributes.Height = State.model.Elements[i][j].Response;
-		geometryAttributes.Speed = State.model.Elements[i][j].Preload;
-		geometryAttributes.Angle = State.model.Elements[i][j].Offset;
-		geometryAttributes.Weight = State.model.Elements[i][j].Weight;
+		geometryAttributes.Scale = State.ReportItems[k].Mean();
+		geometryAttributes.Offset = State.ReportItems[k].Weight();
+		geometryAttributes.Gain = State.ReportItems[k].Threshold();
+		geometryAttributes.Bias = State.ReportItems[k].Coefficient();
+		geometryAttributes.Threshold = State.ReportItems[k].Minimum();
+		geometryAttributes.Damping = State.ReportItems[k].Maximum();
+		geometryAttributes.Stiffness = State.ReportItems[k].Spread();
+		geometryAttributes.Mass = State.ReportItems[k].Offset();
+		geometryAttributes.Pressure = State.ModelData.Elements[i][j].Stress;
+		geometryAttributes.Density = State.ModelData.Elements[i][j].NetStress;
+		geometryAttributes.Width = State.ModelData.Elements[i][j].Strength;
+		geometryAttributes.Height = State.ModelData.Elements[i][j].Response;
+		geometryAttributes.Speed = State.ModelData.Elements[i][j].Preload;
+		geometryAttributes.Angle = State.ModelData.Elements[i][j].Offset;
+		geometryAttributes.Weight = State.ModelData.Elements[i][j].Weight;
 
 		ExpressionParser ev = new ExpressionParser();
 
@@ -88,7 +88,7 @@ internal sealed class FileState
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(Messages.sErrorEvaluatingDist, Messages.sError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(Messages.sErrorEvaluatingDist, Messages.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			dResult = 0.0;
 		}
 

@@ -24,9 +24,9 @@ public sealed partial class GraphPanel : UserControl
 		// with no added margin.
 		this.zedGraph.GraphPane.YAxis.Scale.MaxGrace = 0.0;
 		this.zedGraph.GraphPane.Y2Axis.Scale.MaxGrace = 0.0;
-		// The extra-result submenu is shown only when the owner's cev flag is set when the panel
+		// The extra-result submenu is shown only when the owner's IsDemoMode flag is set when the panel
 		// is created. A later change to the flag does not update it.
-		this.extraMenuItem.Visible = owner.cev;
+		this.extraMenuItem.Visible = owner.IsDemoMode;
 	}
 
 	/// <summary>
@@ -41,7 +41,7 @@ public sealed partial class GraphPanel : UserControl
 		GraphPanel.validIndices = new List<int>();
 		for (int num = 0; num < this.mainForm.Layers.Count; num++)
 		{
-			if (this.mainForm.Layers[num].mhi())
+			if (this.mainForm.Layers[num].GetIsVisible())
 			{
 				GraphPanel.validIndices.Add(num);
 			}
@@ -58,7 +58,7 @@ public sealed partial class GraphPanel : UserControl
 	/// </summary>
 	public void ClearGraph()
 	{
-		HistoryCleaner.lxf = new List<List<PointF>>();
+		HistoryCleaner.Outlines = new List<List<PointF>>();
 		this.zedGraph.ContextMenuStrip = null;
 		this.zedGraph.GraphPane.CurveList.Clear();
 		this.zedGraph.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123372088);

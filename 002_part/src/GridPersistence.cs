@@ -6,7 +6,7 @@ internal sealed class GridPersistence
 {
     public GridPersistence()
     {
-        System.IO.Directory.CreateDirectory(Paths.GetBaseDirectory() + StringTable.Text12);
+        System.IO.Directory.CreateDirectory(Paths.GetWorkFolder() + StringTable.Text12);
         writeWorker = new System.ComponentModel.BackgroundWorker();
         writeWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(WriteWorkerDoWork);
         readWorker = new System.ComponentModel.BackgroundWorker();
@@ -34,12 +34,12 @@ internal sealed class GridPersistence
     private void ReadWorkerDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
     {
         // If the snapshot file is missing, the grid is left unchanged.
-        if (!System.IO.File.Exists(string.Concat(new object[] { Paths.GetBaseDirectory(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) })))
+        if (!System.IO.File.Exists(string.Concat(new object[] { Paths.GetWorkFolder(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) })))
         {
             return;
         }
 
-        System.Collections.Generic.IEnumerator<string> lines = System.IO.File.ReadLines(string.Concat(new object[] { Paths.GetBaseDirectory(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) })).GetEnumerator();
+        System.Collections.Generic.IEnumerator<string> lines = System.IO.File.ReadLines(string.Concat(new object[] { Paths.GetWorkFolder(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) })).GetEnumerator();
 
         try
         {
@@ -54,7 +54,7 @@ internal sealed class GridPersistence
                 int column = System.Convert.ToInt32(parts[1]);
                 // Cells are set on the worker thread. The view is redrawn only after
                 // ReadWorkerCompleted.
-                Document.Grid.Cells[row][column].Value = System.Convert.ToInt32(parts[2]);
+                Document.ModelData.Cells[row][column].Value = System.Convert.ToInt32(parts[2]);
             }
         }
         finally
@@ -73,7 +73,7 @@ internal sealed class GridPersistence
     private static void ReadWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
         // This runs once the read has finished, so the redraw shows every loaded value.
-        Document.View.Redraw(0);
+        Document.Renderer.Redraw(0);
     }
 
     public static void StepBack()
@@ -111,7 +111,7 @@ internal sealed class GridPersistence
         // Each write claims the next number and makes it current.
         lastIndex++;
         currentIndex = lastIndex;
-        string path = string.Concat(new object[] { Paths.GetBaseDirectory(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) });
+        string path = string.Concat(new object[] { Paths.GetWorkFolder(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) });
         // Cell lines are appended only when this file already exists. Otherwise nothing is
         // written.
         if (System.IO.File.Exists(path))
@@ -120,13 +120,13 @@ internal sealed class GridPersistence
 
             try
             {
-                for (int row = 0; row < Document.Grid.RowCount; row++)
+                for (int row = 0; row < Document.ModelData.RowCount; row++)
                 {
-                    for (int column = 0; column < System.Linq.Enumerable.Count<Cell>(Document.Grid.Cells[row]); column++)
+                    for (int column = 0; column < System.Linq.Enumerable.Count<Cell>(Document.ModelData.Cells[row]); column++)
                     {
                         // One line per cell, in the order row, separator, column, separator,
                         // value. This is the order the reader parses.
-                        writer.WriteLine(string.Concat(new object[] { Document.Grid.Cells[row][column].Row, ResourceStringCache.GetString(123378933), Document.Grid.Cells[row][column].Column, ResourceStringCache.GetString(123378933), Document.Grid.Cells[row][column].Value }));
+                        writer.WriteLine(string.Concat(new object[] { Document.ModelData.Cells[row][column].Row, ResourceStringCache.GetString(123378933), Document.ModelData.Cells[row][column].Column, ResourceStringCache.GetString(123378933), Document.ModelData.Cells[row][column].Value }));
                     }
                 }
 

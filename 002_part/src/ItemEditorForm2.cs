@@ -22,7 +22,7 @@ public sealed class ItemEditorForm2 : Form
 
     /// <summary>
     /// The static CurrentProject and MainForm must be assigned before construction. The constructor
-    /// reads CurrentProject.Markers and CurrentProject.cev, and saving writes to MainForm.MaterialList.
+    /// reads CurrentProject.Markers and CurrentProject.IsDemoMode, and saving writes to MainForm.MaterialList.
     /// </summary>
     public ItemEditorForm2(int @as = -1)
     {
@@ -51,10 +51,10 @@ public sealed class ItemEditorForm2 : Form
         // SectionKindButton_Click therefore depend on that order.
         SectionKindComboBox.DataSource = Enum.GetNames(typeof(StochasticVariable.dstType));
         SectionKindComboBox.SelectedIndex = 0;
-        FreeStationLabel.Visible = CurrentProject.cev;
-        FreeStationCheck.Visible = CurrentProject.cev;
-        CountSpin.Visible = CurrentProject.cev;
-        CountUnitLabel.Visible = CurrentProject.cev;
+        FreeStationLabel.Visible = CurrentProject.IsDemoMode;
+        FreeStationCheck.Visible = CurrentProject.IsDemoMode;
+        CountSpin.Visible = CurrentProject.IsDemoMode;
+        CountUnitLabel.Visible = CurrentProject.IsDemoMode;
         #endregion
     }
 
@@ -144,11 +144,11 @@ public sealed class ItemEditorForm2 : Form
             HeightCheck.CheckState = this.CurrentItem.FixState();
             VelocityCheck.CheckState = this.CurrentItem.ExportState();
 
-            SubBoxA.Visible = this.CurrentItem.Parameter1.lfx;
-            SubBoxB.Visible = this.CurrentItem.Parameter2.lfx;
-            SubBoxC.Visible = this.CurrentItem.Parameter3.lfx;
-            SubBoxD.Visible = this.CurrentItem.Parameter4.lfx;
-            SubBoxE.Visible = this.CurrentItem.Parameter5.lfx;
+            SubBoxA.Visible = this.CurrentItem.Parameter1.Visible;
+            SubBoxB.Visible = this.CurrentItem.Parameter2.Visible;
+            SubBoxC.Visible = this.CurrentItem.Parameter3.Visible;
+            SubBoxD.Visible = this.CurrentItem.Parameter4.Visible;
+            SubBoxE.Visible = this.CurrentItem.Parameter5.Visible;
         }
         else if (EditIndex == -1)
         {
@@ -650,11 +650,11 @@ public sealed class ItemEditorForm2 : Form
             {
                 var fault = CurrentProject.ReportItems[EditIndex];
 
-                this.SubBoxA.Visible = fault.Parameter1.lfx;
-                this.SubBoxB.Visible = fault.Parameter2.lfx;
-                this.SubBoxC.Visible = fault.Parameter3.lfx;
-                this.SubBoxD.Visible = fault.Parameter4.lfx;
-                this.SubBoxE.Visible = fault.Parameter5.lfx;
+                this.SubBoxA.Visible = fault.Parameter1.Visible;
+                this.SubBoxB.Visible = fault.Parameter2.Visible;
+                this.SubBoxC.Visible = fault.Parameter3.Visible;
+                this.SubBoxD.Visible = fault.Parameter4.Visible;
+                this.SubBoxE.Visible = fault.Parameter5.Visible;
             }
         }
         else
@@ -700,7 +700,7 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"La densité n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"La densité n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -710,7 +710,7 @@ public sealed class ItemEditorForm2 : Form
             if (this.CurrentItem.Unit() == null || this.CurrentItem.Unit() == string.Empty)
             {
                 MessageBox.Show(@"Vous n'avez pas indiqué le nom de la sous-table de valeurs" +
-                    Environment.NewLine + "Veuillez corriger", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Environment.NewLine + "Veuillez corriger", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
         }
@@ -721,7 +721,7 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"Le module d'équivalence en cisaillement n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"Le module d'équivalence en cisaillement n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -731,7 +731,7 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"Le volume immergé n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"Le volume immergé n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -741,7 +741,7 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"La célérité n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"La célérité n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -751,12 +751,12 @@ public sealed class ItemEditorForm2 : Form
         }
         catch (Exception)
         {
-            MessageBox.Show(@"La masse n'est pas valable", Messages.gww, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(@"La masse n'est pas valable", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         // Si il n'y a PAS de matériau secondaire de neutre, alors la valeur "Aucun" est automatiquement attribuée
-        if (CurrentItem.Parameter1.lfx == false && CurrentItem.Parameter2.lfx == false && CurrentItem.Parameter3.lfx == false && CurrentItem.Parameter4.lfx == false && CurrentItem.Parameter5.lfx == false)
+        if (CurrentItem.Parameter1.Visible == false && CurrentItem.Parameter2.Visible == false && CurrentItem.Parameter3.Visible == false && CurrentItem.Parameter4.Visible == false && CurrentItem.Parameter5.Visible == false)
         {
             this.SectionKindComboBox.SelectedIndex = 0; // "Aucun"
         }

@@ -25,7 +25,7 @@ public static class ValueSampler
     }
     /// <summary>
     /// Returns one sampled material value for the element. Parameter3 supplies the settings by
-    /// default; when Parameter3.IsSquared is set, Parameter4 supplies them instead. Later steps can
+    /// default; when Parameter3.IsLogarithmic is set, Parameter4 supplies them instead. Later steps can
     /// overwrite the value in a fixed order: the formula for FixState, then the formula for
     /// ExportState, then the height range, then the random draw.
     /// </summary>
@@ -35,35 +35,35 @@ public static class ValueSampler
         float value, mean, max, min, stdDev;
         List<float> heights;
         bool isRandom, fromHeight, isSquared, symmetric;
-        isRandom = variable.Parameter3.IsRandom;
-        fromHeight = variable.Parameter3.FromHeight;
-        mean = variable.Parameter3.Mean;
-        max = variable.Parameter3.Max;
-        min = variable.Parameter3.Min;
-        stdDev = variable.Parameter3.StdDev;
-        float gradient = variable.Parameter3.Gradient;
-        float referenceLength = variable.Parameter3.ReferenceLength;
-        isSquared = variable.Parameter3.IsSquared;
-        symmetric = variable.Parameter3.Symmetric;
-        float lower = variable.Parameter3.Min;
-        float upper = variable.Parameter3.Max;
+        isRandom = variable.Parameter3.Visible;
+        fromHeight = variable.Parameter3.IsAutoScale;
+        mean = variable.Parameter3.Minimum;
+        max = variable.Parameter3.Maximum;
+        min = variable.Parameter3.Scale;
+        stdDev = variable.Parameter3.Offset;
+        float gradient = variable.Parameter3.LowerBound;
+        float referenceLength = variable.Parameter3.UpperBound;
+        isSquared = variable.Parameter3.IsLogarithmic;
+        symmetric = variable.Parameter3.IsLocked;
+        float lower = variable.Parameter3.Scale;
+        float upper = variable.Parameter3.Maximum;
         value = variable.Scale();
-        if (variable.Parameter3.IsSquared == true)
+        if (variable.Parameter3.IsLogarithmic == true)
         {
-            isRandom = variable.Parameter4.IsRandom;
-            fromHeight = variable.Parameter4.FromHeight;
-            mean = variable.Parameter4.Mean;
-            max = variable.Parameter4.Max;
-            min = variable.Parameter4.Min;
-            stdDev = variable.Parameter4.StdDev;
-            gradient = variable.Parameter4.Gradient;
-            referenceLength = variable.Parameter4.ReferenceLength;
-            // This reads Parameter3.IsSquared, not Parameter4, so the squaring step later in this
+            isRandom = variable.Parameter4.Visible;
+            fromHeight = variable.Parameter4.IsAutoScale;
+            mean = variable.Parameter4.Minimum;
+            max = variable.Parameter4.Maximum;
+            min = variable.Parameter4.Scale;
+            stdDev = variable.Parameter4.Offset;
+            gradient = variable.Parameter4.LowerBound;
+            referenceLength = variable.Parameter4.UpperBound;
+            // This reads Parameter3.IsLogarithmic, not Parameter4, so the squaring step later in this
             // method still follows Parameter3's flag.
-            isSquared = variable.Parameter3.IsSquared;
-            symmetric = variable.Parameter4.Symmetric;
-            lower = variable.Parameter4.Min;
-            upper = variable.Parameter4.Max;
+            isSquared = variable.Parameter3.IsLogarithmic;
+            symmetric = variable.Parameter4.IsLocked;
+            lower = variable.Parameter4.Scale;
+            upper = variable.Parameter4.Maximum;
             value = variable.Threshold();
         }
         // An Indeterminate FixState replaces the sampled value with an expression result. The
@@ -162,8 +162,8 @@ public static class ValueSampler
         else if (variable.FixState() == CheckState.Indeterminate)
         {
             mean = value;
-            min = mean - mean * (float)variable.Parameter3.Percent / 100f;
-            max = mean + mean * (float)variable.Parameter3.Percent / 100f;
+            min = mean - mean * (float)variable.Parameter3.TickInterval / 100f;
+            max = mean + mean * (float)variable.Parameter3.TickInterval / 100f;
             stdDev = (max - min) / 8;
         }
         if (isRandom == true)
@@ -198,12 +198,12 @@ public static class ValueSampler
                 // With None, the value from the earlier steps is passed through unchanged.
                 case StochasticVariable.dstType.None: break;
             }
-            // Squared parameters convert the drawn value with v*v*Parameter1.Mean/9.81. For
+            // Squared parameters convert the drawn value with v*v*Parameter1.Minimum/9.81. For
             // example, a v of 3 with a mean of 9.81 gives 9. This conversion applies only to
             // random draws.
             if (isSquared == true)
             {
-                value = value * value * variable.Parameter1.Mean / 9.81f;
+                value = value * value * variable.Parameter1.Minimum / 9.81f;
             }
         }
         // Carries this element's range width forward to the next element. The carry resets to 0
@@ -215,7 +215,7 @@ public static class ValueSampler
             carry = max - min;
             if (element.Role - 1 >= 0)
             {
-                if (element.MaterialIndex != MainForm.Model.ElementGrid[element.Kind][element.Role - 1].MaterialIndex)
+                if (element.MaterialIndex != MainForm.ModelData.ElementGrid[element.Kind][element.Role - 1].MaterialIndex)
                 {
                     carry = 0;
                 }
@@ -242,15 +242,15 @@ internal static class SummaryPainter2
 
         // Rebuilds the per-result visibility flags, all shown, whenever the result count changes.
         // This keeps the indexing below in range.
-        if (catalog.Style.Enabled.Count != MainForm.Model.Results.Count)
+        if (catalog.Style.Enabled.Count != MainForm.ModelData.Results.Count)
         {
             catalog.Style.Enabled = new List<bool>();
-            foreach (AnalysisResult result in MainForm.Model.Results)
+            foreach (AnalysisResult result in MainForm.ModelData.Results)
             {
                 catalog.Style.Enabled.Add(true);
             }
         }
-        for (int i = 0; i < MainForm.Model.Results.Count(); i++)
+        for (int i = 0; i < MainForm.ModelData.Results.Count(); i++)
         {
             if (catalog.Style.Enabled[i])
             {
@@ -264,7 +264,7 @@ internal static class SummaryPainter2
     /// </summary>
     static void PaintResult(PaintEventArgs e, int index)
     {
-        AnalysisResult result = MainForm.Model.Results[index];
+        AnalysisResult result = MainForm.ModelData.Results[index];
         e.Graphics.DrawString(ResourceStringCache.GetString(123442260) + (index + 1) + ResourceStringCache.GetString(123382029) + result.Label, new Font(ResourceStringCache.GetString(123400955), 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0, MainForm.PendingUpdates);
         MainForm.PendingUpdates = MainForm.PendingUpdates + MainForm.DefaultPointSize;
         // MinStress is divided by 1000 before formatting, unlike the other quantities shown.
@@ -605,10 +605,10 @@ internal static class PointTool
     /// </summary>
     public static void ResetTool()
     {
-        mainForm.CurrentMode = MainForm.EditMode.None;
+        mainForm.CurrentEditMode = MainForm.EditMode.None;
         CirclePreview.Clear();
         CanvasOverlay.StopOverlay();
-        mainForm.Model.Points = new List<PointF>();
+        mainForm.ModelData.Points = new List<PointF>();
         mainForm.Canvas.Invalidate();
         mainForm.Canvas.MouseDown -= new MouseEventHandler(SetCenter);
         mainForm.Canvas.MouseMove -= new MouseEventHandler(DragRadius);
@@ -642,7 +642,7 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -664,7 +664,7 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -720,7 +720,7 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left && draggingCenter)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -756,7 +756,7 @@ internal static class PointTool
         // the mouse only updates the rim highlight.
         if (e.Button == MouseButtons.Left && draggingCenter == false && draggingRadius)
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -792,12 +792,12 @@ internal static class PointTool
     {
         if (e.Button == MouseButtons.Left)
         {
-            mainForm.Model.Points.Add(mainForm.CursorWorldPoint);
+            mainForm.ModelData.Points.Add(mainForm.CursorWorldPoint);
         }
     }
     public static void UpdateCursor(object sender, MouseEventArgs e)
     {
-        if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+        if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
         {
             mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
             mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
@@ -829,12 +829,12 @@ internal static class PointTool
     {
         if ((e.Button == MouseButtons.Left) && (draggingVertex))
         {
-            if (mainForm.SnapEnabled == true && ActiveSelection.Current != null)
+            if (mainForm.IsOrthogonalMode == true && ActiveSelection.Current != null)
             {
                 mainForm.CursorWorldPoint.X = ActiveSelection.Current.X;
                 mainForm.CursorWorldPoint.Y = ActiveSelection.Current.Y;
             }
-            mainForm.Model.Points[vertexIndex] = mainForm.CursorWorldPoint;
+            mainForm.ModelData.Points[vertexIndex] = mainForm.CursorWorldPoint;
             mainForm.Canvas.Invalidate();
         }
     }
@@ -848,11 +848,11 @@ internal static class PointTool
     /// </summary>
     static bool FindVertex()
     {
-        foreach (PointF point in mainForm.Model.Points)
+        foreach (PointF point in mainForm.ModelData.Points)
         {
             if (Geometry.Distance(mainForm.CursorWorldPoint, point) < GeometryHelper.ToSize(10f).Height)
             {
-                vertexIndex = mainForm.Model.Points.IndexOf(point);
+                vertexIndex = mainForm.ModelData.Points.IndexOf(point);
                 return true;
             }
         }
@@ -866,7 +866,7 @@ internal static class PointTool
     /// </summary>
     public static void FinishPolyline(object sender, MouseEventArgs e)
     {
-        if (mainForm.CurrentMode == MainForm.EditMode.Mirror && e.Button == MouseButtons.Left)
+        if (mainForm.CurrentEditMode == MainForm.EditMode.Mirror && e.Button == MouseButtons.Left)
         {
             foreach (Shape shape in mainForm.ExtraSections.Where(section => section.Points != null).ToList<Shape>())
             {
@@ -874,7 +874,7 @@ internal static class PointTool
                 {
                     foreach (PointF point in shape.Points)
                     {
-                        mainForm.Model.Points.Add(point);
+                        mainForm.ModelData.Points.Add(point);
                     }
                 }
                 else 
@@ -883,7 +883,7 @@ internal static class PointTool
                 }
             }
             StatusUpdater.UpdateStatusText();
-            if (mainForm.Model.Points.Count > 0) 
+            if (mainForm.ModelData.Points.Count > 0) 
             {
                 ModelPart.SetItemValue(0, ToolKind.Polyline, false, 100);
                 mainForm.PolylineModeItem.Checked = false;

@@ -285,7 +285,7 @@ public sealed partial class PointSetEditorForm : Form
         {
             // ActiveGroup is taken from the trimmed Text, not Name. Group Text has a suffix
             // appended in RebuildTree.
-            PointSetEditorForm.SharedState.ActiveGroup = this.TreeView.SelectedNode.Text.Trim();
+            PointSetEditorForm.SharedState.CurrentName = this.TreeView.SelectedNode.Text.Trim();
             Font font2 = new Font(this.TreeView.Font, FontStyle.Bold);
             this.TreeView.SelectedNode.NodeFont = font2;
         }
@@ -424,7 +424,7 @@ public sealed partial class PointSetEditorForm : Form
                 groupContext.Node.ImageIndex = 0;
                 groupContext.Node.SelectedImageIndex = 0;
                 groupContext.Node.NodeFont = this.regularFont;
-                if (groupName == PointSetEditorForm.SharedState.ActiveGroup.Trim())
+                if (groupName == PointSetEditorForm.SharedState.CurrentName.Trim())
                 {
                     Font nodeFont = new Font(this.TreeView.Font, FontStyle.Bold);
                     groupContext.Node.NodeFont = nodeFont;
@@ -666,7 +666,7 @@ public sealed partial class PointSetEditorForm : Form
         {
             if (context.Node.Level == 1)
             {
-                if (MessageBox.Show(ResourceStringCache.GetString(123354691) + context.Node.Name + ResourceStringCache.GetString(123400340), Messages.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(ResourceStringCache.GetString(123354691) + context.Node.Name + ResourceStringCache.GetString(123400340), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Group delete removes the name from UsedNames and then one shape per child
                     // node whose GroupName equals the group key. Finally it removes the group
@@ -690,14 +690,14 @@ public sealed partial class PointSetEditorForm : Form
                     this.TreeView.Nodes[0].Nodes.Remove(context.Node);
                     // When the active group was deleted and others remain, the first remaining
                     // name in UsedNames becomes active and the first group node is shown bold.
-                    if (context.Node.Name == PointSetEditorForm.SharedState.ActiveGroup && PointSetEditorForm.SharedState.UsedNames.Count > 0)
+                    if (context.Node.Name == PointSetEditorForm.SharedState.CurrentName && PointSetEditorForm.SharedState.UsedNames.Count > 0)
                     {
-                        PointSetEditorForm.SharedState.ActiveGroup = PointSetEditorForm.SharedState.UsedNames.First<string>();
+                        PointSetEditorForm.SharedState.CurrentName = PointSetEditorForm.SharedState.UsedNames.First<string>();
                         this.TreeView.Nodes[0].Nodes[0].NodeFont = this.boldFont;
                     }
                 }
             }
-            else if (context.Node.Level == 2 && MessageBox.Show(ResourceStringCache.GetString(123349065) + context.Node.Text + ResourceStringCache.GetString(123400340), Messages.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            else if (context.Node.Level == 2 && MessageBox.Show(ResourceStringCache.GetString(123349065) + context.Node.Text + ResourceStringCache.GetString(123400340), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 int num2 = PointSetEditorForm.SharedState.ExtraSections.FindIndex(new Predicate<Shape>(context.MatchesNodeEntryId));
                 if (num2 > -1)

@@ -351,10 +351,10 @@ public sealed partial class PolygonEditForm : Form
     {
         // Snapping overwrites the cursor with the snap grid point chosen by ActiveSelection. Later
         // handlers then read the snapped position from CursorWorldPoint.
-        if (Document.SnapEnabled && ActiveSelection.Current != null)
+        if (Document.IsOrthogonalMode && ActiveSelection.Current != null)
         {
-            Document.CursorWorldPoint.X = Document.SnapGrid.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
-            Document.CursorWorldPoint.Y = Document.SnapGrid.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
+            Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
+            Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
         }
         ((Control) Document.Canvas).Invalidate();
     }
@@ -504,10 +504,10 @@ public sealed partial class PolygonEditForm : Form
         // changes through the typed boxes and the Done button instead.
         if (e.Button == MouseButtons.Left && SelectedPointIndex != -1 && readOnlyCheck.Checked && CurrentShape != null)
         {
-            if (Document.SnapEnabled && ActiveSelection.Current != null)
+            if (Document.IsOrthogonalMode && ActiveSelection.Current != null)
             {
-                Document.CursorWorldPoint.X = Document.SnapGrid.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
-                Document.CursorWorldPoint.Y = Document.SnapGrid.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
+                Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
+                Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
             }
             CurrentShape.Points[SelectedPointIndex] = Document.CursorWorldPoint;
             if (CurrentShape.IsClosed)
@@ -702,7 +702,7 @@ public sealed partial class PolygonEditForm : Form
             }
             catch (Exception)
             {
-                MessageBox.Show(@"Please enter a valid value.", Messages.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(@"Please enter a valid value.", Messages.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             // Selected markers are gathered in ExtraSections order and then marker order, so
             // "first" and "last" follow that enumeration order.

@@ -67,7 +67,7 @@ public sealed partial class PolygonTool
     {
         // Any failure while reading or converting shows the import error, so a bad number stops
         // the whole import.
-        System.Windows.Forms.MessageBox.Show(Messages.ImportError, Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
+        System.Windows.Forms.MessageBox.Show(Messages.LoadError, Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
     }
 }
 
@@ -81,7 +81,7 @@ public sealed partial class PolygonTool
         switch (currentMode)
         {
             case InputMode.Line:
-                HistoryHelper.SetToolState(true, true);
+                HistoryHelper.Start(true, true);
                 Editor.SelectionPoints = new List<PointF>();
                 Editor.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.NearestItem;
                 Editor.Canvas.MouseDown += OnCanvasMouseDown;
@@ -90,7 +90,7 @@ public sealed partial class PolygonTool
                 break;
 
             case InputMode.Polygon:
-                HistoryHelper.SetToolState(true, true);
+                HistoryHelper.Start(true, true);
                 Editor.SelectionPoints = new List<PointF>();
                 Editor.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.NearestItem;
                 Editor.Canvas.MouseDown += OnCanvasMouseDown;
@@ -99,7 +99,7 @@ public sealed partial class PolygonTool
                 break;
 
             case InputMode.Parametric:
-                HistoryHelper.SetToolState(false, true);
+                HistoryHelper.Start(false, true);
                 BuildShapeFromInputs();
                 break;
         }
@@ -142,10 +142,10 @@ public sealed partial class PolygonTool
 
     private static void OnCanvasMouseMove(object sender, MouseEventArgs e)
     {
-        if ((Editor.SnapToNodes && (ActiveSelection.Current != null)))
+        if ((Editor.IsOrthogonalMode && (ActiveSelection.Current != null)))
         {
-            Editor.CursorWorldPoint.X = Editor.Model.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
-            Editor.CursorWorldPoint.Y = Editor.Model.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
+            Editor.CursorWorldPoint.X = Editor.ModelData.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
+            Editor.CursorWorldPoint.Y = Editor.ModelData.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
         }
         Editor.Canvas.Invalidate();
     }

@@ -22,7 +22,7 @@ public sealed class ReportWriter
 			// The scale is reduced only for a hardware fault with more elements than
 			// RedrawThreshold; it becomes a random value below 1, or 0.1 when the draw is exactly
 			// 0, so no load is ever zeroed.
-			if (Enumerable.Count(State.Model.AllElements) > State.RedrawThreshold)
+			if (Enumerable.Count(State.ModelData.AllElements) > State.RedrawThreshold)
 			{
 				var random = new System.Random(Guid.NewGuid().GetHashCode());
 				if (random.NextDouble() == 0)
@@ -42,7 +42,7 @@ public sealed class ReportWriter
 
 		// The folder and file names both join layerIndex and runIndex with no separator, so layer
 		// 1 run 12 and layer 11 run 2 produce the same name.
-		var directory = Paths.GetOutputDirectory() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + layerIndex;
+		var directory = Paths.GetWorkFolder() + StringTable.Text09 + ResourceStringCache.GetString(123386426) + layerIndex;
 		// The folder is created as needed; CreateText overwrites any file already there.
 		if (!Directory.Exists(directory))
 		{
@@ -50,37 +50,37 @@ public sealed class ReportWriter
 		}
 		using (StreamWriter streamWriter = File.CreateText(directory + ResourceStringCache.GetString(123386426) + layerIndex + runIndex + ResourceStringCache.GetString(123359207)))
 		{
-			streamWriter.WriteLine(ResourceStringCache.GetString(123359229) + layerIndex + runIndex + ResourceStringCache.GetString(123359107) + State.Layers[layerIndex].GetName());
+			streamWriter.WriteLine(ResourceStringCache.GetString(123359229) + layerIndex + runIndex + ResourceStringCache.GetString(123359107) + State.Layers[layerIndex].GetLabel());
 			streamWriter.WriteLine(ResourceStringCache.GetString(123359149));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123382267));
 			// A missing diffusivity is derived and stored on the layer before it is written:
 			// (Ratio − 1) / 10, so a Ratio of 3 gives 0.2; with no positive Ratio it falls back to
 			// 0.65.
-			if (State.Layers[layerIndex].Diffusivity == 0f)
+			if (State.Layers[layerIndex].Offset == 0f)
 			{
-				if (State.Layers[layerIndex].Ratio > 0f)
+				if (State.Layers[layerIndex].Scale > 0f)
 				{
-					State.Layers[layerIndex].Diffusivity = (State.Layers[layerIndex].Ratio - 1f) / 10f;
+					State.Layers[layerIndex].Offset = (State.Layers[layerIndex].Scale - 1f) / 10f;
 				}
 				else
 				{
-					State.Layers[layerIndex].Diffusivity = 0.65f;
+					State.Layers[layerIndex].Offset = 0.65f;
 				}
 			}
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358216));
-			streamWriter.WriteLine(State.Clipboard.GetDensity().ToString().PadLeft(10, ' ') + State.Layers[layerIndex].Diffusivity.ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Clipboard.GetConductivity().ToString().PadLeft(10, ' ') + State.Clipboard.GetInitialValue().ToString().PadLeft(10, ' ') + State.Clipboard.GetBaseValue().ToString().PadLeft(10, ' '));
+			streamWriter.WriteLine(State.Clipboard.GetBottom().ToString().PadLeft(10, ' ') + State.Layers[layerIndex].Offset.ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Clipboard.GetTop().ToString().PadLeft(10, ' ') + State.Clipboard.GetRight().ToString().PadLeft(10, ' ') + State.Clipboard.GetLeft().ToString().PadLeft(10, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358443));
-			streamWriter.WriteLine(Enumerable.Count(State.Model.AllElements).ToString().PadLeft(5, ' ') + Enumerable.Count(State.Model.Cells).ToString().PadLeft(5, ' ') + State.Model.Results.Count.ToString().PadLeft(5, ' '));
+			streamWriter.WriteLine(Enumerable.Count(State.ModelData.AllElements).ToString().PadLeft(5, ' ') + Enumerable.Count(State.ModelData.Cells).ToString().PadLeft(5, ' ') + State.ModelData.Results.Count.ToString().PadLeft(5, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358354));
-			streamWriter.WriteLine((State.Layers[layerIndex].CountTemperatureLoads()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].CountProcessLoads()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].CountTemperatureRestraints()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].CountFlowRestraints()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].CountInitialConditions()).ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' ') + 2.ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' '));
+			streamWriter.WriteLine((State.Layers[layerIndex].GetLeftCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetRightCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetTopCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetBottomCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetDepthCount()).ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' ') + 2.ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' '));
 			// A zero Range.X falls back to Range.Y.
-			float rangeValue = State.Layers[layerIndex].Range.X;
-			if (State.Layers[layerIndex].Range.X == 0f)
+			float rangeValue = State.Layers[layerIndex].Origin.X;
+			if (State.Layers[layerIndex].Origin.X == 0f)
 			{
-				rangeValue = State.Layers[layerIndex].Range.Y;
+				rangeValue = State.Layers[layerIndex].Origin.Y;
 			}
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358589));
-			streamWriter.WriteLine(State.Layers[layerIndex].GetInitialTemperature().ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Layers[layerIndex].GetPressure().First.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetPressure().Second.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetVoltage().First.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetVoltage().Second.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetOutputSteps().Count.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetOutputSteps().Interval.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetTimeSteps().Count.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetTimeSteps().Interval.ToString().PadLeft(5, ' ') + rangeValue.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' '));
+			streamWriter.WriteLine(State.Layers[layerIndex].GetThreshold().ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Layers[layerIndex].GetLowerDimension().X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetLowerDimension().Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetUpperDimension().X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetUpperDimension().Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + State.Layers[layerIndex].GetUpperRange().Row.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetUpperRange().Column.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetLowerRange().Row.ToString().PadLeft(5, ' ') + State.Layers[layerIndex].GetLowerRange().Column.ToString().PadLeft(5, ' ') + rangeValue.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358691));
 			streamWriter.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex.ToString() + runIndex.ToString() + ResourceStringCache.GetString(123355268));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123385246));
@@ -102,14 +102,14 @@ public sealed class ReportWriter
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358007));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358157));
 			streamWriter.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex.ToString() + runIndex.ToString() + ResourceStringCache.GetString(123358907));
-			foreach (AnalysisResult result in State.Model.Results)
+			foreach (AnalysisResult result in State.ModelData.Results)
 			{
 				// A set holds each free cell number only once, even when a cell appears in several
 				// loads; only cells whose grid Constraint is 0 are counted.
 				var freeCells = new HashSet<int>();
 				foreach (Cell cell in result.Loads)
 				{
-					if (State.Model.CellGrid[cell.Row][cell.Column].BoundaryFlag == 0)
+					if (State.ModelData.CellGrid[cell.Row][cell.Column].BoundaryFlag == 0)
 					{
 						freeCells.Add(cell.Number);
 					}
@@ -175,7 +175,7 @@ public sealed class ReportWriter
 			double velocity = 0.0;
 			float fraction = 0.0f;
 			int rowNumber = 1;
-			for (int i = 0; i < State.Model.GroupCount; i++)
+			for (int i = 0; i < State.ModelData.GroupCount; i++)
 			{
 				// The samplers' carried state is reset before every group, so values never depend
 				// on the previous group.
@@ -185,21 +185,21 @@ public sealed class ReportWriter
 				ValueSampler2.ResetCarry();
 				// Elements are written from the last in each group to the first; the row number
 				// still counts up across all groups.
-				for (int index = Enumerable.Count(State.Model.ElementGroups[i]) - 1; index >= 0; index--)
+				for (int index = Enumerable.Count(State.ModelData.ElementGroups[i]) - 1; index >= 0; index--)
 				{
 					// Probabilities are updated before every element, so sampling always uses the
 					// current state.
 					ProbabilityController.UpdateProbability(State);
-					Element element = State.Model.ElementGroups[i][index];
+					Element element = State.ModelData.ElementGroups[i][index];
 					float preloadOffset = 0f;
-					if (State.Model.ElementGroups[i][index].Preload > 0f)
+					if (State.ModelData.ElementGroups[i][index].Preload > 0f)
 					{
 						// With a positive preload, the offset is ratio / (1 + ratio) * 10000; a
 						// ratio of 1 gives 5000, which is added to the sampled temperature before
 						// scaling.
-						preloadOffset = (State.ReportItems[element.MaterialIndex].GetRatio() / (1f + State.ReportItems[element.MaterialIndex].GetRatio())) * 1f * 10000f;
+						preloadOffset = (State.ReportItems[element.MaterialIndex].Minimum() / (1f + State.ReportItems[element.MaterialIndex].Minimum())) * 1f * 10000f;
 					}
-					if (!State.ReportItems[element.MaterialIndex].IsSeeded)
+					if (!State.ReportItems[element.MaterialIndex].IsEnabled)
 					{ 
 						// Temperature, pressure and velocity are multiplied by ZoomScale, while
 						// fraction is not; velocity is divided by 1000 and fraction by 100.
@@ -208,7 +208,7 @@ public sealed class ReportWriter
 						velocity = ValueSampler.SampleValue(freshRandom, element) / 1000f * State.ZoomScale;
 						fraction = ValueSampler2.SampleValue(freshRandom, element) / 100f;
 					}
-					else if (State.ReportItems[element.MaterialIndex].IsSeeded)
+					else if (State.ReportItems[element.MaterialIndex].IsEnabled)
 					{
 						temperature = (DistributionSampler2.SampleValue(seededRandom, element) + (double)preloadOffset) * State.ZoomScale;
 						pressure = DistributionSampler.SampleValue(seededRandom, element) * State.ZoomScale;
@@ -217,11 +217,11 @@ public sealed class ReportWriter
 					}
 					// The nodes are written in the order 1, 0, 3, 2, and the velocity value is
 					// written twice.
-					streamWriter.WriteLine(rowNumber++.ToString().PadLeft(5, ' ') + element.GetNodes()[1].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[0].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[3].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[2].Number.ToString().PadLeft(5, ' ') + State.ReportItems[element.MaterialIndex].GetTypeNumber().ToString().PadLeft(5, ' ') + temperature.ToString(ResourceStringCache.GetString(123385388)).PadLeft(10, ' ') + pressure.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + velocity.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + velocity.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + fraction.ToString(ResourceStringCache.GetString(123372602)).PadLeft(10, ' ') + element.GetGroupIndex().ToString().PadLeft(5, ' '));
+					streamWriter.WriteLine(rowNumber++.ToString().PadLeft(5, ' ') + element.GetNodes()[1].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[0].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[3].Number.ToString().PadLeft(5, ' ') + element.GetNodes()[2].Number.ToString().PadLeft(5, ' ') + State.ReportItems[element.MaterialIndex].Id().ToString().PadLeft(5, ' ') + temperature.ToString(ResourceStringCache.GetString(123385388)).PadLeft(10, ' ') + pressure.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + velocity.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + velocity.ToString(ResourceStringCache.GetString(123382140)).PadLeft(10, ' ') + fraction.ToString(ResourceStringCache.GetString(123372602)).PadLeft(10, ' ') + element.GetGroupIndex().ToString().PadLeft(5, ' '));
 				}
 			}
 			streamWriter.WriteLine(ResourceStringCache.GetString(123357340));
-			foreach (Cell cell in State.Model.Cells)
+			foreach (Cell cell in State.ModelData.Cells)
 			{
 				streamWriter.WriteLine(cell.Number.ToString().PadLeft(5, ' ') + cell.X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + cell.Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + cell.BoundaryFlag.ToString().PadLeft(5, ' ') + cell.Marker.ToString().PadLeft(5, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' '));
 			}

@@ -12,16 +12,16 @@ internal sealed class StartupSequence
     public static void RunStartupSteps()
     {
         GridStorage.Load(Project);
-        agz.lwg(Project);
+        SeriesSettingsStore.Load(Project);
         ElementFileStore.LoadElements(Project);
-        lq.fij(Project);
+        PointsFileStore.Load(Project);
         SeriesStorage.LoadSeries(Project);
         SaveFileStore.LoadWorkspace(Project);
         // The progress bar advances at fixed percentages between load steps.
         ZipExtractor.ProgressDialog.ProgressBar.Value = 50;
         SessionIO.LoadProject(Project, StringTable.Text01);
         ZipExtractor.ProgressDialog.ProgressBar.Value = 55;
-        xj.jey(Project, StringTable.Text01);
+        ExtraDataStore.Load(Project, StringTable.Text01);
         ZipExtractor.ProgressDialog.ProgressBar.Value = 60;
         ResultFileIO.LoadResults(Project);
         ZipExtractor.ProgressDialog.ProgressBar.Value = 80;
@@ -32,14 +32,14 @@ internal sealed class StartupSequence
 
         // Pending edges are put in node-number order after everything is loaded and before
         // segments are built from them.
-        Project.cew.PendingEdges = Project.cew.PendingEdges.OrderBy(t => t.NodeNumber).ToList();
+        Project.ModelData.PendingEdges = Project.ModelData.PendingEdges.OrderBy(t => t.NodeNumber).ToList();
 
         SegmentBuilder.BuildSegments();
         ViewFitter.FitViewToData();
         DrawingExporter.bxr(Project);
 
         // Redraw happens last so it shows the fully rebuilt state.
-        Project.cey.Refresh();
+        Project.InfoPanel.Refresh();
     }
 
     #endregion Transform

@@ -156,12 +156,12 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
             // GetData() into the text box. The check below must run after it so it can replace an
             // empty result. If the code equals the current index, for example 0 on a fresh form,
             // no event fires.
-            this.PresetComboBox.SelectedIndex = Store.ReportItems[EditIndex].GetVarCode();
+            this.PresetComboBox.SelectedIndex = Store.ReportItems[EditIndex].Order();
             // When the item has no data text, its numeric value is shown instead. For example,
             // empty data with value 2.5 shows "2.5".
-            if (Store.ReportItems[EditIndex].GetData() == string.Empty)
+            if (Store.ReportItems[EditIndex].Unit() == string.Empty)
             {
-                this.ValueTextBox.Text = Store.ReportItems[EditIndex].GetValue().ToString();
+                this.ValueTextBox.Text = Store.ReportItems[EditIndex].Scale().ToString();
             }
         }
         else
@@ -181,7 +181,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
             case 0:
                 if (EditIndex > -1)
                 {
-                    this.ValueTextBox.Text = Store.ReportItems[EditIndex].GetData();
+                    this.ValueTextBox.Text = Store.ReportItems[EditIndex].Unit();
                 }
                 break;
             case 1:
@@ -238,8 +238,8 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         {
             // The combo index is stored as the var code, so Load can restore it through
             // SelectedIndex.
-            ValueEditorForm.Host.CurrentItem.SetVarCode(PresetComboBox.SelectedIndex);
-            ValueEditorForm.Host.CurrentItem.SetData(this.ValueTextBox.Text);
+            ValueEditorForm.Host.CurrentItem.Order(PresetComboBox.SelectedIndex);
+            ValueEditorForm.Host.CurrentItem.Unit(this.ValueTextBox.Text);
             Close();
         }
     }
@@ -250,7 +250,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         // left by a preset or loaded from the item also asks.
         if ((this.ValueTextBox.Text != string.Empty))
         {
-            var answer = System.Windows.Forms.MessageBox.Show("¿desea descartar los cambios?", Messages.AppTitle, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
+            var answer = System.Windows.Forms.MessageBox.Show("¿desea descartar los cambios?", Messages.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
             if (answer == System.Windows.Forms.DialogResult.Yes)
             {
                 Close();
@@ -296,7 +296,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         }
         catch (ErrorCodeException ex)
         {
-            System.Windows.Forms.MessageBox.Show(ex.Message, Messages.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(ex.Message, Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             // The exception's code is used as a character offset and moves the caret there with
             // zero length. The call after this one gives the box focus so the caret is visible.
             ValueTextBox.Select(ex.GetCode(), 0);
@@ -305,7 +305,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         }
         catch (Exception ex)
         {
-            System.Windows.Forms.MessageBox.Show(ex.Message, Messages.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(ex.Message, Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             return false;
         }
     }
