@@ -108,7 +108,7 @@ internal sealed partial class CalculationRunner {
             Dialog.Close();
             MainForm.Renderer.Select(0);
             MainForm.Canvas.Invalidate();
-            MainForm.GraphPanelView.Plot.Invalidate();
+            MainForm.GraphPanelView.zedGraph.Invalidate();
         }
 
         // The index and coordinate data are rebuilt after every run, whether or not the dialog was

@@ -570,7 +570,7 @@ public sealed class ModelWorkspace : UserControl
                 this.BlockTabControl.Enabled = false;
             }
 
-            Context.GraphPanelView.UpdateSelection();
+            Context.GraphPanelView.LoadCurves();
             Context.GraphPanelView.Dock = DockStyle.Fill;
             Context.SplitterCharts.Panel2.Controls.Add(Context.GraphPanelView);
             Context.SplitterCharts.Panel2Collapsed = false;
@@ -598,7 +598,7 @@ public sealed class ModelWorkspace : UserControl
             CursorOverlay.DisableCursor();
             // Detaches the canvas mouse handler from the editor panel. Removing a handler that was
             // never attached does nothing.
-            Context.Canvas.MouseDown -= new MouseEventHandler(Context.GraphPanelView.UpdateSelection);
+            Context.Canvas.MouseDown -= new MouseEventHandler(Context.GraphPanelView.OnGraphMouseDown);
             Context.SplitterCharts.Panel2.Controls.Remove(Context.GraphPanelView);
             Context.SplitterCharts.Panel2.Controls.Clear();
             Context.SplitterCharts.Panel2Collapsed = true;

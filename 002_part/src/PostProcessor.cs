@@ -118,7 +118,7 @@ public sealed partial class PostProcessor
         UpdateSummaries();
         if (mainForm.Toolbar.IsHistoryPanelOpen)
         {
-            mainForm.History.fal();
+            mainForm.History.LoadCurves();
         }
         mainForm.Renderer.fqa(mainForm.TabControl.SelectedIndex);
     }

@@ -72,7 +72,7 @@ internal sealed partial class StatisticsCalculator
                     Chart.ModelData.Edges.Add(p);
                     // A HashSet holds one entry per distinct coordinate. Two cells at the same
                     // point therefore count once here but twice in Edges.
-                    Chart.ModelData.UniquePoints.Add(p.ToPointF());
+                    Chart.ModelData.UniquePoints.Add(p.GetPoint());
 
                     // min max of active cells
                     if (Chart.ModelData.XScale < p.X) { Chart.ModelData.XScale = p.X; }
