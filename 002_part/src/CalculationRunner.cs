@@ -106,7 +106,7 @@ internal sealed partial class CalculationRunner {
     private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
         if (ShowProgress) {
             Dialog.Close();
-            MainForm.Renderer.Select(0);
+            MainForm.Renderer.ShowPage(0);
             MainForm.Canvas.Invalidate();
             MainForm.GraphPanelView.zedGraph.Invalidate();
         }

@@ -114,7 +114,7 @@ public sealed partial class RibbonPanel : UserControl {
 		ModelPart.SetItemValue(0, ToolKind.Grid, false, 100);
 		ModelPart.SetItemValue(0, ToolKind.Block, true, 100);
 		ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-		MainWindow.Renderer.fqa(0);
+		MainWindow.Renderer.ShowPage(0);
 		GridOverlay.ShowNodes = true;
 		MainWindow.Canvas.Invalidate();
 
@@ -204,7 +204,7 @@ public sealed partial class RibbonPanel : UserControl {
 		ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
 		MainWindow.PolylineModeItem.Checked = true;
 		MainWindow.ShowSelectionItem.Checked = false;
-		MainWindow.Renderer.fqa(0);
+		MainWindow.Renderer.ShowPage(0);
 
 		GridOverlay.ShowNodes = false;
 		MainWindow.Canvas.Invalidate();
