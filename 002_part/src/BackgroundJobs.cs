@@ -36,7 +36,7 @@ internal sealed class BackgroundJobs
 		// The operation classes read their editor from static fields, so these must be set before
 		// the worker starts.
 		CellSplitter.Workspace = BackgroundJobs.Editor;
-		TopOps.Editor = BackgroundJobs.Editor;
+		TopOps.State = BackgroundJobs.Editor;
 		ProfileOps.Editor = BackgroundJobs.Editor;
 		LevelAdjuster.Model = BackgroundJobs.Editor;
 		BedrockOps.Editor = BackgroundJobs.Editor;
@@ -162,7 +162,7 @@ internal sealed class BackgroundJobs
 					}
 				case BackgroundJobs.WorkMode.Top:
 					{
-						TopOps.Apply();
+						TopOps.AlignRows();
 						break;
 					}
 				case BackgroundJobs.WorkMode.Bottom:
@@ -241,7 +241,7 @@ internal sealed class BackgroundJobs
 		BackgroundJobs.Editor.UpdateTabMenus(0);
 		// SelectionPoints was emptied after the last shape, so this passes an empty point list to
 		// the select tool.
-		BackgroundJobs.Editor.SelectTool.Points = BackgroundJobs.Editor.SelectionPoints;
+		BackgroundJobs.Editor.SelectTool.PendingPoints = BackgroundJobs.Editor.SelectionPoints;
 		BackgroundJobs.Editor.SelectionPoints = new List<PointF>();
 		BackgroundJobs.progressDialog.Close();
 	}

@@ -153,7 +153,7 @@ internal sealed class DataImporter
                                     }
                                     catch
                                     {
-                                        if (Document.Toolbar.amv)
+                                        if (Document.Toolbar.IsDetailPanelOpen)
                                         {
                                             Document.GraphView.igk.Invoke((Action)delegate { nl.fcv(i); });
                                         }
@@ -189,7 +189,7 @@ internal sealed class DataImporter
 
                 // The mean-only mode skips all derived curves; otherwise both the buffer 4 and
                 // buffer 13 columns get a damped mean, deviation bands and spectral series.
-                if (Document.ModelData.fya != nf.Average)
+                if (Document.ModelData.fya != Statistics.position.Average)
                 {
                     List<float> frq = new List<float>();
                     List<float> hvs = new List<float>();

@@ -182,11 +182,11 @@ public sealed class ExpressionEditorForm : Form
 		evaluator.Weight = 1f;
 		// The function and constant callbacks are registered before the parse, because the parse
 		// resolves names as it goes and needs both of them in place.
-		parser.jqs(new ExpressionParser.ValidatorCallbackOne(evaluator.EvaluateFunction));
-		parser.jqs(new ExpressionParser.NameResolver(evaluator.EvaluateConstant));
+		parser.AddVariableHandler(new ExpressionParser.NameResolver(evaluator.EvaluateFunction));
+		parser.AddFunctionHandler(new ExpressionParser.ValidatorCallbackOne(evaluator.EvaluateConstant));
 		try
 		{
-			parser.jqs(this.ExpressionBox.Text);
+			parser.Evaluate(this.ExpressionBox.Text);
 			return true;
 		}
 		catch (ErrorCodeException error)

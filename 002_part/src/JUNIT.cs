@@ -91,8 +91,8 @@ public static class ValueSampler
 
             ExpressionParser parser;
             parser = new ExpressionParser();
-            parser.Register(new ExpressionParser.ValidatorCallbackOne(evaluator.EvaluateFunction));
-            parser.Register(new ExpressionParser.NameResolver(evaluator.EvaluateConstant));
+            parser.AddVariableHandler(new ExpressionParser.NameResolver(evaluator.EvaluateFunction));
+            parser.AddFunctionHandler(new ExpressionParser.ValidatorCallbackOne(evaluator.EvaluateConstant));
             value = (float)parser.Evaluate(variable.Unit());
         }
         // An Indeterminate ExportState evaluates the Description expression instead. Its result is
@@ -120,8 +120,8 @@ public static class ValueSampler
 
             ExpressionParser exportParser;
             exportParser = new ExpressionParser();
-            exportParser.Register(new ExpressionParser.ValidatorCallbackOne(exportEvaluator.EvaluateFunction));
-            exportParser.Register(new ExpressionParser.NameResolver(exportEvaluator.EvaluateConstant));
+            exportParser.AddVariableHandler(new ExpressionParser.NameResolver(exportEvaluator.EvaluateFunction));
+            exportParser.AddFunctionHandler(new ExpressionParser.ValidatorCallbackOne(exportEvaluator.EvaluateConstant));
             value = (float)exportParser.Evaluate(variable.Description());
             value = value * value * variable.Mean() / 9.81f;
         }
@@ -888,7 +888,7 @@ internal static class PointTool
                 ModelPart.SetItemValue(0, ToolKind.Polyline, false, 100);
                 mainForm.PolylineModeItem.Checked = false;
                 PolygonSelector.Deactivate();
-                mainForm.MeasureToolState.Reset();
+                mainForm.MeasureToolState.UncheckOtherTools(null);
                 mainForm.Canvas.Invalidate();
             }
         }

@@ -342,7 +342,7 @@ public sealed partial class PolygonEditForm : Form
             // snapping to reproduce the same coordinates.
             if (CurrentShape.Points.Count > 1 && Document.CursorWorldPoint == CurrentShape.Points[0])
             {
-                Document.SelectTool.FinishShape();
+                Document.SelectTool.Undo();
             }
         }
     }
@@ -353,8 +353,8 @@ public sealed partial class PolygonEditForm : Form
         // handlers then read the snapped position from CursorWorldPoint.
         if (Document.IsOrthogonalMode && ActiveSelection.Current != null)
         {
-            Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
-            Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
+            Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
+            Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
         }
         ((Control) Document.Canvas).Invalidate();
     }
@@ -506,8 +506,8 @@ public sealed partial class PolygonEditForm : Form
         {
             if (Document.IsOrthogonalMode && ActiveSelection.Current != null)
             {
-                Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
-                Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
+                Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
+                Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
             }
             CurrentShape.Points[SelectedPointIndex] = Document.CursorWorldPoint;
             if (CurrentShape.IsClosed)

@@ -34,11 +34,11 @@ public sealed partial class PostProcessor
             return;
         }
         region = new RectangleF();
-        region.X = mainForm.ViewPresets[index].ect;
-        region.Y = mainForm.ViewPresets[index].ecu;
-        region.Width = mainForm.ViewPresets[index].ecv;
-        region.Height = mainForm.ViewPresets[index].ecw;
-        selectedNames = mainForm.ViewPresets[index].ecx;
+        region.X = mainForm.ViewPresets[index].X;
+        region.Y = mainForm.ViewPresets[index].Y;
+        region.Width = mainForm.ViewPresets[index].Width;
+        region.Height = mainForm.ViewPresets[index].Height;
+        selectedNames = mainForm.ViewPresets[index].Names;
         // Grows the region by 1 on every side, so the width and height each grow by 2.
         region.Inflate(1f, 1f);
         worker = new BackgroundWorker();
@@ -92,7 +92,7 @@ public sealed partial class PostProcessor
         StatisticsCalculator.UpdateStatistics();
         UpdateSummaries();
         form.IsRegionFiltered = false;
-        form.Renderer.fqa(form.TabControl.SelectedIndex);
+        form.Renderer.ShowPage(form.TabControl.SelectedIndex);
     }
 
     /// <summary>
@@ -116,11 +116,11 @@ public sealed partial class PostProcessor
     {
         StatisticsCalculator.UpdateStatistics();
         UpdateSummaries();
-        if (mainForm.Toolbar.amw)
+        if (mainForm.Toolbar.IsHistoryPanelOpen)
         {
-            mainForm.History.fal();
+            mainForm.History.LoadCurves();
         }
-        mainForm.Renderer.fqa(mainForm.TabControl.SelectedIndex);
+        mainForm.Renderer.ShowPage(mainForm.TabControl.SelectedIndex);
     }
 
     private static void UpdateSummaries()

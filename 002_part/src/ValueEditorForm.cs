@@ -287,11 +287,11 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         myMSG.Speed = 1f;
         // Both callbacks must be registered before Parse, so that function and constant names in
         // the text can be resolved.
-        myRAH.Register(new ExpressionParser.ValidatorCallbackOne(myMSG.EvaluateFunction));
-        myRAH.Register(new ExpressionParser.NameResolver(myMSG.EvaluateConstant));
+        myRAH.AddVariableHandler(new ExpressionParser.NameResolver(myMSG.EvaluateFunction));
+        myRAH.AddFunctionHandler(new ExpressionParser.ValidatorCallbackOne(myMSG.EvaluateConstant));
         try
         {
-            myRAH.Parse(this.ValueTextBox.Text);
+            myRAH.Evaluate(this.ValueTextBox.Text);
             return true;
         }
         catch (ErrorCodeException ex)
