@@ -229,7 +229,7 @@ public sealed partial class AnalysisForm : Form
 	{
 		checked
 		{
-			Parallel.For(0, this.mainForm.ModelData.fxq, new Action<int>(this.RestoreLayerPositions));
+			Parallel.For(0, this.mainForm.ModelData.Height, new Action<int>(this.RestoreLayerPositions));
 		}
 		this.mainForm.StepIndices = MeshBuilder.BuildIndexAndCoords();
 		this.mainForm.YValues = MeshBuilder.BuildMarkedPointCoords();
@@ -324,13 +324,13 @@ public sealed partial class AnalysisForm : Form
 	{
 		PointsContext context = new PointsContext();
 		context.form = this;
-		this.originalPoints = new PointF[this.mainForm.ModelData.fxq][];
+		this.originalPoints = new PointF[this.mainForm.ModelData.Height][];
 		checked
 		{
 			context.initialPoint = new PointF(float.MinValue, float.MinValue);
-			Parallel.For(0, this.mainForm.ModelData.fxq, new Action<int>(context.FillOriginalPoints));
-			this.referencePoints = new PointF[this.mainForm.ModelData.fxq][];
-			Parallel.For(0, this.mainForm.ModelData.fxq, new Action<int>(context.FillReferencePoints));
+			Parallel.For(0, this.mainForm.ModelData.Height, new Action<int>(context.FillOriginalPoints));
+			this.referencePoints = new PointF[this.mainForm.ModelData.Height][];
+			Parallel.For(0, this.mainForm.ModelData.Height, new Action<int>(context.FillReferencePoints));
 			this.totalTime = (float)this.stepCount * this.mainForm.Layers[this.layerIndex].GetThreshold();
 			int num = this.modeComboBox.SelectedIndex;
 			if (num != 1)
@@ -423,8 +423,8 @@ public sealed partial class AnalysisForm : Form
 			ComputeContext context = new ComputeContext();
 			context.owner = this;
 			context.seriesIndex = curFrame;
-			context.allSeries = this.mainForm.ModelData.fyj;
-			Parallel.For(0, this.mainForm.ModelData.fxq, new Action<int>(context.ApplyFrame));
+			context.allSeries = this.mainForm.ModelData.EdgesByLayer;
+			Parallel.For(0, this.mainForm.ModelData.Height, new Action<int>(context.ApplyFrame));
 			this.mainForm.StepIndices = MeshBuilder.BuildIndexAndCoords();
 			this.mainForm.YValues = MeshBuilder.BuildMarkedPointCoords();
 			this.mainForm.Canvas.Invalidate();
@@ -438,7 +438,7 @@ public sealed partial class AnalysisForm : Form
 			bool flag = curFrame > 0;
 			if (flag)
 			{
-				Parallel.ForEach<Cell>(this.mainForm.ModelData.fyl, delegate(Cell obj)
+				Parallel.ForEach<Cell>(this.mainForm.ModelData.Edges, delegate(Cell obj)
 				{
 					obj.X = (float)this.originalPoints[curFrame][obj.Column].X;
 					obj.Y = (float)this.originalPoints[curFrame][obj.Column].Y;
@@ -939,10 +939,10 @@ public sealed partial class AnalysisForm : Form
 		checked
 		{
 			int num = 0;
-			while (num < this.mainForm.ModelData.fyj[layer].Count<Cell>())
+			while (num < this.mainForm.ModelData.EdgesByLayer[layer].Count<Cell>())
 			{
-				this.mainForm.ModelData.fyj[layer][num].X = (float)this.originalPoints[layer][num].X;
-				this.mainForm.ModelData.fyj[layer][num].Y = (float)this.originalPoints[layer][num].Y;
+				this.mainForm.ModelData.EdgesByLayer[layer][num].X = (float)this.originalPoints[layer][num].X;
+				this.mainForm.ModelData.EdgesByLayer[layer][num].Y = (float)this.originalPoints[layer][num].Y;
 				num++;
 			}
 		}

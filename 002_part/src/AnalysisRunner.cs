@@ -40,7 +40,7 @@ public sealed class AnalysisRunner
         worker.WorkerReportsProgress = true;
         progressValue = 0f;
         // Adds to the previous total instead of resetting it, so totalWork grows with every run.
-        totalWork = totalWork + 2 * mainForm.ModelData.fxs * mainForm.ModelData.fxt;
+        totalWork = totalWork + 2 * mainForm.ModelData.RightMargin * mainForm.ModelData.TopMargin;
         worker.RunWorkerAsync();
         progressDialog = new ProgressDialog(ResourceStringCache.GetString(123385760));
         // ShowDialog blocks until the completion handler closes the dialog.

@@ -51,17 +51,17 @@ internal sealed partial class ArrowOverlay {
 				// The arrow length on screen is the cell's vector times this scale, so the zoom
 				// stretches every arrow by the same factor.
 				scale = GeometryHelper.ToWorld(10000f) * zoom;
-				Host.NodeTable = new string[Host.ModelData.fxq][];
+				Host.NodeTable = new string[Host.ModelData.Height][];
 				// Parallel.For returns only after every row has been processed, so the per-row
 				// work is finished before the drawing loop below runs.
-				System.Threading.Tasks.Parallel.For(0, Host.ModelData.fxq, RowWorker.Body ?? (RowWorker.Body = new System.Action<int>(RowWorker.Instance.ProcessRow)));
-			for (row = 0; row < Host.ModelData.fxq; row++) {
-				for (col = 0; col < System.Linq.Enumerable.Count<Cell>((System.Collections.Generic.IEnumerable<Cell>)Host.ModelData.fyj[row]); col++) {
-					if (Host.ModelData.fyj[row][col].IsActive) {
-							origin = new System.Drawing.PointF(Host.ModelData.fyj[row][col].X, 
-							Host.ModelData.fyj[row][col].Y);
-							tip = new System.Drawing.PointF(origin.X + scale * Host.ModelData.fyj[row][col].ldt, 
-							origin.Y + scale * Host.ModelData.fyj[row][col].ldw);
+				System.Threading.Tasks.Parallel.For(0, Host.ModelData.Height, RowWorker.Body ?? (RowWorker.Body = new System.Action<int>(RowWorker.Instance.ProcessRow)));
+			for (row = 0; row < Host.ModelData.Height; row++) {
+				for (col = 0; col < System.Linq.Enumerable.Count<Cell>((System.Collections.Generic.IEnumerable<Cell>)Host.ModelData.EdgesByLayer[row]); col++) {
+					if (Host.ModelData.EdgesByLayer[row][col].IsActive) {
+							origin = new System.Drawing.PointF(Host.ModelData.EdgesByLayer[row][col].X, 
+							Host.ModelData.EdgesByLayer[row][col].Y);
+							tip = new System.Drawing.PointF(origin.X + scale * Host.ModelData.EdgesByLayer[row][col].ldt, 
+							origin.Y + scale * Host.ModelData.EdgesByLayer[row][col].ldw);
 							System.Drawing.PointF headBase;
 							headBase = default(System.Drawing.PointF);
 							wingA = default(System.Drawing.PointF);

@@ -12,13 +12,13 @@ internal sealed class CellPainter
     /// </summary>
     public static void PaintCells(int index, int column, int row)
     {
-        Parallel.For(0, Model.ModelData.fxo,
+        Parallel.For(0, Model.ModelData.Width,
         delegate(int i)
         {
-                Parallel.For(0, Model.ModelData.fyh[i].Count,
+                Parallel.For(0, Model.ModelData.NodesByLayer[i].Count,
                 delegate(int j)
                     {
-                        Model.ModelData.fyh[i][j].MaterialIndex = index;
+                        Model.ModelData.NodesByLayer[i][j].MaterialIndex = index;
                     });
         });
 
@@ -32,10 +32,10 @@ internal sealed class CellPainter
     /// </summary>
     public static void PaintRow(int index)
     {
-        Parallel.For(0, Model.ModelData.fxo,
+        Parallel.For(0, Model.ModelData.Width,
         delegate(int i)
         {
-                 Model.ModelData.fyh[i][index].MaterialIndex = -1;
+                 Model.ModelData.NodesByLayer[i][index].MaterialIndex = -1;
             });
 
         Model.Canvas.Invalidate();
@@ -49,7 +49,7 @@ internal sealed class CellPainter
     public static void HighlightCell(int index, int column, int row)
     {
         PaintRow(index);
-        StochasticVariable kca = Model.ReportItems[Model.ModelData.fyh[column][row].MaterialIndex];
+        StochasticVariable kca = Model.ReportItems[Model.ModelData.NodesByLayer[column][row].MaterialIndex];
         // Forces alpha to 255 and keeps the colour's RGB.
         kca.Color(Color.FromArgb(255, kca.Color()));
         Model.Canvas.Invalidate();

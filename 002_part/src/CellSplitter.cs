@@ -42,14 +42,14 @@ internal sealed class CellSplitter
         }
 
 
-        for (pqu=0; pqu<Workspace.ModelData.fxo; pqu++)
+        for (pqu=0; pqu<Workspace.ModelData.Width; pqu++)
         {
             // The rebuilt bucket. Each element is added first and may later be swapped for its two
             // halves through Detach and Attach.
             mueope = new System.Collections.Generic.List<Element>();
-            for (pqv = 0; pqv < Workspace.ModelData.fyh[pqu].Count(); pqv++)
+            for (pqv = 0; pqv < Workspace.ModelData.NodesByLayer[pqu].Count(); pqv++)
             {
-                Element numo = Workspace.ModelData.fyh[pqu][pqv];
+                Element numo = Workspace.ModelData.NodesByLayer[pqu][pqv];
                 // Flags are reset per element so results from the previous element do not leak
                 // into this split decision.
                 nujoju = null;
@@ -215,14 +215,14 @@ internal sealed class CellSplitter
                                 // regions.
                                 if ((RandomizeColors && pqb != pqc))
                                 {
-                                    Workspace.ModelData.fyj[pqu].Add(nujoju);
+                                    Workspace.ModelData.EdgesByLayer[pqu].Add(nujoju);
                                     numo.Detach(mueope);
                                     kwy.Attach(mueope);
                                     elj.Attach(mueope);
                                 }
                                 else if (!RandomizeColors)
                                 {
-                                    Workspace.ModelData.fyj[pqu].Add(nujoju);
+                                    Workspace.ModelData.EdgesByLayer[pqu].Add(nujoju);
                                     numo.Detach(mueope);
                                     kwy.Attach(mueope);
                                     elj.Attach(mueope);
@@ -293,14 +293,14 @@ internal sealed class CellSplitter
                             {
                                 if ((RandomizeColors && pqb != pqc))
                                 {
-                                    Workspace.ModelData.fyj[pqu].Add(nujoju);
+                                    Workspace.ModelData.EdgesByLayer[pqu].Add(nujoju);
                                     numo.Detach(mueope);
                                     nujouo.Attach(mueope);
                                     nujop.Attach(mueope);
                                 }
                                 else if (!RandomizeColors)
                                 {
-                                    Workspace.ModelData.fyj[pqu].Add(nujoju);
+                                    Workspace.ModelData.EdgesByLayer[pqu].Add(nujoju);
                                     numo.Detach(mueope);
                                     nujouo.Attach(mueope);
                                     nujop.Attach(mueope);
@@ -338,8 +338,8 @@ internal sealed class CellSplitter
 
             // Swaps in the rebuilt bucket only after the inner loop, so the loop never iterates a
             // list it is changing. The bucket's new nodes are then sorted by hsz.
-            Workspace.ModelData.fyh[pqu] = mueope;
-            Workspace.ModelData.fyj[pqu] = Workspace.ModelData.fyj[pqu].OrderBy(p => p.hsz).ToList();
+            Workspace.ModelData.NodesByLayer[pqu] = mueope;
+            Workspace.ModelData.EdgesByLayer[pqu] = Workspace.ModelData.EdgesByLayer[pqu].OrderBy(p => p.hsz).ToList();
 
         }
 
@@ -479,12 +479,12 @@ internal sealed class CellSplitter
         Element numo;
         List<Element> mueope;
 
-        for (pqu = 0; pqu < Workspace.ModelData.fxo; pqu++)
+        for (pqu = 0; pqu < Workspace.ModelData.Width; pqu++)
         {
             mueope = new List<Element>();
-            for (pqv = 0; pqv < Workspace.ModelData.fyh[pqu].Count(); pqv++)
+            for (pqv = 0; pqv < Workspace.ModelData.NodesByLayer[pqu].Count(); pqv++)
             {
-                numo = Workspace.ModelData.fyh[pqu][pqv];
+                numo = Workspace.ModelData.NodesByLayer[pqu][pqv];
 
                 // Back-references are added for every element before the inside test, whether or
                 // not the element is moved.
@@ -500,9 +500,9 @@ internal sealed class CellSplitter
                 }
 
             }
-            Workspace.ModelData.fyh[pqu] = mueope;
-            // After the bucket changes, fyi is kept sorted by Offset.
-            Workspace.ModelData.fyi[pqu] = Workspace.ModelData.fyi[pqu].OrderBy(p => p.Offset).ToList();
+            Workspace.ModelData.NodesByLayer[pqu] = mueope;
+            // After the bucket changes, NodesByGroup is kept sorted by Offset.
+            Workspace.ModelData.NodesByGroup[pqu] = Workspace.ModelData.NodesByGroup[pqu].OrderBy(p => p.Offset).ToList();
         }
 
     }
@@ -532,12 +532,12 @@ internal sealed class CellSplitter
         Element numo;
         List<Element> mueope;
 
-        for (pqu = 0; pqu < Workspace.ModelData.fxo; pqu++)
+        for (pqu = 0; pqu < Workspace.ModelData.Width; pqu++)
         {
             mueope = new List<Element>();
-            for (pqv = 0; pqv < Workspace.ModelData.fyh[pqu].Count(); pqv++)
+            for (pqv = 0; pqv < Workspace.ModelData.NodesByLayer[pqu].Count(); pqv++)
             {
-                numo = Workspace.ModelData.fyh[pqu][pqv];
+                numo = Workspace.ModelData.NodesByLayer[pqu][pqv];
 
                 NeighborLinker.AddBackReferences(numo);
 
@@ -550,8 +550,8 @@ internal sealed class CellSplitter
                     mueope.Add(numo);
                 }
             }
-            Workspace.ModelData.fyh[pqu] = mueope;
-            Workspace.ModelData.fyi[pqu] = Workspace.ModelData.fyi[pqu].OrderBy(p => p.Offset).ToList();
+            Workspace.ModelData.NodesByLayer[pqu] = mueope;
+            Workspace.ModelData.NodesByGroup[pqu] = Workspace.ModelData.NodesByGroup[pqu].OrderBy(p => p.Offset).ToList();
         }
 
     }

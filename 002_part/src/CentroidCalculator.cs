@@ -9,12 +9,12 @@ internal sealed class CentroidCalculator {
     }
 
     /// <summary>
-    /// Recomputes Center for every element in fyh, including unplaced ones.
+    /// Recomputes Center for every element in NodesByLayer, including unplaced ones.
     /// </summary>
     public static void UpdateCentroids() {
-        for (int i = 0; i < WorkspaceRef.ModelData.fxo; i++) {
-            for (int j = 0; j < System.Linq.Enumerable.Count<Element>(WorkspaceRef.ModelData.fyh[i]); j++) {
-                WorkspaceRef.ModelData.fyh[i][j].Center = CentroidCalculator.ComputeCentroid(WorkspaceRef.ModelData.fyh[i][j]);
+        for (int i = 0; i < WorkspaceRef.ModelData.Width; i++) {
+            for (int j = 0; j < System.Linq.Enumerable.Count<Element>(WorkspaceRef.ModelData.NodesByLayer[i]); j++) {
+                WorkspaceRef.ModelData.NodesByLayer[i][j].Center = CentroidCalculator.ComputeCentroid(WorkspaceRef.ModelData.NodesByLayer[i][j]);
             }
         }
     }

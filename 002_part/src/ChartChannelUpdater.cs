@@ -75,7 +75,7 @@ internal sealed class ChartChannelUpdater
         {
             // The index is used before the -1 check on the next line, so an Index of -1 throws here
             // and ends up in the catch below.
-            var selected = xma1.ModelData.fyn[Convert.ToInt32(xoo.PaneState.Index)].Number;
+            var selected = xma1.ModelData.PendingEdges[Convert.ToInt32(xoo.PaneState.Index)].Number;
             // Only a non-negative Index triggers a full data load.
             if (xoo.PaneState.Index > -1) DataImporter.StartFullLoad(xoo.PaneState.Index, xb, ResourceStringCache.GetString(123441509), true);
             CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);

@@ -76,8 +76,8 @@ internal sealed class LevelAdjuster
         float z;
         int div;
 
-        // Visits each of the fxq patches in turn.
-        for (n_patch = 0; n_patch < Model.ModelData.fxq; n_patch++)
+        // Visits each of the Height patches in turn.
+        for (n_patch = 0; n_patch < Model.ModelData.Height; n_patch++)
         {
             div = -1;
             z = float.MaxValue;
@@ -85,11 +85,11 @@ internal sealed class LevelAdjuster
 
             // Walks from the end of the list, so z takes the lcu of the last entry and last ends
             // at index 0. div ends at Count - 1, the number of steps between entries.
-            for (i = Model.ModelData.fyj[n_patch].Count() - 1; i >= 0; i--)
+            for (i = Model.ModelData.EdgesByLayer[n_patch].Count() - 1; i >= 0; i--)
             {
                 div++;
                 if (z == float.MaxValue)
-                    z = Model.ModelData.fyj[n_patch][i].Y;
+                    z = Model.ModelData.EdgesByLayer[n_patch][i].Y;
 
                 last = i;
             }
@@ -103,14 +103,14 @@ internal sealed class LevelAdjuster
                     // Example: z = 10, target Y = 4 and four entries (div = 3) give delta = 2, so
                     // the levels become 10, 8, 6 and 4 going from the last entry to the first.
                     float delta = (z - r.Point.Y) / div;
-                    for (int j = Model.ModelData.fyj[n_patch].Count() - 1; j >= 0; j--)
-                        Model.ModelData.fyj[n_patch][j].Y = z - delta * (Model.ModelData.fyj[n_patch].Count() - 1 - j);
+                    for (int j = Model.ModelData.EdgesByLayer[n_patch].Count() - 1; j >= 0; j--)
+                        Model.ModelData.EdgesByLayer[n_patch][j].Y = z - delta * (Model.ModelData.EdgesByLayer[n_patch].Count() - 1 - j);
                     break;
                 }
             }
 
             // The entry at index 0 is flagged whether or not a constraint was applied.
-            Model.ModelData.fyj[n_patch][last].IsLocked = true;
+            Model.ModelData.EdgesByLayer[n_patch][last].IsLocked = true;
         }
 
         // Centroids depend on the levels, so they are recomputed after every patch has been

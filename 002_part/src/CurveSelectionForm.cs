@@ -162,7 +162,7 @@ public sealed class CurveSelectionForm : Form
 
         // Adds one list entry per data index, all in the "(DataIndex)" group. fListItem itself is
         // never added.
-        for (fIndex = 0; fIndex < Source.ModelData.fyn.Count; fIndex++)
+        for (fIndex = 0; fIndex < Source.ModelData.PendingEdges.Count; fIndex++)
         {
             fListItem.Text = "(DataIndex)"+ (fIndex+1);
             listView1.Items.Add(new ListViewItem(new string[] { "(DataIndex)" + (fIndex + 1) }, fListGroup));

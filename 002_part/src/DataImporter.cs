@@ -66,7 +66,7 @@ internal sealed class DataImporter
     /// </summary>
     static void FullLoad_DoWork(object sender, DoWorkEventArgs e)
     {
-        int seriesIndex = Document.ModelData.fyn[System.Convert.ToInt32(e.Argument)].Number;
+        int seriesIndex = Document.ModelData.PendingEdges[System.Convert.ToInt32(e.Argument)].Number;
 
         int j = 0;
         int total = 0;
@@ -132,7 +132,7 @@ internal sealed class DataImporter
                                 // pair per series, every column exactly 10 characters; with 3
                                 // series that is 7 columns, 70 characters. A shorter row makes
                                 // Substring throw.
-                                int ncol = (2 * Document.ModelData.fyn.Count()) + 1;
+                                int ncol = (2 * Document.ModelData.PendingEdges.Count()) + 1;
                                 foreach (string line in lines)
                                 {
                                     var hvs = new List<string>();
@@ -189,7 +189,7 @@ internal sealed class DataImporter
 
                 // The mean-only mode skips all derived curves; otherwise both the buffer 4 and
                 // buffer 13 columns get a damped mean, deviation bands and spectral series.
-                if (Document.ModelData.fya != nf.Average)
+                if (Document.ModelData.Kind != nf.Average)
                 {
                     List<float> frq = new List<float>();
                     List<float> hvs = new List<float>();
@@ -342,7 +342,7 @@ internal sealed class DataImporter
 
                             lines = File.ReadAllLines(file).ToList();
                             var words = lines[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList();
-                            int selectedCol = words.FindIndex(item => item == Document.ModelData.fyn[i].Number.ToString());
+                            int selectedCol = words.FindIndex(item => item == Document.ModelData.PendingEdges[i].Number.ToString());
 
                             if (selectedCol > -1)
                             {

@@ -110,7 +110,7 @@ public sealed class DistributionSampler2
 			carryOver = upper - lower;
 			// The chain breaks to zero when the previous element in the same kind has a different
 			// material; the first role has no predecessor and keeps the value.
-			if (element.Role - 1 >= 0 && element.MaterialIndex != Model.ModelData.fyh[element.Kind][element.Role - 1].MaterialIndex)
+			if (element.Role - 1 >= 0 && element.MaterialIndex != Model.ModelData.NodesByLayer[element.Kind][element.Role - 1].MaterialIndex)
 			{
 				carryOver = 0f;
 			}

@@ -22,10 +22,10 @@ class DxfExporter
         {
             if (def.Style.Enabled[i])
             {
-                // The x position is left of fyx by the margin plus CharWidth*LabelWidth, and y
-                // drops by TextHeight*LabelHeight from fza+MarginY. The text height is 0.3 of
+                // The x position is left of Minimum by the margin plus CharWidth*LabelWidth, and y
+                // drops by TextHeight*LabelHeight from YScale+MarginY. The text height is 0.3 of
                 // TextHeight.
-                txt = new netDxf.Entities.Text(colName + (i + 1) + ": " + Owner.ModelData.fys[i].lgy, new netDxf.Vector2(Owner.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text(colName + (i + 1) + ": " + Owner.ModelData.Regions[i].lgy, new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
@@ -33,31 +33,31 @@ class DxfExporter
 
                 // lho is divided by 1000 for display in millimetres. For example, 2500 is shown as
                 // 2.50.
-                txt = new netDxf.Entities.Text("Mid X-Length: " + (Owner.ModelData.fys[i].lho / 1000f).ToString("F2") + " (mm)", new netDxf.Vector2(Owner.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text("Mid X-Length: " + (Owner.ModelData.Regions[i].lho / 1000f).ToString("F2") + " (mm)", new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
                 DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
 
-                txt = new netDxf.Entities.Text("Chrom. Box: ", new netDxf.Vector2(Owner.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text("Chrom. Box: ", new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
                 DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
 
-                txt = new netDxf.Entities.Text(ResourceStringCache.GetString(123382103), new netDxf.Vector2(Owner.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text(ResourceStringCache.GetString(123382103), new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
                 DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
 
-                txt = new netDxf.Entities.Text("FIRST (" + Owner.ModelData.fys[i].lhp.ToString("F2") + ", " + Owner.ModelData.fys[i].lhq.ToString("F2"), new netDxf.Vector2(Owner.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text("FIRST (" + Owner.ModelData.Regions[i].lhp.ToString("F2") + ", " + Owner.ModelData.Regions[i].lhq.ToString("F2"), new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
                 DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
 
-                txt = new netDxf.Entities.Text("FINAL (" + Owner.ModelData.fys[i].lhr.ToString("F2") + ", " + Owner.ModelData.fys[i].lhs.ToString("F2"), new netDxf.Vector2(Owner.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text("FINAL (" + Owner.ModelData.Regions[i].lhr.ToString("F2") + ", " + Owner.ModelData.Regions[i].lhs.ToString("F2"), new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
@@ -88,10 +88,10 @@ class DxfExporter
         {
             if (def.Style.Enabled[i])
             {
-                for (int j = 0; j < Owner.ModelData.fys[i].lhc.Count; j++)
+                for (int j = 0; j < Owner.ModelData.Regions[i].lhc.Count; j++)
                 {
-                    System.Drawing.PointF pt = Owner.ModelData.fys[i].lhc[j].gdd;
-                    System.Drawing.PointF pt2 = Owner.ModelData.fys[i].lhc[j].gde;
+                    System.Drawing.PointF pt = Owner.ModelData.Regions[i].lhc[j].gdd;
+                    System.Drawing.PointF pt2 = Owner.ModelData.Regions[i].lhc[j].gde;
 
                     line = new netDxf.Entities.Line(new netDxf.Vector2(pt.X, pt.Y), new netDxf.Vector2(pt2.X, pt2.Y));
                     line.Layer = column;
@@ -99,7 +99,7 @@ class DxfExporter
                     doc.Entities.Add(line);
                 }
 
-                foreach (Element sp in Owner.ModelData.fys[i].lhe)
+                foreach (Element sp in Owner.ModelData.Regions[i].lhe)
                 {
                     netDxf.Vector2 ptA = new netDxf.Vector2(sp.GetNodes()[0].GetPoint().X, sp.GetNodes()[0].GetPoint().Y);
                     netDxf.Vector2 ptB = new netDxf.Vector2(sp.GetNodes()[1].GetPoint().X, sp.GetNodes()[1].GetPoint().Y);
@@ -122,7 +122,7 @@ class DxfExporter
                     doc.Entities.Add(solid);
                 }
             }
-            netDxf.Entities.Text txt = new netDxf.Entities.Text("X" + (i + 1), new netDxf.Vector2(Owner.ModelData.fys[i].lha.X, Owner.ModelData.fys[i].lha.Y), 4d * def.Style.Zoom, style);
+            netDxf.Entities.Text txt = new netDxf.Entities.Text("X" + (i + 1), new netDxf.Vector2(Owner.ModelData.Regions[i].lha.X, Owner.ModelData.Regions[i].lha.Y), 4d * def.Style.Zoom, style);
             txt.Layer = new netDxf.Tables.Layer(colName);
             txt.Color = DxfExporter2.FrameLayer.Color;
             doc.Entities.Add(txt);

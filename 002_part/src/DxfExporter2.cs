@@ -61,8 +61,8 @@ internal sealed partial class DxfExporter2
         float tickSpacing;
         var textStyle = new TextStyle("Calibri", "Calibri.ttf");
 
-        float readValueA = myModel.ModelData.fyh;
-        float readValueB = myModel.ModelData.fyj;
+        float readValueA = myModel.ModelData.NodesByLayer;
+        float readValueB = myModel.ModelData.EdgesByLayer;
         // Starting from the opposite extremes lets the first node compared replace each bound. If
         // nothing is counted, the spans below overflow to infinity.
         context.MinX = float.MaxValue;         
@@ -79,16 +79,16 @@ internal sealed partial class DxfExporter2
             }
         }
 
-        // Fills MinX, MaxX, MinY and MaxY over fxq items in parallel. The frame below depends on
+        // Fills MinX, MaxX, MinY and MaxY over Height items in parallel. The frame below depends on
         // those bounds, so this call has to finish first.
-        Parallel.For(0, context.Model.ModelData.fxq, context.eds);
+        Parallel.For(0, context.Model.ModelData.Height, context.eds);
 
         // Writes the computed extent back to the model so it is stored with the model after the
         // export.
-        context.Model.ModelData.fyx = context.MinX;
-        context.Model.ModelData.fyy = context.MinY;
-        context.Model.ModelData.fyz = context.MaxX;
-        context.Model.ModelData.fza = context.MaxY;
+        context.Model.ModelData.Minimum = context.MinX;
+        context.Model.ModelData.Maximum = context.MinY;
+        context.Model.ModelData.XScale = context.MaxX;
+        context.Model.ModelData.YScale = context.MaxY;
 
         //create layer for DXF exports
         FrameLayer = new Layer("View95X22");
@@ -203,13 +203,13 @@ internal sealed partial class DxfExporter2
         text.Layer = FrameLayer; document.Entities.Add(text);
         text = new Text(@"Model: " + context.Model.LastActionStamp, new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 2.4), TextHeight * 0.35, textStyle);
         text.Layer = FrameLayer; document.Entities.Add(text);
-        text = new Text(@"No. of Nodes: " + Enumerable.Count(context.Model.ModelData.fyk), new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 3.2), TextHeight * 0.35, textStyle);
+        text = new Text(@"No. of Nodes: " + Enumerable.Count(context.Model.ModelData.Nodes), new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 3.2), TextHeight * 0.35, textStyle);
         text.Layer = FrameLayer; document.Entities.Add(text);
         text = new Text(context.MinX.ToString("G6") + @" to " + context.MaxX.ToString("G6"), new Vector2(context.MinX - MarginX - CharWidth * 7.3, context.MaxY + MarginY - TextHeight * 3.8), TextHeight * 0.35, textStyle);
         text.Layer = FrameLayer; document.Entities.Add(text);
         text = new Text(context.MinY.ToString("G6") + @" to " + context.MaxY.ToString("G6"), new Vector2(context.MinX - MarginX - CharWidth * 7.3, context.MaxY + MarginY - TextHeight * 4.4), TextHeight * 0.35, textStyle);
         text.Layer = FrameLayer; document.Entities.Add(text);
-        text = new Text(@"No. of Days: " + context.Model.ModelData.fzh.ToString("0.000"), new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 5.2), TextHeight * 0.35, textStyle);
+        text = new Text(@"No. of Days: " + context.Model.ModelData.Scale.ToString("0.000"), new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 5.2), TextHeight * 0.35, textStyle);
         text.Layer = FrameLayer; document.Entities.Add(text);
         line = new netDxf.Entities.Line(new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 5.5), new Vector2(context.MinX - MarginX - CharWidth, context.MaxY + MarginY - TextHeight * 5.5));
         line.Layer = FrameLayer; document.Entities.Add(line);
@@ -222,9 +222,9 @@ internal sealed partial class DxfExporter2
             line.Layer = FrameLayer; document.Entities.Add(line);
             text = new Text(@"Periodic Events Summary", new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 20.35), TextHeight * 0.35, textStyle);
             text.Layer = FrameLayer; document.Entities.Add(text);
-            text = new Text(context.Model.ModelData.fxm, new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 20.95), TextHeight * 0.3, textStyle);
+            text = new Text(context.Model.ModelData.Title, new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 20.95), TextHeight * 0.3, textStyle);
             text.Layer = FrameLayer; document.Entities.Add(text);
-            text = new Text(context.Model.ModelData.fxn, new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 21.55), TextHeight * 0.3, textStyle);
+            text = new Text(context.Model.ModelData.Subtitle, new Vector2(context.MinX - MarginX - CharWidth * 8.3, context.MaxY + MarginY - TextHeight * 21.55), TextHeight * 0.3, textStyle);
             text.Layer = FrameLayer; document.Entities.Add(text);
         }
 

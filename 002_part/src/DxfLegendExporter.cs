@@ -4,7 +4,7 @@ internal sealed partial class DxfLegendExporter {
 	}
 	/// <summary>
 	/// Writes the legend as a column of text entries and colour ticks or boxes. It starts at
-	/// Host.ModelData.fyx/fza, shifted by the margins. offset is a vertical cursor in units of textHeight
+	/// Host.ModelData.Minimum/YScale, shifted by the margins. offset is a vertical cursor in units of textHeight
 	/// and grows downward.
 	/// </summary>
 	public static void ExportLegend(netDxf.DxfDocument document, Catalog catalog) {
@@ -35,8 +35,8 @@ internal sealed partial class DxfLegendExporter {
 		layer.Color = new netDxf.AciColor((byte)255, (byte)255, (byte)255);
 		netDxf.Tables.TextStyle style;
 		style = new netDxf.Tables.TextStyle(ResourceStringCache.GetString(123381948), ResourceStringCache.GetString(123382087));
-		left = Host.ModelData.fyx;
-		top = Host.ModelData.fza;
+		left = Host.ModelData.Minimum;
+		top = Host.ModelData.YScale;
 		charWidth = DxfExporter2.CharWidth;
 		textHeight = DxfExporter2.TextHeight;
 		marginX = DxfExporter2.MarginX;
@@ -46,12 +46,12 @@ internal sealed partial class DxfLegendExporter {
 		offset = DxfExporter2.LabelHeight;
 		gap = DxfExporter2.LabelGap;
 		netDxf.Entities.Text titleText;
-		titleText = new netDxf.Entities.Text(layerName, new netDxf.Vector2(Host.ModelData.fyx - marginX - charWidth * labelWidth, Host.ModelData.fza + marginY - textHeight * offset), textHeight * 0.3, style);
+		titleText = new netDxf.Entities.Text(layerName, new netDxf.Vector2(Host.ModelData.Minimum - marginX - charWidth * labelWidth, Host.ModelData.YScale + marginY - textHeight * offset), textHeight * 0.3, style);
 		((netDxf.Entities.EntityObject)titleText).Layer = layer;
 		document.Entities.Add((netDxf.Entities.EntityObject)titleText);
 		offset += gap;
 		netDxf.Entities.Text subtitleText;
-		subtitleText = new netDxf.Entities.Text(subtitle, new netDxf.Vector2(Host.ModelData.fyx - marginX - charWidth * labelWidth, Host.ModelData.fza + marginY - textHeight * offset), textHeight * 0.3, style);
+		subtitleText = new netDxf.Entities.Text(subtitle, new netDxf.Vector2(Host.ModelData.Minimum - marginX - charWidth * labelWidth, Host.ModelData.YScale + marginY - textHeight * offset), textHeight * 0.3, style);
 		((netDxf.Entities.EntityObject)subtitleText).Layer = layer;
 		document.Entities.Add((netDxf.Entities.EntityObject)subtitleText);
 		offset += gap;
@@ -138,7 +138,7 @@ internal sealed partial class DxfLegendExporter {
 		((netDxf.Entities.EntityObject)text).Layer = layer;
 		document.Entities.Add((netDxf.Entities.EntityObject)text);
 		offset += gap;
-		text = new netDxf.Entities.Text(entry.Description, new netDxf.Vector2(left - marginX - charWidth * 7.9, (double)(Host.ModelData.fza + marginY - textHeight * offset)), textHeight * 0.3, style);
+		text = new netDxf.Entities.Text(entry.Description, new netDxf.Vector2(left - marginX - charWidth * 7.9, (double)(Host.ModelData.YScale + marginY - textHeight * offset)), textHeight * 0.3, style);
 		((netDxf.Entities.EntityObject)text).Layer = layer;
 		document.Entities.Add((netDxf.Entities.EntityObject)text);
 		offset += gap;

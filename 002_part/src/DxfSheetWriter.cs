@@ -15,7 +15,7 @@ internal sealed partial class DxfSheetWriter
 		Catalog.LayerEntry layerEntry = System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(legendFilter.jat));
 		string layerName = layerEntry.Name;
 		netDxf.Tables.Layer layer = new netDxf.Tables.Layer(layerName);
-		netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2(Sheet.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+		netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2(Sheet.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
 		text.Color = new netDxf.AciColor(catalog.Style.ColorStart);
 		document.Entities.Add(text);
@@ -23,16 +23,16 @@ internal sealed partial class DxfSheetWriter
 		// writers continue from where this one leaves it, so the order of these increments
 		// matters.
 		DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-		text = new netDxf.Entities.Text(layerEntry.Description, new netDxf.Vector2(Sheet.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+		text = new netDxf.Entities.Text(layerEntry.Description, new netDxf.Vector2(Sheet.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
 		text.Color = DxfExporter2.FrameLayer.Color;
 		document.Entities.Add(text);
 		DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.MinY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.MinY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
 		document.Entities.Add(text);
 		DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.MaxY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+		text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.MaxY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 		text.Layer = layer;
 		document.Entities.Add(text);
 		// An extra half gap separates the scale values from whatever follows.
@@ -41,7 +41,7 @@ internal sealed partial class DxfSheetWriter
 		// legend advance by another gap and a half.
 		if (catalog.Style.Zoom != 1.0)
 		{
-			text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.Zoom.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
+			text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.Zoom.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2(Sheet.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
 			text.Layer = layer;
 			document.Entities.Add(text);
 			DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
@@ -54,10 +54,10 @@ internal sealed partial class DxfSheetWriter
 		geometryFilter.Velocity = ToolKind.VectorVel;
 		netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(geometryFilter.jav)).Name);
 		netDxf.Entities.Line line = new netDxf.Entities.Line();
-		System.Collections.Generic.List<Cell>[] cells = Sheet.ModelData.fyj;
-		for (int i = 0; i < Sheet.ModelData.fxq; i++)
+		System.Collections.Generic.List<Cell>[] cells = Sheet.ModelData.EdgesByLayer;
+		for (int i = 0; i < Sheet.ModelData.Height; i++)
 		{
-			for (int j = 0; j < System.Linq.Enumerable.Count<Cell>(Sheet.ModelData.fyj[i]); j++)
+			for (int j = 0; j < System.Linq.Enumerable.Count<Cell>(Sheet.ModelData.EdgesByLayer[i]); j++)
 			{
 				if (cells[i][j].IsActive)
 				{

@@ -14,11 +14,11 @@ internal sealed partial class DxfSolidExporter
         LayerFilter filter = new LayerFilter();
         filter.Region = ToolKind.Region;
         netDxf.Tables.Layer layer = new netDxf.Tables.Layer(Catalog.Labels.Single(filter.gvf).Name);
-        for (int l = 0; l < Host.ModelData.fxo; l++)
+        for (int l = 0; l < Host.ModelData.Width; l++)
         {
-            for (int i = 0; i < Host.ModelData.fyh[l].Count(); i++)
+            for (int i = 0; i < Host.ModelData.NodesByLayer[l].Count(); i++)
             {
-                Element element = Host.ModelData.fyh[l][i];
+                Element element = Host.ModelData.NodesByLayer[l][i];
                 if (element.IsPlaced)
                 {
                     netDxf.Vector2 SOldStart = new netDxf.Vector2((double)element.GetNodes()[0].X, (double)element.GetNodes()[0].Y);

@@ -74,9 +74,9 @@ public sealed class EditHistory
 
             if (udo != null)
             {
-                document.ModelData.fyj[udo.groupIndex][udo.pointIndex].X = udo.oldPosition.X;
-                document.ModelData.fyj[udo.groupIndex][udo.pointIndex].Y = udo.oldPosition.Y;
-                document.ModelData.fyj[udo.groupIndex][udo.pointIndex].IsLocked = udo.oldState;
+                document.ModelData.EdgesByLayer[udo.groupIndex][udo.pointIndex].X = udo.oldPosition.X;
+                document.ModelData.EdgesByLayer[udo.groupIndex][udo.pointIndex].Y = udo.oldPosition.Y;
+                document.ModelData.EdgesByLayer[udo.groupIndex][udo.pointIndex].IsLocked = udo.oldState;
             }
 
             // Rebuilds both the mesh and the marked-point data after each change so the canvas
@@ -95,9 +95,9 @@ public sealed class EditHistory
 
             if (udo != null)
             {
-                document.ModelData.fyj[udo.groupIndex][udo.pointIndex].X = udo.newPosition.X;
-                document.ModelData.fyj[udo.groupIndex][udo.pointIndex].Y = udo.newPosition.Y;
-                document.ModelData.fyj[udo.groupIndex][udo.pointIndex].IsLocked = udo.newState;
+                document.ModelData.EdgesByLayer[udo.groupIndex][udo.pointIndex].X = udo.newPosition.X;
+                document.ModelData.EdgesByLayer[udo.groupIndex][udo.pointIndex].Y = udo.newPosition.Y;
+                document.ModelData.EdgesByLayer[udo.groupIndex][udo.pointIndex].IsLocked = udo.newState;
             }
 
             document.StepIndices = MeshBuilder.BuildIndexAndCoords();

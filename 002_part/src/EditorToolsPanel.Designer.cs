@@ -117,27 +117,27 @@ partial class EditorToolsPanel
 
     private void SelectInRegion(System.Drawing.RectangleF region)
     {
-        System.Threading.Tasks.Parallel.For(0, this.Project.ModelData.fxq, layer =>
+        System.Threading.Tasks.Parallel.For(0, this.Project.ModelData.Height, layer =>
         {
-			for (int index = 0; index < this.Project.ModelData.fyj[layer].Count; index++)
+			for (int index = 0; index < this.Project.ModelData.EdgesByLayer[layer].Count; index++)
 			{
-				if (region.IntersectsWith(new RectangleF(GeometryHelper.GetCorner(this.Project.ModelData.fyj[layer][index].GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth))))
+				if (region.IntersectsWith(new RectangleF(GeometryHelper.GetCorner(this.Project.ModelData.EdgesByLayer[layer][index].GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth))))
 				{
-					this.Project.ModelData.fyj[layer][index].IsLocked = true;
+					this.Project.ModelData.EdgesByLayer[layer][index].IsLocked = true;
 				}
 				else
 				{
-					this.Project.ModelData.fyj[layer][index].IsLocked = false;
+					this.Project.ModelData.EdgesByLayer[layer][index].IsLocked = false;
 				}
 			}
 
 			dk.bxi(this.Project.ModelData, layer, this.Project.LineWidth);
-			if (this.Project.ModelData.fzl)
+			if (this.Project.ModelData.IsEnabled)
 			{
 				dk.cav(this.Project.ModelData, layer);
 			}
 
-			this.Project.ModelData.fyj[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.fyj[layer], layer);
+			this.Project.ModelData.EdgesByLayer[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
 		});
 
         GridPersistence.StartWriteWorker();
@@ -258,8 +258,8 @@ partial class EditorToolsPanel
             if (!this.firstModeButton.Checked && !this.secondModeButton.Checked && !this.thirdModeButton.Checked && !this.fourthModeButton.Checked)
                 ToolMode = 0;
 
-            System.Drawing.PointF first = new System.Drawing.PointF(Project.ModelData.fyx, Project.ModelData.fyy);
-            System.Drawing.PointF second = new System.Drawing.PointF(Project.ModelData.fyz, Project.ModelData.fza);
+            System.Drawing.PointF first = new System.Drawing.PointF(Project.ModelData.Minimum, Project.ModelData.Maximum);
+            System.Drawing.PointF second = new System.Drawing.PointF(Project.ModelData.XScale, Project.ModelData.YScale);
 
             System.Drawing.RectangleF region = new System.Drawing.RectangleF(Math.Min(first.X, second.X), Math.Min(first.Y, second.Y), Math.Abs(first.X - second.X), Math.Abs(first.Y - second.Y));
             region.Inflate(1, 1);
@@ -272,32 +272,32 @@ partial class EditorToolsPanel
 
     private void ApplyModeInRegion(System.Drawing.RectangleF region, int mode)
     {
-        System.Threading.Tasks.Parallel.For(0, this.Project.ModelData.fxq, layer =>
+        System.Threading.Tasks.Parallel.For(0, this.Project.ModelData.Height, layer =>
         {
-			for (int index = 0; index < this.Project.ModelData.fyj[layer].Count; index++)
+			for (int index = 0; index < this.Project.ModelData.EdgesByLayer[layer].Count; index++)
 			{
-				if (region.IntersectsWith(new RectangleF(GeometryHelper.GetCorner(this.Project.ModelData.fyj[layer][index].GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth))))
+				if (region.IntersectsWith(new RectangleF(GeometryHelper.GetCorner(this.Project.ModelData.EdgesByLayer[layer][index].GetPoint(), DrawingDefaults.DefaultWidth), GeometryHelper.ToSize(DrawingDefaults.DefaultWidth))))
 				{
-					this.Project.ModelData.fyj[layer][index].IsLocked = true;
+					this.Project.ModelData.EdgesByLayer[layer][index].IsLocked = true;
 				}
 				else
 				{
-					this.Project.ModelData.fyj[layer][index].IsLocked = false;
+					this.Project.ModelData.EdgesByLayer[layer][index].IsLocked = false;
 				}
 
-				if (this.Project.ModelData.fyj[layer][index].IsLocked)
+				if (this.Project.ModelData.EdgesByLayer[layer][index].IsLocked)
 				{
-					this.Project.ModelData.fyj[layer][index].BoundaryFlag = mode;
+					this.Project.ModelData.EdgesByLayer[layer][index].BoundaryFlag = mode;
 				}
 			}
 
 			dk.bxi(this.Project.ModelData, layer, this.Project.LineWidth);
-			if (this.Project.ModelData.fzl)
+			if (this.Project.ModelData.IsEnabled)
 			{
 				dk.cav(this.Project.ModelData, layer);
 			}
 
-			this.Project.ModelData.fyj[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.fyj[layer], layer);
+			this.Project.ModelData.EdgesByLayer[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
 		});
 
         GridPersistence.StartWriteWorker();
@@ -336,7 +336,7 @@ partial class EditorToolsPanel
     {
         SelectTool(this.applyModeButton);
 
-        System.Threading.Tasks.Parallel.For(0, this.Project.ModelData.fxq, this.ApplyModeToSelection);
+        System.Threading.Tasks.Parallel.For(0, this.Project.ModelData.Height, this.ApplyModeToSelection);
 
         this.Project.Canvas.Invalidate();
     }
@@ -371,25 +371,25 @@ partial class EditorToolsPanel
         List<Shape> items = this.Project.ExtraSections.Where(shape => shape.lem == 1).ToList();
         if (items.Count > 0)
         {
-            System.Threading.Tasks.Parallel.For(0, this.Project.ModelData.fxq, layer =>
+            System.Threading.Tasks.Parallel.For(0, this.Project.ModelData.Height, layer =>
             {
-				for (int index = 0; index < this.Project.ModelData.fyj[layer].Count; index++)
+				for (int index = 0; index < this.Project.ModelData.EdgesByLayer[layer].Count; index++)
 				{
-					if (this.Project.ModelData.fyj[layer][index].IsLocked)
+					if (this.Project.ModelData.EdgesByLayer[layer][index].IsLocked)
 					{
 						for (int item = 0; item < items.Count; item++)
 						{
-							if (this.Project.ModelData.fyj[layer][index].BoundaryFlag >= items[item].lcv)
+							if (this.Project.ModelData.EdgesByLayer[layer][index].BoundaryFlag >= items[item].lcv)
 							{
-								if (Math.Round(this.Project.ModelData.fyj[layer][index].md1, 3) == Math.Round(items[item].mt1, 3) && Math.Round(this.Project.ModelData.fyj[layer][index].md2, 3) == Math.Round(items[item].mt2, 3) && Math.Round(this.Project.ModelData.fyj[layer][index].md3, 3) == Math.Round(items[item].mt3, 3))
+								if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].md1, 3) == Math.Round(items[item].mt1, 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].md2, 3) == Math.Round(items[item].mt2, 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].md3, 3) == Math.Round(items[item].mt3, 3))
 								{
-									if (Math.Round(this.Project.ModelData.fyj[layer][index].mf1(this.Project), 3) == Math.Round(items[item].ml1(this.Project), 3) && Math.Round(this.Project.ModelData.fyj[layer][index].mg1(this.Project), 3) == Math.Round(items[item].mm1(this.Project), 3))
+									if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mf1(this.Project), 3) == Math.Round(items[item].ml1(this.Project), 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mg1(this.Project), 3) == Math.Round(items[item].mm1(this.Project), 3))
 									{
-										if (Math.Round(this.Project.ModelData.fyj[layer][index].mf2(this.Project), 3) == Math.Round(items[item].ml2(this.Project), 3) && Math.Round(this.Project.ModelData.fyj[layer][index].mg2(this.Project), 3) == Math.Round(items[item].mm2(this.Project), 3))
+										if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mf2(this.Project), 3) == Math.Round(items[item].ml2(this.Project), 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mg2(this.Project), 3) == Math.Round(items[item].mm2(this.Project), 3))
 										{
-											if (Math.Round(this.Project.ModelData.fyj[layer][index].mf3(this.Project), 3) == Math.Round(items[item].ml3(this.Project), 3) && Math.Round(this.Project.ModelData.fyj[layer][index].mg3(this.Project), 3) == Math.Round(items[item].mm3(this.Project), 3))
+											if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mf3(this.Project), 3) == Math.Round(items[item].ml3(this.Project), 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mg3(this.Project), 3) == Math.Round(items[item].mm3(this.Project), 3))
 											{
-												this.Project.ModelData.fyj[layer][index].IsLocked = true;
+												this.Project.ModelData.EdgesByLayer[layer][index].IsLocked = true;
 
 												break;
 											}
@@ -399,19 +399,19 @@ partial class EditorToolsPanel
 							}
 							else
 							{
-								this.Project.ModelData.fyj[layer][index].IsLocked = false;
+								this.Project.ModelData.EdgesByLayer[layer][index].IsLocked = false;
 							}
 						}
 					}
 				}
 					
 				dk.bxi(this.Project.ModelData, layer, this.Project.LineWidth);
-				if (this.Project.ModelData.fzl)
+				if (this.Project.ModelData.IsEnabled)
 				{
 					dk.cav(this.Project.ModelData, layer);
 				}
 
-				this.Project.ModelData.fyj[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.fyj[layer], layer);
+				this.Project.ModelData.EdgesByLayer[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
             });
         }
 
@@ -884,11 +884,11 @@ partial class EditorToolsPanel
 
     private void ApplyModeToSelection(int layer)
     {
-        for (int index = 0; index < this.Project.ModelData.fyj[layer].Count(); index++)
+        for (int index = 0; index < this.Project.ModelData.EdgesByLayer[layer].Count(); index++)
         {
-            if (this.Project.ModelData.fyj[layer][index].IsLocked)
+            if (this.Project.ModelData.EdgesByLayer[layer][index].IsLocked)
             {
-                this.Project.ModelData.fyj[layer][index].BoundaryFlag = ToolMode;
+                this.Project.ModelData.EdgesByLayer[layer][index].BoundaryFlag = ToolMode;
             }
         }
     }

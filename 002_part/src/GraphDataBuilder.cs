@@ -58,7 +58,7 @@ internal sealed partial class GraphDataBuilder
         processed = 0f;
         curveData = new List<PointPairList>();
         cutX = Convert.ToSingle(e.Argument);
-        foreach (Cell cell in mainForm.ModelData.fyl)
+        foreach (Cell cell in mainForm.ModelData.Edges)
         {
             // Moves the cut off a cell's exact x-coordinate by 0.001, which keeps the line off
             // shared edges.
@@ -73,7 +73,7 @@ internal sealed partial class GraphDataBuilder
         PointF lineEnd = new PointF(cutX, float.MaxValue);
         // A set, so an element is never added twice.
         System.Collections.Generic.HashSet<Element> hits = new System.Collections.Generic.HashSet<Element>();
-        foreach (Element element in mainForm.ModelData.fyk)
+        foreach (Element element in mainForm.ModelData.Nodes)
         {
             if (!element.IsPlaced)
             {

@@ -43,7 +43,7 @@ internal sealed class HighlightOverlay
         if (isHighlightEnabled)
         {
             // Each node supplies a row and a column of the grid cell to fill.
-            foreach (MeshNode node in mainForm.ModelData.fxz)
+            foreach (MeshNode node in mainForm.ModelData.Samples)
             {
                 e.Graphics.FillPolygon(BuildCellPolygon(mainForm, node.GetIndex(), node.GetGroup()).ToArray(), Color.Red);
             }
@@ -52,14 +52,14 @@ internal sealed class HighlightOverlay
 
     /// <summary>
     /// Corners in order (r,c), (r,c+1), (r+1,c+1), (r+1,c), so row+1 and column+1 must be in range
-    /// of fyj.
+    /// of EdgesByLayer.
     /// </summary>
     private static List<PointF> BuildCellPolygon(MainForm form, int row, int column)
     {
         return new List<PointF>() { 
-			new PointF(form.ModelData.fyj[row][column].X, form.ModelData.fyj[row][column].Y), 
-			new PointF(form.ModelData.fyj[row][column + 1].X, form.ModelData.fyj[row][column + 1].Y), 
-			new PointF(form.ModelData.fyj[row + 1][column + 1].X, form.ModelData.fyj[row + 1][column + 1].Y), 
-			new PointF(form.ModelData.fyj[row + 1][column].X, form.ModelData.fyj[row + 1][column].Y) };
+			new PointF(form.ModelData.EdgesByLayer[row][column].X, form.ModelData.EdgesByLayer[row][column].Y), 
+			new PointF(form.ModelData.EdgesByLayer[row][column + 1].X, form.ModelData.EdgesByLayer[row][column + 1].Y), 
+			new PointF(form.ModelData.EdgesByLayer[row + 1][column + 1].X, form.ModelData.EdgesByLayer[row + 1][column + 1].Y), 
+			new PointF(form.ModelData.EdgesByLayer[row + 1][column].X, form.ModelData.EdgesByLayer[row + 1][column].Y) };
     }
 }

@@ -25,13 +25,13 @@ internal sealed class LegendRenderer
 		ActiveModel.PendingUpdates += ActiveModel.DefaultPointSize;
 		// The set keeps each material once, however many placed elements use it.
 		HashSet<int> hashSet = new HashSet<int>();
-		for (int i = 0; i < ActiveModel.ModelData.fxo; i++)
+		for (int i = 0; i < ActiveModel.ModelData.Width; i++)
 		{
-			for (int j = 0; j < Enumerable.Count(ActiveModel.ModelData.fyh[i]); j++)
+			for (int j = 0; j < Enumerable.Count(ActiveModel.ModelData.NodesByLayer[i]); j++)
 			{
-				if (ActiveModel.ModelData.fyh[i][j].IsPlaced)
+				if (ActiveModel.ModelData.NodesByLayer[i][j].IsPlaced)
 				{
-					hashSet.Add(ActiveModel.ModelData.fyh[i][j].MaterialIndex);
+					hashSet.Add(ActiveModel.ModelData.NodesByLayer[i][j].MaterialIndex);
 				}
 			}
 		}

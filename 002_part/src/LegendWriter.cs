@@ -20,27 +20,27 @@ internal sealed partial class LegendWriter
         Catalog.LayerEntry entry = System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(state.ean));
         string layerName = entry.Name;
         netDxf.Tables.Layer layer = new netDxf.Tables.Layer(layerName);
-        netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2((double)(Context.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+        netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2((double)(Context.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
         text.Color = new netDxf.AciColor(catalog.Style.ColorStart);
         document.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new netDxf.Entities.Text(entry.Description, new netDxf.Vector2((double)(Context.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new netDxf.Entities.Text(entry.Description, new netDxf.Vector2((double)(Context.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
         text.Color = DxfExporter2.FrameLayer.Color;
         document.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.MinY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382163) + catalog.Style.MinY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
         document.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.MaxY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new netDxf.Entities.Text(ResourceStringCache.GetString(123382182) + catalog.Style.MaxY.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer;
         document.Entities.Add(text);
         DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
         if (catalog.Style.Zoom != 1d)
         {
-            text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.Zoom.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
+            text = new netDxf.Entities.Text(ResourceStringCache.GetString(123385417) + catalog.Style.Zoom.ToString(ResourceStringCache.GetString(123382140)), new netDxf.Vector2((double)(Context.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
             text.Layer = layer;
             document.Entities.Add(text);
             DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
@@ -57,10 +57,10 @@ internal sealed partial class LegendWriter
         state.VectorKind = ToolKind.VectorAcc;
         netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(state.eap)).Name);
         line = new netDxf.Entities.Line();
-        List<Cell>[] cells = Context.ModelData.fyj;
-        for (row = 0; row < Context.ModelData.fxq; row++)
+        List<Cell>[] cells = Context.ModelData.EdgesByLayer;
+        for (row = 0; row < Context.ModelData.Height; row++)
         {
-            for (column = 0; column < System.Linq.Enumerable.Count<Cell>(Context.ModelData.fyj[row]); column++)
+            for (column = 0; column < System.Linq.Enumerable.Count<Cell>(Context.ModelData.EdgesByLayer[row]); column++)
             {
                 if (cells[row][column].IsActive)
                 {

@@ -21,7 +21,7 @@ internal sealed class LithologyLegendWriter
         netDxf.Tables.TextStyle style = new netDxf.Tables.TextStyle(ResourceStringCache.GetString(123381948), ResourceStringCache.GetString(123382087));
         foreach (StochasticVariable material in Project.ReportItems)
         {
-            Text text = new Text(material.Name(), new Vector2(Project.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Project.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, style);
+            Text text = new Text(material.Name(), new Vector2(Project.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Project.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, style);
             text.Layer = ModelExporter.LayerOf(ToolKind.Lithology);
             text.Color = new AciColor(material.Color());
             document.Entities.Add(text);

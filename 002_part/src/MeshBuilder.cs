@@ -14,12 +14,12 @@ internal sealed class MeshBuilder {
     /// </summary>
     public static System.Collections.Generic.List<float> BuildScaledQuadCoords(float scale) {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
-        for (int i = 0; i < CurrentWorkspace.ModelData.fxo; i++) {
+        for (int i = 0; i < CurrentWorkspace.ModelData.Width; i++) {
             // Elements are walked last to first, and unplaced ones are skipped. Every per-element
             // colour and index builder walks the same way, so their entries line up with these
             // coordinates element by element. Keep the order identical in all of them.
-            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.fyh[i]) - 1; j >= 0; j--) {
-                Element element = CurrentWorkspace.ModelData.fyh[i][j];
+            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.NodesByLayer[i]) - 1; j >= 0; j--) {
+                Element element = CurrentWorkspace.ModelData.NodesByLayer[i][j];
                 if (element.IsPlaced) {
                     list.Add(element.GetNodes()[0].X + element.GetNodes()[0].ldt * 1000f * scale);
                     list.Add(element.GetNodes()[0].Y + element.GetNodes()[0].ldw * 1000f * scale);
@@ -40,9 +40,9 @@ internal sealed class MeshBuilder {
     /// </summary>
     public static System.Collections.Generic.List<int> BuildQuadColorData(int alpha) {
         System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
-        for (int i = 0; i < CurrentWorkspace.ModelData.fxo; i++) {
-            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.fyh[i]) - 1; j >= 0; j--) {
-                Element element = CurrentWorkspace.ModelData.fyh[i][j];
+        for (int i = 0; i < CurrentWorkspace.ModelData.Width; i++) {
+            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.NodesByLayer[i]) - 1; j >= 0; j--) {
+                Element element = CurrentWorkspace.ModelData.NodesByLayer[i][j];
                 if (element.IsPlaced) {
                     int num3 = alpha;
                     System.Drawing.Color color = ChartViewModes.GridShadowColor;
@@ -86,9 +86,9 @@ internal sealed class MeshBuilder {
     /// </summary>
     public static System.Collections.Generic.List<int> BuildUniformColorData(int alpha) {
         System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
-        for (int i = 0; i < CurrentWorkspace.ModelData.fxo; i++) {
-            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.fyh[i]) - 1; j >= 0; j--) {
-                Element element = CurrentWorkspace.ModelData.fyh[i][j];
+        for (int i = 0; i < CurrentWorkspace.ModelData.Width; i++) {
+            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.NodesByLayer[i]) - 1; j >= 0; j--) {
+                Element element = CurrentWorkspace.ModelData.NodesByLayer[i][j];
                 if (element.IsPlaced) {
                     System.Drawing.Color color = element.GetFillColor();
                     if (color.R == 0 && color.G == 0 && color.B == 0) {
@@ -122,9 +122,9 @@ internal sealed class MeshBuilder {
     /// </summary>
     public static System.Collections.Generic.List<int> BuildStatusColorData(int opacityPercent) {
         System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
-        for (int i = 0; i < CurrentWorkspace.ModelData.fxo; i++) {
-            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.fyh[i]) - 1; j >= 0; j--) {
-                Element element = CurrentWorkspace.ModelData.fyh[i][j];
+        for (int i = 0; i < CurrentWorkspace.ModelData.Width; i++) {
+            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.NodesByLayer[i]) - 1; j >= 0; j--) {
+                Element element = CurrentWorkspace.ModelData.NodesByLayer[i][j];
                 if (element.IsPlaced) {
                     System.Drawing.Color color = default(System.Drawing.Color);
                     if (element.PrincipalStressMin < 0f) {
@@ -163,9 +163,9 @@ internal sealed class MeshBuilder {
     /// </summary>
     public static System.Collections.Generic.List<int> BuildRangeColorData(int opacityPercent) {
         System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
-        for (int i = 0; i < CurrentWorkspace.ModelData.fxo; i++) {
-            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.fyh[i]) - 1; j >= 0; j--) {
-                Element element = CurrentWorkspace.ModelData.fyh[i][j];
+        for (int i = 0; i < CurrentWorkspace.ModelData.Width; i++) {
+            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.NodesByLayer[i]) - 1; j >= 0; j--) {
+                Element element = CurrentWorkspace.ModelData.NodesByLayer[i][j];
                 if (element.IsPlaced) {
                     System.Drawing.Color color = default(System.Drawing.Color);
                     // The bands do not overlap, because each upper bound is exclusive except the
@@ -208,13 +208,13 @@ internal sealed class MeshBuilder {
     }
 
     /// <summary>
-    /// Takes undeformed corners from fyi rather than fyh. It does not filter on placement and walks
-    /// forward, so its output does not line up with the fyh-based lists.
+    /// Takes undeformed corners from NodesByGroup rather than NodesByLayer. It does not filter on placement and walks
+    /// forward, so its output does not line up with the NodesByLayer-based lists.
     /// </summary>
     public static System.Collections.Generic.List<float> BuildCellCornerCoords() {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
-        for (int i = 0; i < CurrentWorkspace.ModelData.fxo; i++) {
-            foreach (Element element in CurrentWorkspace.ModelData.fyi[i]) {
+        for (int i = 0; i < CurrentWorkspace.ModelData.Width; i++) {
+            foreach (Element element in CurrentWorkspace.ModelData.NodesByGroup[i]) {
                 list.Add(element.GetNodes()[0].X);
                 list.Add(element.GetNodes()[0].Y);
                 list.Add(element.GetNodes()[1].X);
@@ -235,9 +235,9 @@ internal sealed class MeshBuilder {
     public static System.Collections.Generic.List<int> BuildIndexAndCoords() {
         System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
         CurrentWorkspace.XValues = new System.Collections.Generic.List<float>();
-        for (int i = 0; i < CurrentWorkspace.ModelData.fxo; i++) {
-            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.fyh[i]) - 1; j >= 0; j--) {
-                Element element = CurrentWorkspace.ModelData.fyh[i][j];
+        for (int i = 0; i < CurrentWorkspace.ModelData.Width; i++) {
+            for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.NodesByLayer[i]) - 1; j >= 0; j--) {
+                Element element = CurrentWorkspace.ModelData.NodesByLayer[i][j];
                 if (element.IsPlaced) {
                     // lcs is treated as one-based; subtracting 1 gives a zero-based index.
                     list.Add(element.GetNodes()[2].Number - 1);
@@ -264,7 +264,7 @@ internal sealed class MeshBuilder {
     /// </summary>
     public static System.Collections.Generic.List<float> BuildMarkedPointCoords() {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
-        foreach (Cell cell in CurrentWorkspace.ModelData.fyl) {
+        foreach (Cell cell in CurrentWorkspace.ModelData.Edges) {
             if (cell.IsActive) {
                 list.Add(cell.X);
                 list.Add(cell.Y);
@@ -278,7 +278,7 @@ internal sealed class MeshBuilder {
     /// </summary>
     public static System.Collections.Generic.List<float> BuildMarkedPointCoordsScaled(float scale) {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
-        foreach (Cell cell in CurrentWorkspace.ModelData.fyl) {
+        foreach (Cell cell in CurrentWorkspace.ModelData.Edges) {
             if (cell.IsActive) {
                 list.Add(cell.X + cell.ldt * 1000f * scale);
                 list.Add(cell.Y + cell.ldw * 1000f * scale);
@@ -293,7 +293,7 @@ internal sealed class MeshBuilder {
     /// </summary>
     public static System.Collections.Generic.List<float> BuildSelectedPointCoords() {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
-        foreach (Cell cell in CurrentWorkspace.ModelData.fyl) {
+        foreach (Cell cell in CurrentWorkspace.ModelData.Edges) {
             if (cell.IsActive) {
                 if (cell.IsLocked) {
                     list.Add(cell.X);
@@ -306,7 +306,7 @@ internal sealed class MeshBuilder {
 
     public static System.Collections.Generic.List<int> BuildMarkedPointColorData(System.Drawing.Color color, int alpha) {
         System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
-        foreach (Cell cell in CurrentWorkspace.ModelData.fyl) {
+        foreach (Cell cell in CurrentWorkspace.ModelData.Edges) {
             if (cell.IsActive) {
                 list.Add((int) color.R);
                 list.Add((int) color.G);

@@ -403,16 +403,16 @@ internal sealed class ContourBuilder
         {
             for (int i = 0; i < coord.Count - 1; i++)
             {
-                for (int j = 0; j < Model.ModelData.fxo; j++)
+                for (int j = 0; j < Model.ModelData.Width; j++)
                 {
                     ColoredPath path = new ColoredPath();
                     path.Color = ColorMapper.GetColor(coord[i]);
                     path.Points = new List<PointF>();
 
                     List<PointF> points = new List<PointF>();
-                    for (int m = 0; m < Model.ModelData.fyh[j].Count; m++)
+                    for (int m = 0; m < Model.ModelData.NodesByLayer[j].Count; m++)
                     {
-                        Element b = Model.ModelData.fyh[j][m];
+                        Element b = Model.ModelData.NodesByLayer[j][m];
                         var nodes = b.GetNodes();
 
                         int fstLoc = 0;

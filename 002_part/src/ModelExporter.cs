@@ -46,7 +46,7 @@ internal sealed class ModelExporter
     {
         Layer layer = LayerOf(kind);
         TextStyle style = new TextStyle(ResourceStringCache.GetString(123381948), ResourceStringCache.GetString(123382087));
-        Text text = new Text(layer.Name, new Vector2(model.ModelData.fyx - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, model.ModelData.fza + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, style);
+        Text text = new Text(layer.Name, new Vector2(model.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, model.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, style);
         text.Layer = layer;
         text.Color = DxfExporter2.FrameLayer.Color;
         document.Entities.Add(text);

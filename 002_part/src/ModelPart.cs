@@ -40,8 +40,8 @@ public sealed class ModelPart
         IsResized = false;
         // IsResized becomes true only when all four values differ from the full extent; if any
         // single one matches, the part still counts as not resized.
-        if ((x != ActiveModel.ModelData.fzd) && (y != ActiveModel.ModelData.fze) && 
-            (width != ActiveModel.ModelData.fzf - ActiveModel.ModelData.fzd) && (height != ActiveModel.ModelData.fzg - ActiveModel.ModelData.fze))
+        if ((x != ActiveModel.ModelData.Gap) && (y != ActiveModel.ModelData.Thickness) && 
+            (width != ActiveModel.ModelData.Radius - ActiveModel.ModelData.Gap) && (height != ActiveModel.ModelData.Bias - ActiveModel.ModelData.Thickness))
         {
             IsResized = true;
         }
@@ -60,8 +60,8 @@ public sealed class ModelPart
         Height = height;
         Names = names;
         IsResized = false;
-        if ((x != ActiveModel.ModelData.fzd) && (y != ActiveModel.ModelData.fze) &&
-            (width != ActiveModel.ModelData.fzf - ActiveModel.ModelData.fzd) && (height != ActiveModel.ModelData.fzg - ActiveModel.ModelData.fze))
+        if ((x != ActiveModel.ModelData.Gap) && (y != ActiveModel.ModelData.Thickness) &&
+            (width != ActiveModel.ModelData.Radius - ActiveModel.ModelData.Gap) && (height != ActiveModel.ModelData.Bias - ActiveModel.ModelData.Thickness))
         {
             IsResized = true;
         }

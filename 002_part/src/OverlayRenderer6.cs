@@ -54,24 +54,24 @@ internal sealed class OverlayRenderer6
     }
 
     /// <summary>
-    /// Draws nothing on the first tab, when IsMiddleButtonDown is set, or when fyn is empty.
+    /// Draws nothing on the first tab, when IsMiddleButtonDown is set, or when PendingEdges is empty.
     /// </summary>
     public static void DrawOverlay(object sender, Canvas2DRenderEventArgs e)
     {
-        if (isEnabled && chart.TabControl.SelectedIndex > 0 && !chart.IsMiddleButtonDown && chart.ModelData.fyn.Count > 0)
+        if (isEnabled && chart.TabControl.SelectedIndex > 0 && !chart.IsMiddleButtonDown && chart.ModelData.PendingEdges.Count > 0)
         {
-            // Markers are drawn only when there is exactly one flag per entry in fyn, so a flag
+            // Markers are drawn only when there is exactly one flag per entry in PendingEdges, so a flag
             // list of another length skips every node marker without failing.
-            if (selectedFlags.Count == chart.ModelData.fyn.Count)
+            if (selectedFlags.Count == chart.ModelData.PendingEdges.Count)
             {
                 for (int i = 0; i < selectedFlags.Count; i++)
                 {
-                    Cell savedNode = chart.ModelData.fyn[i];
-                    // lem and len index fyj as outer then inner list; a marker appears only where
+                    Cell savedNode = chart.ModelData.PendingEdges[i];
+                    // lem and len index EdgesByLayer as outer then inner list; a marker appears only where
                     // that entry's ldc is true.
-                    if (selectedFlags[i] && chart.ModelData.fyj[savedNode.Row][savedNode.Column].IsActive)
+                    if (selectedFlags[i] && chart.ModelData.EdgesByLayer[savedNode.Row][savedNode.Column].IsActive)
                     {
-                        PointF center = new PointF(chart.ModelData.fyj[savedNode.Row][savedNode.Column].X, chart.ModelData.fyj[savedNode.Row][savedNode.Column].Y);
+                        PointF center = new PointF(chart.ModelData.EdgesByLayer[savedNode.Row][savedNode.Column].X, chart.ModelData.EdgesByLayer[savedNode.Row][savedNode.Column].Y);
                         e.Graphics.FillEllipse(center, ScaleHelper.GetScaledSize(markerSize), markerColor);
                         if (showLabels) 
                         {
@@ -79,19 +79,19 @@ internal sealed class OverlayRenderer6
                             // size from its centre; for a 10 by 10 scaled size it is offset by 5
                             // in X and Y.
                             PointF shift = new PointF(center.X + ScaleHelper.GetScaledSize(markerSize).Width / 2, center.Y + ScaleHelper.GetScaledSize(markerSize).Height / 2);
-                            // Labels are 1-based, so the first node in fyn shows "1".
+                            // Labels are 1-based, so the first node in PendingEdges shows "1".
                             e.Graphics.DrawVectorText(shift, ScaleHelper.GetScaledSize(markerSize).Height * 1.5f, (i + 1).ToString(), Color.Black);
                         }
                     }
                 }
             }
 
-            // Element labels in fyo are drawn whenever the outer checks pass, regardless of the
+            // Element labels in Curves are drawn whenever the outer checks pass, regardless of the
             // flag-length match above.
-            for (int i = 0; i < chart.ModelData.fyo.Count; i++)
+            for (int i = 0; i < chart.ModelData.Curves.Count; i++)
             {
-                MeshNode arc = chart.ModelData.fyo[i];
-                e.Graphics.DrawRasterText(chart.ModelData.fyh[arc.GetIndex()][arc.GetGroup()].Center, (i + 1).ToString(), Color.Black);
+                MeshNode arc = chart.ModelData.Curves[i];
+                e.Graphics.DrawRasterText(chart.ModelData.NodesByLayer[arc.GetIndex()][arc.GetGroup()].Center, (i + 1).ToString(), Color.Black);
             }
         }
     }

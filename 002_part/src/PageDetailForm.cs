@@ -37,7 +37,7 @@ public sealed class PageDetailForm : Form
         dataPreview = new DataPreview();
         mainForm = caller;
         this.profileIndex = profileIndex;
-        base.Text = caller.ModelData.fys[this.profileIndex].Label;
+        base.Text = caller.ModelData.Regions[this.profileIndex].Label;
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -45,9 +45,9 @@ public sealed class PageDetailForm : Form
         // The first node's gdd comes first, then every node's gde, so n nodes give n+1 points (for
         // example 3 nodes give 4). Nodes[0] throws on a profile with no nodes.
         System.Collections.Generic.List<PointF> list = new System.Collections.Generic.List<PointF>();
-        list.Add(mainForm.ModelData.fys[profileIndex].Nodes[0].Start);
+        list.Add(mainForm.ModelData.Regions[profileIndex].Nodes[0].Start);
         System.Collections.Generic.List<PointF> list2 = list;
-        foreach (Line item in mainForm.ModelData.fys[profileIndex].Nodes)
+        foreach (Line item in mainForm.ModelData.Regions[profileIndex].Nodes)
         {
             list2.Add(item.End);
         }
@@ -126,7 +126,7 @@ public sealed class PageDetailForm : Form
     {
         // Replaced before parsing, so a failure part way keeps only the points read before the
         // failing line.
-        mainForm.ModelData.fyt = new System.Collections.Generic.List<PointF>();
+        mainForm.ModelData.Vertices = new System.Collections.Generic.List<PointF>();
         try
         {
             string[] array;
@@ -143,7 +143,7 @@ public sealed class PageDetailForm : Form
                     // Tabs also separate fields here. A line with a single field throws on
                     // array[1] and ends parsing. Convert.ToSingle uses the current culture.
                     array = text.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-                    mainForm.ModelData.fyt.Add(new PointF(Convert.ToSingle(array[0]), Convert.ToSingle(array[1])));
+                    mainForm.ModelData.Vertices.Add(new PointF(Convert.ToSingle(array[0]), Convert.ToSingle(array[1])));
                 }
             }
 

@@ -75,7 +75,7 @@ internal sealed class PlotPainter
             // warning lines and saving is switched off. When the count is equal to or below the
             // threshold, one orange-red line is shown and saving is switched on. Count() walks the
             // whole sequence on every paint.
-            if (PlotForm.ModelData.fyk.Count() > PlotForm.RedrawThreshold)
+            if (PlotForm.ModelData.Nodes.Count() > PlotForm.RedrawThreshold)
             {
                 // Integer division makes the first offset 7 rather than 7.5. The rows then start
                 // at 7, 22, 37 and 52, and the cursor ends at 67 after this branch.
@@ -388,9 +388,9 @@ internal sealed class PlotPainter
         if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
             // The title is built from a one-based record number and the name of the selected
-            // record. With Index 0 the title shows 1. Index must be a valid position in fyn,
+            // record. With Index 0 the title shows 1. Index must be a valid position in PendingEdges,
             // because this block has no catch.
-            string inTitle = ResourceStringCache.GetString(123442015) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+            string inTitle = ResourceStringCache.GetString(123442015) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
             string xVariableName = ResourceStringCache.GetString(123442043);
             if (PlotForm.ActivePane.Template == ToolKind.zgInputYPS)
             {
@@ -408,14 +408,14 @@ internal sealed class PlotPainter
 
         if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
         {
-            // The try/catch lets a failed lookup into fyn skip only this block. Any rows drawn
+            // The try/catch lets a failed lookup into PendingEdges skip only this block. Any rows drawn
             // before the failure have already moved the cursor, so a partial block leaves its
             // space in place.
             try
             {
                 // The title is built the same way as the input title, with a different prefix.
                 // Index + 1 gives a one-based display number.
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442489);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYACC)
                 {
@@ -441,7 +441,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442671);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYVEL)
                 {
@@ -466,7 +466,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442587);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYDIS)
                 {
@@ -491,7 +491,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441737);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSA)
                 {
@@ -516,7 +516,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441677);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSV)
                 {
@@ -541,7 +541,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441869);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSD)
                 {
@@ -566,7 +566,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441793);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYFFT)
                 {
@@ -591,7 +591,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 // This block declares the variable first and assigns it on the next line. The
                 // result is the same as in the other blocks.
                 string xVariableName;
@@ -619,7 +619,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123441961);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYTF)
                 {
@@ -644,7 +644,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123378359) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442135);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSR)
                 {
@@ -669,9 +669,9 @@ internal sealed class PlotPainter
         {
             try
             {
-                // This title is built from fys, not fyn. Index must be valid for that collection
+                // This title is built from Regions, not PendingEdges. Index must be valid for that collection
                 // instead.
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442489);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYACCsl)
                 {
@@ -696,7 +696,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442671);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYVELsl)
                 {
@@ -721,7 +721,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442587);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYDISsl)
                 {
@@ -746,7 +746,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441737);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSAsl)
                 {
@@ -771,7 +771,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441677);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSVsl)
                 {
@@ -796,7 +796,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441869);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSDsl)
                 {
@@ -821,7 +821,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441793);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYFFTsl)
                 {
@@ -848,7 +848,7 @@ internal sealed class PlotPainter
             {
                 // lem and len are shown one-based and joined by a separator. For example, lem 0
                 // and len 4 show as 1 and 5.
-                string inTitle = ResourceStringCache.GetString(123442053) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + (PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Row + 1) + ResourceStringCache.GetString(123380128) + (PlotForm.ModelData.fyn[PlotForm.ActivePane.Index].Column + 1) + ResourceStringCache.GetString(123378941);
+                string inTitle = ResourceStringCache.GetString(123442053) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + (PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Row + 1) + ResourceStringCache.GetString(123380128) + (PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Column + 1) + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442043);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYPSsl)
                 {
@@ -873,7 +873,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441961);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYTFsl)
                 {
@@ -898,7 +898,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442135);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSRsl)
                 {
@@ -923,7 +923,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123442071);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYRelACCsl)
                 {
@@ -948,7 +948,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441259);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYRelVELsl)
                 {
@@ -973,7 +973,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.fys[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
                 string xVariableName = ResourceStringCache.GetString(123441173);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYRelDISsl)
                 {

@@ -57,15 +57,15 @@ public sealed class PointEditDialog : Form
 		{
 			this.modeLabel.Text = mode;
 			this.xTextBox.Visible = true;
-			this.xTextBox.Text = owner.ModelData.fyt[index].X.ToString(ResourceStringCache.GetString(123381830));
-			this.yTextBox.Text = owner.ModelData.fyt[index].Y.ToString(ResourceStringCache.GetString(123381830));
+			this.xTextBox.Text = owner.ModelData.Vertices[index].X.ToString(ResourceStringCache.GetString(123381830));
+			this.yTextBox.Text = owner.ModelData.Vertices[index].Y.ToString(ResourceStringCache.GetString(123381830));
 			this.deleteButton.Enabled = true;
 		}
 	}
 
 	private void DeleteButton_Click(object sender, EventArgs e)
 	{
-		this.mainForm.ModelData.fyt.RemoveAt(this.pointIndex);
+		this.mainForm.ModelData.Vertices.RemoveAt(this.pointIndex);
 	}
 
 	private void OkButton_Click(object sender, EventArgs e)
@@ -82,7 +82,7 @@ public sealed class PointEditDialog : Form
 		}
 		else if (this.modeLabel.Text == ResourceStringCache.GetString(123342089))
 		{
-			this.mainForm.ModelData.fyt[this.pointIndex] = new PointF(Convert.ToSingle(this.xTextBox.Text), Convert.ToSingle(this.yTextBox.Text));
+			this.mainForm.ModelData.Vertices[this.pointIndex] = new PointF(Convert.ToSingle(this.xTextBox.Text), Convert.ToSingle(this.yTextBox.Text));
 		}
 		this.mainForm.Canvas.Invalidate();
 		this.Close();

@@ -39,37 +39,37 @@ public sealed class PointPropertiesDialog : Form
         if (i != 1000000 || j != 1000000)
         {
             this.Text = "Ячейка расчётной сетки " + (i + 1).ToString() + "," + (j + 1).ToString() + ResourceStringCache.GetString(123375666);
-            Corner00XBox.Value = Convert.ToDecimal(Document.ModelData.fyg[i][j].auh);
-            Corner00YBox.Value = Convert.ToDecimal(Document.ModelData.fyg[i][j].aui);
-            Corner01XBox.Value = Convert.ToDecimal(Document.ModelData.fyg[i][j + 1].auh);
-            Corner01YBox.Value = Convert.ToDecimal(Document.ModelData.fyg[i][j + 1].aui);
-            Corner11XBox.Value = Convert.ToDecimal(Document.ModelData.fyg[i + 1][j + 1].auh);
-            Corner11YBox.Value = Convert.ToDecimal(Document.ModelData.fyg[i + 1][j + 1].aui);
-            Corner10XBox.Value = Convert.ToDecimal(Document.ModelData.fyg[i + 1][j].auh);
-            Corner10YBox.Value = Convert.ToDecimal(Document.ModelData.fyg[i + 1][j].aui);
-            vertex1X = Convert.ToDouble(Document.ModelData.fyg[i][j].auh);
-            vertex1Y = Convert.ToDouble(Document.ModelData.fyg[i][j].aui);
-            vertex2X = Convert.ToDouble(Document.ModelData.fyg[i][j + 1].auh);
-            vertex2Y = Convert.ToDouble(Document.ModelData.fyg[i][j + 1].aui);
-            vertex3X = Convert.ToDouble(Document.ModelData.fyg[i + 1][j + 1].auh);
-            vertex3Y = Convert.ToDouble(Document.ModelData.fyg[i + 1][j + 1].aui);
-            vertex4X = Convert.ToDouble(Document.ModelData.fyg[i + 1][j].auh);
-            vertex4Y = Convert.ToDouble(Document.ModelData.fyg[i + 1][j].aui);
+            Corner00XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j].auh);
+            Corner00YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j].aui);
+            Corner01XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j + 1].auh);
+            Corner01YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j + 1].aui);
+            Corner11XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j + 1].auh);
+            Corner11YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j + 1].aui);
+            Corner10XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j].auh);
+            Corner10YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j].aui);
+            vertex1X = Convert.ToDouble(Document.ModelData.Markers[i][j].auh);
+            vertex1Y = Convert.ToDouble(Document.ModelData.Markers[i][j].aui);
+            vertex2X = Convert.ToDouble(Document.ModelData.Markers[i][j + 1].auh);
+            vertex2Y = Convert.ToDouble(Document.ModelData.Markers[i][j + 1].aui);
+            vertex3X = Convert.ToDouble(Document.ModelData.Markers[i + 1][j + 1].auh);
+            vertex3Y = Convert.ToDouble(Document.ModelData.Markers[i + 1][j + 1].aui);
+            vertex4X = Convert.ToDouble(Document.ModelData.Markers[i + 1][j].auh);
+            vertex4Y = Convert.ToDouble(Document.ModelData.Markers[i + 1][j].aui);
             // The count boxes accept only 1 to 1000000. A stored count outside that range throws
             // here.
-            SegmentCountXBox.Value = Convert.ToDecimal(Document.ModelData.fyf[i][j].gcn);
-            SegmentCountYBox.Value = Convert.ToDecimal(Document.ModelData.fyf[i][j].gco);
+            SegmentCountXBox.Value = Convert.ToDecimal(Document.ModelData.Cells[i][j].gcn);
+            SegmentCountYBox.Value = Convert.ToDecimal(Document.ModelData.Cells[i][j].gco);
             // This starts from the opposite extremes, so the first row always replaces both
             // values. The strict comparisons keep the first row when there are ties.
             float ex_h_max = float.MinValue;
             float ex_h_min = float.MaxValue;
-            // Each pass reads row u + 1, so the vertex rows must number at least fxs + 1.
-            for (int u = 0; u < Document.ModelData.fxs; u++)
+            // Each pass reads row u + 1, so the vertex rows must number at least RightMargin + 1.
+            for (int u = 0; u < Document.ModelData.RightMargin; u++)
             {
-                float cur_point_y1 = Document.ModelData.fyg[u][j].aui;
-                float cur_point_y2 = Document.ModelData.fyg[u][j + 1].aui;
-                float cur_point_y3 = Document.ModelData.fyg[u + 1][j + 1].aui;
-                float cur_point_y4 = Document.ModelData.fyg[u + 1][j].aui;
+                float cur_point_y1 = Document.ModelData.Markers[u][j].aui;
+                float cur_point_y2 = Document.ModelData.Markers[u][j + 1].aui;
+                float cur_point_y3 = Document.ModelData.Markers[u + 1][j + 1].aui;
+                float cur_point_y4 = Document.ModelData.Markers[u + 1][j].aui;
                 // This is the mean of the differences between the two opposite edges. For example,
                 // with edge differences of 2 and 4 it is 3.
                 float ex_h = (cur_point_y2 - cur_point_y1 + (cur_point_y3 - cur_point_y4)) / 2;
@@ -89,13 +89,13 @@ public sealed class PointPropertiesDialog : Form
             }
             float ex_d_max = float.MinValue;
             float ex_d_min = float.MaxValue;
-            // Each pass reads column u + 1, so the vertex columns must number at least fxt + 1.
-            for (int u = 0; u < Document.ModelData.fxt; u++)
+            // Each pass reads column u + 1, so the vertex columns must number at least TopMargin + 1.
+            for (int u = 0; u < Document.ModelData.TopMargin; u++)
             {
-                float cur_point_x1 = Document.ModelData.fyg[i][u].auh;
-                float cur_point_x2 = Document.ModelData.fyg[i][u + 1].auh;
-                float cur_point_x3 = Document.ModelData.fyg[i + 1][u + 1].auh;
-                float cur_point_x4 = Document.ModelData.fyg[i + 1][u].auh;
+                float cur_point_x1 = Document.ModelData.Markers[i][u].auh;
+                float cur_point_x2 = Document.ModelData.Markers[i][u + 1].auh;
+                float cur_point_x3 = Document.ModelData.Markers[i + 1][u + 1].auh;
+                float cur_point_x4 = Document.ModelData.Markers[i + 1][u].auh;
                 float ex_d = (cur_point_x2 - cur_point_x1 + (cur_point_x3 - cur_point_x4)) / 2;
                 if (ex_d_max < ex_d)
                 {
@@ -115,18 +115,18 @@ public sealed class PointPropertiesDialog : Form
         }
         // Setting Checked here raises CheckedChanged only if the value actually changes. The
         // groups therefore follow the loaded state.
-        if (Document.ModelData.fyf[i][j].gcm == VariableKind.Null)
+        if (Document.ModelData.Cells[i][j].gcm == VariableKind.Null)
         {
             HollowCheckBox.Checked = true;
         }
-        if (Document.ModelData.fyf[i][j].gcm == VariableKind.Elastic)
+        if (Document.ModelData.Cells[i][j].gcm == VariableKind.Elastic)
         {
             HollowCheckBox.Checked = false;
         }
         // The offset boxes accept only -1 to 1. A stored coefficient outside that range makes this
         // assignment throw.
-        OffsetXBox.Value = (Decimal)(Document.ModelData.fyf[i][j].gck.X);
-        OffsetYBox.Value = (Decimal)(Document.ModelData.fyf[i][j].gck.Y);
+        OffsetXBox.Value = (Decimal)(Document.ModelData.Cells[i][j].gck.X);
+        OffsetYBox.Value = (Decimal)(Document.ModelData.Cells[i][j].gck.Y);
         // The labels are filled only after every box holds the cell's values, because the spacing
         // reads the offset and count boxes.
         UpdateRanges();
@@ -359,14 +359,14 @@ public sealed class PointPropertiesDialog : Form
         Li = 0;
         Sum = 0;
         Double DeltaLi = 0;
-        float cur_point_1x = Document.ModelData.fyg[i][j].auh;
-        float cur_point_1y = Document.ModelData.fyg[i][j].aui;
-        float cur_point_2x = Document.ModelData.fyg[i][j + 1].auh;
-        float cur_point_2y = Document.ModelData.fyg[i][j + 1].aui;
-        float cur_point_3x = Document.ModelData.fyg[i + 1][j + 1].auh;
-        float cur_point_3y = Document.ModelData.fyg[i + 1][j + 1].aui;
-        float cur_point_4x = Document.ModelData.fyg[i + 1][j].auh;
-        float cur_point_4y = Document.ModelData.fyg[i + 1][j].aui;
+        float cur_point_1x = Document.ModelData.Markers[i][j].auh;
+        float cur_point_1y = Document.ModelData.Markers[i][j].aui;
+        float cur_point_2x = Document.ModelData.Markers[i][j + 1].auh;
+        float cur_point_2y = Document.ModelData.Markers[i][j + 1].aui;
+        float cur_point_3x = Document.ModelData.Markers[i + 1][j + 1].auh;
+        float cur_point_3y = Document.ModelData.Markers[i + 1][j + 1].aui;
+        float cur_point_4x = Document.ModelData.Markers[i + 1][j].auh;
+        float cur_point_4y = Document.ModelData.Markers[i + 1][j].aui;
         Li = Math.Sqrt(Math.Pow(cur_point_1x - cur_point_4x, 2) + Math.Pow(cur_point_1y - cur_point_4y, 2));
         px = 0;
         // The scale px grows by 0.001 until the series first reaches the edge length. The number
@@ -470,14 +470,14 @@ public sealed class PointPropertiesDialog : Form
         Lj = 0;
         Sum = 0;
         Double DeltaLj = 0;
-        float cur_point_1x = Document.ModelData.fyg[i][j].auh;
-        float cur_point_1y = Document.ModelData.fyg[i][j].aui;
-        float cur_point_2x = Document.ModelData.fyg[i][j + 1].auh;
-        float cur_point_2y = Document.ModelData.fyg[i][j + 1].aui;
-        float cur_point_3x = Document.ModelData.fyg[i + 1][j + 1].auh;
-        float cur_point_3y = Document.ModelData.fyg[i + 1][j + 1].aui;
-        float cur_point_4x = Document.ModelData.fyg[i + 1][j].auh;
-        float cur_point_4y = Document.ModelData.fyg[i + 1][j].aui;
+        float cur_point_1x = Document.ModelData.Markers[i][j].auh;
+        float cur_point_1y = Document.ModelData.Markers[i][j].aui;
+        float cur_point_2x = Document.ModelData.Markers[i][j + 1].auh;
+        float cur_point_2y = Document.ModelData.Markers[i][j + 1].aui;
+        float cur_point_3x = Document.ModelData.Markers[i + 1][j + 1].auh;
+        float cur_point_3y = Document.ModelData.Markers[i + 1][j + 1].aui;
+        float cur_point_4x = Document.ModelData.Markers[i + 1][j].auh;
+        float cur_point_4y = Document.ModelData.Markers[i + 1][j].aui;
         Lj = Math.Sqrt(Math.Pow(cur_point_1x - cur_point_2x, 2) + Math.Pow(cur_point_1y - cur_point_2y, 2));
         py = 0;
         while (true)
@@ -547,37 +547,37 @@ public sealed class PointPropertiesDialog : Form
         // The kind is written before the coordinates. Both are in place before UpdateCellCenters
         // runs.
         if (HollowCheckBox.Checked)
-            Document.ModelData.fyf[i][j].gcm = VariableKind.Null;
+            Document.ModelData.Cells[i][j].gcm = VariableKind.Null;
         else
-            Document.ModelData.fyf[i][j].gcm = VariableKind.Elastic;
+            Document.ModelData.Cells[i][j].gcm = VariableKind.Elastic;
 
-        Document.ModelData.fyg[i][j].auh = (float)Corner00XBox.Value;
-        Document.ModelData.fyg[i][j].aui = (float)Corner00YBox.Value;
-        Document.ModelData.fyg[i][j + 1].auh = (float)Corner01XBox.Value;
-        Document.ModelData.fyg[i][j + 1].aui = (float)Corner01YBox.Value;
-        Document.ModelData.fyg[i + 1][j + 1].auh = (float)Corner11XBox.Value;
-        Document.ModelData.fyg[i + 1][j + 1].aui = (float)Corner11YBox.Value;
-        Document.ModelData.fyg[i + 1][j].auh = (float)Corner10XBox.Value;
-        Document.ModelData.fyg[i + 1][j].aui = (float)Corner10YBox.Value;
+        Document.ModelData.Markers[i][j].auh = (float)Corner00XBox.Value;
+        Document.ModelData.Markers[i][j].aui = (float)Corner00YBox.Value;
+        Document.ModelData.Markers[i][j + 1].auh = (float)Corner01XBox.Value;
+        Document.ModelData.Markers[i][j + 1].aui = (float)Corner01YBox.Value;
+        Document.ModelData.Markers[i + 1][j + 1].auh = (float)Corner11XBox.Value;
+        Document.ModelData.Markers[i + 1][j + 1].aui = (float)Corner11YBox.Value;
+        Document.ModelData.Markers[i + 1][j].auh = (float)Corner10XBox.Value;
+        Document.ModelData.Markers[i + 1][j].aui = (float)Corner10YBox.Value;
 
 
         // The Y count, step and coefficient are applied to every cell in column j, not just this
         // cell. This keeps the column consistent.
-        for (int u = 0; u < Document.ModelData.fxs; u++)
+        for (int u = 0; u < Document.ModelData.RightMargin; u++)
         {
-            Document.ModelData.fyf[u][j].gco = (int)SegmentCountYBox.Value;
+            Document.ModelData.Cells[u][j].gco = (int)SegmentCountYBox.Value;
             // The stored step is the difference divided by the count. For example, with corner Y
             // values of 0 and 2 and a count of 10, the step is 0.2.
-            Document.ModelData.fyf[u][j].gcj.Y = Convert.ToSingle((Corner01YBox.Value - Corner00YBox.Value) / SegmentCountYBox.Value);
-            Document.ModelData.fyf[u][j].gck.Y = Convert.ToSingle(OffsetYBox.Value);
+            Document.ModelData.Cells[u][j].gcj.Y = Convert.ToSingle((Corner01YBox.Value - Corner00YBox.Value) / SegmentCountYBox.Value);
+            Document.ModelData.Cells[u][j].gck.Y = Convert.ToSingle(OffsetYBox.Value);
         }
 
         // The X settings are likewise applied to every cell in row i.
-        for (int u = 0; u < Document.ModelData.fxt; u++)
+        for (int u = 0; u < Document.ModelData.TopMargin; u++)
         {
-            Document.ModelData.fyf[i][u].gcn = (int)SegmentCountXBox.Value;
-            Document.ModelData.fyf[i][u].gcj.X = Convert.ToSingle((Corner10XBox.Value - Corner00XBox.Value) / SegmentCountXBox.Value);
-            Document.ModelData.fyf[i][u].gck.X = Convert.ToSingle(OffsetXBox.Value);
+            Document.ModelData.Cells[i][u].gcn = (int)SegmentCountXBox.Value;
+            Document.ModelData.Cells[i][u].gcj.X = Convert.ToSingle((Corner10XBox.Value - Corner00XBox.Value) / SegmentCountXBox.Value);
+            Document.ModelData.Cells[i][u].gck.X = Convert.ToSingle(OffsetXBox.Value);
         }
 
         // The centres are recalculated from the new corners before the canvas is invalidated, so

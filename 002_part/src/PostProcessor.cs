@@ -77,11 +77,11 @@ public sealed partial class PostProcessor
     /// </summary>
     public static void ApplyElementStates(MainForm form)
     {
-        for (int row = 0; row < form.ModelData.fxo; row++)
+        for (int row = 0; row < form.ModelData.Width; row++)
         {
-            for (int column = 0; column < form.ModelData.fyh[row].Count(); column++)
+            for (int column = 0; column < form.ModelData.NodesByLayer[row].Count(); column++)
             {
-                Element element = form.ModelData.fyh[row][column];
+                Element element = form.ModelData.NodesByLayer[row][column];
                 element.IsPlaced = true;
                 element.GetNodes()[0].IsActive = true;
                 element.GetNodes()[1].IsActive = true;
@@ -101,8 +101,8 @@ public sealed partial class PostProcessor
     /// </summary>
     private static void OnDoWork(object sender, DoWorkEventArgs e)
     {
-        Parallel.For(0, mainForm.ModelData.fxo, ParallelCallbacks.firstPassAction ?? (ParallelCallbacks.firstPassAction = new Action<int>(ParallelCallbacks.Instance.RunFirstPass)));
-        Parallel.For(0, mainForm.ModelData.fxo, ParallelCallbacks.secondPassAction ?? (ParallelCallbacks.secondPassAction = new Action<int>(ParallelCallbacks.Instance.RunSecondPass)));
+        Parallel.For(0, mainForm.ModelData.Width, ParallelCallbacks.firstPassAction ?? (ParallelCallbacks.firstPassAction = new Action<int>(ParallelCallbacks.Instance.RunFirstPass)));
+        Parallel.For(0, mainForm.ModelData.Width, ParallelCallbacks.secondPassAction ?? (ParallelCallbacks.secondPassAction = new Action<int>(ParallelCallbacks.Instance.RunSecondPass)));
     }
 
     private static void OnProgressChanged(object sender, ProgressChangedEventArgs e)

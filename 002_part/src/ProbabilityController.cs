@@ -4,7 +4,7 @@ using System.Linq;
 internal sealed class ProbabilityController
 {
     /// <summary>
-    /// Sets ZoomScale to 1 unless HardwareFault is set and the fyk count exceeds RedrawThreshold.
+    /// Sets ZoomScale to 1 unless HardwareFault is set and the Nodes count exceeds RedrawThreshold.
     /// In that case it takes a random value in [0, 1).
     /// </summary>
     public static void UpdateProbability(MainForm form)
@@ -15,7 +15,7 @@ internal sealed class ProbabilityController
         }
         else if (form.HardwareFault == true)
         {
-            if (Enumerable.Count(form.ModelData.fyk) > form.RedrawThreshold)
+            if (Enumerable.Count(form.ModelData.Nodes) > form.RedrawThreshold)
             {
                 // A GUID-based seed keeps Random instances created in quick succession from
                 // sharing a time-based seed.

@@ -42,10 +42,10 @@ public sealed class PuzzleForm : System.Windows.Forms.Form
     private void ApplyButton_Click(object sender, System.EventArgs e)
     {
         // Walks every member of every row in ModelData; lcv 0 members are never changed.
-        for(int i = 0; i < parentForm.ModelData.fxq; i++)
-            for(int j = 0; j < parentForm.ModelData.fyj[i].Count(); j++)
+        for(int i = 0; i < parentForm.ModelData.Height; i++)
+            for(int j = 0; j < parentForm.ModelData.EdgesByLayer[i].Count(); j++)
             {
-                if (parentForm.ModelData.fyj[i][j].BoundaryFlag != 0)
+                if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag != 0)
                 {
                     // Mode text is compared against the same resource strings that fill modeBox,
                     // so the item list and these branches must stay in the same order and wording.
@@ -54,65 +54,65 @@ public sealed class PuzzleForm : System.Windows.Forms.Form
                     {
                         // Each mode rewrites only members whose lcv matches its source value, so
                         // members in other states keep their condition.
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 1)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 2;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 1)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 2;
                     }
                     else if (mode == ResourceStringCache.GetString(123386160))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 1)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 3;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 1)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 3;
                     }
                     else if (mode == ResourceStringCache.GetString(123386305))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 1)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 4;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 1)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 4;
                     }
                     else if (mode == ResourceStringCache.GetString(123386323))
                     {
                         // The twelve modes cover every ordered pair of distinct lcv values from 1
                         // to 4; no mode changes a value to itself.
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 2)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 1;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 2)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 1;
                     }
                     else if (mode == ResourceStringCache.GetString(123386349))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 2)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 3;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 2)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 3;
                     }
                     else if (mode == ResourceStringCache.GetString(123386366))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 2)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 4;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 2)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 4;
                     }
                     else if (mode == ResourceStringCache.GetString(123386248))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 3)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 1;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 3)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 1;
                     }
                     else if (mode == ResourceStringCache.GetString(123386265))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 3)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 2;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 3)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 2;
                     }
                     else if (mode == ResourceStringCache.GetString(123386282))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 3)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 4;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 3)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 4;
                     }
                     else if (mode == ResourceStringCache.GetString(123386299))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 4)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 1;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 4)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 1;
                     }
                     else if (mode == ResourceStringCache.GetString(123386293))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 4)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 2;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 4)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 2;
                     }
                     else if (mode == ResourceStringCache.GetString(123373127))
                     {
-                        if (parentForm.ModelData.fyj[i][j].BoundaryFlag == 4)
-                            parentForm.ModelData.fyj[i][j].BoundaryFlag = 3;
+                        if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 4)
+                            parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 3;
                     }
                 }
             }

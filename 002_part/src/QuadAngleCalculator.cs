@@ -51,10 +51,10 @@ internal sealed class QuadAngleCalculator {
 	/// one.
 	/// </summary>
 	public static void ComputeCell(MainForm form, int row, int column) {
-		TopLeft = new PointF(form.ModelData.fyj[row][column].X, form.ModelData.fyj[row][column].Y);
-		TopRight = new PointF(form.ModelData.fyj[row][column + 1].X, form.ModelData.fyj[row][column + 1].Y);
-		BottomRight = new PointF(form.ModelData.fyj[row + 1][column + 1].X, form.ModelData.fyj[row + 1][column + 1].Y);
-		BottomLeft = new PointF(form.ModelData.fyj[row + 1][column].X, form.ModelData.fyj[row + 1][column].Y);
+		TopLeft = new PointF(form.ModelData.EdgesByLayer[row][column].X, form.ModelData.EdgesByLayer[row][column].Y);
+		TopRight = new PointF(form.ModelData.EdgesByLayer[row][column + 1].X, form.ModelData.EdgesByLayer[row][column + 1].Y);
+		BottomRight = new PointF(form.ModelData.EdgesByLayer[row + 1][column + 1].X, form.ModelData.EdgesByLayer[row + 1][column + 1].Y);
+		BottomLeft = new PointF(form.ModelData.EdgesByLayer[row + 1][column].X, form.ModelData.EdgesByLayer[row + 1][column].Y);
 		DiagonalMidA = new PointF(0.5f * (TopLeft.X + BottomRight.X), 0.5f * (TopLeft.Y + BottomRight.Y));
 		DiagonalMidB = new PointF(0.5f * (TopRight.X + BottomLeft.X), 0.5f * (TopRight.Y + BottomLeft.Y));
 		SideAB = Geometry.Distance(TopLeft, TopRight);

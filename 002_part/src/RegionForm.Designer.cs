@@ -119,12 +119,12 @@ public sealed class RegionForm : System.Windows.Forms.Form
             SecondaryRegionMenu.DropDownItems.Add(dMenu);
         }
 
-        xSign = System.Math.Sign(owner.ModelData.fzd);
+        xSign = System.Math.Sign(owner.ModelData.Gap);
         if (xSign == 0)
         {
             xSign = 1;
         }
-        ySign = System.Math.Sign(owner.ModelData.fze);
+        ySign = System.Math.Sign(owner.ModelData.Thickness);
         if (ySign == 0)
         {
             ySign = 1;
@@ -152,10 +152,10 @@ public sealed class RegionForm : System.Windows.Forms.Form
             owner.Canvas.Invalidate();
         }
 
-        XMinBox.Text = owner.ModelData.fyx.ToString(ResourceStringCache.GetString(123381830));
-        YMinBox.Text = owner.ModelData.fyy.ToString(ResourceStringCache.GetString(123381830));
-        XMaxBox.Text = owner.ModelData.fyz.ToString(ResourceStringCache.GetString(123381830));
-        YMaxBox.Text = owner.ModelData.fza.ToString(ResourceStringCache.GetString(123381830));
+        XMinBox.Text = owner.ModelData.Minimum.ToString(ResourceStringCache.GetString(123381830));
+        YMinBox.Text = owner.ModelData.Maximum.ToString(ResourceStringCache.GetString(123381830));
+        XMaxBox.Text = owner.ModelData.XScale.ToString(ResourceStringCache.GetString(123381830));
+        YMaxBox.Text = owner.ModelData.YScale.ToString(ResourceStringCache.GetString(123381830));
     }
 
     private void RegionForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
@@ -522,10 +522,10 @@ public sealed class RegionForm : System.Windows.Forms.Form
         owner.Canvas.SelectionMode = GLView.GLCanvas2D.SelectMode.None;
 
         //Reset the subspace region setting
-        XMinBox.Text = owner.ModelData.fzd.ToString(ResourceStringCache.GetString(123381830));
-        YMinBox.Text = owner.ModelData.fze.ToString(ResourceStringCache.GetString(123381830));
-        XMaxBox.Text = owner.ModelData.fzf.ToString(ResourceStringCache.GetString(123381830));
-        YMaxBox.Text = owner.ModelData.fzg.ToString(ResourceStringCache.GetString(123381830));
+        XMinBox.Text = owner.ModelData.Gap.ToString(ResourceStringCache.GetString(123381830));
+        YMinBox.Text = owner.ModelData.Thickness.ToString(ResourceStringCache.GetString(123381830));
+        XMaxBox.Text = owner.ModelData.Radius.ToString(ResourceStringCache.GetString(123381830));
+        YMaxBox.Text = owner.ModelData.Bias.ToString(ResourceStringCache.GetString(123381830));
         ShowRegionCheck.Checked = false;
 
         foreach (System.Windows.Forms.ToolStripMenuItem ptsm in RegionMenu.DropDownItems)

@@ -37,11 +37,11 @@ class RenderOverlay
         // Nothing is drawn while Owner.IsMiddleButtonDown is set, even if rendering is enabled.
         if (IsRenderEnabled && !Owner.IsMiddleButtonDown)
         {
-            for (int i = 0; i < Owner.ModelData.fxo; i++)
+            for (int i = 0; i < Owner.ModelData.Width; i++)
             {
-                for (int j = 0; j < Owner.ModelData.fyh[i].Count(); j++)
+                for (int j = 0; j < Owner.ModelData.NodesByLayer[i].Count(); j++)
                 {
-                    Element sp = Owner.ModelData.fyh[i][j];
+                    Element sp = Owner.ModelData.NodesByLayer[i][j];
                     // Only placed elements are labelled. The label shows the first four nodes' mmr
                     // values, then Kind and Role. GetNodes must return at least four nodes.
                     if (sp.IsPlaced)

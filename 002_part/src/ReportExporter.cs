@@ -50,7 +50,7 @@ public sealed class ReportExporter
             writer.WriteLine(ResourceStringCache.GetString(123358443));
             // The node, element and result-group counts go out here, before the sections they
             // describe, so they have to match the lists written further down.
-            writer.WriteLine("{0,5}{1,5}{2,5}", State.ModelData.fyk.Count(), State.ModelData.fyl.Count(), State.ModelData.fys.Count);
+            writer.WriteLine("{0,5}{1,5}{2,5}", State.ModelData.Nodes.Count(), State.ModelData.Edges.Count(), State.ModelData.Regions.Count);
 
             writer.WriteLine(ResourceStringCache.GetString(123358354));
             writer.WriteLine("{0,5}{1,5}{2,5}{3,5}{4,5}{5,5}{6,5}{7,5}", State.Layers[layerIndex].GetLeftCount(), State.Layers[layerIndex].GetRightCount(), State.Layers[layerIndex].GetTopCount(), State.Layers[layerIndex].GetBottomCount(), State.Layers[layerIndex].GetDepthCount(), 1, 2, 1);
@@ -103,17 +103,17 @@ public sealed class ReportExporter
             string line;
             int column, group, row;
             int elementNumber;
-            foreach (AnalysisResult result in State.ModelData.fys)
+            foreach (AnalysisResult result in State.ModelData.Regions)
             {
 
                 HashSet<int> nodeIds = new HashSet<int>();
 
 
-                // Only loads whose cell in fyj has lcv equal to zero are listed. The HashSet drops
+                // Only loads whose cell in EdgesByLayer has lcv equal to zero are listed. The HashSet drops
                 // repeated lcs ids but does not sort them, so they come out in the order they were
                 // first added.
                 foreach (Cell load in result.Loads)
-                    if (State.ModelData.fyj[load.Row][load.Column].BoundaryFlag == 0)
+                    if (State.ModelData.EdgesByLayer[load.Row][load.Column].BoundaryFlag == 0)
                     {
                         nodeIds.Add(load.Number);
                     }
@@ -179,14 +179,14 @@ public sealed class ReportExporter
 
             writer.WriteLine(ResourceStringCache.GetString(123357225));
             elementNumber = 1;
-            for (group = 0; group < State.ModelData.fxo; group++)
+            for (group = 0; group < State.ModelData.Width; group++)
             {
                 // Rows of each group are written from last to first, while elementNumber keeps
                 // counting up across all groups from 1. The numbers written are therefore
                 // positions in the output, not element ids.
-                for (row = State.ModelData.fyh[group].Count() - 1; row >= 0; --row)
+                for (row = State.ModelData.NodesByLayer[group].Count() - 1; row >= 0; --row)
                 {
-                    Element element = State.ModelData.fyh[group][row];
+                    Element element = State.ModelData.NodesByLayer[group][row];
 
                     // The node ids are written in the order 1, 0, 3, 2 and not as stored. Every
                     // element must have at least four nodes, or the indexing throws.
@@ -197,7 +197,7 @@ public sealed class ReportExporter
             writer.WriteLine(ResourceStringCache.GetString(123357340));
             // Nodes are written in list order, using their own lcs ids, and the six result values
             // are each padded to 13 characters.
-            foreach (Cell node in State.ModelData.fyl)
+            foreach (Cell node in State.ModelData.Edges)
             {
                 writer.WriteLine(node.Number.ToString().PadLeft(5, ' ') + node.X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.BoundaryFlag.ToString().PadLeft(5, ' ') + node.Marker.ToString().PadLeft(5, ' ') + node.led.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lee.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lef.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leg.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leh.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lei.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' '));
             }

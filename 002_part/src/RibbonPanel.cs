@@ -67,17 +67,17 @@ public sealed partial class RibbonPanel : UserControl {
 		showResultsButton.Enabled = !runButton.Enabled;
 		clearResultsButton.Enabled = runButton.Enabled;
 
-		// Parallel.For hands each index in 0..fxo-1 to ResetElements exactly once, and that call
-		// only touches the elements in fyh[i]. fyh must therefore hold at least fxo non-null lists
+		// Parallel.For hands each index in 0..Width-1 to ResetElements exactly once, and that call
+		// only touches the elements in NodesByLayer[i]. NodesByLayer must therefore hold at least Width non-null lists
 		// before this runs, which StopAnalysis sets up.
-		Parallel.For(0, MainWindow.ModelData.fxo, ResetElements);
+		Parallel.For(0, MainWindow.ModelData.Width, ResetElements);
 		// The stored results are emptied before the tabs and layer list are rebuilt, so no view
 		// refers to old data.
 		MainWindow.ActiveTabIndex = 0;
 
 		// Speicherung wird gleich geleert
-		MainWindow.ModelData.fyn = new List<Cell>();
-		MainWindow.ModelData.fys = new List<AnalysisResult>();
+		MainWindow.ModelData.PendingEdges = new List<Cell>();
+		MainWindow.ModelData.Regions = new List<AnalysisResult>();
 		MainWindow.ChartSeries = new List<Catalog>();
 
 		foreach (TabPage tb in MainWindow.TabControl.TabPages) {
@@ -136,49 +136,49 @@ public sealed partial class RibbonPanel : UserControl {
 	/// <param name="e">Ereignisdaten</param>
 	public void StopAnalysis(object sender, EventArgs e) {
 
-		MainWindow.ModelData.fxo = 0;
-		MainWindow.ModelData.fxp = 0;
-		// fxo adds up gcn down the first column of cells and fxp adds up gco along the first row.
-		// For example, three rows with gcn 2, 2 and 4 give fxo = 8, and fxq = 9 counts the node
+		MainWindow.ModelData.Width = 0;
+		MainWindow.ModelData.Padding = 0;
+		// Width adds up gcn down the first column of cells and Padding adds up gco along the first row.
+		// For example, three rows with gcn 2, 2 and 4 give Width = 8, and Height = 9 counts the node
 		// lines bounding those eight divisions.
-		for (int i = 0; i < MainWindow.ModelData.fxs; i++) {
-			MainWindow.ModelData.fxo += MainWindow.ModelData.fyf[i][0].gcn;
+		for (int i = 0; i < MainWindow.ModelData.RightMargin; i++) {
+			MainWindow.ModelData.Width += MainWindow.ModelData.Cells[i][0].gcn;
 		}
-		for (int j = 0; j < MainWindow.ModelData.fxt; j++) {
-			MainWindow.ModelData.fxp += MainWindow.ModelData.fyf[0][j].gco;
+		for (int j = 0; j < MainWindow.ModelData.TopMargin; j++) {
+			MainWindow.ModelData.Padding += MainWindow.ModelData.Cells[0][j].gco;
 		}
 
-		MainWindow.ModelData.fxq = MainWindow.ModelData.fxo + 1;
-		MainWindow.ModelData.fxr = MainWindow.ModelData.fxp + 1;
+		MainWindow.ModelData.Height = MainWindow.ModelData.Width + 1;
+		MainWindow.ModelData.LeftMargin = MainWindow.ModelData.Padding + 1;
 		// These arrays are sized from the totals just computed, so the summing above must run
-		// first. ResetElements later walks fyh by the same fxo.
-		MainWindow.ModelData.fyh = new List<Element>[MainWindow.ModelData.fxo];
-		MainWindow.ModelData.fyj = new List<Cell>[MainWindow.ModelData.fxq];
-		MainWindow.ModelData.fyi = new List<Element>[MainWindow.ModelData.fxo];
-		MainWindow.ModelData.fyk = new List<Element>();
-		MainWindow.ModelData.fyl = new List<Cell>();
+		// first. ResetElements later walks NodesByLayer by the same Width.
+		MainWindow.ModelData.NodesByLayer = new List<Element>[MainWindow.ModelData.Width];
+		MainWindow.ModelData.EdgesByLayer = new List<Cell>[MainWindow.ModelData.Height];
+		MainWindow.ModelData.NodesByGroup = new List<Element>[MainWindow.ModelData.Width];
+		MainWindow.ModelData.Nodes = new List<Element>();
+		MainWindow.ModelData.Edges = new List<Cell>();
 
-		MainWindow.ModelData.fzo = new float[MainWindow.ModelData.fxo];
+		MainWindow.ModelData.Coefficients = new float[MainWindow.ModelData.Width];
 
-		for (int i = 0; i < MainWindow.ModelData.fxs; i++) {
-			for (int j = 0; j < MainWindow.ModelData.fxt; j++) {
+		for (int i = 0; i < MainWindow.ModelData.RightMargin; i++) {
+			for (int j = 0; j < MainWindow.ModelData.TopMargin; j++) {
 				// Only the first corner is seeded with zero. Every other corner gets its index and
 				// group from a corner already set earlier in this same loop.
 				if (i == 0 && j == 0) {
-					MainWindow.ModelData.fyg[i][j].auj.SetIndex(0);
-					MainWindow.ModelData.fyg[i][j].auj.SetGroup(0);
+					MainWindow.ModelData.Markers[i][j].auj.SetIndex(0);
+					MainWindow.ModelData.Markers[i][j].auj.SetGroup(0);
 				}
-				MainWindow.ModelData.fyg[i][j + 1].auj.SetIndex(MainWindow.ModelData.fyg[i][j].auj.GetIndex());
-				MainWindow.ModelData.fyg[i][j + 1].auj.SetGroup(MainWindow.ModelData.fyg[i][j].auj.GetGroup() + MainWindow.ModelData.fyf[i][j].gco);
+				MainWindow.ModelData.Markers[i][j + 1].auj.SetIndex(MainWindow.ModelData.Markers[i][j].auj.GetIndex());
+				MainWindow.ModelData.Markers[i][j + 1].auj.SetGroup(MainWindow.ModelData.Markers[i][j].auj.GetGroup() + MainWindow.ModelData.Cells[i][j].gco);
 				// Each cell passes its counts on to its right, lower and lower-right corners, so
 				// the corner array must be one larger in both directions than the cell array,
-				// (fxs+1) by (fxt+1). Corners shared by neighbouring cells are written more than
+				// (RightMargin+1) by (TopMargin+1). Corners shared by neighbouring cells are written more than
 				// once, and the last write in loop order wins, so changing the loop order can
 				// change the numbering.
-				MainWindow.ModelData.fyg[i + 1][j + 1].auj.SetIndex(MainWindow.ModelData.fyg[i][j].auj.GetIndex() + MainWindow.ModelData.fyf[i][j].gcn);
-				MainWindow.ModelData.fyg[i + 1][j + 1].auj.SetGroup(MainWindow.ModelData.fyg[i][j].auj.GetGroup() + MainWindow.ModelData.fyf[i][j].gco);
-				MainWindow.ModelData.fyg[i + 1][j].auj.SetIndex(MainWindow.ModelData.fyg[i][j].auj.GetIndex() + MainWindow.ModelData.fyf[i][j].gcn);
-				MainWindow.ModelData.fyg[i + 1][j].auj.SetGroup(MainWindow.ModelData.fyg[i][j].auj.GetGroup());
+				MainWindow.ModelData.Markers[i + 1][j + 1].auj.SetIndex(MainWindow.ModelData.Markers[i][j].auj.GetIndex() + MainWindow.ModelData.Cells[i][j].gcn);
+				MainWindow.ModelData.Markers[i + 1][j + 1].auj.SetGroup(MainWindow.ModelData.Markers[i][j].auj.GetGroup() + MainWindow.ModelData.Cells[i][j].gco);
+				MainWindow.ModelData.Markers[i + 1][j].auj.SetIndex(MainWindow.ModelData.Markers[i][j].auj.GetIndex() + MainWindow.ModelData.Cells[i][j].gcn);
+				MainWindow.ModelData.Markers[i + 1][j].auj.SetGroup(MainWindow.ModelData.Markers[i][j].auj.GetGroup());
 			}
 		}
 
@@ -247,11 +247,11 @@ public sealed partial class RibbonPanel : UserControl {
 	private void SelectControlsIfIn(RectangleF Rect) {
 		List<MeshNode> SelectionList = new List<MeshNode>();
 
-		for (int i = 0; i < MainWindow.ModelData.fxs; i++) {
-			for (int j = 0; j < MainWindow.ModelData.fxt; j++) {
+		for (int i = 0; i < MainWindow.ModelData.RightMargin; i++) {
+			for (int j = 0; j < MainWindow.ModelData.TopMargin; j++) {
 				// Each cell is tested through its gcl value against the world rectangle, and the
 				// cell's (i, j) position is stored as the node.
-				if (Geometry.Contains(MainWindow.ModelData.fyf[i][j].gcl, Rect)) {
+				if (Geometry.Contains(MainWindow.ModelData.Cells[i][j].gcl, Rect)) {
 					SelectionList.Add(new MeshNode(i, j));
 				}
 			}
@@ -481,8 +481,8 @@ public sealed partial class RibbonPanel : UserControl {
 	/// </summary>
 	/// <param name="i">Netzelement "x"-Richtung</param>
 	private void ResetElements(int i) {
-		for (int j = 0; j < MainWindow.ModelData.fyh[i].Count(); j++) {
-			Element tu = MainWindow.ModelData.fyh[i][j];
+		for (int j = 0; j < MainWindow.ModelData.NodesByLayer[i].Count(); j++) {
+			Element tu = MainWindow.ModelData.NodesByLayer[i][j];
 			tu.MaterialIndex = 0;
 			tu.GetNodes()[0].IsLocked = false;
 			tu.GetNodes()[1].IsLocked = false;

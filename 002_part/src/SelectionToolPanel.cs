@@ -139,16 +139,16 @@ public sealed class SelectionToolPanel : UserControl
 
 	void ToggleInRect(RectangleF area)
 	{
-		foreach (Cell cell in Editor.ModelData.fyl)
+		foreach (Cell cell in Editor.ModelData.Edges)
 		{
 			if (Geometry.Contains(cell.GetPoint(), area))
 			{
-				// State 3 cells are in fyn; removing such a cell makes it 0, and a 0 cell becomes
+				// State 3 cells are in PendingEdges; removing such a cell makes it 0, and a 0 cell becomes
 				// 3 and is added, so a cell moves between the two states.
 				if (cell.Marker == 3)
 				{
-					int index = Editor.ModelData.fyn.FindIndex(c => c == cell);
-					Editor.ModelData.fyn.RemoveAt(index);
+					int index = Editor.ModelData.PendingEdges.FindIndex(c => c == cell);
+					Editor.ModelData.PendingEdges.RemoveAt(index);
 					// The counter keeps its last value, so a cell in any other state takes
 					// whatever the previous toggled cell received.
 					MouseSelectionModeCounter = 0;
@@ -156,7 +156,7 @@ public sealed class SelectionToolPanel : UserControl
 				else if (cell.Marker == 0)
 				{
 					cell.IsSelected = true;
-					Editor.ModelData.fyn.Add(cell);
+					Editor.ModelData.PendingEdges.Add(cell);
 					MouseSelectionModeCounter = 3;
 				}
 				cell.Marker = MouseSelectionModeCounter;
@@ -164,9 +164,9 @@ public sealed class SelectionToolPanel : UserControl
 		}
 		// The store is written once after the whole rectangle, not once per cell.
 		GridPersistence.StartWriteWorker();
-		// fyn is kept sorted by state after every change; the list is replaced, not sorted in
+		// PendingEdges is kept sorted by state after every change; the list is replaced, not sorted in
 		// place.
-		Editor.ModelData.fyn = Editor.ModelData.fyn.OrderBy(f => f.Marker).ToList();
+		Editor.ModelData.PendingEdges = Editor.ModelData.PendingEdges.OrderBy(f => f.Marker).ToList();
 	}
 
 	void OnCanvasMouseDown(object sender, MouseEventArgs e)
@@ -181,12 +181,12 @@ public sealed class SelectionToolPanel : UserControl
 				switch (ActiveSelection.Current.Marker)
 				{
 					case 3:
-						Editor.ModelData.fyn.Remove(ActiveSelection.Current);
+						Editor.ModelData.PendingEdges.Remove(ActiveSelection.Current);
 						MouseSelectionModeCounter = 0;
 						break;
 					case 0:
 						ActiveSelection.Current.IsSelected = true;
-						Editor.ModelData.fyn.Add(ActiveSelection.Current);
+						Editor.ModelData.PendingEdges.Add(ActiveSelection.Current);
 						MouseSelectionModeCounter = 3;
 						break;
 				}
@@ -195,7 +195,7 @@ public sealed class SelectionToolPanel : UserControl
 			}
 		}
 		// Runs on every mouse down, even when nothing was toggled.
-		Editor.ModelData.fyn = Editor.ModelData.fyn.OrderBy(f => f.Marker).ToList();
+		Editor.ModelData.PendingEdges = Editor.ModelData.PendingEdges.OrderBy(f => f.Marker).ToList();
 	}
 
 	void OnCanvasMouseMove(object sender, MouseEventArgs e)
@@ -210,8 +210,8 @@ public sealed class SelectionToolPanel : UserControl
 		if(MessageBox.Show(ResourceStringCache.GetString(123452649), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
 		{
 			UncheckOtherTools(null);
-			var pp = new PointF(Editor.ModelData.fyx, Editor.ModelData.fyy);
-			var pq = new PointF(Editor.ModelData.fyz, Editor.ModelData.fza);
+			var pp = new PointF(Editor.ModelData.Minimum, Editor.ModelData.Maximum);
+			var pq = new PointF(Editor.ModelData.XScale, Editor.ModelData.YScale);
 			var t = new RectangleF(Math.Min(pp.X, pq.X), Math.Min(pp.Y, pq.Y), Math.Abs(pp.X - pq.X), Math.Abs(pp.Y - pq.Y));
 			// Inflated by 1 on each side so cells lying on the bounding box edge still count as
 			// inside.
@@ -227,8 +227,8 @@ public sealed class SelectionToolPanel : UserControl
 		if(MessageBox.Show(ResourceStringCache.GetString(123452657), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question)== DialogResult.Yes)
 		{
 			UncheckOtherTools(null);
-			var pp = new PointF(Editor.ModelData.fyx, Editor.ModelData.fyy);
-			var pq = new PointF(Editor.ModelData.fyz, Editor.ModelData.fza);
+			var pp = new PointF(Editor.ModelData.Minimum, Editor.ModelData.Maximum);
+			var pq = new PointF(Editor.ModelData.XScale, Editor.ModelData.YScale);
 			var t = new RectangleF(Math.Min(pp.X, pq.X), Math.Min(pp.Y, pq.Y), Math.Abs(pp.X - pq.X), Math.Abs(pp.Y - pq.Y));
 			t.Inflate(1,1);
 
@@ -240,10 +240,10 @@ public sealed class SelectionToolPanel : UserControl
 	void SetStateInRect(RectangleF area, int state)
 	{
 		MouseSelectionModeCounter	= state;
-		// fyn is rebuilt from scratch: with state 0 it ends empty, with state 3 it holds every
+		// PendingEdges is rebuilt from scratch: with state 0 it ends empty, with state 3 it holds every
 		// cell in the area.
-		Editor.ModelData.fyn = new List<Cell>();
-		foreach (var g in Editor.ModelData.fyl)
+		Editor.ModelData.PendingEdges = new List<Cell>();
+		foreach (var g in Editor.ModelData.Edges)
 		{
 			if (Geometry.Contains(g.GetPoint(), area))
 			{
@@ -252,7 +252,7 @@ public sealed class SelectionToolPanel : UserControl
 				if (MouseSelectionModeCounter != 0)
 				{
 					g.IsSelected = true;
-					Editor.ModelData.fyn.Add(g);
+					Editor.ModelData.PendingEdges.Add(g);
 				}
 			}
 		}
@@ -294,7 +294,7 @@ public sealed class SelectionToolPanel : UserControl
 	public void ConfirmPendingChanges()
 	{
 		DialogResult m;
-		// Only Measure mode asks anything; every mode still resets fyr and redraws below.
+		// Only Measure mode asks anything; every mode still resets SelectedIndex and redraws below.
 		switch(Editor.CurrentEditMode)
 		{
 			case MainForm.EditMode.Measure :
@@ -303,7 +303,7 @@ public sealed class SelectionToolPanel : UserControl
 				{
 					ViewResetter.gdk(Editor,-1);
 					CanvasOverlay.StopOverlay();
-					Editor.ModelData.fyt = new List<PointF>();
+					Editor.ModelData.Vertices = new List<PointF>();
 					PointTool.SetMode(Editor,ModeKind.Normal);
 				}
 				else if(m==DialogResult.No)
@@ -320,7 +320,7 @@ public sealed class SelectionToolPanel : UserControl
 				else if(m==DialogResult.Cancel)
 				{
 					CanvasOverlay.StopOverlay();
-					Editor.ModelData.fyt = new List<PointF>();
+					Editor.ModelData.Vertices = new List<PointF>();
 					PointTool.SetMode(Editor,ModeKind.Normal);
 
 					// Cancel drops the points but leaves polyline mode checked.
@@ -330,8 +330,8 @@ public sealed class SelectionToolPanel : UserControl
 				}
 				break;
 		}
-		// fyr is set to the current number of items in fys.
-		Editor.ModelData.fyr = Editor.ModelData.fys.Count;
+		// SelectedIndex is set to the current number of items in Regions.
+		Editor.ModelData.SelectedIndex = Editor.ModelData.Regions.Count;
 		Editor.Canvas.Invalidate();
 	}
 

@@ -67,15 +67,15 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			BatchRunner.elh = VariableKind.Elastic;
 		}
 		bool hasResults = false;
-		if (Document.ModelData.fyn.Count > 0)
+		if (Document.ModelData.PendingEdges.Count > 0)
 		{
 			hasResults = true;
 		}
-		if (Document.ModelData.fys.Count > 0)
+		if (Document.ModelData.Regions.Count > 0)
 		{
 			hasResults = true;
 		}
-		if (Document.ModelData.fyo.Count > 0)
+		if (Document.ModelData.Curves.Count > 0)
 		{
 			hasResults = true;
 		}
@@ -225,12 +225,12 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			DialogResult answer = System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450816), Messages.Title, MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
 			if (answer == System.Windows.Forms.DialogResult.Yes)
 			{
-				if (Document.ModelData.fyn.Count > 0)
+				if (Document.ModelData.PendingEdges.Count > 0)
 				{
-					System.Threading.Tasks.Parallel.ForEach(Document.ModelData.fyl, SelectionToolbar.DelegateCache.PartitionResetAction ?? (SelectionToolbar.DelegateCache.PartitionResetAction = new Action<Cell>(SelectionToolbar.DelegateCache.Instance.bef)));
+					System.Threading.Tasks.Parallel.ForEach(Document.ModelData.Edges, SelectionToolbar.DelegateCache.PartitionResetAction ?? (SelectionToolbar.DelegateCache.PartitionResetAction = new Action<Cell>(SelectionToolbar.DelegateCache.Instance.bef)));
 				}
-				Document.ModelData.fyn = new System.Collections.Generic.List<Cell>();
-				Document.ModelData.fys = new System.Collections.Generic.List<AnalysisResult>();
+				Document.ModelData.PendingEdges = new System.Collections.Generic.List<Cell>();
+				Document.ModelData.Regions = new System.Collections.Generic.List<AnalysisResult>();
 				Document.TabGroups.RemoveRange(1, Document.TabGroups.Count - 1);
 				foreach (string directory in System.IO.Directory.EnumerateDirectories(Paths.GetWorkFolder() + StringTable.Text10))
 				{
@@ -298,11 +298,11 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 					Document.TabControl.TabPages.Remove(page);
 				}
 			}
-			System.Threading.Tasks.Parallel.For(0, Document.ModelData.fxq, new System.Action<int>(ResetCellRow));
-			Document.ModelData.fyo = new System.Collections.Generic.List<MeshNode>();
-			Document.ModelData.fyn = new System.Collections.Generic.List<Cell>();
-			Document.ModelData.fys = new System.Collections.Generic.List<AnalysisResult>();
-			Document.ModelData.fyr = Document.ModelData.fys.Count;
+			System.Threading.Tasks.Parallel.For(0, Document.ModelData.Height, new System.Action<int>(ResetCellRow));
+			Document.ModelData.Curves = new System.Collections.Generic.List<MeshNode>();
+			Document.ModelData.PendingEdges = new System.Collections.Generic.List<Cell>();
+			Document.ModelData.Regions = new System.Collections.Generic.List<AnalysisResult>();
+			Document.ModelData.SelectedIndex = Document.ModelData.Regions.Count;
 		}
 		Persistence.Prepare(Document);
 		if (Document.IsRegionFiltered)
@@ -624,10 +624,10 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 	
 	private void ResetCellRow(int row)
 	{
-		for (int column = 0; column < System.Linq.Enumerable.Count(Document.ModelData.fyj[row]); column++)
+		for (int column = 0; column < System.Linq.Enumerable.Count(Document.ModelData.EdgesByLayer[row]); column++)
 		{
-			Document.ModelData.fyj[row][column].BoundaryFlag = 0;
-			Document.ModelData.fyj[row][column].Marker = 0;
+			Document.ModelData.EdgesByLayer[row][column].BoundaryFlag = 0;
+			Document.ModelData.EdgesByLayer[row][column].Marker = 0;
 		}
 	}
 	

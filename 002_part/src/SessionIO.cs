@@ -21,18 +21,18 @@ internal class SessionIO
 
         using (StreamWriter writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text01 + "\\Info.txt"))
         {
-            writer.WriteLine("Chromatograms|" + asd.ModelData.fxq);
+            writer.WriteLine("Chromatograms|" + asd.ModelData.Height);
             writer.WriteLine("ChromatogramNumber|Peaks");
-            for (i = 0; i < asd.ModelData.fxq; i++)
-                writer.WriteLine("ID|" + i + "|" + asd.ModelData.fyj[i].Count());
+            for (i = 0; i < asd.ModelData.Height; i++)
+                writer.WriteLine("ID|" + i + "|" + asd.ModelData.EdgesByLayer[i].Count());
             writer.Close();
         }
 
         using (StreamWriter writer1 = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text01 + "\\Chromatograms.ch4m"))
         {
-            for (i = 0; i < asd.ModelData.fxq; i++)
-                for (j = 0; j < asd.ModelData.fyj[i].Count(); j++)
-                    writer1.WriteLine(asd.ModelData.fyj[i][j].X + "|" + asd.ModelData.fyj[i][j].Y + "|" + Convert.ToInt32(asd.ModelData.fyj[i][j].IsLocked) + "|" + Convert.ToInt32(asd.ModelData.fyj[i][j].IsFixed) + "|" + asd.ModelData.fyj[i][j].BoundaryFlag + "|" + asd.ModelData.fyj[i][j].Marker);
+            for (i = 0; i < asd.ModelData.Height; i++)
+                for (j = 0; j < asd.ModelData.EdgesByLayer[i].Count(); j++)
+                    writer1.WriteLine(asd.ModelData.EdgesByLayer[i][j].X + "|" + asd.ModelData.EdgesByLayer[i][j].Y + "|" + Convert.ToInt32(asd.ModelData.EdgesByLayer[i][j].IsLocked) + "|" + Convert.ToInt32(asd.ModelData.EdgesByLayer[i][j].IsFixed) + "|" + asd.ModelData.EdgesByLayer[i][j].BoundaryFlag + "|" + asd.ModelData.EdgesByLayer[i][j].Marker);
             writer1.Close();
         }
     }
@@ -67,15 +67,15 @@ internal class SessionIO
                 {
                     // A "Chromatograms" row must come before any "ID" row, because the ID branch
                     // indexes into the array allocated here.
-                    asd.ModelData.fxq = Convert.ToInt32(words[1]);
-                    asd.ModelData.fyj = new List<Cell>[asd.ModelData.fxq];
+                    asd.ModelData.Height = Convert.ToInt32(words[1]);
+                    asd.ModelData.EdgesByLayer = new List<Cell>[asd.ModelData.Height];
                 }
 
                 if (words[0] == "ID")
                 {
-                    asd.ModelData.fyj[Convert.ToInt32(words[1])] = new List<Cell>();
+                    asd.ModelData.EdgesByLayer[Convert.ToInt32(words[1])] = new List<Cell>();
                     for (int k = 0; k < Convert.ToInt32(words[2]); k++)
-                        asd.ModelData.fyj[Convert.ToInt32(words[1])].Add(new Cell());
+                        asd.ModelData.EdgesByLayer[Convert.ToInt32(words[1])].Add(new Cell());
                 }
             }
             reader.Close();
@@ -83,48 +83,48 @@ internal class SessionIO
 
         using (StreamReader reader1 = new StreamReader(Paths.GetWorkFolder() + str + "\\Chromatograms.ch4m"))
         {
-            asd.ModelData.fyl = new List<Cell>();
-            asd.ModelData.fzo = new float[(int)asd.ModelData.fxo];
-            for (i = 0; i < asd.ModelData.fxq; i++)
+            asd.ModelData.Edges = new List<Cell>();
+            asd.ModelData.Coefficients = new float[(int)asd.ModelData.Width];
+            for (i = 0; i < asd.ModelData.Height; i++)
             {
                 List<Cell> ad = new List<Cell>();
-                for (j = 0; j < asd.ModelData.fyj[i].Count(); j++)
+                for (j = 0; j < asd.ModelData.EdgesByLayer[i].Count(); j++)
                 {
                     words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     // ler is called before the fields are assigned, so the values read from the
                     // file are not overwritten.
-                    asd.ModelData.fyj[i][j].ler();
-                    asd.ModelData.fyj[i][j].X = Convert.ToSingle(words[0]);
-                    asd.ModelData.fyj[i][j].Y = Convert.ToSingle(words[1]);
-                    asd.ModelData.fyj[i][j].IsLocked = Convert.ToBoolean(Convert.ToInt32(words[2]));
-                    asd.ModelData.fyj[i][j].IsFixed = Convert.ToBoolean(Convert.ToInt32(words[3]));
-                    asd.ModelData.fyj[i][j].BoundaryFlag = Convert.ToInt32(words[4]);
-                    asd.ModelData.fyj[i][j].Marker = Convert.ToInt32(words[5]);
-                    asd.ModelData.fyj[i][j].IsActive = true;
-                    // Every loaded peak adds a point to fym, whatever its flags. Points are
-                    // appended, because fym is not cleared here.
-                    asd.ModelData.fym.Add(new System.Drawing.PointF(asd.ModelData.fyj[i][j].X, asd.ModelData.fyj[i][j].Y));
+                    asd.ModelData.EdgesByLayer[i][j].ler();
+                    asd.ModelData.EdgesByLayer[i][j].X = Convert.ToSingle(words[0]);
+                    asd.ModelData.EdgesByLayer[i][j].Y = Convert.ToSingle(words[1]);
+                    asd.ModelData.EdgesByLayer[i][j].IsLocked = Convert.ToBoolean(Convert.ToInt32(words[2]));
+                    asd.ModelData.EdgesByLayer[i][j].IsFixed = Convert.ToBoolean(Convert.ToInt32(words[3]));
+                    asd.ModelData.EdgesByLayer[i][j].BoundaryFlag = Convert.ToInt32(words[4]);
+                    asd.ModelData.EdgesByLayer[i][j].Marker = Convert.ToInt32(words[5]);
+                    asd.ModelData.EdgesByLayer[i][j].IsActive = true;
+                    // Every loaded peak adds a point to UniquePoints, whatever its flags. Points are
+                    // appended, because UniquePoints is not cleared here.
+                    asd.ModelData.UniquePoints.Add(new System.Drawing.PointF(asd.ModelData.EdgesByLayer[i][j].X, asd.ModelData.EdgesByLayer[i][j].Y));
 
-                    // Any peak with a positive lcw is marked with lcy and also kept in fyn.
-                    if (asd.ModelData.fyj[i][j].Marker > 0)
+                    // Any peak with a positive lcw is marked with lcy and also kept in PendingEdges.
+                    if (asd.ModelData.EdgesByLayer[i][j].Marker > 0)
                     {
-                        asd.ModelData.fyj[i][j].IsSelected = true;
-                        asd.ModelData.fyn.Add(asd.ModelData.fyj[i][j]);
+                        asd.ModelData.EdgesByLayer[i][j].IsSelected = true;
+                        asd.ModelData.PendingEdges.Add(asd.ModelData.EdgesByLayer[i][j]);
                     }
-                    ad.Add(asd.ModelData.fyj[i][j]);
+                    ad.Add(asd.ModelData.EdgesByLayer[i][j]);
 
                 }
-                // Each chromatogram's peaks go into fyl in reverse file order. For example, rows
-                // a,b,c then d,e give fyl = c,b,a,e,d.
+                // Each chromatogram's peaks go into Edges in reverse file order. For example, rows
+                // a,b,c then d,e give Edges = c,b,a,e,d.
                 ad.Reverse();
-                asd.ModelData.fyl.AddRange(ad);
+                asd.ModelData.Edges.AddRange(ad);
             }
             reader1.Close();
         }
     }
 
     /// <summary>
-    /// The legacy layout has a single peak count fxr shared by all chromatograms, plus plot bounds
+    /// The legacy layout has a single peak count LeftMargin shared by all chromatograms, plus plot bounds
     /// in Info.txt. Each peak row has seven columns, starting with lcs, and its booleans are stored
     /// as text for Convert.ToBoolean.
     /// </summary>
@@ -139,27 +139,27 @@ internal class SessionIO
                 words = reader.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 if (words[0] == "Chromatograms")
                 {
-                    asd.ModelData.fxq = Convert.ToInt32(words[1]);
+                    asd.ModelData.Height = Convert.ToInt32(words[1]);
                 }
                 if (words[0] == "Peaks")
                 {
-                    asd.ModelData.fxr = Convert.ToInt32(words[1]);
+                    asd.ModelData.LeftMargin = Convert.ToInt32(words[1]);
                 }
                 if (words[0] == "xLeft")
                 {
-                    asd.ModelData.fyx = Convert.ToSingle(words[1]);
+                    asd.ModelData.Minimum = Convert.ToSingle(words[1]);
                 }
                 if (words[0] == "yBottom")
                 {
-                    asd.ModelData.fyz = Convert.ToSingle(words[1]);
+                    asd.ModelData.XScale = Convert.ToSingle(words[1]);
                 }
                 if (words[0] == "xRight")
                 {
-                    asd.ModelData.fyy = Convert.ToSingle(words[1]);
+                    asd.ModelData.Maximum = Convert.ToSingle(words[1]);
                 }
                 if (words[0] == "yTop")
                 {
-                    asd.ModelData.fza = Convert.ToSingle(words[1]);
+                    asd.ModelData.YScale = Convert.ToSingle(words[1]);
                 }
             }
             reader.Close();
@@ -167,13 +167,13 @@ internal class SessionIO
 
         using (StreamReader reader1 = new StreamReader(Paths.GetWorkFolder() + str + "\\Chromatograms.ch4m"))
         {
-            asd.ModelData.fyj = new List<Cell>[asd.ModelData.fxq];
-            asd.ModelData.fyl = new List<Cell>();
-            asd.ModelData.fzo = new float[(int)asd.ModelData.fxo];
-            for (int i = 0; i < asd.ModelData.fxq; i++)
+            asd.ModelData.EdgesByLayer = new List<Cell>[asd.ModelData.Height];
+            asd.ModelData.Edges = new List<Cell>();
+            asd.ModelData.Coefficients = new float[(int)asd.ModelData.Width];
+            for (int i = 0; i < asd.ModelData.Height; i++)
             {
                 List<Cell> chromatogram = new List<Cell>();
-                for (int j = 0; j < asd.ModelData.fxr; j++)
+                for (int j = 0; j < asd.ModelData.LeftMargin; j++)
                 {
                     words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     ch = new Cell();
@@ -186,19 +186,19 @@ internal class SessionIO
                     ch.BoundaryFlag = Convert.ToInt32(words[5]);
                     ch.Marker = Convert.ToInt32(words[6]);
                     ch.IsActive = true;
-                    // Unlike the indexed loader, only peaks with lcx set add a point to fym.
-                    // Nothing is added to fyl here.
+                    // Unlike the indexed loader, only peaks with lcx set add a point to UniquePoints.
+                    // Nothing is added to Edges here.
                     if (ch.ShowLabel)
-                        asd.ModelData.fym.Add(new System.Drawing.PointF(ch.X, ch.Y));
+                        asd.ModelData.UniquePoints.Add(new System.Drawing.PointF(ch.X, ch.Y));
                     chromatogram.Add(ch);
 
                     if (ch.Marker > 0)
                     {
                         ch.IsSelected = true;
-                        asd.ModelData.fyn.Add(ch);
+                        asd.ModelData.PendingEdges.Add(ch);
                     }
                 }
-                asd.ModelData.fyj[i] = chromatogram;
+                asd.ModelData.EdgesByLayer[i] = chromatogram;
             }
             reader1.Close();
         }

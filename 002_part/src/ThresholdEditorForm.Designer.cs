@@ -90,8 +90,8 @@ public sealed class ThresholdEditorForm : Form
                 valueGrid[2, i].Style.BackColor = Color.LightGray;
                 valueGrid[3, i].Style.BackColor = Color.LightGray;
                 scaleValues[i] = Convert.ToSingle(valueGrid[2, i].Value);
-                valueGrid[2, i].Value = mainForm.ModelData.fzk * 10f + 1f;
-                valueGrid[3, i].Value = mainForm.ModelData.fzk.ToString(ResourceStringCache.GetString(123381830));
+                valueGrid[2, i].Value = mainForm.ModelData.Threshold * 10f + 1f;
+                valueGrid[3, i].Value = mainForm.ModelData.Threshold.ToString(ResourceStringCache.GetString(123381830));
             }
             valueGrid.ClearSelection();
         }
@@ -125,7 +125,7 @@ public sealed class ThresholdEditorForm : Form
                 mainForm.Layers[i].Offset = Convert.ToSingle(valueGrid.Rows[i].Cells[3].Value);
             }
         }
-        mainForm.ModelData.fzl = !globalCheckBox.Checked;
+        mainForm.ModelData.IsEnabled = !globalCheckBox.Checked;
         chartHost.geo.Enabled = globalCheckBox.Checked;
         Close();
     }

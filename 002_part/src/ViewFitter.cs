@@ -15,14 +15,14 @@ internal sealed partial class ViewFitter {
         bounds.MaxX = float.MinValue;
         bounds.MinY = float.MaxValue;
         bounds.MaxY = float.MinValue;
-        if (ActiveWorkspace.ModelData.fxo > 0) {
-            System.Threading.Tasks.Parallel.For(0, ActiveWorkspace.ModelData.fxq, new System.Action<int>(bounds.cay));
+        if (ActiveWorkspace.ModelData.Width > 0) {
+            System.Threading.Tasks.Parallel.For(0, ActiveWorkspace.ModelData.Height, new System.Action<int>(bounds.cay));
             // Only the mesh extents are stored in the ModelData fields, before the other sources widen
             // the bounds.
-            ActiveWorkspace.ModelData.fyx = bounds.MinX;
-            ActiveWorkspace.ModelData.fyy = bounds.MinY;
-            ActiveWorkspace.ModelData.fyz = bounds.MaxX;
-            ActiveWorkspace.ModelData.fza = bounds.MaxY;
+            ActiveWorkspace.ModelData.Minimum = bounds.MinX;
+            ActiveWorkspace.ModelData.Maximum = bounds.MinY;
+            ActiveWorkspace.ModelData.XScale = bounds.MaxX;
+            ActiveWorkspace.ModelData.YScale = bounds.MaxY;
         }
         if (ActiveWorkspace.PolylineModeItem.Checked) {
             System.Threading.Tasks.Parallel.ForEach<Shape>(ActiveWorkspace.ExtraSections, new System.Action<Shape>(bounds.cay));
@@ -36,10 +36,10 @@ internal sealed partial class ViewFitter {
         // When nothing contributed, MinX stays at float.MaxValue and MaxX at float.MinValue. MaxX
         // minus MinX then overflows to negative infinity, the check below fails, and the view is
         // left unchanged.
-        ActiveWorkspace.ModelData.fzb = bounds.MaxX - bounds.MinX;
-        ActiveWorkspace.ModelData.fzc = bounds.MaxY - bounds.MinY;
-        if (!float.IsInfinity(ActiveWorkspace.ModelData.fzb) && !float.IsInfinity(ActiveWorkspace.ModelData.fzc)) {
-            System.Drawing.RectangleF rect = new System.Drawing.RectangleF(bounds.MinX, bounds.MinY, ActiveWorkspace.ModelData.fzb, ActiveWorkspace.ModelData.fzc);
+        ActiveWorkspace.ModelData.Offset = bounds.MaxX - bounds.MinX;
+        ActiveWorkspace.ModelData.Step = bounds.MaxY - bounds.MinY;
+        if (!float.IsInfinity(ActiveWorkspace.ModelData.Offset) && !float.IsInfinity(ActiveWorkspace.ModelData.Step)) {
+            System.Drawing.RectangleF rect = new System.Drawing.RectangleF(bounds.MinX, bounds.MinY, ActiveWorkspace.ModelData.Offset, ActiveWorkspace.ModelData.Step);
             // Pads 5% of the width and height on every side. A 100-wide box becomes 110 wide.
             System.Drawing.RectangleF view = System.Drawing.RectangleF.Inflate(rect, rect.Width / 20f, rect.Height / 20f);
             ActiveWorkspace.Canvas.SetView(view.X, view.Y, view.X + view.Width, view.Y + view.Height);

@@ -94,10 +94,10 @@ public sealed partial class MainForm2 : Form
         profileGraph.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123353046);
         profileGraph.GraphPane.XAxis.Scale.Format = ResourceStringCache.GetString(123353086);
         SetupComparisonAxes(1);
-        // Max() throws on an empty fye before the Count check below can replace the text, so this
-        // relies on fye holding at least one entry.
-        infoLabel.Text = ResourceStringCache.GetString(123353077) + mainForm.ModelData.fye.Max();
-        if (mainForm.ModelData.fye.Count == 0) { infoLabel.Text = ResourceStringCache.GetString(123352967); }
+        // Max() throws on an empty Labels before the Count check below can replace the text, so this
+        // relies on Labels holding at least one entry.
+        infoLabel.Text = ResourceStringCache.GetString(123353077) + mainForm.ModelData.Labels.Max();
+        if (mainForm.ModelData.Labels.Count == 0) { infoLabel.Text = ResourceStringCache.GetString(123352967); }
         FillTrees();
         variableCombo.Items.Clear();
         foreach (StochasticVariable variable in mainForm.ReportItems)
@@ -359,8 +359,8 @@ public sealed partial class MainForm2 : Form
         // Curves of hidden layers are drawn in a muted colour, decided from the tree node's
         // colour.
         if (node.ForeColor == Color.Gray) { color = Color.LightSlateGray; }
-        // The title includes the fye entry only when one exists for this group.
-        if (mainForm.ModelData.fye.Count > curveGroupIndex) { profileGraph.GraphPane.Title.Text = ResourceStringCache.GetString(123352191) + mainForm.Layers[curveGroupIndex].GetLabel() + ResourceStringCache.GetString(123352067) + mainForm.ModelData.fye[curveGroupIndex]; }
+        // The title includes the Labels entry only when one exists for this group.
+        if (mainForm.ModelData.Labels.Count > curveGroupIndex) { profileGraph.GraphPane.Title.Text = ResourceStringCache.GetString(123352191) + mainForm.Layers[curveGroupIndex].GetLabel() + ResourceStringCache.GetString(123352067) + mainForm.ModelData.Labels[curveGroupIndex]; }
         else { profileGraph.GraphPane.Title.Text = ResourceStringCache.GetString(123352089); }
         LineItem line = pane.AddCurve(ResultKind.Average.ToString(), points, color, SymbolType.Circle);
         line.Tag = ResourceStringCache.GetString(123352102);
@@ -592,38 +592,38 @@ public sealed partial class MainForm2 : Form
                     // of a layer from its tree node colour.
                     if (mainForm.Layers[i].Flags[j])
                     {
-                        for (row = 0; row < mainForm.ModelData.fxo; row++)
+                        for (row = 0; row < mainForm.ModelData.Width; row++)
                         {
-                            for (col = 0; col < mainForm.ModelData.fyh[row].Count(); col++)
+                            for (col = 0; col < mainForm.ModelData.NodesByLayer[row].Count(); col++)
                             {
                                 // Cells are filtered on MaterialIndex == reportIndex, so all lists
                                 // stay the same length and stay aligned index for index. The
                                 // center and z scatter plots depend on that alignment.
-                                if (mainForm.ModelData.fyh[row][col].MaterialIndex == reportIndex)
+                                if (mainForm.ModelData.NodesByLayer[row][col].MaterialIndex == reportIndex)
                                 {
-                                    alphaValues.Add(mainForm.ModelData.fyh[row][col].SamplesAlpha[i][j]);
-                                    betaValues.Add(mainForm.ModelData.fyh[row][col].SamplesBeta[i][j]);
-                                    deltaValues.Add(mainForm.ModelData.fyh[row][col].SamplesDelta[i][j] * 1000f);
+                                    alphaValues.Add(mainForm.ModelData.NodesByLayer[row][col].SamplesAlpha[i][j]);
+                                    betaValues.Add(mainForm.ModelData.NodesByLayer[row][col].SamplesBeta[i][j]);
+                                    deltaValues.Add(mainForm.ModelData.NodesByLayer[row][col].SamplesDelta[i][j] * 1000f);
                                     // Each sample yields the square root of (delta×1000 / alpha ×
                                     // 9.81); e.g. delta 0.002, alpha 19.62 gives sqrt(2 / 19.62 ×
                                     // 9.81) = sqrt(1) = 1. An alpha of zero gives infinity or NaN,
                                     // which then flows into the min, max and histogram.
-                                    rootValues.Add(Math.Sqrt(mainForm.ModelData.fyh[row][col].SamplesDelta[i][j] * 1000f / mainForm.ModelData.fyh[row][col].SamplesAlpha[i][j] * 9.81));
-                                    epsilonValues.Add(mainForm.ModelData.fyh[row][col].SamplesEpsilon[i][j] * 100f);
-                                    centerYValues.Add(mainForm.ModelData.fyh[row][col].Center.Y);
-                                    zValues.Add(mainForm.ModelData.fyh[row][col].SeriesZ[i][j]);
+                                    rootValues.Add(Math.Sqrt(mainForm.ModelData.NodesByLayer[row][col].SamplesDelta[i][j] * 1000f / mainForm.ModelData.NodesByLayer[row][col].SamplesAlpha[i][j] * 9.81));
+                                    epsilonValues.Add(mainForm.ModelData.NodesByLayer[row][col].SamplesEpsilon[i][j] * 100f);
+                                    centerYValues.Add(mainForm.ModelData.NodesByLayer[row][col].Center.Y);
+                                    zValues.Add(mainForm.ModelData.NodesByLayer[row][col].SeriesZ[i][j]);
                                     factor = mainForm.Layers[i].Offset;
                                     // A layer Offset of zero falls back to a factor of 0.65, so a
                                     // SeriesZ of 10 plots at 6.5 on the scaled axis.
                                     if (factor == 0) { factor = 0.65f; }
-                                    scaled = mainForm.ModelData.fyh[row][col].SeriesZ[i][j] * factor;
+                                    scaled = mainForm.ModelData.NodesByLayer[row][col].SeriesZ[i][j] * factor;
                                     if (scaled > maxScaledZ) { maxScaledZ = scaled; }
 
                                     // Delta is scaled by 1000 and then divided by the report
                                     // item's Scale(); e.g. delta 0.004 with Scale() 2 plots as 2.
                                     // A Scale() of zero yields infinity for that point.
-                                    scaledDeltaPoints.Add(scaled, mainForm.ModelData.fyh[row][col].SamplesDelta[i][j] * 1000f / mainForm.ReportItems[mainForm.ModelData.fyh[row][col].MaterialIndex].Scale());
-                                    scaledEpsilonPoints.Add(scaled, mainForm.ModelData.fyh[row][col].SamplesEpsilon[i][j] * 100f);
+                                    scaledDeltaPoints.Add(scaled, mainForm.ModelData.NodesByLayer[row][col].SamplesDelta[i][j] * 1000f / mainForm.ReportItems[mainForm.ModelData.NodesByLayer[row][col].MaterialIndex].Scale());
+                                    scaledEpsilonPoints.Add(scaled, mainForm.ModelData.NodesByLayer[row][col].SamplesEpsilon[i][j] * 100f);
                                 }
                             }
                         }

@@ -103,10 +103,10 @@ public sealed class ExportDialog : Form
         listViewGroup.Name = "Unit Force";
         seriesListView.Groups.Add(listViewGroup);
         ListViewItem f = new ListViewItem("Strip");
-        for (int i = 0; i < mainForm.ModelData.fyn.Count; i++)
+        for (int i = 0; i < mainForm.ModelData.PendingEdges.Count; i++)
         {
             f.Text = "Strip " + (i + 1);
-            // One item per entry of mainForm.ModelData.fyn, in order, so an item's Index is the
+            // One item per entry of mainForm.ModelData.PendingEdges, in order, so an item's Index is the
             // zero-based strip number used to load that strip; the text shows it one-based.
             ListViewItem item2 = new ListViewItem(new string[] { "Strip " + (i + 1) }, listViewGroup);
             item2.Checked = true;
