@@ -44,8 +44,8 @@ internal sealed class CursorOverlay
 		{
 			// Line overhangs the mesh by two marker widths past MinY and four past MaxY, leaving
 			// room for the label at the bottom end.
-			PointF top = new PointF(CursorOverlay.cursorX, CursorOverlay.Canvas.ModelData.MinY - 2f * GeometryHelper.ToWorld(3f));
-			PointF bottom = new PointF(CursorOverlay.cursorX, CursorOverlay.Canvas.ModelData.MaxY + 4f * GeometryHelper.ToWorld(3f));
+			PointF top = new PointF(CursorOverlay.cursorX, CursorOverlay.Canvas.ModelData.Maximum - 2f * GeometryHelper.ToWorld(3f));
+			PointF bottom = new PointF(CursorOverlay.cursorX, CursorOverlay.Canvas.ModelData.YScale + 4f * GeometryHelper.ToWorld(3f));
 			e.Graphics.DrawRasterText(new PointF(bottom.X + 2f * GeometryHelper.ToWorld(3f), bottom.Y), string.Concat(ResourceStringCache.GetString(123442322), CursorOverlay.cursorX.ToString(ResourceStringCache.GetString(123381830))), Color.Red);
 			e.Graphics.DrawLine(top, bottom, GeometryHelper.ToWorld(3f), Color.Red, true);
 		}

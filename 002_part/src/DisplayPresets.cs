@@ -78,7 +78,7 @@ internal sealed class DisplayPresets
         ModelPart.SetItemValue(0, ToolKind.Measure, false, 100);
 
         // Seção
-        form.ViewPresets.Add(new ModelPart(form.ModelData.MinX, form.ModelData.MinY, form.ModelData.MaxX-form.ModelData.MinX, form.ModelData.MaxY- form.ModelData.MinY, ResourceStringCache.GetString(123392051)));
+        form.ViewPresets.Add(new ModelPart(form.ModelData.Gap, form.ModelData.Thickness, form.ModelData.Radius-form.ModelData.Gap, form.ModelData.Bias- form.ModelData.Thickness, ResourceStringCache.GetString(123392051)));
 
         // This runs after the view preset is added, so the initial views see the whole-mesh
         // preset. The mesh bounds must already be loaded or that preset gets a zero or negative

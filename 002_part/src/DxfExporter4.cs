@@ -25,21 +25,21 @@ internal sealed class DxfExporter4
         // Every line uses the same anchor, and only LabelHeight changes between lines. For
         // example, with TextHeight 10 and LabelGap 1, each line sits 10 drawing units below the
         // one before, and the text height is 2.8.
-        Text text = new Text(nameLayer, new Vector2((double)(DxfExporter4.CurrentProject.ModelData.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+        Text text = new Text(nameLayer, new Vector2((double)(DxfExporter4.CurrentProject.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer2;
         text.Color = new AciColor(item.Style.ColorStart);
         documento.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new Text(layerEntry.Description, new Vector2((double)(DxfExporter4.CurrentProject.ModelData.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new Text(layerEntry.Description, new Vector2((double)(DxfExporter4.CurrentProject.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer2;
         text.Color = DxfExporter2.FrameLayer.Color;
         documento.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new Text(ResourceStringCache.GetString(123382163) + item.Style.MinY.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.ModelData.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new Text(ResourceStringCache.GetString(123382163) + item.Style.MinY.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer2;
         documento.Entities.Add(text);
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
-        text = new Text(ResourceStringCache.GetString(123382182) + item.Style.MaxY.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.ModelData.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+        text = new Text(ResourceStringCache.GetString(123382182) + item.Style.MaxY.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
         text.Layer = layer2;
         documento.Entities.Add(text);
         // After the end value the gap is 1.5 times LabelGap, so the next block is set apart from
@@ -49,7 +49,7 @@ internal sealed class DxfExporter4
         // the same 1.5-gap spacing.
         if (item.Style.Zoom != 1.0)
         {
-            text = new Text(ResourceStringCache.GetString(123385417) + item.Style.Zoom.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.ModelData.FrameX - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.FrameY + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
+            text = new Text(ResourceStringCache.GetString(123385417) + item.Style.Zoom.ToString(ResourceStringCache.GetString(123382140)), new Vector2((double)(DxfExporter4.CurrentProject.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(DxfExporter4.CurrentProject.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), (double)DxfExporter2.TextHeight * 0.28, textStyle);
             text.Layer = layer2;
             documento.Entities.Add(text);
             DxfExporter2.LabelHeight = DxfExporter2.LabelHeight + DxfExporter2.LabelGap + DxfExporter2.LabelGap / 2f;
@@ -67,10 +67,10 @@ internal sealed class DxfExporter4
         Layer layer = new Layer(nameLayer);
         netDxf.Entities.Line line = new netDxf.Entities.Line();
         _ = DxfExporter4.CurrentProject.ModelData.Nodes;
-        List<Cell>[] cells = DxfExporter4.CurrentProject.ModelData.Cells;
-        for (int i = 0; i < DxfExporter4.CurrentProject.ModelData.RowCount; i++)
+        List<Cell>[] cells = DxfExporter4.CurrentProject.ModelData.EdgesByLayer;
+        for (int i = 0; i < DxfExporter4.CurrentProject.ModelData.Height; i++)
         {
-            for (int j = 0; j < System.Linq.Enumerable.Count<Cell>(DxfExporter4.CurrentProject.ModelData.Cells[i]); j++)
+            for (int j = 0; j < System.Linq.Enumerable.Count<Cell>(DxfExporter4.CurrentProject.ModelData.EdgesByLayer[i]); j++)
             {
                 if (cells[i][j].IsActive)
                 {

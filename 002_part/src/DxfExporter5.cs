@@ -40,11 +40,11 @@ internal sealed class DxfExporter5
 		}
 		else
 		{
-			for (int i = 0; i < DxfExporter5.Canvas.ModelData.RowCount; i++)
+			for (int i = 0; i < DxfExporter5.Canvas.ModelData.Width; i++)
 			{
-				for (int j = 0; j < Enumerable.Count<Element>(DxfExporter5.Canvas.ModelData.Elements[i]); j++)
+				for (int j = 0; j < Enumerable.Count<Element>(DxfExporter5.Canvas.ModelData.NodesByLayer[i]); j++)
 				{
-					element = DxfExporter5.Canvas.ModelData.Elements[i][j];
+					element = DxfExporter5.Canvas.ModelData.NodesByLayer[i][j];
 					if (element.IsPlaced)
 					{
 						Vector2 first = new Vector2((double)element.GetNodes()[0].X, (double)element.GetNodes()[0].Y);

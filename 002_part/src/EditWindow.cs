@@ -379,11 +379,11 @@ public sealed class EditWindow : Form
         // The rectangle is normalised so the drag direction does not matter. For example, a drag
         // from (5, 2) to (1, 8) gives X 1, Y 2, width 4, height 6.
         RectangleF area = new RectangleF(Math.Min(start.X, end.X), Math.Min(start.Y, end.Y), Math.Abs(start.X - end.X), Math.Abs(start.Y - end.Y));
-        for (int row = 0; row < Document.ModelData.RowCount; row++)
+        for (int row = 0; row < Document.ModelData.Height; row++)
         {
-            for (int column = 0; column < Document.ModelData.Rows[row].Count(); column++)
+            for (int column = 0; column < Document.ModelData.EdgesByLayer[row].Count(); column++)
             {
-                Cell cell = Document.ModelData.Rows[row][column];
+                Cell cell = Document.ModelData.EdgesByLayer[row][column];
                 if (cell.IsActive && Geometry.Contains(cell.GetPoint(), area))
                 {
                     // This is a toggle: a cell inside the rectangle that is already listed is
@@ -446,20 +446,20 @@ public sealed class EditWindow : Form
         if (e.Button == MouseButtons.Left)
         {
             List<MeshNode> nodes = new List<MeshNode>();
-            for (int row = 0; row < Document.ModelData.RowCount; row++)
+            for (int row = 0; row < Document.ModelData.Height; row++)
             {
-                for (int column = 0; column < Document.ModelData.Rows[row].Count(); column++)
+                for (int column = 0; column < Document.ModelData.EdgesByLayer[row].Count(); column++)
                 {
-                    if (Geometry.Contains(new PointF(Document.ModelData.Rows[row][column].X, Document.ModelData.Rows[row][column].Y), selectionRect))
+                    if (Geometry.Contains(new PointF(Document.ModelData.EdgesByLayer[row][column].X, Document.ModelData.EdgesByLayer[row][column].Y), selectionRect))
                     {
                         // Only continuous cells get IsLinked set, and no position changes. That is
                         // why the history entry's from and to points are equal.
-                        if (Document.ModelData.Rows[row][column].IsContinuous)
+                        if (Document.ModelData.EdgesByLayer[row][column].IsContinuous)
                         {
-                            Document.ModelData.Rows[row][column].IsLinked = true;
+                            Document.ModelData.EdgesByLayer[row][column].IsLinked = true;
                         }
                         nodes.Add(new MeshNode(row, column));
-                        Cell cell = Document.ModelData.Rows[row][column];
+                        Cell cell = Document.ModelData.EdgesByLayer[row][column];
                         EditHistory.Push(new EditHistory(cell.Row, cell.Column, new PointF(cell.X, cell.Y), new PointF(cell.X, cell.Y), cell.IsContinuous, cell.IsLinked));
                     }
                 }

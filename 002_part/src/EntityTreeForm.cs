@@ -249,10 +249,10 @@ public sealed class EntityTreeForm : Form
                 float margin;
 
                 // Layer-Count judgement
-                margin = Math.Min(VC.ModelData.Width / VC.ModelData.Columns, VC.ModelData.Height / VC.ModelData.Rows);
+                margin = Math.Min(VC.ModelData.Offset / VC.ModelData.Width, VC.ModelData.Step / VC.ModelData.Padding);
                 // With no grid layers the margin falls back to a fifth of the radius. This makes
                 // the segment count independent of the radius (2·round(10π) = 62).
-                if (VC.ModelData.Layers.Count == 0)
+                if (VC.ModelData.Edges.Count == 0)
                 {
                     margin = Convert.ToSingle(radius / 5d);
                 }
@@ -305,8 +305,8 @@ public sealed class EntityTreeForm : Form
                 float margin;
 
                 // Layer-Count judgement
-                margin = Math.Min(VC.ModelData.Width / VC.ModelData.Columns, VC.ModelData.Height / VC.ModelData.Rows);
-                if (VC.ModelData.Layers.Count == 0)
+                margin = Math.Min(VC.ModelData.Offset / VC.ModelData.Width, VC.ModelData.Step / VC.ModelData.Padding);
+                if (VC.ModelData.Edges.Count == 0)
                 {
                     margin = Convert.ToSingle(radius / 5d);
                 }

@@ -174,9 +174,9 @@ internal sealed class ExportCoordinator
         }
         try
         {
-            foreach (AnalysisResult analysisResult in ExportCoordinator.CurrentProject.ModelData.Results)
+            foreach (AnalysisResult analysisResult in ExportCoordinator.CurrentProject.ModelData.Regions)
             {
-                ResultFileIO.WriteSnapshot(analysisResult, ExportCoordinator.CurrentProject.ModelData.Results.IndexOf(analysisResult));
+                ResultFileIO.WriteSnapshot(analysisResult, ExportCoordinator.CurrentProject.ModelData.Regions.IndexOf(analysisResult));
             }
         }
         catch (Exception)

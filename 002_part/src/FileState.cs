@@ -22,7 +22,7 @@ internal sealed class FileState
 	/// <returns>Value of the formula for the element.</returns>
 	public static float ComputeValue(int i, int j)
 	{
-		int l = State.ModelData.Elements[i][j].MaterialIndex;
+		int l = State.ModelData.NodesByLayer[i][j].MaterialIndex;
 		// MaterialIndex indexes ReportItems directly, so every material used by an element needs
 		// an entry there.
 		return EvaluateFormula(i, j, State.ReportItems[l].Unit());
@@ -34,7 +34,7 @@ internal sealed class FileState
 	/// <returns>Value of the formula for the element.</returns>
 	public static float ComputeValue(int i, int j, string kind)
 	{
-		int l = State.ModelData.Elements[i][j].MaterialIndex;
+		int l = State.ModelData.NodesByLayer[i][j].MaterialIndex;
 		return EvaluateFormula(i, j, State.ReportItems[l].Description());
 	}
 
@@ -50,7 +50,7 @@ internal sealed class FileState
 
 		double dResult = 0.0;
 
-		int k = State.ModelData.Elements[i][j].MaterialIndex;
+		int k = State.ModelData.NodesByLayer[i][j].MaterialIndex;
 
 		geometryAttributes.Scale = State.ReportItems[k].Mean();
 		geometryAttributes.Offset = State.ReportItems[k].Weight();
@@ -60,13 +60,13 @@ internal sealed class FileState
 		geometryAttributes.Damping = State.ReportItems[k].Maximum();
 		geometryAttributes.Stiffness = State.ReportItems[k].Spread();
 		geometryAttributes.Mass = State.ReportItems[k].Offset();
-		geometryAttributes.Pressure = State.ModelData.Elements[i][j].Stress;
-		geometryAttributes.Density = State.ModelData.Elements[i][j].NetStress;
-		geometryAttributes.Width = State.ModelData.Elements[i][j].Strength;
-		geometryAttributes.Height = State.ModelData.Elements[i][j].Response;
-		geometryAttributes.Speed = State.ModelData.Elements[i][j].Preload;
-		geometryAttributes.Angle = State.ModelData.Elements[i][j].Offset;
-		geometryAttributes.Weight = State.ModelData.Elements[i][j].Weight;
+		geometryAttributes.Pressure = State.ModelData.NodesByLayer[i][j].Stress;
+		geometryAttributes.Density = State.ModelData.NodesByLayer[i][j].NetStress;
+		geometryAttributes.Width = State.ModelData.NodesByLayer[i][j].Strength;
+		geometryAttributes.Height = State.ModelData.NodesByLayer[i][j].Response;
+		geometryAttributes.Speed = State.ModelData.NodesByLayer[i][j].Preload;
+		geometryAttributes.Angle = State.ModelData.NodesByLayer[i][j].Offset;
+		geometryAttributes.Weight = State.ModelData.NodesByLayer[i][j].Weight;
 
 		ExpressionParser ev = new ExpressionParser();
 

@@ -99,14 +99,14 @@ internal sealed class GridHistory
         Cell2[][] tmOxZ64;  
 
         int i, j;
-        tmZ64 = new GridNode[Host.ModelData.MCResRows][];
-        for (i = 0; i < Host.ModelData.MCResRows; i++)
+        tmZ64 = new GridNode[Host.ModelData.BottomMargin][];
+        for (i = 0; i < Host.ModelData.BottomMargin; i++)
         {
-            tmZ64[i] = new GridNode[Host.ModelData.MCResColumns];
-            for (j = 0; j < Host.ModelData.MCResColumns; j++)
+            tmZ64[i] = new GridNode[Host.ModelData.TickCount];
+            for (j = 0; j < Host.ModelData.TickCount; j++)
             {
                 // Cells are cloned so later edits to the model do not change the saved state.
-                tmZ64[i][j] = (GridNode)Host.ModelData.MCRes[i][j].Clone();
+                tmZ64[i][j] = (GridNode)Host.ModelData.Markers[i][j].Clone();
                 plusProgressBar++;
             }
         }
@@ -114,14 +114,14 @@ internal sealed class GridHistory
 
 
         int k, l;
-        tmOxZ64 = new Cell2[Host.ModelData.OxideZoneRows][];
-        for (k = 0; k < Host.ModelData.OxideZoneRows; k++)
+        tmOxZ64 = new Cell2[Host.ModelData.RightMargin][];
+        for (k = 0; k < Host.ModelData.RightMargin; k++)
         {
-            tmOxZ64[k] = new Cell2[Host.ModelData.OxideZoneColumns];
+            tmOxZ64[k] = new Cell2[Host.ModelData.TopMargin];
 
-            for (l = 0; l < Host.ModelData.OxideZoneColumns; l++)
+            for (l = 0; l < Host.ModelData.TopMargin; l++)
             {
-                tmOxZ64[k][l] = (Cell2)Host.ModelData.OxideZone[k][l].Clone();
+                tmOxZ64[k][l] = (Cell2)Host.ModelData.Cells[k][l].Clone();
                 plusProgressBar++;
             }
         }
@@ -143,33 +143,33 @@ internal sealed class GridHistory
         float plusProgressBar = 0f;
         // Rows come from the snapshot but columns from the current model value, so a snapshot
         // captured with a different column count can index out of range.
-        Host.ModelData.MCResRows = historyZones64[currentIndex].Count();
-        Host.ModelData.MCRes = new GridNode[Host.ModelData.MCResRows][];
-        for (i = 0; i < Host.ModelData.MCResRows; i++)
+        Host.ModelData.BottomMargin = historyZones64[currentIndex].Count();
+        Host.ModelData.Markers = new GridNode[Host.ModelData.BottomMargin][];
+        for (i = 0; i < Host.ModelData.BottomMargin; i++)
         {
-            Host.ModelData.MCRes[i] = new GridNode[Host.ModelData.MCResColumns];
-            for (j = 0; j < Host.ModelData.MCResColumns; j++)
+            Host.ModelData.Markers[i] = new GridNode[Host.ModelData.TickCount];
+            for (j = 0; j < Host.ModelData.TickCount; j++)
             {
                 // Reports once per cell; e.g. a total of 201 points at cell 100 reports 50
                 // percent.
                 backgroundLoadWorker.ReportProgress(Convert.ToInt32(plusProgressBar++ / countPointsOxide[currentIndex] * 100d));
                 // Snapshot objects are assigned, not cloned, so editing the model after a restore
                 // also edits the history entry.
-                Host.ModelData.MCRes[i][j] = historyZones64[currentIndex][i][j];
+                Host.ModelData.Markers[i][j] = historyZones64[currentIndex][i][j];
             }
         }
 
         int k, l;
-        Host.ModelData.OxideZoneRows = historyOxideZones64[currentIndex].Count();
-        Host.ModelData.OxideZone = new Cell2[Host.ModelData.OxideZoneRows][];
-        for (k = 0; k < Host.ModelData.OxideZoneRows; k++)
+        Host.ModelData.RightMargin = historyOxideZones64[currentIndex].Count();
+        Host.ModelData.Cells = new Cell2[Host.ModelData.RightMargin][];
+        for (k = 0; k < Host.ModelData.RightMargin; k++)
         {
-            Host.ModelData.OxideZone[k] = new Cell2[Host.ModelData.OxideZoneColumns];
+            Host.ModelData.Cells[k] = new Cell2[Host.ModelData.TopMargin];
 
-            for (l = 0; l < Host.ModelData.OxideZoneColumns; l++)
+            for (l = 0; l < Host.ModelData.TopMargin; l++)
             {
                 backgroundLoadWorker.ReportProgress(Convert.ToInt32(plusProgressBar++ / countPointsOxide[currentIndex] * 100d));
-                Host.ModelData.OxideZone[k][l] = historyOxideZones64[currentIndex][k][l];
+                Host.ModelData.Cells[k][l] = historyOxideZones64[currentIndex][k][l];
             }
         }
 

@@ -54,7 +54,7 @@ internal sealed class GridPersistence
                 int column = System.Convert.ToInt32(parts[1]);
                 // Cells are set on the worker thread. The view is redrawn only after
                 // ReadWorkerCompleted.
-                Document.ModelData.Cells[row][column].Value = System.Convert.ToInt32(parts[2]);
+                Document.ModelData.EdgesByLayer[row][column].Value = System.Convert.ToInt32(parts[2]);
             }
         }
         finally
@@ -120,13 +120,13 @@ internal sealed class GridPersistence
 
             try
             {
-                for (int row = 0; row < Document.ModelData.RowCount; row++)
+                for (int row = 0; row < Document.ModelData.Height; row++)
                 {
-                    for (int column = 0; column < System.Linq.Enumerable.Count<Cell>(Document.ModelData.Cells[row]); column++)
+                    for (int column = 0; column < System.Linq.Enumerable.Count<Cell>(Document.ModelData.EdgesByLayer[row]); column++)
                     {
                         // One line per cell, in the order row, separator, column, separator,
                         // value. This is the order the reader parses.
-                        writer.WriteLine(string.Concat(new object[] { Document.ModelData.Cells[row][column].Row, ResourceStringCache.GetString(123378933), Document.ModelData.Cells[row][column].Column, ResourceStringCache.GetString(123378933), Document.ModelData.Cells[row][column].Value }));
+                        writer.WriteLine(string.Concat(new object[] { Document.ModelData.EdgesByLayer[row][column].Row, ResourceStringCache.GetString(123378933), Document.ModelData.EdgesByLayer[row][column].Column, ResourceStringCache.GetString(123378933), Document.ModelData.EdgesByLayer[row][column].Value }));
                     }
                 }
 

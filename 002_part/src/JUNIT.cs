@@ -215,7 +215,7 @@ public static class ValueSampler
             carry = max - min;
             if (element.Role - 1 >= 0)
             {
-                if (element.MaterialIndex != MainForm.ModelData.ElementGrid[element.Kind][element.Role - 1].MaterialIndex)
+                if (element.MaterialIndex != MainForm.ModelData.NodesByLayer[element.Kind][element.Role - 1].MaterialIndex)
                 {
                     carry = 0;
                 }
@@ -242,15 +242,15 @@ internal static class SummaryPainter2
 
         // Rebuilds the per-result visibility flags, all shown, whenever the result count changes.
         // This keeps the indexing below in range.
-        if (catalog.Style.Enabled.Count != MainForm.ModelData.Results.Count)
+        if (catalog.Style.Enabled.Count != MainForm.ModelData.Regions.Count)
         {
             catalog.Style.Enabled = new List<bool>();
-            foreach (AnalysisResult result in MainForm.ModelData.Results)
+            foreach (AnalysisResult result in MainForm.ModelData.Regions)
             {
                 catalog.Style.Enabled.Add(true);
             }
         }
-        for (int i = 0; i < MainForm.ModelData.Results.Count(); i++)
+        for (int i = 0; i < MainForm.ModelData.Regions.Count(); i++)
         {
             if (catalog.Style.Enabled[i])
             {
@@ -264,7 +264,7 @@ internal static class SummaryPainter2
     /// </summary>
     static void PaintResult(PaintEventArgs e, int index)
     {
-        AnalysisResult result = MainForm.ModelData.Results[index];
+        AnalysisResult result = MainForm.ModelData.Regions[index];
         e.Graphics.DrawString(ResourceStringCache.GetString(123442260) + (index + 1) + ResourceStringCache.GetString(123382029) + result.Label, new Font(ResourceStringCache.GetString(123400955), 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0, MainForm.PendingUpdates);
         MainForm.PendingUpdates = MainForm.PendingUpdates + MainForm.DefaultPointSize;
         // MinStress is divided by 1000 before formatting, unlike the other quantities shown.

@@ -42,7 +42,7 @@ internal sealed class MarkerOverlay2
 		if (State.TabControl.SelectedIndex == 0 && IsEnabled && !State.IsMiddleButtonDown)
 		{
 			SizeF size;
-			foreach (AnalysisResult result in State.ModelData.Results)
+			foreach (AnalysisResult result in State.ModelData.Regions)
 			{
 				foreach (Cell cell in result.Loads)
 				{
@@ -54,7 +54,7 @@ internal sealed class MarkerOverlay2
 				}
 				foreach (Element element in result.Members)
 				{
-					PointF center = State.ModelData.Elements[element.Kind][element.Role].Center;
+					PointF center = State.ModelData.NodesByLayer[element.Kind][element.Role].Center;
 					size = GeometryHelper.ToSize(1f);
 					e.Graphics.DrawCircle(center, 0.25f, size.Height, Color.Red, false);
 				}

@@ -22,7 +22,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnNewModelClick(object sender, EventArgs e)
     {
-        if (Context.ModelData.Elements.Count() > 0)
+        if (Context.ModelData.Nodes.Count() > 0)
         {
             ConfirmDialog dialog = new ConfirmDialog(ResourceStringCache.GetString(123357608), Messages.Title, MessageBoxIcon.Question);
             dialog.AddContent(new string[]
@@ -80,7 +80,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnNewBlockModelClick(object sender, EventArgs e)
     {
-        if (Context.ModelData.Elements.Count() > 0)
+        if (Context.ModelData.Nodes.Count() > 0)
         {
             ConfirmDialog dialog = new ConfirmDialog(ResourceStringCache.GetString(123357608), Messages.Title, MessageBoxIcon.Question);
             dialog.AddContent(new string[]
@@ -132,7 +132,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnSimulateClick(object sender, EventArgs e)
     {
-        if (Context.ModelData.Elements.Count() > 0)
+        if (Context.ModelData.Nodes.Count() > 0)
         {
             Context.CurrentEditMode = MainForm.EditMode.Simulate;
             Context.Canvas.ContextMenuStrip = Context.SelectTool.CanvasMenu;
@@ -206,7 +206,7 @@ public sealed class ModelWorkspace : UserControl
 
     public void OnMarkClick(object sender, EventArgs e)
     {
-        if (Context.ModelData.Elements.Count() > 0)
+        if (Context.ModelData.Nodes.Count() > 0)
         {
             Context.CurrentEditMode = MainForm.EditMode.Mark;
             // Mark mode removes the canvas context menu, so right-click shows no menu while
@@ -233,7 +233,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnGridClick(object sender, EventArgs e)
     {
-        if (Context.ModelData.Elements.Count > 0)
+        if (Context.ModelData.Nodes.Count > 0)
         {
             Context.CurrentEditMode = MainForm.EditMode.Grid;
             // The pan tool state is reset both before its menu is attached and again at the end.
@@ -281,7 +281,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnWaterTableClick(object sender, EventArgs e)
     {
-        if (Context.ModelData.Elements.Count() > 0)
+        if (Context.ModelData.Nodes.Count() > 0)
         {
             Context.CurrentEditMode = MainForm.EditMode.WaterTable;
             Context.Canvas.ContextMenuStrip = null;
@@ -300,7 +300,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnGridEditClick(object sender, EventArgs e)
     {
-        if (Context.ModelData.Elements.Count() > 0)
+        if (Context.ModelData.Nodes.Count() > 0)
         {
             Context.CurrentEditMode = MainForm.EditMode.Fix;
             Context.Canvas.ContextMenuStrip = null;
@@ -337,7 +337,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnOutputClick(object sender, EventArgs e)
     {
-        if (Context.ModelData.Elements.Count() > 0)
+        if (Context.ModelData.Nodes.Count() > 0)
         {
             Context.CurrentEditMode = MainForm.EditMode.Output;
             Context.Canvas.ContextMenuStrip = null;
@@ -381,7 +381,7 @@ public sealed class ModelWorkspace : UserControl
     /// </summary>
     public void OnPropertiesClick(object sender, EventArgs e)
     {
-        if (Context.ModelData.Elements.Count() > 0)
+        if (Context.ModelData.Nodes.Count() > 0)
         {
             if (Context.IsRegionFiltered)
             {

@@ -32,7 +32,7 @@ public sealed class PageEditorForm : Form
     {
         // The list is rebuilt on each load, so grid row i always matches Entries[i].
         this.Entries = new List<AnalysisResult>();
-        foreach (AnalysisResult result in this.mainForm.ModelData.Results)
+        foreach (AnalysisResult result in this.mainForm.ModelData.Regions)
         {
             this.Entries.Add(result);
         }
@@ -104,10 +104,10 @@ public sealed class PageEditorForm : Form
     /// </summary>
     private void btnOK_Click(object sender, EventArgs e)
     {
-        this.mainForm.ModelData.Results = new List<AnalysisResult>();
+        this.mainForm.ModelData.Regions = new List<AnalysisResult>();
         foreach (AnalysisResult result in this.Entries)
         {
-            this.mainForm.ModelData.Results.Add(result);
+            this.mainForm.ModelData.Regions.Add(result);
         }
         this.mainForm.Canvas.Invalidate();
         this.Close();

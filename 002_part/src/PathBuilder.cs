@@ -49,21 +49,21 @@ internal sealed class PathBuilder
 
 		if (index == -1)
 		{
-			result.Label = ResourceStringCache.GetString(123443699) + (State.ModelData.Results.Count + 1).ToString();
+			result.Label = ResourceStringCache.GetString(123443699) + (State.ModelData.Regions.Count + 1).ToString();
 			result.Nodes = lines;
 			result.Position = Geometry.GetCentroid(points);
 			result.Loads = path;
 			result.Members = elements;
 			result.Scale = totalOffset;
 			result.IsFixed = true;
-			State.ModelData.Results.Add(result);
+			State.ModelData.Regions.Add(result);
 		}
 		if (index > -1)
 		{
-			State.ModelData.Results[index].Nodes = lines;
-			State.ModelData.Results[index].Loads = path;
-			State.ModelData.Results[index].Members = elements;
-			State.ModelData.Results[index].Scale = totalOffset;
+			State.ModelData.Regions[index].Nodes = lines;
+			State.ModelData.Regions[index].Loads = path;
+			State.ModelData.Regions[index].Members = elements;
+			State.ModelData.Regions[index].Scale = totalOffset;
 		}
 	}
 
@@ -74,21 +74,21 @@ internal sealed class PathBuilder
 		float halfWidth = GeometryHelper.ToWorld(1f);
 		List<Cell> cells = new List<Cell>();
 
-		if (State.ModelData.BoundaryPoints.Count > 0)
+		if (State.ModelData.Vertices.Count > 0)
 		{
-			for (int row = 0; row < State.ModelData.RowCount; row++)
+			for (int row = 0; row < State.ModelData.Height; row++)
 			{
-				for (int col = 0; col < State.ModelData.Nodes[row].Count(); col++)
+				for (int col = 0; col < State.ModelData.EdgesByLayer[row].Count(); col++)
 				{
 					// A node inside the bands of two segments, as near a shared vertex, is added
 					// once for each.
-					for (int i = 0; i < State.ModelData.BoundaryPoints.Count - 1; i++)
+					for (int i = 0; i < State.ModelData.Vertices.Count - 1; i++)
 					{
 						PointF[] polygon = new PointF[6];
-						float x1 = State.ModelData.BoundaryPoints[i].X;
-						float y1 = State.ModelData.BoundaryPoints[i].Y;
-						float x2 = State.ModelData.BoundaryPoints[i + 1].X;
-						float y2 = State.ModelData.BoundaryPoints[i + 1].Y;
+						float x1 = State.ModelData.Vertices[i].X;
+						float y1 = State.ModelData.Vertices[i].Y;
+						float x2 = State.ModelData.Vertices[i + 1].X;
+						float y2 = State.ModelData.Vertices[i + 1].Y;
 						float angle = (float)Math.Atan2(y2 - y1, x2 - x1);
 						// (dx, -dy) is perpendicular to the segment: for a horizontal segment dx
 						// is 0 and the band spans y1 - 2*halfWidth to y1 + 2*halfWidth.
@@ -100,9 +100,9 @@ internal sealed class PathBuilder
 						polygon[3] = new PointF(x2 - dx, y2 + dy);
 						polygon[4] = new PointF(x1 - dx, y1 + dy);
 						polygon[5] = new PointF(x1 + dx, y1 - dy);
-						if (Geometry.IsInPolygon(State.ModelData.Nodes[row][col].GetPoint(), polygon))
+						if (Geometry.IsInPolygon(State.ModelData.EdgesByLayer[row][col].GetPoint(), polygon))
 						{
-							cells.Add(State.ModelData.Nodes[row][col]);
+							cells.Add(State.ModelData.EdgesByLayer[row][col]);
 						}
 					}
 				}

@@ -39,12 +39,12 @@ internal sealed class PointLabelRenderer
 		// Labels are drawn whatever tab is selected.
 		if (LabelsVisible && !State.IsMiddleButtonDown)
 		{
-			for (int row = 0; row < State.ModelData.RowCount; row++)
+			for (int row = 0; row < State.ModelData.Height; row++)
 			{
 				// Rows may differ in length, so each row's own node count bounds the columns.
-				for (int col = 0; col < State.ModelData.Nodes[row].Count(); col++)
+				for (int col = 0; col < State.ModelData.EdgesByLayer[row].Count(); col++)
 				{
-					Cell cell = State.ModelData.Nodes[row][col];
+					Cell cell = State.ModelData.EdgesByLayer[row][col];
 					if (cell.ShowLabel)
 					{
 						// Only types 1 to 5 get a label; other types draw nothing even with

@@ -70,7 +70,7 @@ public sealed class ReportWriter
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358216));
 			streamWriter.WriteLine(State.Clipboard.GetBottom().ToString().PadLeft(10, ' ') + State.Layers[layerIndex].Offset.ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Clipboard.GetTop().ToString().PadLeft(10, ' ') + State.Clipboard.GetRight().ToString().PadLeft(10, ' ') + State.Clipboard.GetLeft().ToString().PadLeft(10, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358443));
-			streamWriter.WriteLine(Enumerable.Count(State.ModelData.AllElements).ToString().PadLeft(5, ' ') + Enumerable.Count(State.ModelData.Cells).ToString().PadLeft(5, ' ') + State.ModelData.Results.Count.ToString().PadLeft(5, ' '));
+			streamWriter.WriteLine(Enumerable.Count(State.ModelData.AllElements).ToString().PadLeft(5, ' ') + Enumerable.Count(State.ModelData.Cells).ToString().PadLeft(5, ' ') + State.ModelData.Regions.Count.ToString().PadLeft(5, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358354));
 			streamWriter.WriteLine((State.Layers[layerIndex].GetLeftCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetRightCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetTopCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetBottomCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetDepthCount()).ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' ') + 2.ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' '));
 			// A zero Range.X falls back to Range.Y.
@@ -102,7 +102,7 @@ public sealed class ReportWriter
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358007));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358157));
 			streamWriter.WriteLine(layerIndex + ResourceStringCache.GetString(123386426) + layerIndex.ToString() + runIndex.ToString() + ResourceStringCache.GetString(123358907));
-			foreach (AnalysisResult result in State.ModelData.Results)
+			foreach (AnalysisResult result in State.ModelData.Regions)
 			{
 				// A set holds each free cell number only once, even when a cell appears in several
 				// loads; only cells whose grid Constraint is 0 are counted.

@@ -75,7 +75,7 @@ internal sealed partial class SessionManager
 
         // Records the line total for this snapshot, which loadData divides by to get a percentage;
         // the list index equals the snapshot number only while every run reaches this line.
-        linesOfMaterials.Add(MainForm.ModelData.listOfRecalculatedSurfacePoints.Count() + MainForm.ModelData.listOfAllSurfaces.Count());
+        linesOfMaterials.Add(MainForm.ModelData.Edges.Count() + MainForm.ModelData.Nodes.Count());
     }
     private static void backgroundWorker1_DoWork_backgroundWorker2_SaveData()
     {
@@ -89,19 +89,19 @@ internal sealed partial class SessionManager
             {
                 // Both files open in append mode, so writing the same snapshot number again adds
                 // to the old contents instead of replacing it.
-                for (int i = 0; i < MainForm.ModelData.numberOfPointSets; i++)
+                for (int i = 0; i < MainForm.ModelData.Height; i++)
                 {
-                    writer.WriteLine(MainForm.ModelData.listOfSurfacePoints[i].Count());
+                    writer.WriteLine(MainForm.ModelData.EdgesByLayer[i].Count());
                 }
             }
             using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463417), append: true,
                           encoding: Encoding.UTF8, bufferSize: 65536))
             {
-                for (int i = 0; i < MainForm.ModelData.numberOfPointSets; i++)
+                for (int i = 0; i < MainForm.ModelData.Height; i++)
                 {
-                    for (int j = 0; j < MainForm.ModelData.listOfSurfacePoints[i].Count(); j++)
+                    for (int j = 0; j < MainForm.ModelData.EdgesByLayer[i].Count(); j++)
                     {
-                        Cell point = MainForm.ModelData.listOfSurfacePoints[i][j];
+                        Cell point = MainForm.ModelData.EdgesByLayer[i][j];
                         writer.WriteLine(point.Row + "|" +
                                         point.Column + "|" +
                                         point.X + "|" +
@@ -119,19 +119,19 @@ internal sealed partial class SessionManager
             using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463413),
                             append: true, encoding: Encoding.UTF8, bufferSize: 65536))
             {
-                for (int i = 0; i < MainForm.ModelData.numberOfSurfaces; i++)
+                for (int i = 0; i < MainForm.ModelData.Width; i++)
                 {
-                    writer.WriteLine(MainForm.ModelData.listOfSurfaces[i].Count());
+                    writer.WriteLine(MainForm.ModelData.NodesByLayer[i].Count());
                 }
             }
             using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463302),
                             append: true, encoding: Encoding.UTF8, bufferSize: 65536))
             {
-                for (int i = 0; i < MainForm.ModelData.numberOfSurfaces; i++)
+                for (int i = 0; i < MainForm.ModelData.Width; i++)
                 {
-                    for (int j = 0; j < MainForm.ModelData.listOfSurfaces[i].Count(); j++)
+                    for (int j = 0; j < MainForm.ModelData.NodesByLayer[i].Count(); j++)
                     {
-                        Element surface = MainForm.ModelData.listOfSurfaces[i][j];
+                        Element surface = MainForm.ModelData.NodesByLayer[i][j];
                         // Fields are pipe separated in a fixed order that the loader reads back by
                         // position; the layer is written twice, at positions 2 and 8.
                         writer.WriteLine(surface.Kind + "|" +
@@ -160,18 +160,18 @@ internal sealed partial class SessionManager
             // region and point files.
             using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463314)))
             {
-                for (int i = 0; i < MainForm.ModelData.numberOfSurfaces; i++)
+                for (int i = 0; i < MainForm.ModelData.Width; i++)
                 {
-                    writer.WriteLine(MainForm.ModelData.listOfMeshSurfaces[i].Count());
+                    writer.WriteLine(MainForm.ModelData.NodesByGroup[i].Count());
                 }
             }
             using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463331)))
             {
-                for (int i = 0; i < MainForm.ModelData.numberOfSurfaces; i++)
+                for (int i = 0; i < MainForm.ModelData.Width; i++)
                 {
-                    for (int j = 0; j < MainForm.ModelData.listOfMeshSurfaces[i].Count(); j++)
+                    for (int j = 0; j < MainForm.ModelData.NodesByGroup[i].Count(); j++)
                     {
-                        Cell[] nodes = MainForm.ModelData.listOfMeshSurfaces[i][j].GetNodes();
+                        Cell[] nodes = MainForm.ModelData.NodesByGroup[i][j].GetNodes();
                         // Each mesh element is one line of twelve fields: x, y and marked flag (0
                         // or 1) for each of four corners.
                         writer.WriteLine(nodes[0].X + "|" +
@@ -229,24 +229,24 @@ internal sealed partial class SessionManager
             if (ExportPoints == true)
             {
                 lines_ = File.ReadLines(filePrefix + ResourceStringCache.GetString(123463400));
-                MainForm.ModelData.numberOfPointSets = lines_.Count();
-                MainForm.ModelData.listOfSurfacePoints = new List<Cell>[MainForm.ModelData.numberOfPointSets];
-                MainForm.ModelData.listOfRecalculatedSurfacePoints = new List<Cell>();
+                MainForm.ModelData.Height = lines_.Count();
+                MainForm.ModelData.EdgesByLayer = new List<Cell>[MainForm.ModelData.Height];
+                MainForm.ModelData.Edges = new List<Cell>();
                 // Sized with the surface count still held from the model before loading, because
                 // regions are read later.
-                MainForm.ModelData.samplepoints = new float[MainForm.ModelData.numberOfSurfaces];
+                MainForm.ModelData.Coefficients = new float[MainForm.ModelData.Width];
 
                 count = 0;
                 foreach (var line in lines_)
                 {
-                    MainForm.ModelData.listOfSurfacePoints[count] = new List<Cell>();
+                    MainForm.ModelData.EdgesByLayer[count] = new List<Cell>();
 
                     // Each count line creates that many empty cells, which the detail lines then
                     // fill by group and index.
                     for (int i = 0; i < Convert.ToInt32(line); i++)
                     {
-                        MainForm.ModelData.listOfSurfacePoints[count].Add(new Cell());
-                        MainForm.ModelData.listOfSurfacePoints[count][i].initialize();
+                        MainForm.ModelData.EdgesByLayer[count].Add(new Cell());
+                        MainForm.ModelData.EdgesByLayer[count][i].initialize();
                     }
                     count++;
                 }
@@ -258,9 +258,9 @@ internal sealed partial class SessionManager
                     backgroundWorker2.ReportProgress(Convert.ToInt32(avgProgress++ / linesOfMaterials[ver] * 100d));
                     strArr = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     a = new int[2] { Convert.ToInt32(strArr[0]), Convert.ToInt32(strArr[1]) };
-                    MainForm.ModelData.listOfSurfacePoints[a[0]][a[1]].X = Convert.ToSingle(strArr[2]);
-                    MainForm.ModelData.listOfSurfacePoints[a[0]][a[1]].Y = Convert.ToSingle(strArr[3]);
-                    MainForm.ModelData.listOfSurfacePoints[a[0]][a[1]].isShifted = Convert.ToBoolean(strArr[4]);
+                    MainForm.ModelData.EdgesByLayer[a[0]][a[1]].X = Convert.ToSingle(strArr[2]);
+                    MainForm.ModelData.EdgesByLayer[a[0]][a[1]].Y = Convert.ToSingle(strArr[3]);
+                    MainForm.ModelData.EdgesByLayer[a[0]][a[1]].isShifted = Convert.ToBoolean(strArr[4]);
                 }
             }
             // Bounds are computed after the points and before the regions, so they use the newly
@@ -270,17 +270,17 @@ internal sealed partial class SessionManager
             if (ExportRegions == true)
             {
                 lines_ = File.ReadLines(filePrefix + ResourceStringCache.GetString(123463413));
-                MainForm.ModelData.numberOfSurfaces = lines_.Count();
-                MainForm.ModelData.listOfSurfaces = new List<Element>[MainForm.ModelData.numberOfSurfaces];
+                MainForm.ModelData.Width = lines_.Count();
+                MainForm.ModelData.NodesByLayer = new List<Element>[MainForm.ModelData.Width];
                 count = 0;
                 foreach (var line in lines_)
                 {
-                    MainForm.ModelData.listOfSurfaces[count] = new List<Element>();
+                    MainForm.ModelData.NodesByLayer[count] = new List<Element>();
 
                     for (int i = 0; i < Convert.ToInt32(line); i++)
                     {
-                        MainForm.ModelData.listOfSurfaces[count].Add(new Element());
-                        MainForm.ModelData.listOfSurfaces[count][i].InitializeLists();
+                        MainForm.ModelData.NodesByLayer[count].Add(new Element());
+                        MainForm.ModelData.NodesByLayer[count][i].InitializeLists();
                     }
                     count++;
                 }
@@ -291,16 +291,16 @@ internal sealed partial class SessionManager
                     backgroundWorker2.ReportProgress(Convert.ToInt32(avgProgress++ / linesOfMaterials[ver] * 100d));
                     strArr = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     a = new int[2] { Convert.ToInt32(strArr[0]), Convert.ToInt32(strArr[1]) };
-                    Element surface = MainForm.ModelData.listOfSurfaces[a[0]][a[1]];
+                    Element surface = MainForm.ModelData.NodesByLayer[a[0]][a[1]];
                     surface.SetLayer(Convert.ToInt32(strArr[2]));
                     surface.MaterialIndex = Convert.ToInt32(strArr[3]);
                     surface.SetNodes(new Cell[4]);
                     // Node indices are 1-based in the file: a stored 1 points to element 0 of the
                     // recalculated point list.
-                    surface.GetNodes()[0] = MainForm.ModelData.listOfRecalculatedSurfacePoints[Convert.ToInt32(strArr[4]) - 1];
-                    surface.GetNodes()[1] = MainForm.ModelData.listOfRecalculatedSurfacePoints[Convert.ToInt32(strArr[5]) - 1];
-                    surface.GetNodes()[2] = MainForm.ModelData.listOfRecalculatedSurfacePoints[Convert.ToInt32(strArr[6]) - 1];
-                    surface.GetNodes()[3] = MainForm.ModelData.listOfRecalculatedSurfacePoints[Convert.ToInt32(strArr[7]) - 1];
+                    surface.GetNodes()[0] = MainForm.ModelData.Edges[Convert.ToInt32(strArr[4]) - 1];
+                    surface.GetNodes()[1] = MainForm.ModelData.Edges[Convert.ToInt32(strArr[5]) - 1];
+                    surface.GetNodes()[2] = MainForm.ModelData.Edges[Convert.ToInt32(strArr[6]) - 1];
+                    surface.GetNodes()[3] = MainForm.ModelData.Edges[Convert.ToInt32(strArr[7]) - 1];
                     // The layer field is read a second time from position 8, replacing the value
                     // set from position 2.
                     surface.SetLayer(Convert.ToInt32(Convert.ToInt32(strArr[8])));
@@ -318,16 +318,16 @@ internal sealed partial class SessionManager
                 StatisticsCalculator.BuildSegments();
 
                 lines_ = File.ReadLines(filePrefix + ResourceStringCache.GetString(123463314));
-                MainForm.ModelData.listOfMeshSurfaces = new List<Element>[MainForm.ModelData.numberOfSurfaces];
+                MainForm.ModelData.NodesByGroup = new List<Element>[MainForm.ModelData.Width];
                 count = 0;
                 foreach (var line in lines_)
                 {
-                    MainForm.ModelData.listOfMeshSurfaces[count] = new List<Element>();
+                    MainForm.ModelData.NodesByGroup[count] = new List<Element>();
 
                     for (int i = 0; i < Convert.ToInt32(line); i++)
                     {
-                        MainForm.ModelData.listOfMeshSurfaces[count].Add(new Element());
-                        MainForm.ModelData.listOfMeshSurfaces[count][i].InitializeLists();
+                        MainForm.ModelData.NodesByGroup[count].Add(new Element());
+                        MainForm.ModelData.NodesByGroup[count][i].InitializeLists();
                     }
                     count++;
                 }
@@ -336,12 +336,12 @@ internal sealed partial class SessionManager
                 // the file order must match the per-surface counts exactly.
                 List<string> meshLines = File.ReadLines(filePrefix + ResourceStringCache.GetString(123463331)).ToList();
                 count = 0;
-                for (int j = 0; j < MainForm.ModelData.numberOfSurfaces; j++)
+                for (int j = 0; j < MainForm.ModelData.Width; j++)
                 {
-                    for (int i = 0; i < MainForm.ModelData.listOfMeshSurfaces[j].Count(); i++)
+                    for (int i = 0; i < MainForm.ModelData.NodesByGroup[j].Count(); i++)
                     {
                         strArr = meshLines[count].Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                        Element meshSurface = MainForm.ModelData.listOfMeshSurfaces[j][i];
+                        Element meshSurface = MainForm.ModelData.NodesByGroup[j][i];
                         meshSurface.SetNodes(new Cell[4]);
                         PointF cornerA = new PointF(Convert.ToSingle(strArr[0]), Convert.ToSingle(strArr[1]));
                         PointF cornerB = new PointF(Convert.ToSingle(strArr[3]), Convert.ToSingle(strArr[4]));
@@ -391,8 +391,8 @@ internal sealed partial class SessionManager
                         new Action(loadData_rebuildLegendStrip),
                         new Action(loadData_rebuildZoneRadioButtons));
 
-        MainForm.StatusCoordinatesLabel.Text = "Surfaces: " + MainForm.ModelData.listOfAllSurfaces.Count();
-        MainForm.StatusModeLabel.Text = "Points: " + MainForm.ModelData.listOfRecalculatedSurfacePoints.Count();
+        MainForm.StatusCoordinatesLabel.Text = "Surfaces: " + MainForm.ModelData.Nodes.Count();
+        MainForm.StatusModeLabel.Text = "Points: " + MainForm.ModelData.Edges.Count();
         MainForm.Renderer.rebuildImages(0);
         // Closing the dialog returns control from the blocking ShowDialog call in the method that
         // started the load.

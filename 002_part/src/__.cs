@@ -54,10 +54,10 @@ internal sealed class OverlayRenderer3
         VisibleFlags = asp.Style.Enabled;
         // A stored flag list whose length does not match the result count would misalign with the
         // results, so it is replaced by one flag per result, all visible.
-        if (VisibleFlags.Count != Chart.ModelData.Results.Count)
+        if (VisibleFlags.Count != Chart.ModelData.Regions.Count)
         {
             VisibleFlags = new List<bool>();
-            foreach (AnalysisResult dl in Chart.ModelData.Results)
+            foreach (AnalysisResult dl in Chart.ModelData.Regions)
             {
                 VisibleFlags.Add(true);
             }
@@ -93,10 +93,10 @@ internal sealed class OverlayRenderer3
         // Tab index 0 never shows the overlay.
         if (IsOverlayEnabled && Chart.TabControl.SelectedIndex > 0)
         {
-            for (int iy = 0; iy < Chart.ModelData.Results.Count; iy++)
+            for (int iy = 0; iy < Chart.ModelData.Regions.Count; iy++)
             {
                 if (VisibleFlags[iy])
-                    foreach (Element pt in Chart.ModelData.Results[iy].Members)
+                    foreach (Element pt in Chart.ModelData.Regions[iy].Members)
                     {
                         var temp_point = new PointF[]
                         {
@@ -112,7 +112,7 @@ internal sealed class OverlayRenderer3
             int f;
             {
                 f = 0;
-                foreach (var j in Chart.ModelData.Results)
+                foreach (var j in Chart.ModelData.Regions)
                 {
                     // f advances once per result, keeping it aligned with VisibleFlags whether the
                     // result is drawn or not.
@@ -123,7 +123,7 @@ internal sealed class OverlayRenderer3
 
                         if (ShowLabels)
                         {
-                            var en = Chart.ModelData.Results.IndexOf(j);
+                            var en = Chart.ModelData.Regions.IndexOf(j);
                             // The label height is 1.5 times the scaled font height; the number
                             // shown is one-based, so the first result reads "Slab: 1".
                             boa.Graphics.DrawVectorText(j.Position, ScaleHelper.GetScaledSize(LabelFontSize).Height*1.5f,
@@ -154,10 +154,10 @@ internal sealed class GridCellGeometry
         {
             // A corner whose index falls outside DeformedNodes throws here; the catch leaves it
             // and every later corner at (0,0) rather than failing the caller.
-            a = new PointF(Chart.ModelData.DeformedNodes[abz][ft].DeformedX, Chart.ModelData.DeformedNodes[abz][ft].DeformedY);
-            b = new PointF(Chart.ModelData.DeformedNodes[abz][ft + 1].DeformedX, Chart.ModelData.DeformedNodes[abz][ft + 1].DeformedY);
-            c = new PointF(Chart.ModelData.DeformedNodes[abz + 1][ft + 1].DeformedX, Chart.ModelData.DeformedNodes[abz + 1][ft + 1].DeformedY);
-            d = new PointF(Chart.ModelData.DeformedNodes[abz + 1][ft].DeformedX, Chart.ModelData.DeformedNodes[abz + 1][ft].DeformedY);
+            a = new PointF(Chart.ModelData.EdgesByLayer[abz][ft].DeformedX, Chart.ModelData.EdgesByLayer[abz][ft].DeformedY);
+            b = new PointF(Chart.ModelData.EdgesByLayer[abz][ft + 1].DeformedX, Chart.ModelData.EdgesByLayer[abz][ft + 1].DeformedY);
+            c = new PointF(Chart.ModelData.EdgesByLayer[abz + 1][ft + 1].DeformedX, Chart.ModelData.EdgesByLayer[abz + 1][ft + 1].DeformedY);
+            d = new PointF(Chart.ModelData.EdgesByLayer[abz + 1][ft].DeformedX, Chart.ModelData.EdgesByLayer[abz + 1][ft].DeformedY);
         }
         catch (Exception)
         {
@@ -175,10 +175,10 @@ internal sealed class GridCellGeometry
     public static PointF[] GetUndeformedCellCorners(int abz, int ft)
     {
 
-        var a = new PointF(Chart.ModelData.GridNodes[abz][ft].X, Chart.ModelData.GridNodes[abz][ft].Y);
-        var b = new PointF(Chart.ModelData.GridNodes[abz][ft + 1].X, Chart.ModelData.GridNodes[abz][ft + 1].Y);
-        var c = new PointF(Chart.ModelData.GridNodes[abz + 1][ft + 1].X, Chart.ModelData.GridNodes[abz + 1][ft + 1].Y);
-        var d = new PointF(Chart.ModelData.GridNodes[abz + 1][ft].X, Chart.ModelData.GridNodes[abz + 1][ft].Y);
+        var a = new PointF(Chart.ModelData.Markers[abz][ft].X, Chart.ModelData.Markers[abz][ft].Y);
+        var b = new PointF(Chart.ModelData.Markers[abz][ft + 1].X, Chart.ModelData.Markers[abz][ft + 1].Y);
+        var c = new PointF(Chart.ModelData.Markers[abz + 1][ft + 1].X, Chart.ModelData.Markers[abz + 1][ft + 1].Y);
+        var d = new PointF(Chart.ModelData.Markers[abz + 1][ft].X, Chart.ModelData.Markers[abz + 1][ft].Y);
 
         return new[] {a, b, c, d};
     }
@@ -193,7 +193,7 @@ internal sealed class DxfExporter3
     {
         var a = Labels.Single(x => x.Kind == ToolKind.Boundary).Name;
         var b = new TextStyle("Arial", "Arial");
-        var c = new Text(a, new Vector2(Chart.ModelData.MaxX - DxfExporter2.MarginX - DxfExporter2.CharWidth*DxfExporter2.LabelWidth, Chart.ModelData.MinY + DxfExporter2.MarginY - DxfExporter2.TextHeight*DxfExporter2.LabelHeight),
+        var c = new Text(a, new Vector2(Chart.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth*DxfExporter2.LabelWidth, Chart.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight*DxfExporter2.LabelHeight),
             DxfExporter2.TextHeight*0.3, b);
         c.Layer = new Layer(a);
         c.Color = DxfExporter2.FrameLayer.Color;
@@ -214,7 +214,7 @@ internal sealed class DxfExporter3
         else
             o.Color = new AciColor(asp.Style.ColorStart);
         l = new DxfLine();
-        foreach (Line t in Chart.ModelData.BoundaryLines)
+        foreach (Line t in Chart.ModelData.Annotations)
         {
             l = new DxfLine(new Vector2(t.Start.X, t.Start.Y), new Vector2(t.End.X, t.End.Y));
             l.Layer = o;
@@ -309,15 +309,15 @@ public sealed class ElasticSettingsForm : Form
 
             // Cell extents come from neighbouring grid nodes: x2 - x1 is the width in the row
             // direction and y3 - y1 the height in the column direction.
-            decimal x1 = Convert.ToDecimal(Chart.ModelData.GridNodes[y][r].X);
-            decimal y1 = Convert.ToDecimal(Chart.ModelData.GridNodes[y][r].Y);
-            decimal y3 = Convert.ToDecimal(Chart.ModelData.GridNodes[y][r + 1].Y);
-            decimal x2 = Convert.ToDecimal(Chart.ModelData.GridNodes[y + 1][r].X);
+            decimal x1 = Convert.ToDecimal(Chart.ModelData.Markers[y][r].X);
+            decimal y1 = Convert.ToDecimal(Chart.ModelData.Markers[y][r].Y);
+            decimal y3 = Convert.ToDecimal(Chart.ModelData.Markers[y][r + 1].Y);
+            decimal x2 = Convert.ToDecimal(Chart.ModelData.Markers[y + 1][r].X);
             if (chkY.Checked)
             {
                 // A Y division applies to the whole column r across every row, not only the
                 // selected cell.
-                for (int ia = 0; ia < Chart.ModelData.RowCount; ia++)
+                for (int ia = 0; ia < Chart.ModelData.RightMargin; ia++)
                 {
 
                     Chart.ModelData.Cells[ia][r].DivisionsY = (int) numY.Value;
@@ -330,7 +330,7 @@ public sealed class ElasticSettingsForm : Form
             if (chkX.Checked)
             {
                 // An X division applies to the whole row y across every column.
-                for (int ru = 0; ru < Chart.ModelData.ColumnCount; ru++)
+                for (int ru = 0; ru < Chart.ModelData.TopMargin; ru++)
                 {
 
                     Chart.ModelData.Cells[y][ru].DivisionsX = (int) numX.Value;

@@ -97,7 +97,7 @@ public sealed class SelectionToolbar2 : UserControl
     {
         // Parallel.ForEach is used because each cell is written only by its own iteration. Any
         // added step that touches shared state would need locking.
-        Parallel.ForEach(Host.ModelData.Cells, cell =>
+        Parallel.ForEach(Host.ModelData.Edges, cell =>
         {
             // A cell counts as inside only when both segment ends lie in the region. Segments that
             // cross the border are left unchanged.
@@ -155,8 +155,8 @@ public sealed class SelectionToolbar2 : UserControl
         if (MessageBox.Show(ResourceStringCache.GetString(123452649), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             UncheckOthers(null);
-            PointF pointF = new PointF(Host.ModelData.MinX, Host.ModelData.MinY);
-            PointF pointF2 = new PointF(Host.ModelData.MaxX, Host.ModelData.MaxY);
+            PointF pointF = new PointF(Host.ModelData.Minimum, Host.ModelData.Maximum);
+            PointF pointF2 = new PointF(Host.ModelData.XScale, Host.ModelData.YScale);
             RectangleF rectangle = new RectangleF(Math.Min(pointF.X, pointF2.X), Math.Min(pointF.Y, pointF2.Y), Math.Abs(pointF.X - pointF2.X), Math.Abs(pointF.Y - pointF2.Y));
             // RectangleF.Contains excludes the right and bottom edges. Growing the box by 1 on
             // every side keeps cells that sit exactly on MaxX or MaxY inside.
@@ -171,8 +171,8 @@ public sealed class SelectionToolbar2 : UserControl
         if (MessageBox.Show(ResourceStringCache.GetString(123452657), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             UncheckOthers(null);
-            PointF pointF = new PointF(Host.ModelData.MinX, Host.ModelData.MinY);
-            PointF pointF2 = new PointF(Host.ModelData.MaxX, Host.ModelData.MaxY);
+            PointF pointF = new PointF(Host.ModelData.Minimum, Host.ModelData.Maximum);
+            PointF pointF2 = new PointF(Host.ModelData.XScale, Host.ModelData.YScale);
             RectangleF rectangle = new RectangleF(Math.Min(pointF.X, pointF2.X), Math.Min(pointF.Y, pointF2.Y), Math.Abs(pointF.X - pointF2.X), Math.Abs(pointF.Y - pointF2.Y));
             rectangle.Inflate(1f, 1f);
             SetCellsInRegion(rectangle, false);
@@ -182,7 +182,7 @@ public sealed class SelectionToolbar2 : UserControl
 
     private void SetCellsInRegion(RectangleF region, bool select)
     {
-        Parallel.ForEach(Host.ModelData.Cells, cell =>
+        Parallel.ForEach(Host.ModelData.Edges, cell =>
         {
             if (select)
             {

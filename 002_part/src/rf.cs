@@ -15,8 +15,8 @@ sealed class GridStorage {
 
         using (StreamWriter sw1 = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356132)))
         {
-            sw1.WriteLine(ResourceStringCache.GetString(123356047) + espera.ModelData.Rows);
-            sw1.WriteLine(ResourceStringCache.GetString(123356036) + espera.ModelData.Columns);
+            sw1.WriteLine(ResourceStringCache.GetString(123356047) + espera.ModelData.RightMargin);
+            sw1.WriteLine(ResourceStringCache.GetString(123356036) + espera.ModelData.TopMargin);
             sw1.Close();
         }
 
@@ -25,9 +25,9 @@ sealed class GridStorage {
             Cell2[][] plataforma;
             plataforma = espera.ModelData.Cells;
 
-            for (int i = 0; i < espera.ModelData.Rows; i++)
+            for (int i = 0; i < espera.ModelData.RightMargin; i++)
             {
-                for (int j = 0; j < espera.ModelData.Columns; j++)
+                for (int j = 0; j < espera.ModelData.TopMargin; j++)
                 {
                     // One line per cell holds eleven fields: i, j, Variable, Value1, Value2, then
                     // X and Y of Point1, Point2 and Point3. Load depends on this exact order.
@@ -64,12 +64,12 @@ sealed class GridStorage {
 
                 if (ulqSplit[0] == ResourceStringCache.GetString(123356068))
                 {
-                    espera.ModelData.Rows = Convert.ToInt32(ulqSplit[1]);
+                    espera.ModelData.RightMargin = Convert.ToInt32(ulqSplit[1]);
                 }
 
                 if (ulqSplit[0] == ResourceStringCache.GetString(123356082))
                 {
-                    espera.ModelData.Columns = Convert.ToInt32(ulqSplit[1]);
+                    espera.ModelData.TopMargin = Convert.ToInt32(ulqSplit[1]);
                 }
             }
 
@@ -78,13 +78,13 @@ sealed class GridStorage {
 
         using (StreamReader sr2 = new StreamReader(Paths.GetWorkFolder() + StringTable.Text01 + ResourceStringCache.GetString(123356049)))
         {
-            espera.ModelData.Cells = new Cell2[espera.ModelData.Rows][];
+            espera.ModelData.Cells = new Cell2[espera.ModelData.RightMargin][];
             // Rows and Columns must already be read from the first file, because they size the
             // jagged array that the loop below fills.
-            Parallel.For(0, espera.ModelData.Rows, i => espera.ModelData.Cells[i] = new Cell2[espera.ModelData.Columns]);
+            Parallel.For(0, espera.ModelData.RightMargin, i => espera.ModelData.Cells[i] = new Cell2[espera.ModelData.TopMargin]);
 
-            for (int i = 0; i < espera.ModelData.Rows; i++) {
-                for (int j = 0; j < espera.ModelData.Columns; j++)
+            for (int i = 0; i < espera.ModelData.RightMargin; i++) {
+                for (int j = 0; j < espera.ModelData.TopMargin; j++)
                 {
                     // Each line is taken in the same row-major order Save wrote it, so the stored
                     // i and j fields are never read. Cell fields are found only by position, 2

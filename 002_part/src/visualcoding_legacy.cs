@@ -280,7 +280,7 @@ internal sealed class StatisticsResult
         float minimum = float.MaxValue;
         float maximum = float.MinValue;
 
-        foreach (Element element in Model.ModelData.Elements)
+        foreach (Element element in Model.ModelData.Nodes)
         {
             if (!element.IsPlaced)
             {
@@ -353,7 +353,7 @@ internal sealed class StatisticsResult
         float minimum = float.MaxValue;
         float maximum = float.MinValue;
 
-        foreach (Element element in Model.ModelData.Elements)
+        foreach (Element element in Model.ModelData.Nodes)
         {
             if (!element.IsPlaced)
             {
