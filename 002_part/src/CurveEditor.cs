@@ -33,9 +33,9 @@ internal sealed class CurveEditor
                 int groupIndex = ActiveSelection.CurrentElement.Kind;
                 // Every element of the group is visited once; each source is added to the new list
                 // before Detach so that Detach can act on it there.
-                for (int i = 0; i < Enumerable.Count<Element>((IEnumerable<Element>)CurveEditor.Document.ModelData.ElementGroups[groupIndex]); i++)
+                for (int i = 0; i < Enumerable.Count<Element>((IEnumerable<Element>)CurveEditor.Document.ModelData.NodesByLayer[groupIndex]); i++)
                 {
-                    Element source = CurveEditor.Document.ModelData.ElementGroups[groupIndex][i];
+                    Element source = CurveEditor.Document.ModelData.NodesByLayer[groupIndex][i];
                     updated.Add(source);
                     // The midpoint lies between nodes 0 and 2, e.g. (0,0) and (4,2) give (2,1).
                     // Both halves get this same Cell instance.
@@ -75,15 +75,15 @@ internal sealed class CurveEditor
                     second.Offset = LayoutUpdater.Evaluate(second);
                     // The midpoint is added to the node group once per source element, not once
                     // per half.
-                    CurveEditor.Document.ModelData.NodeGroups[groupIndex].Add(midpoint);
+                    CurveEditor.Document.ModelData.EdgesByLayer[groupIndex].Add(midpoint);
                     source.Detach(updated);
                     first.Attach(updated);
                     second.Attach(updated);
                 }
-                CurveEditor.Document.ModelData.ElementGroups[groupIndex] = updated;
+                CurveEditor.Document.ModelData.NodesByLayer[groupIndex] = updated;
                 // The node group is reordered by X once, after every midpoint has been added. This
                 // keeps the nodes ordered left to right.
-                CurveEditor.Document.ModelData.NodeGroups[groupIndex] = Enumerable.ToList<Cell>(Enumerable.OrderBy<Cell, float>((IEnumerable<Cell>)CurveEditor.Document.ModelData.NodeGroups[groupIndex], cell => cell.X));
+                CurveEditor.Document.ModelData.EdgesByLayer[groupIndex] = Enumerable.ToList<Cell>(Enumerable.OrderBy<Cell, float>((IEnumerable<Cell>)CurveEditor.Document.ModelData.EdgesByLayer[groupIndex], cell => cell.X));
                 StatisticsCalculator.ComputeBounds();
             }
         }

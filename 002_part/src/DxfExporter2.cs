@@ -61,8 +61,8 @@ internal sealed partial class DxfExporter2
         float tickSpacing;
         var textStyle = new TextStyle("Calibri", "Calibri.ttf");
 
-        float readValueA = myModel.ModelData.NodesByLayer;
-        float readValueB = myModel.ModelData.EdgesByLayer;
+        var readValueA = myModel.ModelData.NodesByLayer;
+        var readValueB = myModel.ModelData.EdgesByLayer;
         // Starting from the opposite extremes lets the first node compared replace each bound. If
         // nothing is counted, the spans below overflow to infinity.
         context.MinX = float.MaxValue;         

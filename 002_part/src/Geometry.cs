@@ -154,7 +154,7 @@ internal sealed class Geometry {
     }
 
     public static float Evaluate(int group, int index) {
-        return Evaluate(Owner.ModelData.Groups[group][index]);
+        return Evaluate(Owner.ModelData.NodesByLayer[group][index]);
     }
 
     /// <summary>

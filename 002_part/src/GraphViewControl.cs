@@ -251,7 +251,7 @@ public sealed partial class GraphViewControl : UserControl {
         listViewGroup_current.Name = ResourceStringCache.GetString(123378321);
         currentParticles_ListView.Groups.Add(listViewGroup_current);
 
-        for (Int32 i = 0; i < main.ModelData.CurrentItems.Count; i++) {
+        for (Int32 i = 0; i < main.ModelData.PendingEdges.Count; i++) {
             currentParticles_ListView.Items.Add(new ListViewItem(new string[] { ResourceStringCache.GetString(123378359) + (i + 1) }, listViewGroup_current));
         }
 
@@ -263,7 +263,7 @@ public sealed partial class GraphViewControl : UserControl {
         listViewGroup_comparision.Name = ResourceStringCache.GetString(123438045);
         comparisonParticle_ListView.Groups.Add(listViewGroup_comparision);
 
-        for (Int32 i = 0; i < main.ModelData.ComparisonItems.Count; i++) {
+        for (Int32 i = 0; i < main.ModelData.Regions.Count; i++) {
             comparisonParticle_ListView.Items.Add(new ListViewItem(new string[] { ResourceStringCache.GetString(123350455) + (i + 1) }, listViewGroup_comparision));
         }
     }
@@ -550,13 +550,13 @@ public sealed partial class GraphViewControl : UserControl {
             PlotHelper.PlotCurvePeak(particleBeingPlotted, PrimaryGraph, color1, ToolKind.XACC);
             PlotHelper.PlotCurvePeak(particleToComparePlotted, SecondaryGraph, color2, ToolKind.XACC);
             // An average band is overlaid only when the project's AverageMode is nonzero.
-            if (main.ModelData.AverageMode != 0) {
+            if (main.ModelData.Kind != 0) {
                 PlotHelper.AddAverageXBand(particleBeingPlotted, PrimaryGraph);
             }
         } else if ((yModeItem.Checked && currentListCheckChanged) || comparisonListCheckChanged) {
             PlotHelper.PlotCurvePeakAlt(particleBeingPlotted, PrimaryGraph, color1, ToolKind.YACC);
             PlotHelper.PlotCurvePeakAlt(particleToComparePlotted, SecondaryGraph, color2, ToolKind.YACC);
-            if (main.ModelData.AverageMode != 0) {
+            if (main.ModelData.Kind != 0) {
                 PlotHelper.AddAverageYBand(particleBeingPlotted, PrimaryGraph);
             }
         }

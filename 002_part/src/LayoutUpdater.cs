@@ -9,14 +9,14 @@ internal sealed class LayoutUpdater
 
     public static void UpdateAll()
     {
-        for (int i = 0; i < Scene.ModelData.GroupCount; i++)
+        for (int i = 0; i < Scene.ModelData.Width; i++)
         {
             // The count is taken again on each pass through the enumerable extension, so a changed
             // group size takes effect during the loop.
-            for (int j = 0; j < Scene.ModelData.Groups[i].Count(); j++)
+            for (int j = 0; j < Scene.ModelData.NodesByLayer[i].Count(); j++)
             {
                 // Every element's offset is overwritten, including ones that were already current.
-                Scene.ModelData.Groups[i][j].Offset = Evaluate(Scene.ModelData.Groups[i][j]);
+                Scene.ModelData.NodesByLayer[i][j].Offset = Evaluate(Scene.ModelData.NodesByLayer[i][j]);
             }
         }
     }

@@ -48,7 +48,7 @@ internal sealed class MarkerOverlay2
 				{
 					// Loads refer to nodes by row and column; members refer to elements by Kind
 					// and Role.
-					PointF point = new PointF(State.ModelData.Nodes[cell.Row][cell.Column].X, State.ModelData.Nodes[cell.Row][cell.Column].Y);
+					PointF point = new PointF(State.ModelData.EdgesByLayer[cell.Row][cell.Column].X, State.ModelData.EdgesByLayer[cell.Row][cell.Column].Y);
 					size = GeometryHelper.ToSize(1f);
 					e.Graphics.DrawCircle(point, 0.25f, size.Height, Color.Blue, false);
 				}

@@ -10,7 +10,7 @@ internal sealed class Persistence2
 
     public static void SaveCell(MainForm document, Cell cell)
     {
-        Cell saved = document.ModelData.Nodes[cell.Number - 1];
+        Cell saved = document.ModelData.Edges[cell.Number - 1];
         saved.MoveTo(cell);
         saved.IsContinuous = cell.IsContinuous;
         saved.IsLinked = cell.IsLinked;

@@ -39,22 +39,22 @@ public sealed class PointPropertiesDialog : Form
         if (i != 1000000 || j != 1000000)
         {
             this.Text = "Ячейка расчётной сетки " + (i + 1).ToString() + "," + (j + 1).ToString() + ResourceStringCache.GetString(123375666);
-            Corner00XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j].auh);
-            Corner00YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j].aui);
-            Corner01XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j + 1].auh);
-            Corner01YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j + 1].aui);
-            Corner11XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j + 1].auh);
-            Corner11YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j + 1].aui);
-            Corner10XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j].auh);
-            Corner10YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j].aui);
-            vertex1X = Convert.ToDouble(Document.ModelData.Markers[i][j].auh);
-            vertex1Y = Convert.ToDouble(Document.ModelData.Markers[i][j].aui);
-            vertex2X = Convert.ToDouble(Document.ModelData.Markers[i][j + 1].auh);
-            vertex2Y = Convert.ToDouble(Document.ModelData.Markers[i][j + 1].aui);
-            vertex3X = Convert.ToDouble(Document.ModelData.Markers[i + 1][j + 1].auh);
-            vertex3Y = Convert.ToDouble(Document.ModelData.Markers[i + 1][j + 1].aui);
-            vertex4X = Convert.ToDouble(Document.ModelData.Markers[i + 1][j].auh);
-            vertex4Y = Convert.ToDouble(Document.ModelData.Markers[i + 1][j].aui);
+            Corner00XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j].X);
+            Corner00YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j].Y);
+            Corner01XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j + 1].X);
+            Corner01YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i][j + 1].Y);
+            Corner11XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j + 1].X);
+            Corner11YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j + 1].Y);
+            Corner10XBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j].X);
+            Corner10YBox.Value = Convert.ToDecimal(Document.ModelData.Markers[i + 1][j].Y);
+            vertex1X = Convert.ToDouble(Document.ModelData.Markers[i][j].X);
+            vertex1Y = Convert.ToDouble(Document.ModelData.Markers[i][j].Y);
+            vertex2X = Convert.ToDouble(Document.ModelData.Markers[i][j + 1].X);
+            vertex2Y = Convert.ToDouble(Document.ModelData.Markers[i][j + 1].Y);
+            vertex3X = Convert.ToDouble(Document.ModelData.Markers[i + 1][j + 1].X);
+            vertex3Y = Convert.ToDouble(Document.ModelData.Markers[i + 1][j + 1].Y);
+            vertex4X = Convert.ToDouble(Document.ModelData.Markers[i + 1][j].X);
+            vertex4Y = Convert.ToDouble(Document.ModelData.Markers[i + 1][j].Y);
             // The count boxes accept only 1 to 1000000. A stored count outside that range throws
             // here.
             SegmentCountXBox.Value = Convert.ToDecimal(Document.ModelData.Cells[i][j].gcn);
@@ -66,10 +66,10 @@ public sealed class PointPropertiesDialog : Form
             // Each pass reads row u + 1, so the vertex rows must number at least RightMargin + 1.
             for (int u = 0; u < Document.ModelData.RightMargin; u++)
             {
-                float cur_point_y1 = Document.ModelData.Markers[u][j].aui;
-                float cur_point_y2 = Document.ModelData.Markers[u][j + 1].aui;
-                float cur_point_y3 = Document.ModelData.Markers[u + 1][j + 1].aui;
-                float cur_point_y4 = Document.ModelData.Markers[u + 1][j].aui;
+                float cur_point_y1 = Document.ModelData.Markers[u][j].Y;
+                float cur_point_y2 = Document.ModelData.Markers[u][j + 1].Y;
+                float cur_point_y3 = Document.ModelData.Markers[u + 1][j + 1].Y;
+                float cur_point_y4 = Document.ModelData.Markers[u + 1][j].Y;
                 // This is the mean of the differences between the two opposite edges. For example,
                 // with edge differences of 2 and 4 it is 3.
                 float ex_h = (cur_point_y2 - cur_point_y1 + (cur_point_y3 - cur_point_y4)) / 2;
@@ -92,10 +92,10 @@ public sealed class PointPropertiesDialog : Form
             // Each pass reads column u + 1, so the vertex columns must number at least TopMargin + 1.
             for (int u = 0; u < Document.ModelData.TopMargin; u++)
             {
-                float cur_point_x1 = Document.ModelData.Markers[i][u].auh;
-                float cur_point_x2 = Document.ModelData.Markers[i][u + 1].auh;
-                float cur_point_x3 = Document.ModelData.Markers[i + 1][u + 1].auh;
-                float cur_point_x4 = Document.ModelData.Markers[i + 1][u].auh;
+                float cur_point_x1 = Document.ModelData.Markers[i][u].X;
+                float cur_point_x2 = Document.ModelData.Markers[i][u + 1].X;
+                float cur_point_x3 = Document.ModelData.Markers[i + 1][u + 1].X;
+                float cur_point_x4 = Document.ModelData.Markers[i + 1][u].X;
                 float ex_d = (cur_point_x2 - cur_point_x1 + (cur_point_x3 - cur_point_x4)) / 2;
                 if (ex_d_max < ex_d)
                 {
@@ -359,14 +359,14 @@ public sealed class PointPropertiesDialog : Form
         Li = 0;
         Sum = 0;
         Double DeltaLi = 0;
-        float cur_point_1x = Document.ModelData.Markers[i][j].auh;
-        float cur_point_1y = Document.ModelData.Markers[i][j].aui;
-        float cur_point_2x = Document.ModelData.Markers[i][j + 1].auh;
-        float cur_point_2y = Document.ModelData.Markers[i][j + 1].aui;
-        float cur_point_3x = Document.ModelData.Markers[i + 1][j + 1].auh;
-        float cur_point_3y = Document.ModelData.Markers[i + 1][j + 1].aui;
-        float cur_point_4x = Document.ModelData.Markers[i + 1][j].auh;
-        float cur_point_4y = Document.ModelData.Markers[i + 1][j].aui;
+        float cur_point_1x = Document.ModelData.Markers[i][j].X;
+        float cur_point_1y = Document.ModelData.Markers[i][j].Y;
+        float cur_point_2x = Document.ModelData.Markers[i][j + 1].X;
+        float cur_point_2y = Document.ModelData.Markers[i][j + 1].Y;
+        float cur_point_3x = Document.ModelData.Markers[i + 1][j + 1].X;
+        float cur_point_3y = Document.ModelData.Markers[i + 1][j + 1].Y;
+        float cur_point_4x = Document.ModelData.Markers[i + 1][j].X;
+        float cur_point_4y = Document.ModelData.Markers[i + 1][j].Y;
         Li = Math.Sqrt(Math.Pow(cur_point_1x - cur_point_4x, 2) + Math.Pow(cur_point_1y - cur_point_4y, 2));
         px = 0;
         // The scale px grows by 0.001 until the series first reaches the edge length. The number
@@ -470,14 +470,14 @@ public sealed class PointPropertiesDialog : Form
         Lj = 0;
         Sum = 0;
         Double DeltaLj = 0;
-        float cur_point_1x = Document.ModelData.Markers[i][j].auh;
-        float cur_point_1y = Document.ModelData.Markers[i][j].aui;
-        float cur_point_2x = Document.ModelData.Markers[i][j + 1].auh;
-        float cur_point_2y = Document.ModelData.Markers[i][j + 1].aui;
-        float cur_point_3x = Document.ModelData.Markers[i + 1][j + 1].auh;
-        float cur_point_3y = Document.ModelData.Markers[i + 1][j + 1].aui;
-        float cur_point_4x = Document.ModelData.Markers[i + 1][j].auh;
-        float cur_point_4y = Document.ModelData.Markers[i + 1][j].aui;
+        float cur_point_1x = Document.ModelData.Markers[i][j].X;
+        float cur_point_1y = Document.ModelData.Markers[i][j].Y;
+        float cur_point_2x = Document.ModelData.Markers[i][j + 1].X;
+        float cur_point_2y = Document.ModelData.Markers[i][j + 1].Y;
+        float cur_point_3x = Document.ModelData.Markers[i + 1][j + 1].X;
+        float cur_point_3y = Document.ModelData.Markers[i + 1][j + 1].Y;
+        float cur_point_4x = Document.ModelData.Markers[i + 1][j].X;
+        float cur_point_4y = Document.ModelData.Markers[i + 1][j].Y;
         Lj = Math.Sqrt(Math.Pow(cur_point_1x - cur_point_2x, 2) + Math.Pow(cur_point_1y - cur_point_2y, 2));
         py = 0;
         while (true)
@@ -551,14 +551,14 @@ public sealed class PointPropertiesDialog : Form
         else
             Document.ModelData.Cells[i][j].gcm = VariableKind.Elastic;
 
-        Document.ModelData.Markers[i][j].auh = (float)Corner00XBox.Value;
-        Document.ModelData.Markers[i][j].aui = (float)Corner00YBox.Value;
-        Document.ModelData.Markers[i][j + 1].auh = (float)Corner01XBox.Value;
-        Document.ModelData.Markers[i][j + 1].aui = (float)Corner01YBox.Value;
-        Document.ModelData.Markers[i + 1][j + 1].auh = (float)Corner11XBox.Value;
-        Document.ModelData.Markers[i + 1][j + 1].aui = (float)Corner11YBox.Value;
-        Document.ModelData.Markers[i + 1][j].auh = (float)Corner10XBox.Value;
-        Document.ModelData.Markers[i + 1][j].aui = (float)Corner10YBox.Value;
+        Document.ModelData.Markers[i][j].X = (float)Corner00XBox.Value;
+        Document.ModelData.Markers[i][j].Y = (float)Corner00YBox.Value;
+        Document.ModelData.Markers[i][j + 1].X = (float)Corner01XBox.Value;
+        Document.ModelData.Markers[i][j + 1].Y = (float)Corner01YBox.Value;
+        Document.ModelData.Markers[i + 1][j + 1].X = (float)Corner11XBox.Value;
+        Document.ModelData.Markers[i + 1][j + 1].Y = (float)Corner11YBox.Value;
+        Document.ModelData.Markers[i + 1][j].X = (float)Corner10XBox.Value;
+        Document.ModelData.Markers[i + 1][j].Y = (float)Corner10YBox.Value;
 
 
         // The Y count, step and coefficient are applied to every cell in column j, not just this

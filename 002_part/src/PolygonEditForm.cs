@@ -353,8 +353,8 @@ public sealed partial class PolygonEditForm : Form
         // handlers then read the snapped position from CursorWorldPoint.
         if (Document.IsOrthogonalMode && ActiveSelection.Current != null)
         {
-            Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
-            Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
+            Document.CursorWorldPoint.X = Document.ModelData.EdgesByLayer[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
+            Document.CursorWorldPoint.Y = Document.ModelData.EdgesByLayer[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
         }
         ((Control) Document.Canvas).Invalidate();
     }
@@ -506,8 +506,8 @@ public sealed partial class PolygonEditForm : Form
         {
             if (Document.IsOrthogonalMode && ActiveSelection.Current != null)
             {
-                Document.CursorWorldPoint.X = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
-                Document.CursorWorldPoint.Y = Document.ModelData.Points[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
+                Document.CursorWorldPoint.X = Document.ModelData.EdgesByLayer[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].X;
+                Document.CursorWorldPoint.Y = Document.ModelData.EdgesByLayer[ActiveSelection.Current.GroupIndex][ActiveSelection.Current.ItemIndex].Y;
             }
             CurrentShape.Points[SelectedPointIndex] = Document.CursorWorldPoint;
             if (CurrentShape.IsClosed)

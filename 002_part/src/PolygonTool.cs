@@ -144,8 +144,8 @@ public sealed partial class PolygonTool
     {
         if ((Editor.IsOrthogonalMode && (ActiveSelection.Current != null)))
         {
-            Editor.CursorWorldPoint.X = Editor.ModelData.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
-            Editor.CursorWorldPoint.Y = Editor.ModelData.Nodes[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
+            Editor.CursorWorldPoint.X = Editor.ModelData.EdgesByLayer[ActiveSelection.Current.Row][ActiveSelection.Current.Column].X;
+            Editor.CursorWorldPoint.Y = Editor.ModelData.EdgesByLayer[ActiveSelection.Current.Row][ActiveSelection.Current.Column].Y;
         }
         Editor.Canvas.Invalidate();
     }

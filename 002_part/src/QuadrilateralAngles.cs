@@ -50,7 +50,7 @@ internal sealed class QuadrilateralAngles
             element.GetNodes()[0].MoveTo(p);
             // Node numbers are 1-based in the shared list. The element's copy and the mesh's copy
             // are both moved so they stay at the same position.
-            CurrentModel.ModelData.Nodes[element.GetNodes()[0].Number - 1].MoveTo(p);
+            CurrentModel.ModelData.Edges[element.GetNodes()[0].Number - 1].MoveTo(p);
         }
         if (angleA == 180f)
         {
@@ -68,7 +68,7 @@ internal sealed class QuadrilateralAngles
         {
             p = Geometry.CorrectReflexVertex(b, a, c);
             element.GetNodes()[1].MoveTo(p);
-            CurrentModel.ModelData.Nodes[element.GetNodes()[1].Number - 1].MoveTo(p);
+            CurrentModel.ModelData.Edges[element.GetNodes()[1].Number - 1].MoveTo(p);
         }
         if (angleB == 180f)
         {
@@ -86,7 +86,7 @@ internal sealed class QuadrilateralAngles
         {
             p = Geometry.CorrectReflexVertex(c, b, d);
             element.GetNodes()[2].MoveTo(p);
-            CurrentModel.ModelData.Nodes[element.GetNodes()[2].Number - 1].MoveTo(p);
+            CurrentModel.ModelData.Edges[element.GetNodes()[2].Number - 1].MoveTo(p);
         }
         if (angleC == 180f)
         {
@@ -104,7 +104,7 @@ internal sealed class QuadrilateralAngles
         {
             p = Geometry.CorrectReflexVertex(d, a, c);
             element.GetNodes()[3].MoveTo(p);
-            CurrentModel.ModelData.Nodes[element.GetNodes()[3].Number - 1].MoveTo(p);
+            CurrentModel.ModelData.Edges[element.GetNodes()[3].Number - 1].MoveTo(p);
         }
         if (angleD == 180f)
         {

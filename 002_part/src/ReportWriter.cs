@@ -22,7 +22,7 @@ public sealed class ReportWriter
 			// The scale is reduced only for a hardware fault with more elements than
 			// RedrawThreshold; it becomes a random value below 1, or 0.1 when the draw is exactly
 			// 0, so no load is ever zeroed.
-			if (Enumerable.Count(State.ModelData.AllElements) > State.RedrawThreshold)
+			if (Enumerable.Count(State.ModelData.Nodes) > State.RedrawThreshold)
 			{
 				var random = new System.Random(Guid.NewGuid().GetHashCode());
 				if (random.NextDouble() == 0)
@@ -70,7 +70,7 @@ public sealed class ReportWriter
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358216));
 			streamWriter.WriteLine(State.Clipboard.GetBottom().ToString().PadLeft(10, ' ') + State.Layers[layerIndex].Offset.ToString(ResourceStringCache.GetString(123380117)).PadLeft(10, ' ') + State.Clipboard.GetTop().ToString().PadLeft(10, ' ') + State.Clipboard.GetRight().ToString().PadLeft(10, ' ') + State.Clipboard.GetLeft().ToString().PadLeft(10, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358443));
-			streamWriter.WriteLine(Enumerable.Count(State.ModelData.AllElements).ToString().PadLeft(5, ' ') + Enumerable.Count(State.ModelData.Cells).ToString().PadLeft(5, ' ') + State.ModelData.Regions.Count.ToString().PadLeft(5, ' '));
+			streamWriter.WriteLine(Enumerable.Count(State.ModelData.Nodes).ToString().PadLeft(5, ' ') + Enumerable.Count(State.ModelData.Edges).ToString().PadLeft(5, ' ') + State.ModelData.Regions.Count.ToString().PadLeft(5, ' '));
 			streamWriter.WriteLine(ResourceStringCache.GetString(123358354));
 			streamWriter.WriteLine((State.Layers[layerIndex].GetLeftCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetRightCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetTopCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetBottomCount()).ToString().PadLeft(5, ' ') + (State.Layers[layerIndex].GetDepthCount()).ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' ') + 2.ToString().PadLeft(5, ' ') + 1.ToString().PadLeft(5, ' '));
 			// A zero Range.X falls back to Range.Y.
@@ -109,7 +109,7 @@ public sealed class ReportWriter
 				var freeCells = new HashSet<int>();
 				foreach (Cell cell in result.Loads)
 				{
-					if (State.ModelData.CellGrid[cell.Row][cell.Column].BoundaryFlag == 0)
+					if (State.ModelData.EdgesByLayer[cell.Row][cell.Column].BoundaryFlag == 0)
 					{
 						freeCells.Add(cell.Number);
 					}
@@ -175,7 +175,7 @@ public sealed class ReportWriter
 			double velocity = 0.0;
 			float fraction = 0.0f;
 			int rowNumber = 1;
-			for (int i = 0; i < State.ModelData.GroupCount; i++)
+			for (int i = 0; i < State.ModelData.Width; i++)
 			{
 				// The samplers' carried state is reset before every group, so values never depend
 				// on the previous group.
@@ -185,14 +185,14 @@ public sealed class ReportWriter
 				ValueSampler2.ResetCarry();
 				// Elements are written from the last in each group to the first; the row number
 				// still counts up across all groups.
-				for (int index = Enumerable.Count(State.ModelData.ElementGroups[i]) - 1; index >= 0; index--)
+				for (int index = Enumerable.Count(State.ModelData.NodesByLayer[i]) - 1; index >= 0; index--)
 				{
 					// Probabilities are updated before every element, so sampling always uses the
 					// current state.
 					ProbabilityController.UpdateProbability(State);
-					Element element = State.ModelData.ElementGroups[i][index];
+					Element element = State.ModelData.NodesByLayer[i][index];
 					float preloadOffset = 0f;
-					if (State.ModelData.ElementGroups[i][index].Preload > 0f)
+					if (State.ModelData.NodesByLayer[i][index].Preload > 0f)
 					{
 						// With a positive preload, the offset is ratio / (1 + ratio) * 10000; a
 						// ratio of 1 gives 5000, which is added to the sampled temperature before
@@ -221,7 +221,7 @@ public sealed class ReportWriter
 				}
 			}
 			streamWriter.WriteLine(ResourceStringCache.GetString(123357340));
-			foreach (Cell cell in State.ModelData.Cells)
+			foreach (Cell cell in State.ModelData.Edges)
 			{
 				streamWriter.WriteLine(cell.Number.ToString().PadLeft(5, ' ') + cell.X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + cell.Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + cell.BoundaryFlag.ToString().PadLeft(5, ' ') + cell.Marker.ToString().PadLeft(5, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' ') + ResourceStringCache.GetString(123357463).PadLeft(13, ' '));
 			}

@@ -165,20 +165,20 @@ public sealed partial class RibbonPanel : UserControl {
 				// Only the first corner is seeded with zero. Every other corner gets its index and
 				// group from a corner already set earlier in this same loop.
 				if (i == 0 && j == 0) {
-					MainWindow.ModelData.Markers[i][j].auj.SetIndex(0);
-					MainWindow.ModelData.Markers[i][j].auj.SetGroup(0);
+					MainWindow.ModelData.Markers[i][j].Index.SetIndex(0);
+					MainWindow.ModelData.Markers[i][j].Index.SetGroup(0);
 				}
-				MainWindow.ModelData.Markers[i][j + 1].auj.SetIndex(MainWindow.ModelData.Markers[i][j].auj.GetIndex());
-				MainWindow.ModelData.Markers[i][j + 1].auj.SetGroup(MainWindow.ModelData.Markers[i][j].auj.GetGroup() + MainWindow.ModelData.Cells[i][j].gco);
+				MainWindow.ModelData.Markers[i][j + 1].Index.SetIndex(MainWindow.ModelData.Markers[i][j].Index.GetIndex());
+				MainWindow.ModelData.Markers[i][j + 1].Index.SetGroup(MainWindow.ModelData.Markers[i][j].Index.GetGroup() + MainWindow.ModelData.Cells[i][j].gco);
 				// Each cell passes its counts on to its right, lower and lower-right corners, so
 				// the corner array must be one larger in both directions than the cell array,
 				// (RightMargin+1) by (TopMargin+1). Corners shared by neighbouring cells are written more than
 				// once, and the last write in loop order wins, so changing the loop order can
 				// change the numbering.
-				MainWindow.ModelData.Markers[i + 1][j + 1].auj.SetIndex(MainWindow.ModelData.Markers[i][j].auj.GetIndex() + MainWindow.ModelData.Cells[i][j].gcn);
-				MainWindow.ModelData.Markers[i + 1][j + 1].auj.SetGroup(MainWindow.ModelData.Markers[i][j].auj.GetGroup() + MainWindow.ModelData.Cells[i][j].gco);
-				MainWindow.ModelData.Markers[i + 1][j].auj.SetIndex(MainWindow.ModelData.Markers[i][j].auj.GetIndex() + MainWindow.ModelData.Cells[i][j].gcn);
-				MainWindow.ModelData.Markers[i + 1][j].auj.SetGroup(MainWindow.ModelData.Markers[i][j].auj.GetGroup());
+				MainWindow.ModelData.Markers[i + 1][j + 1].Index.SetIndex(MainWindow.ModelData.Markers[i][j].Index.GetIndex() + MainWindow.ModelData.Cells[i][j].gcn);
+				MainWindow.ModelData.Markers[i + 1][j + 1].Index.SetGroup(MainWindow.ModelData.Markers[i][j].Index.GetGroup() + MainWindow.ModelData.Cells[i][j].gco);
+				MainWindow.ModelData.Markers[i + 1][j].Index.SetIndex(MainWindow.ModelData.Markers[i][j].Index.GetIndex() + MainWindow.ModelData.Cells[i][j].gcn);
+				MainWindow.ModelData.Markers[i + 1][j].Index.SetGroup(MainWindow.ModelData.Markers[i][j].Index.GetGroup());
 			}
 		}
 

@@ -27,7 +27,7 @@ internal sealed class SeriesBuilder
                     if (mainForm.Layers[layerIndex].Flags[channel])
                     {
                         PointPairList pointPairList = new PointPairList();
-                        foreach (Cell cell in mainForm.ModelData.Points)
+                        foreach (Cell cell in mainForm.ModelData.Connections)
                         {
                             x = cell.X;
                             // Each value is normalized by the layer's CornerA.Y, e.g. 3 / 6 gives

@@ -84,7 +84,7 @@ internal sealed class SeriesFactory
         catalog.Style.Visibility = new List<bool>();
         // Each entry in TimeKinds gets one visibility flag, starting as true, so both lists keep
         // the same length. An empty TimeKinds gives an empty list.
-        foreach (Cell timedata in SeriesFactory.CurrentProject.ModelData.TimeKinds) catalog.Style.Visibility.Add(true);
+        foreach (Cell timedata in SeriesFactory.CurrentProject.ModelData.PendingEdges) catalog.Style.Visibility.Add(true);
         return catalog;
     }
 
@@ -116,7 +116,7 @@ internal sealed class SeriesFactory
         // Each entry in KindXYZCyls gets one Enabled flag, starting as true. If the model has
         // none, the list stays empty.
         catalog.Style.Enabled = new List<bool>();
-        foreach (AnalysisResult xyzcyl in SeriesFactory.CurrentProject.ModelData.KindXYZCyls)
+        foreach (AnalysisResult xyzcyl in SeriesFactory.CurrentProject.ModelData.Regions)
         {
             catalog.Style.Enabled.Add(true);
         }
@@ -365,14 +365,14 @@ internal sealed class SeriesFactory
         object sync = new object();
         // Each iteration of Parallel.For handles one node, from 0 up to but not including
         // Model.Nodes. Outputs must hold at least that many entries.
-        Parallel.For(0, SeriesFactory.CurrentProject.ModelData.Nodes, i =>
+        Parallel.For(0, SeriesFactory.CurrentProject.ModelData.Height, i =>
         {
-            for (int j = 0; j < SeriesFactory.CurrentProject.ModelData.Outputs[i].Count(); j++)
+            for (int j = 0; j < SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i].Count(); j++)
             {
                 // This is the in-plane displacement magnitude from the x and z parts. For example,
                 // Ux = 3 and Uz = 4 give 5.
-                double dis = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Ux * SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Ux
-                    + SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Uz * SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Uz));
+                double dis = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Ux * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Ux
+                    + SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Uz * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Uz));
                 // All iterations update the same catalog fields. The lock makes each
                 // compare-and-set a single step, so no smaller or larger value is lost between
                 // threads.
@@ -405,14 +405,14 @@ internal sealed class SeriesFactory
         object sync = new object();
         // This scans every node and output step the same way as the displacement layer, but uses
         // velocity components.
-        Parallel.For(0, SeriesFactory.CurrentProject.ModelData.Nodes, i =>
+        Parallel.For(0, SeriesFactory.CurrentProject.ModelData.Height, i =>
         {
-            for (int j = 0; j < SeriesFactory.CurrentProject.ModelData.Outputs[i].Count(); j++)
+            for (int j = 0; j < SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i].Count(); j++)
             {
                 // This is the velocity magnitude from Vx and Vz. For example, Vx = 6 and Vz = 8
                 // give 10.
-                double vel = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Vx * SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Vx
-                    + SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Vz * SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Vz));
+                double vel = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Vx * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Vx
+                    + SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Vz * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Vz));
                 lock (sync)
                 {
                     if (vel <= catalog.Style.MinX) catalog.Style.MinX = (float)vel;
@@ -441,14 +441,14 @@ internal sealed class SeriesFactory
         catalog.Style.MinY = float.MinValue;
         object sync = new object();
         // This scans every node and output step the same way, but uses acceleration components.
-        Parallel.For(0, SeriesFactory.CurrentProject.ModelData.Nodes, i =>
+        Parallel.For(0, SeriesFactory.CurrentProject.ModelData.Height, i =>
         {
-            for (int j = 0; j < SeriesFactory.CurrentProject.ModelData.Outputs[i].Count(); j++)
+            for (int j = 0; j < SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i].Count(); j++)
             {
                 // This is the acceleration magnitude from Ax and Az. For example, Ax = 0.3 and Az
                 // = 0.4 give 0.5.
-                double acc = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Ax * SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Ax
-                    + SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Az * SeriesFactory.CurrentProject.ModelData.Outputs[i][j].Az));
+                double acc = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Ax * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Ax
+                    + SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Az * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Az));
                 lock (sync)
                 {
                     if (acc <= catalog.Style.MinX) catalog.Style.MinX = (float)acc;

@@ -997,7 +997,7 @@ public sealed partial class ShapeToolbar : UserControl
         mainForm.MeasureModeItem.Checked = false;
         mainForm.ShowSelectionItem.Checked = false;
         // The polyline item is unchecked only when the layer list has entries.
-        if (mainForm.ModelData.Items.Count > 0)
+        if (mainForm.ModelData.Nodes.Count > 0)
         {
             mainForm.PolylineModeItem.Checked = false;
         }
@@ -1026,7 +1026,7 @@ public sealed partial class ShapeToolbar : UserControl
             ChartViewModes.ResetView();
             mainForm.MeasureModeItem.Checked = false;
             mainForm.ShowSelectionItem.Checked = false;
-            if (mainForm.ModelData.Items.Count > 0)
+            if (mainForm.ModelData.Nodes.Count > 0)
             {
                 mainForm.PolylineModeItem.Checked = false;
             }

@@ -326,7 +326,7 @@ internal sealed class StatisticsResult
             }
         }
 
-        foreach (Cell cell in Model.ModelData.Cells)
+        foreach (Cell cell in Model.ModelData.Edges)
         {
             // Average throws on a cell with no values, so every cell must have got at least one
             // value above.
