@@ -83,7 +83,7 @@ public sealed class AnalysisRunner
         else
         {
             DisplayPresets.ApplyDefaultVisibility(mainForm);
-            mainForm.Renderer.fqa(0);
+            mainForm.Renderer.ShowPage(0);
         }
         SegmentBuilder.BuildSegments();
         progressDialog.Close();

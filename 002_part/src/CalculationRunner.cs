@@ -106,9 +106,9 @@ internal sealed partial class CalculationRunner {
     private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
         if (ShowProgress) {
             Dialog.Close();
-            MainForm.Renderer.Select(0);
+            MainForm.Renderer.ShowPage(0);
             MainForm.Canvas.Invalidate();
-            MainForm.GraphPanelView.Plot.Invalidate();
+            MainForm.GraphPanelView.zedGraph.Invalidate();
         }
 
         // The index and coordinate data are rebuilt after every run, whether or not the dialog was

@@ -73,7 +73,7 @@ public sealed class ChartViewModes {
     MouseSelectionTool.Deactivate();
     PolygonSelector.Deactivate();
     DisplayPresets.ApplyDefaultVisibility(CurrentWindow);
-    CurrentWindow.Renderer.Select(0);
+    CurrentWindow.Renderer.ShowPage(0);
     ViewFitter.FitViewToData();
   }
 

@@ -85,8 +85,8 @@ internal sealed class CurveRelaxer
                 float curvature = chart.Cells[band][segment].Curvature.X;
                 if (chart.Cells[band][segment].Mode != SeriesStyle.ConstraintMode.None && curvature != 0)
                 {
-                    int firstRow = chart.Markers[band][segment].Index.GetRow();
-                    int lastRow = chart.Markers[band+1][segment].Index.GetRow();
+                    int firstRow = chart.Markers[band][segment].Index.GetIndex();
+                    int lastRow = chart.Markers[band+1][segment].Index.GetIndex();
 
                     float baseStep = 0;
                     float exponent = curvature;
@@ -205,8 +205,8 @@ internal sealed class CurveRelaxer
                 float curvature = chart.Cells[band][segment].Curvature.Y;
                 if (chart.Cells[band][segment].Mode != SeriesStyle.ConstraintMode.None && curvature != 0)
                 {
-                    int firstColumn = chart.Markers[band][segment].Index.GetColumn();
-                    int lastColumn = chart.Markers[band][segment + 1].Index.GetColumn();
+                    int firstColumn = chart.Markers[band][segment].Index.GetGroup();
+                    int lastColumn = chart.Markers[band][segment + 1].Index.GetGroup();
 
                     float baseStep = 0;
                     float exponent = curvature;

@@ -43,7 +43,7 @@ using System.Windows.Forms;
                 ToolKind.zoneSelectd,
                 true,
                 100);
-            mainForm.Renderer.fqa(
+            mainForm.Renderer.ShowPage(
                 0);
         }
         //======================================================================

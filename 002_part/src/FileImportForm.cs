@@ -51,7 +51,7 @@ public sealed partial class FileImportForm : Form
 		// Runs on every close, including OK, Cancel and Escape, so the DXF tool item is always
 		// switched off.
 		ModelPart.SetItemValue(0, ToolKind.DXF, false, 100);
-		Host.Renderer.fqa(0);
+		Host.Renderer.ShowPage(0);
 	}
 
 	private void ReloadEntities()
@@ -64,7 +64,7 @@ public sealed partial class FileImportForm : Form
 		// Items may be Layer objects or strings after moves, so only ToString names are passed.
 		Host.LoadedSections = DxfLoader.LoadDxfEntities(FilePath, list);
 		ModelPart.SetItemValue(0, ToolKind.DXF, true, 100);
-		Host.Renderer.fqa(0);
+		Host.Renderer.ShowPage(0);
 	}
 
 	private void AddAllButton_Click(object sender, EventArgs e)
@@ -146,7 +146,7 @@ public sealed partial class FileImportForm : Form
 		}
 		ModelPart.SetItemValue(0, ToolKind.DXF, false, 100);
 		ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-		Host.Renderer.fqa(0);
+		Host.Renderer.ShowPage(0);
 		Close();
 	}
 

@@ -222,11 +222,11 @@ internal sealed partial class GraphDataBuilder
         // Marker curves are passed only for the three kinds that fill them.
         if (resultKind == GraphDataBuilder.ResultKind.Utilization || resultKind == GraphDataBuilder.ResultKind.PressHead || resultKind == GraphDataBuilder.ResultKind.SpeedHead)
         {
-            ResultWriter.PlotProfile(mainForm.GraphPanelView.gkp, sourceCurve, curveData, markerCurve);
+            ResultWriter.PlotProfile(mainForm.GraphPanelView.zedGraph, sourceCurve, curveData, markerCurve);
         }
         else
         {
-            ResultWriter.PlotProfile(mainForm.GraphPanelView.gkp, sourceCurve, curveData);
+            ResultWriter.PlotProfile(mainForm.GraphPanelView.zedGraph, sourceCurve, curveData);
         }
         progressDialog.Close();
     }

@@ -189,7 +189,7 @@ internal sealed class GridHistory
     private static void RestoreZone_RunWorkerCompleted
         (object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
-        Host.Renderer.PurgeCondition(0);
+        Host.Renderer.ShowPage(0);
         busyForm.Close(); //при конце закрывается окно прогресса
     }
 

@@ -58,7 +58,7 @@ internal sealed class GridOverlay
 					// Five points with the first repeated at the end close the outline when the
 					// quad is drawn as a polygon.
 					PointF[] pointFArray = new PointF[] { new PointF(GridOverlay.Editor.ModelData.Markers[i][j].X, GridOverlay.Editor.ModelData.Markers[i][j].Y), new PointF(GridOverlay.Editor.ModelData.Markers[i][j + 1].X, GridOverlay.Editor.ModelData.Markers[i][j + 1].Y), new PointF(GridOverlay.Editor.ModelData.Markers[i + 1][j + 1].X, GridOverlay.Editor.ModelData.Markers[i + 1][j + 1].Y), new PointF(GridOverlay.Editor.ModelData.Markers[i + 1][j].X, GridOverlay.Editor.ModelData.Markers[i + 1][j].Y), new PointF(GridOverlay.Editor.ModelData.Markers[i][j].X, GridOverlay.Editor.ModelData.Markers[i][j].Y) };
-					if (GridOverlay.ShowNodes && GridOverlay.Editor.ModelData.Cells[i][j].Kind == VariableKind.Elastic)
+					if (GridOverlay.ShowNodes && GridOverlay.Editor.ModelData.Cells[i][j].Variable == VariableKind.Elastic)
 					{
 						e.Graphics.FillPolygon(pointFArray, Color.FromArgb(50, 180, 180, 180));
 					}
@@ -80,9 +80,9 @@ internal sealed class GridOverlay
 						PointF pointF = GridOverlay.Editor.ModelData.Cells[i][j].Center;
 						RectangleF rectangleF = new RectangleF(GeometryHelper.GetCorner(pointF, size), GeometryHelper.ToSize(size));
 						e.Graphics.DrawRectangle(rectangleF, Color.Red);
-						if (GridOverlay.Editor.ModelData.Cells[i][j].Kind == VariableKind.Elastic)
+						if (GridOverlay.Editor.ModelData.Cells[i][j].Variable == VariableKind.Elastic)
 						{
-							e.Graphics.DrawRasterText(pointF, string.Concat(GridOverlay.Editor.ModelData.Cells[i][j].Label, ResourceStringCache.GetString(123380128), GridOverlay.Editor.ModelData.Cells[i][j].Value), Color.Yellow);
+							e.Graphics.DrawRasterText(pointF, string.Concat(GridOverlay.Editor.ModelData.Cells[i][j].col, ResourceStringCache.GetString(123380128), GridOverlay.Editor.ModelData.Cells[i][j].rol), Color.Yellow);
 						}
 						// One red marker goes on each of the four corners. Neighbouring cells
 						// share corners, so most markers are drawn more than once.

@@ -73,7 +73,7 @@ internal sealed class GridPersistence
     private static void ReadWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
         // This runs once the read has finished, so the redraw shows every loaded value.
-        Document.Renderer.Redraw(0);
+        Document.Renderer.ShowPage(0);
     }
 
     public static void StepBack()

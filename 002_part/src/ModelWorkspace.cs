@@ -60,7 +60,7 @@ public sealed class ModelWorkspace : UserControl
                 ModelPart.SetItemValue(0, ToolKind.Model, true, 100);
                 ModelPart.SetItemValue(0, ToolKind.Grid, true, 100);
                 ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-                Context.Renderer.Redraw(0);
+                Context.Renderer.ShowPage(0);
             }
             return;
         } // End if
@@ -71,7 +71,7 @@ public sealed class ModelWorkspace : UserControl
         ModelPart.SetItemValue(0, ToolKind.Model, true, 100);
         ModelPart.SetItemValue(0, ToolKind.Grid, true, 100);
         ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-        Context.Renderer.Redraw(0);
+        Context.Renderer.ShowPage(0);
     }
 
     /// <summary>
@@ -112,7 +112,7 @@ public sealed class ModelWorkspace : UserControl
                 ModelPart.SetItemValue(0, ToolKind.Block, true, 100);
                 ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
                 Context.PolylineModeItem.Checked = true;
-                Context.Renderer.Redraw(0);
+                Context.Renderer.ShowPage(0);
             }
             return;
         } // End if
@@ -124,7 +124,7 @@ public sealed class ModelWorkspace : UserControl
         ModelPart.SetItemValue(0, ToolKind.Block, true, 100);
         ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
         Context.PolylineModeItem.Checked = true;
-        Context.Renderer.Redraw(0);
+        Context.Renderer.ShowPage(0);
     }
 
     /// <summary>
@@ -160,7 +160,7 @@ public sealed class ModelWorkspace : UserControl
             {
                 Context.UsedNames.Add(current.Name);
             }
-            Context.Renderer.Redraw(0);
+            Context.Renderer.ShowPage(0);
             ChartViewModes.ResetPanelLayout();
         } // End if
     }
@@ -186,7 +186,7 @@ public sealed class ModelWorkspace : UserControl
         ModelPart.SetItemValue(0, ToolKind.Model, false, 100);
         ModelPart.SetItemValue(0, ToolKind.Grid, true, 100);
         ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-        Context.Renderer.Redraw(0);
+        Context.Renderer.ShowPage(0);
         Context.ShowModelItem.Checked = false;
         Context.ShowRegionItem.Checked = true;
         Context.PolylineModeItem.Checked = true;
@@ -216,7 +216,7 @@ public sealed class ModelWorkspace : UserControl
             new DocumentCommands();
             DocumentCommands.Start();
             ModelPart.SetItemValue(0, ToolKind.Mark, true, 100);
-            Context.Renderer.Redraw(0);
+            Context.Renderer.ShowPage(0);
             Context.ShowMarkItem.Checked = true;
             ChartViewModes.ResetView(Context.ZoomToolState);
         } // End if
@@ -256,7 +256,7 @@ public sealed class ModelWorkspace : UserControl
             ModelPart.SetItemValue(0, ToolKind.Grid, true, 25);
             ModelPart.SetItemValue(0, ToolKind.Region, true, 15);
             ModelPart.SetItemValue(0, ToolKind.Lithology, true, 100);
-            Context.Renderer.Redraw(0);
+            Context.Renderer.ShowPage(0);
             ChartViewModes.ResetView(Context.PanToolState);
             Context.PolylineModeItem.Checked = false;
             Context.PanToolState.ResetState();
@@ -314,7 +314,7 @@ public sealed class ModelWorkspace : UserControl
             GridPersistence.StartWriteWorker();
             ModelPart.SetItemValue(0, ToolKind.Fix, true, 100);
             ModelPart.SetItemValue(0, ToolKind.Polyline, false, 100);
-            Context.Renderer.Redraw(0);
+            Context.Renderer.ShowPage(0);
             foreach (Shape current in Context.ExtraSections)
             {
                 Context.UsedNames.Add(current.Name);
@@ -351,7 +351,7 @@ public sealed class ModelWorkspace : UserControl
             GridPersistence.StartWriteWorker();
             ModelPart.SetItemValue(0, ToolKind.OutNum, true, 100);
             ModelPart.SetItemValue(0, ToolKind.SliceNum, true, 100);
-            Context.Renderer.Redraw(0);
+            Context.Renderer.ShowPage(0);
             Context.ShowOutputNumbersItem.Checked = true;
             Context.ShowSliceNumbersItem.Checked = true;
             foreach (Shape current in Context.ExtraSections)
@@ -570,7 +570,7 @@ public sealed class ModelWorkspace : UserControl
                 this.BlockTabControl.Enabled = false;
             }
 
-            Context.GraphPanelView.UpdateSelection();
+            Context.GraphPanelView.LoadCurves();
             Context.GraphPanelView.Dock = DockStyle.Fill;
             Context.SplitterCharts.Panel2.Controls.Add(Context.GraphPanelView);
             Context.SplitterCharts.Panel2Collapsed = false;
@@ -598,7 +598,7 @@ public sealed class ModelWorkspace : UserControl
             CursorOverlay.DisableCursor();
             // Detaches the canvas mouse handler from the editor panel. Removing a handler that was
             // never attached does nothing.
-            Context.Canvas.MouseDown -= new MouseEventHandler(Context.GraphPanelView.UpdateSelection);
+            Context.Canvas.MouseDown -= new MouseEventHandler(Context.GraphPanelView.OnGraphMouseDown);
             Context.SplitterCharts.Panel2.Controls.Remove(Context.GraphPanelView);
             Context.SplitterCharts.Panel2.Controls.Clear();
             Context.SplitterCharts.Panel2Collapsed = true;

@@ -57,8 +57,8 @@ public sealed class PointPropertiesDialog : Form
             vertex4Y = Convert.ToDouble(Document.ModelData.Markers[i + 1][j].Y);
             // The count boxes accept only 1 to 1000000. A stored count outside that range throws
             // here.
-            SegmentCountXBox.Value = Convert.ToDecimal(Document.ModelData.Cells[i][j].gcn);
-            SegmentCountYBox.Value = Convert.ToDecimal(Document.ModelData.Cells[i][j].gco);
+            SegmentCountXBox.Value = Convert.ToDecimal(Document.ModelData.Cells[i][j].col);
+            SegmentCountYBox.Value = Convert.ToDecimal(Document.ModelData.Cells[i][j].rol);
             // This starts from the opposite extremes, so the first row always replaces both
             // values. The strict comparisons keep the first row when there are ties.
             float ex_h_max = float.MinValue;
@@ -115,18 +115,18 @@ public sealed class PointPropertiesDialog : Form
         }
         // Setting Checked here raises CheckedChanged only if the value actually changes. The
         // groups therefore follow the loaded state.
-        if (Document.ModelData.Cells[i][j].gcm == VariableKind.Null)
+        if (Document.ModelData.Cells[i][j].Variable == VariableKind.Null)
         {
             HollowCheckBox.Checked = true;
         }
-        if (Document.ModelData.Cells[i][j].gcm == VariableKind.Elastic)
+        if (Document.ModelData.Cells[i][j].Variable == VariableKind.Elastic)
         {
             HollowCheckBox.Checked = false;
         }
         // The offset boxes accept only -1 to 1. A stored coefficient outside that range makes this
         // assignment throw.
-        OffsetXBox.Value = (Decimal)(Document.ModelData.Cells[i][j].gck.X);
-        OffsetYBox.Value = (Decimal)(Document.ModelData.Cells[i][j].gck.Y);
+        OffsetXBox.Value = (Decimal)(Document.ModelData.Cells[i][j].Curvature.X);
+        OffsetYBox.Value = (Decimal)(Document.ModelData.Cells[i][j].Curvature.Y);
         // The labels are filled only after every box holds the cell's values, because the spacing
         // reads the offset and count boxes.
         UpdateRanges();
@@ -547,9 +547,9 @@ public sealed class PointPropertiesDialog : Form
         // The kind is written before the coordinates. Both are in place before UpdateCellCenters
         // runs.
         if (HollowCheckBox.Checked)
-            Document.ModelData.Cells[i][j].gcm = VariableKind.Null;
+            Document.ModelData.Cells[i][j].Variable = VariableKind.Null;
         else
-            Document.ModelData.Cells[i][j].gcm = VariableKind.Elastic;
+            Document.ModelData.Cells[i][j].Variable = VariableKind.Elastic;
 
         Document.ModelData.Markers[i][j].X = (float)Corner00XBox.Value;
         Document.ModelData.Markers[i][j].Y = (float)Corner00YBox.Value;
@@ -565,19 +565,19 @@ public sealed class PointPropertiesDialog : Form
         // cell. This keeps the column consistent.
         for (int u = 0; u < Document.ModelData.RightMargin; u++)
         {
-            Document.ModelData.Cells[u][j].gco = (int)SegmentCountYBox.Value;
+            Document.ModelData.Cells[u][j].rol = (int)SegmentCountYBox.Value;
             // The stored step is the difference divided by the count. For example, with corner Y
             // values of 0 and 2 and a count of 10, the step is 0.2.
-            Document.ModelData.Cells[u][j].gcj.Y = Convert.ToSingle((Corner01YBox.Value - Corner00YBox.Value) / SegmentCountYBox.Value);
-            Document.ModelData.Cells[u][j].gck.Y = Convert.ToSingle(OffsetYBox.Value);
+            Document.ModelData.Cells[u][j].H_W.Y = Convert.ToSingle((Corner01YBox.Value - Corner00YBox.Value) / SegmentCountYBox.Value);
+            Document.ModelData.Cells[u][j].Curvature.Y = Convert.ToSingle(OffsetYBox.Value);
         }
 
         // The X settings are likewise applied to every cell in row i.
         for (int u = 0; u < Document.ModelData.TopMargin; u++)
         {
-            Document.ModelData.Cells[i][u].gcn = (int)SegmentCountXBox.Value;
-            Document.ModelData.Cells[i][u].gcj.X = Convert.ToSingle((Corner10XBox.Value - Corner00XBox.Value) / SegmentCountXBox.Value);
-            Document.ModelData.Cells[i][u].gck.X = Convert.ToSingle(OffsetXBox.Value);
+            Document.ModelData.Cells[i][u].col = (int)SegmentCountXBox.Value;
+            Document.ModelData.Cells[i][u].H_W.X = Convert.ToSingle((Corner10XBox.Value - Corner00XBox.Value) / SegmentCountXBox.Value);
+            Document.ModelData.Cells[i][u].Curvature.X = Convert.ToSingle(OffsetXBox.Value);
         }
 
         // The centres are recalculated from the new corners before the canvas is invalidated, so

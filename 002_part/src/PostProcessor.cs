@@ -92,7 +92,7 @@ public sealed partial class PostProcessor
         StatisticsCalculator.UpdateStatistics();
         UpdateSummaries();
         form.IsRegionFiltered = false;
-        form.Renderer.fqa(form.TabControl.SelectedIndex);
+        form.Renderer.ShowPage(form.TabControl.SelectedIndex);
     }
 
     /// <summary>
@@ -120,7 +120,7 @@ public sealed partial class PostProcessor
         {
             mainForm.History.fal();
         }
-        mainForm.Renderer.fqa(mainForm.TabControl.SelectedIndex);
+        mainForm.Renderer.ShowPage(mainForm.TabControl.SelectedIndex);
     }
 
     private static void UpdateSummaries()

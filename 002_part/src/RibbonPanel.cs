@@ -114,7 +114,7 @@ public sealed partial class RibbonPanel : UserControl {
 		ModelPart.SetItemValue(0, ToolKind.Grid, false, 100);
 		ModelPart.SetItemValue(0, ToolKind.Block, true, 100);
 		ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
-		MainWindow.Renderer.fqa(0);
+		MainWindow.Renderer.ShowPage(0);
 		GridOverlay.ShowNodes = true;
 		MainWindow.Canvas.Invalidate();
 
@@ -142,10 +142,10 @@ public sealed partial class RibbonPanel : UserControl {
 		// For example, three rows with gcn 2, 2 and 4 give Width = 8, and Height = 9 counts the node
 		// lines bounding those eight divisions.
 		for (int i = 0; i < MainWindow.ModelData.RightMargin; i++) {
-			MainWindow.ModelData.Width += MainWindow.ModelData.Cells[i][0].gcn;
+			MainWindow.ModelData.Width += MainWindow.ModelData.Cells[i][0].col;
 		}
 		for (int j = 0; j < MainWindow.ModelData.TopMargin; j++) {
-			MainWindow.ModelData.Padding += MainWindow.ModelData.Cells[0][j].gco;
+			MainWindow.ModelData.Padding += MainWindow.ModelData.Cells[0][j].rol;
 		}
 
 		MainWindow.ModelData.Height = MainWindow.ModelData.Width + 1;
@@ -169,15 +169,15 @@ public sealed partial class RibbonPanel : UserControl {
 					MainWindow.ModelData.Markers[i][j].Index.SetGroup(0);
 				}
 				MainWindow.ModelData.Markers[i][j + 1].Index.SetIndex(MainWindow.ModelData.Markers[i][j].Index.GetIndex());
-				MainWindow.ModelData.Markers[i][j + 1].Index.SetGroup(MainWindow.ModelData.Markers[i][j].Index.GetGroup() + MainWindow.ModelData.Cells[i][j].gco);
+				MainWindow.ModelData.Markers[i][j + 1].Index.SetGroup(MainWindow.ModelData.Markers[i][j].Index.GetGroup() + MainWindow.ModelData.Cells[i][j].rol);
 				// Each cell passes its counts on to its right, lower and lower-right corners, so
 				// the corner array must be one larger in both directions than the cell array,
 				// (RightMargin+1) by (TopMargin+1). Corners shared by neighbouring cells are written more than
 				// once, and the last write in loop order wins, so changing the loop order can
 				// change the numbering.
-				MainWindow.ModelData.Markers[i + 1][j + 1].Index.SetIndex(MainWindow.ModelData.Markers[i][j].Index.GetIndex() + MainWindow.ModelData.Cells[i][j].gcn);
-				MainWindow.ModelData.Markers[i + 1][j + 1].Index.SetGroup(MainWindow.ModelData.Markers[i][j].Index.GetGroup() + MainWindow.ModelData.Cells[i][j].gco);
-				MainWindow.ModelData.Markers[i + 1][j].Index.SetIndex(MainWindow.ModelData.Markers[i][j].Index.GetIndex() + MainWindow.ModelData.Cells[i][j].gcn);
+				MainWindow.ModelData.Markers[i + 1][j + 1].Index.SetIndex(MainWindow.ModelData.Markers[i][j].Index.GetIndex() + MainWindow.ModelData.Cells[i][j].col);
+				MainWindow.ModelData.Markers[i + 1][j + 1].Index.SetGroup(MainWindow.ModelData.Markers[i][j].Index.GetGroup() + MainWindow.ModelData.Cells[i][j].rol);
+				MainWindow.ModelData.Markers[i + 1][j].Index.SetIndex(MainWindow.ModelData.Markers[i][j].Index.GetIndex() + MainWindow.ModelData.Cells[i][j].col);
 				MainWindow.ModelData.Markers[i + 1][j].Index.SetGroup(MainWindow.ModelData.Markers[i][j].Index.GetGroup());
 			}
 		}
@@ -204,7 +204,7 @@ public sealed partial class RibbonPanel : UserControl {
 		ModelPart.SetItemValue(0, ToolKind.Polyline, true, 100);
 		MainWindow.PolylineModeItem.Checked = true;
 		MainWindow.ShowSelectionItem.Checked = false;
-		MainWindow.Renderer.fqa(0);
+		MainWindow.Renderer.ShowPage(0);
 
 		GridOverlay.ShowNodes = false;
 		MainWindow.Canvas.Invalidate();
@@ -251,7 +251,7 @@ public sealed partial class RibbonPanel : UserControl {
 			for (int j = 0; j < MainWindow.ModelData.TopMargin; j++) {
 				// Each cell is tested through its gcl value against the world rectangle, and the
 				// cell's (i, j) position is stored as the node.
-				if (Geometry.Contains(MainWindow.ModelData.Cells[i][j].gcl, Rect)) {
+				if (Geometry.Contains(MainWindow.ModelData.Cells[i][j].Center, Rect)) {
 					SelectionList.Add(new MeshNode(i, j));
 				}
 			}

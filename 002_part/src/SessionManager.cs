@@ -393,7 +393,7 @@ internal sealed partial class SessionManager
 
         MainForm.StatusCoordinatesLabel.Text = "Surfaces: " + MainForm.ModelData.Nodes.Count();
         MainForm.StatusModeLabel.Text = "Points: " + MainForm.ModelData.Edges.Count();
-        MainForm.Renderer.rebuildImages(0);
+        MainForm.Renderer.ShowPage(0);
         // Closing the dialog returns control from the blocking ShowDialog call in the method that
         // started the load.
         progressDialog.Close();

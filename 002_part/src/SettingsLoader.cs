@@ -195,6 +195,6 @@ internal sealed class SettingsLoader {
         }
 
         // Redraws the chart so the loaded limits take effect.
-        form.GraphPanelView.Plot.Invalidate();
+        form.GraphPanelView.zedGraph.Invalidate();
     }
 }

@@ -261,14 +261,14 @@ public sealed class ElasticSettingsForm : Form
             // even when that guard fails, so they index Cells with those values.
             if ((y != 1000000) | (r != 1000000))
             {
-                numX.Value = Convert.ToDecimal(Chart.ModelData.Cells[y][r].DivisionsX);
-                numY.Value = Convert.ToDecimal(Chart.ModelData.Cells[y][r].DivisionsY);
+                numX.Value = Convert.ToDecimal(Chart.ModelData.Cells[y][r].col);
+                numY.Value = Convert.ToDecimal(Chart.ModelData.Cells[y][r].rol);
             }
 
-            if (Chart.ModelData.Cells[y][r].Kind == VariableKind.Null)
+            if (Chart.ModelData.Cells[y][r].Variable == VariableKind.Null)
                 chkNull.Checked = true;
 
-            if (Chart.ModelData.Cells[y][r].Kind == VariableKind.Elastic)
+            if (Chart.ModelData.Cells[y][r].Variable == VariableKind.Elastic)
                 chkNull.Checked = false;
         }
     }
@@ -300,11 +300,11 @@ public sealed class ElasticSettingsForm : Form
 
             if (chkNull.Checked)
             {
-                Chart.ModelData.Cells[y][r].Kind = VariableKind.Null;
+                Chart.ModelData.Cells[y][r].Variable = VariableKind.Null;
             }
             else
             {
-                Chart.ModelData.Cells[y][r].Kind = VariableKind.Elastic;
+                Chart.ModelData.Cells[y][r].Variable = VariableKind.Elastic;
             }
 
             // Cell extents come from neighbouring grid nodes: x2 - x1 is the width in the row
@@ -320,10 +320,10 @@ public sealed class ElasticSettingsForm : Form
                 for (int ia = 0; ia < Chart.ModelData.RightMargin; ia++)
                 {
 
-                    Chart.ModelData.Cells[ia][r].DivisionsY = (int) numY.Value;
+                    Chart.ModelData.Cells[ia][r].rol = (int) numY.Value;
                     // Dividing the span by the count gives the sub-cell size; a span of 5 with 10
                     // divisions gives 0.5. numY.Minimum is 1, so the divisor is never zero.
-                    Chart.ModelData.Cells[ia][r].CellSize.Y = Convert.ToSingle((y3 - y1)/numY.Value);
+                    Chart.ModelData.Cells[ia][r].H_W.Y = Convert.ToSingle((y3 - y1)/numY.Value);
                 }
             }
 
@@ -333,8 +333,8 @@ public sealed class ElasticSettingsForm : Form
                 for (int ru = 0; ru < Chart.ModelData.TopMargin; ru++)
                 {
 
-                    Chart.ModelData.Cells[y][ru].DivisionsX = (int) numX.Value;
-                    Chart.ModelData.Cells[y][ru].CellSize.X = Convert.ToSingle((x2 - x1)/numX.Value);
+                    Chart.ModelData.Cells[y][ru].col = (int) numX.Value;
+                    Chart.ModelData.Cells[y][ru].H_W.X = Convert.ToSingle((x2 - x1)/numX.Value);
                 }
             }
         }
