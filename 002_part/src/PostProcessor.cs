@@ -118,7 +118,7 @@ public sealed partial class PostProcessor
         UpdateSummaries();
         if (mainForm.Toolbar.amw)
         {
-            mainForm.History.fal();
+            mainForm.History.ApplyCheckedSeries();
         }
         mainForm.Renderer.ShowPage(mainForm.TabControl.SelectedIndex);
     }

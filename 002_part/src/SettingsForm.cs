@@ -25,7 +25,7 @@ public sealed class SettingsForm : Form
     private void SettingsForm_Load(object sender, EventArgs e)
     {
         // get values
-        valueTextBox.Text = Context.Settings.Value.ToString(ResourceStringCache.GetString(123381830));
+        valueTextBox.Text = Context.GraphPanelView.clickX.ToString(ResourceStringCache.GetString(123381830));
     }
 
     private void OkButton_Click(object sender, EventArgs e)
@@ -34,9 +34,9 @@ public sealed class SettingsForm : Form
         {
             // Convert.ToSingle uses the current culture, so the decimal separator follows the
             // user's locale.
-            Context.Settings.Value = Convert.ToSingle(valueTextBox.Text);
+            Context.GraphPanelView.clickX = Convert.ToSingle(valueTextBox.Text);
 
-            Context.Settings.Apply();
+            Context.GraphPanelView.ApplyCheckedSeries();
 
             Context.Canvas.Invalidate();
         }

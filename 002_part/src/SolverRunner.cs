@@ -61,7 +61,7 @@ public sealed class SolverRunner
 
         stopwatches[row].Stop();
 
-        Owner.Settings.ElapsedTimes[row] = stopwatches[row].Elapsed.ToString(ResourceStringCache.GetString(123357478));
+        Owner.ModelData.Labels[row] = stopwatches[row].Elapsed.ToString(ResourceStringCache.GetString(123357478));
     }
 
     /// <summary>
@@ -190,7 +190,7 @@ public sealed class SolverRunner
                 float lastQ = JobGridForm.cellResults[row][sample].QValues[JobGridForm.cellResults[row][sample].QValues.Count - 1];
                 // Converged when Q lies within 1 ± Tolerance; e.g. with 0.01, any Q from 0.99 to
                 // 1.01 sets progress to 100.
-                if (lastQ >= 1 - Owner.Settings.Tolerance && lastQ <= 1 + Owner.Settings.Tolerance)
+                if (lastQ >= 1 - Owner.ModelData.Weight && lastQ <= 1 + Owner.ModelData.Weight)
                 {
                     GetResultGrid().Rows[row].Cells["colbProgress"].Value = 100;
                 }
