@@ -138,8 +138,8 @@ public sealed partial class RibbonPanel : UserControl {
 
 		MainWindow.ModelData.Width = 0;
 		MainWindow.ModelData.Padding = 0;
-		// Width adds up gcn down the first column of cells and Padding adds up gco along the first row.
-		// For example, three rows with gcn 2, 2 and 4 give Width = 8, and Height = 9 counts the node
+		// Width adds up col down the first column of cells and Padding adds up rol along the first row.
+		// For example, three rows with col 2, 2 and 4 give Width = 8, and Height = 9 counts the node
 		// lines bounding those eight divisions.
 		for (int i = 0; i < MainWindow.ModelData.RightMargin; i++) {
 			MainWindow.ModelData.Width += MainWindow.ModelData.Cells[i][0].col;
@@ -249,7 +249,7 @@ public sealed partial class RibbonPanel : UserControl {
 
 		for (int i = 0; i < MainWindow.ModelData.RightMargin; i++) {
 			for (int j = 0; j < MainWindow.ModelData.TopMargin; j++) {
-				// Each cell is tested through its gcl value against the world rectangle, and the
+				// Each cell is tested through its Center value against the world rectangle, and the
 				// cell's (i, j) position is stored as the node.
 				if (Geometry.Contains(MainWindow.ModelData.Cells[i][j].Center, Rect)) {
 					SelectionList.Add(new MeshNode(i, j));
