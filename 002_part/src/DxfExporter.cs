@@ -25,15 +25,15 @@ class DxfExporter
                 // The x position is left of Minimum by the margin plus CharWidth*LabelWidth, and y
                 // drops by TextHeight*LabelHeight from YScale+MarginY. The text height is 0.3 of
                 // TextHeight.
-                txt = new netDxf.Entities.Text(colName + (i + 1) + ": " + Owner.ModelData.Regions[i].lgy, new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text(colName + (i + 1) + ": " + Owner.ModelData.Regions[i].Label, new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
                 DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
 
-                // lho is divided by 1000 for display in millimetres. For example, 2500 is shown as
+                // MinStress is divided by 1000 for display in millimetres. For example, 2500 is shown as
                 // 2.50.
-                txt = new netDxf.Entities.Text("Mid X-Length: " + (Owner.ModelData.Regions[i].lho / 1000f).ToString("F2") + " (mm)", new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text("Mid X-Length: " + (Owner.ModelData.Regions[i].MinStress / 1000f).ToString("F2") + " (mm)", new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
@@ -51,13 +51,13 @@ class DxfExporter
                 doc.Entities.Add(txt);
                 DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
 
-                txt = new netDxf.Entities.Text("FIRST (" + Owner.ModelData.Regions[i].lhp.ToString("F2") + ", " + Owner.ModelData.Regions[i].lhq.ToString("F2"), new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text("FIRST (" + Owner.ModelData.Regions[i].MaxStress.ToString("F2") + ", " + Owner.ModelData.Regions[i].MinDisplacement.ToString("F2"), new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
                 DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
 
-                txt = new netDxf.Entities.Text("FINAL (" + Owner.ModelData.Regions[i].lhr.ToString("F2") + ", " + Owner.ModelData.Regions[i].lhs.ToString("F2"), new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
+                txt = new netDxf.Entities.Text("FINAL (" + Owner.ModelData.Regions[i].MaxDisplacement.ToString("F2") + ", " + Owner.ModelData.Regions[i].Threshold.ToString("F2"), new netDxf.Vector2(Owner.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Owner.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.3, style);
                 txt.Layer = new netDxf.Tables.Layer(colName);
                 txt.Color = DxfExporter2.FrameLayer.Color;
                 doc.Entities.Add(txt);
@@ -69,7 +69,7 @@ class DxfExporter
     }
 
     /// <summary>
-    /// For each selected entry, this writes lhc's segments as lines and lhe's elements as filled
+    /// For each selected entry, this writes Nodes' segments as lines and Members' elements as filled
     /// solids. Every entry gets an "X" number label, whether or not it is selected.
     /// </summary>
     public static void WriteGeometry(netDxf.DxfDocument doc, Catalog def)
@@ -88,10 +88,10 @@ class DxfExporter
         {
             if (def.Style.Enabled[i])
             {
-                for (int j = 0; j < Owner.ModelData.Regions[i].lhc.Count; j++)
+                for (int j = 0; j < Owner.ModelData.Regions[i].Nodes.Count; j++)
                 {
-                    System.Drawing.PointF pt = Owner.ModelData.Regions[i].lhc[j].gdd;
-                    System.Drawing.PointF pt2 = Owner.ModelData.Regions[i].lhc[j].gde;
+                    System.Drawing.PointF pt = Owner.ModelData.Regions[i].Nodes[j].Start;
+                    System.Drawing.PointF pt2 = Owner.ModelData.Regions[i].Nodes[j].End;
 
                     line = new netDxf.Entities.Line(new netDxf.Vector2(pt.X, pt.Y), new netDxf.Vector2(pt2.X, pt2.Y));
                     line.Layer = column;
@@ -99,7 +99,7 @@ class DxfExporter
                     doc.Entities.Add(line);
                 }
 
-                foreach (Element sp in Owner.ModelData.Regions[i].lhe)
+                foreach (Element sp in Owner.ModelData.Regions[i].Members)
                 {
                     netDxf.Vector2 ptA = new netDxf.Vector2(sp.GetNodes()[0].GetPoint().X, sp.GetNodes()[0].GetPoint().Y);
                     netDxf.Vector2 ptB = new netDxf.Vector2(sp.GetNodes()[1].GetPoint().X, sp.GetNodes()[1].GetPoint().Y);
@@ -122,7 +122,7 @@ class DxfExporter
                     doc.Entities.Add(solid);
                 }
             }
-            netDxf.Entities.Text txt = new netDxf.Entities.Text("X" + (i + 1), new netDxf.Vector2(Owner.ModelData.Regions[i].lha.X, Owner.ModelData.Regions[i].lha.Y), 4d * def.Style.Zoom, style);
+            netDxf.Entities.Text txt = new netDxf.Entities.Text("X" + (i + 1), new netDxf.Vector2(Owner.ModelData.Regions[i].Position.X, Owner.ModelData.Regions[i].Position.Y), 4d * def.Style.Zoom, style);
             txt.Layer = new netDxf.Tables.Layer(colName);
             txt.Color = DxfExporter2.FrameLayer.Color;
             doc.Entities.Add(txt);

@@ -671,7 +671,7 @@ internal sealed class PlotPainter
             {
                 // This title is built from Regions, not PendingEdges. Index must be valid for that collection
                 // instead.
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123442489);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYACCsl)
                 {
@@ -696,7 +696,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123442671);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYVELsl)
                 {
@@ -721,7 +721,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123442587);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYDISsl)
                 {
@@ -746,7 +746,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123441737);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSAsl)
                 {
@@ -771,7 +771,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123441677);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSVsl)
                 {
@@ -796,7 +796,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123441869);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSDsl)
                 {
@@ -821,7 +821,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123441793);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYFFTsl)
                 {
@@ -873,7 +873,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123441961);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYTFsl)
                 {
@@ -898,7 +898,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123442135);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYSRsl)
                 {
@@ -923,7 +923,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123442071);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYRelACCsl)
                 {
@@ -948,7 +948,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123441259);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYRelVELsl)
                 {
@@ -973,7 +973,7 @@ internal sealed class PlotPainter
         {
             try
             {
-                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].lgy;
+                string inTitle = ResourceStringCache.GetString(123350455) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123382029) + PlotForm.ModelData.Regions[PlotForm.ActivePane.Index].Label;
                 string xVariableName = ResourceStringCache.GetString(123441173);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYRelDISsl)
                 {
