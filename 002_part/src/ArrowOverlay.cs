@@ -60,8 +60,8 @@ internal sealed partial class ArrowOverlay {
 					if (Host.ModelData.fyj[row][col].IsActive) {
 							origin = new System.Drawing.PointF(Host.ModelData.fyj[row][col].X, 
 							Host.ModelData.fyj[row][col].Y);
-							tip = new System.Drawing.PointF(origin.X + scale * Host.ModelData.fyj[row][col].ldt, 
-							origin.Y + scale * Host.ModelData.fyj[row][col].ldw);
+							tip = new System.Drawing.PointF(origin.X + scale * Host.ModelData.fyj[row][col].ResXDisp, 
+							origin.Y + scale * Host.ModelData.fyj[row][col].ResYDisp);
 							System.Drawing.PointF headBase;
 							headBase = default(System.Drawing.PointF);
 							wingA = default(System.Drawing.PointF);

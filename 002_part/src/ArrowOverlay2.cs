@@ -75,7 +75,7 @@ internal sealed class ArrowOverlay2
                         P2 = new PointF(Project.ModelData.EdgesByLayer[i][jj].X, Project.ModelData.EdgesByLayer[i][jj].Y);
                         // P2 is the arrow tail at the cell and P1 the tip, offset along the cell's
                         // direction vector.
-                        P1 = new PointF(P2.X + platDiam * Project.ModelData.EdgesByLayer[i][jj].DirectionX, P2.Y + platDiam * Project.ModelData.EdgesByLayer[i][jj].DirectionY);
+                        P1 = new PointF(P2.X + platDiam * Project.ModelData.EdgesByLayer[i][jj].ResXVel, P2.Y + platDiam * Project.ModelData.EdgesByLayer[i][jj].ResYVel);
                         PointF P5 = new PointF();
                         P3T = new PointF();
                         P4T = new PointF();

@@ -55,11 +55,11 @@ internal sealed partial class CalculationRunner {
                     group = current.GetGroup();
                     // Fixed nodes, support nodes and nodes without neighbours keep their values
                     // and add nothing to the sums.
-                    if (!data.EdgesByLayer[index][group].IsFixed && !data.EdgesByLayer[index][group].IsSupport && data.EdgesByLayer[index][group].Neighbors.Count > 0) {
-                        data.EdgesByLayer[index][group].PeakAverage = data.EdgesByLayer[index][group].Neighbors.Average(DelegateCache.PeakAverageSelector ?? (DelegateCache.PeakAverageSelector = DelegateCache.Instance.SelectPeakAverage));
-                        data.EdgesByLayer[index][group].TimeAverage = data.EdgesByLayer[index][group].Neighbors.Average(DelegateCache.TimeAverageSelector ?? (DelegateCache.TimeAverageSelector = DelegateCache.Instance.SelectTimeAverage));
-                        sumPeak += data.EdgesByLayer[index][group].PeakAverage;
-                        sumTime += data.EdgesByLayer[index][group].TimeAverage;
+                    if (!data.EdgesByLayer[index][group].IsFixed && !data.EdgesByLayer[index][group].IsLinked && data.EdgesByLayer[index][group].LinkedCells.Count > 0) {
+                        data.EdgesByLayer[index][group].X = data.EdgesByLayer[index][group].LinkedCells.Average(DelegateCache.PeakAverageSelector ?? (DelegateCache.PeakAverageSelector = DelegateCache.Instance.SelectPeakAverage));
+                        data.EdgesByLayer[index][group].Y = data.EdgesByLayer[index][group].LinkedCells.Average(DelegateCache.TimeAverageSelector ?? (DelegateCache.TimeAverageSelector = DelegateCache.Instance.SelectTimeAverage));
+                        sumPeak += data.EdgesByLayer[index][group].X;
+                        sumTime += data.EdgesByLayer[index][group].Y;
                     }
                 }
             }
@@ -130,11 +130,11 @@ internal sealed partial class CalculationRunner {
         }
 
         public float SelectPeakAverage(Cell neighbor) {
-            return neighbor.PeakAverage;
+            return neighbor.X;
         }
 
         public float SelectTimeAverage(Cell neighbor) {
-            return neighbor.TimeAverage;
+            return neighbor.Y;
         }
     }
 

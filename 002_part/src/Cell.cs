@@ -31,8 +31,18 @@ public sealed class Cell
     public bool isMarked;
     public float ldf;
     public float ldg;
-    public float ldt;
-    public float ldw;
+    public float ResXDisp;
+    public float ResYDisp;
+    public float ResXVel;
+    public float ResYVel;
+    public float ResXAcc;
+    public float ResYAcc;
+    public float PeakXAcc;
+    public float PeakXAccTime;
+    public float PeakYAcc;
+    public float PeakYAccTime;
+    public float AFx;
+    public float AFy;
     public float led;
     public float lee;
     public float lef;
@@ -41,9 +51,21 @@ public sealed class Cell
     public float lei;
     public float[][] ldj;
     public float[][] ldk;
+    public List<List<float>> ResXDispSteps = new List<List<float>>();
+    public List<List<float>> ResYDispSteps = new List<List<float>>();
+    public List<List<float>> ResXVelSteps = new List<List<float>>();
+    public List<List<float>> ResYVelSteps = new List<List<float>>();
+    public List<List<float>> ResXAccSteps = new List<List<float>>();
+    public List<List<float>> ResYAccSteps = new List<List<float>>();
+    public List<List<float>> PeakXAccSteps = new List<List<float>>();
+    public List<List<float>> PeakXAccTimeSteps = new List<List<float>>();
+    public List<List<float>> PeakYAccSteps = new List<List<float>>();
+    public List<List<float>> PeakYAccTimeSteps = new List<List<float>>();
+    public List<List<float>> AFxSteps = new List<List<float>>();
+    public List<List<float>> AFySteps = new List<List<float>>();
     public List<float> Values = new List<float>();
     public List<Element> Elements = new List<Element>();
-    public List<Cell> LinkedCells = new List<Cell>();
+    public HashSet<Cell> LinkedCells = new HashSet<Cell>();
 
     public Cell()
     {
@@ -78,7 +100,7 @@ public sealed class Cell
     public void ler()
     {
         Elements = new List<Element>();
-        LinkedCells = new List<Cell>();
+        LinkedCells = new HashSet<Cell>();
         Values = new List<float>();
         BoundaryFlag = 0;
         Marker = 0;

@@ -21,14 +21,14 @@ internal sealed class MeshBuilder {
             for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.fyh[i]) - 1; j >= 0; j--) {
                 Element element = CurrentWorkspace.ModelData.fyh[i][j];
                 if (element.IsPlaced) {
-                    list.Add(element.GetNodes()[0].X + element.GetNodes()[0].ldt * 1000f * scale);
-                    list.Add(element.GetNodes()[0].Y + element.GetNodes()[0].ldw * 1000f * scale);
-                    list.Add(element.GetNodes()[1].X + element.GetNodes()[1].ldt * 1000f * scale);
-                    list.Add(element.GetNodes()[1].Y + element.GetNodes()[1].ldw * 1000f * scale);
-                    list.Add(element.GetNodes()[2].X + element.GetNodes()[2].ldt * 1000f * scale);
-                    list.Add(element.GetNodes()[2].Y + element.GetNodes()[2].ldw * 1000f * scale);
-                    list.Add(element.GetNodes()[3].X + element.GetNodes()[3].ldt * 1000f * scale);
-                    list.Add(element.GetNodes()[3].Y + element.GetNodes()[3].ldw * 1000f * scale);
+                    list.Add(element.GetNodes()[0].X + element.GetNodes()[0].ResXDisp * 1000f * scale);
+                    list.Add(element.GetNodes()[0].Y + element.GetNodes()[0].ResYDisp * 1000f * scale);
+                    list.Add(element.GetNodes()[1].X + element.GetNodes()[1].ResXDisp * 1000f * scale);
+                    list.Add(element.GetNodes()[1].Y + element.GetNodes()[1].ResYDisp * 1000f * scale);
+                    list.Add(element.GetNodes()[2].X + element.GetNodes()[2].ResXDisp * 1000f * scale);
+                    list.Add(element.GetNodes()[2].Y + element.GetNodes()[2].ResYDisp * 1000f * scale);
+                    list.Add(element.GetNodes()[3].X + element.GetNodes()[3].ResXDisp * 1000f * scale);
+                    list.Add(element.GetNodes()[3].Y + element.GetNodes()[3].ResYDisp * 1000f * scale);
                 }
             }
         }
@@ -280,8 +280,8 @@ internal sealed class MeshBuilder {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
         foreach (Cell cell in CurrentWorkspace.ModelData.fyl) {
             if (cell.IsActive) {
-                list.Add(cell.X + cell.ldt * 1000f * scale);
-                list.Add(cell.Y + cell.ldw * 1000f * scale);
+                list.Add(cell.X + cell.ResXDisp * 1000f * scale);
+                list.Add(cell.Y + cell.ResYDisp * 1000f * scale);
             }
         }
         return list;

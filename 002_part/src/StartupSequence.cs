@@ -32,7 +32,7 @@ internal sealed class StartupSequence
 
         // Pending edges are put in node-number order after everything is loaded and before
         // segments are built from them.
-        Project.ModelData.PendingEdges = Project.ModelData.PendingEdges.OrderBy(t => t.NodeNumber).ToList();
+        Project.ModelData.PendingEdges = Project.ModelData.PendingEdges.OrderBy(t => t.Number).ToList();
 
         SegmentBuilder.BuildSegments();
         ViewFitter.FitViewToData();

@@ -65,9 +65,9 @@ internal sealed partial class StatisticsCalculator
                 {
                     // Ids count only active cells. Layer and Index record where the cell sits in
                     // EdgesByLayer.
-                    p.Id = i++; p.Layer = j; p.Index = ix;
+                    p.Number = i++; p.Row = j; p.Column = ix;
                     // Neighbor sets are replaced here, so links from an earlier pass are dropped.
-                    p.Neighbors = new HashSet<Cell>();
+                    p.LinkedCells = new HashSet<Cell>();
 
                     Chart.ModelData.Edges.Add(p);
                     // A HashSet holds one entry per distinct coordinate. Two cells at the same
