@@ -88,6 +88,6 @@ public sealed class AnalysisRunner
         SegmentBuilder.BuildSegments();
         progressDialog.Close();
         mainForm.Canvas.Invalidate();
-        mainForm.InfoPanel.czr.Invalidate();
+        mainForm.InfoPanel.canvasBox.Invalidate();
     }
 }

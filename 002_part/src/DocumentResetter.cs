@@ -136,7 +136,7 @@ internal sealed class DocumentResetter
         // Repaint requests come after the chart data is emptied, so the views redraw with no
         // content.
         DocumentResetter.Editor.Canvas.Invalidate();
-        DocumentResetter.Editor.InfoPanel.czr.Invalidate();
+        DocumentResetter.Editor.InfoPanel.canvasBox.Invalidate();
         DocumentResetter.Editor.SeenIds = new System.Collections.Generic.HashSet<int>();
         // A new PointsBuffer means any open PointEditDialog2 index no longer matches an existing
         // point.

@@ -87,7 +87,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 				clearResultsOnApply = true;
 				try
 				{
-					selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name;
+					selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name();
 				}
 				catch (Exception)
 				{
@@ -102,7 +102,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			clearResultsOnApply = false;
 			try
 			{
-				selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name;
+				selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name();
             }
 			catch (System.Exception)
 			{

@@ -387,9 +387,9 @@ internal sealed partial class SessionManager
     {
         // These three updates run in parallel on the completion thread before the status labels
         // and images are refreshed.
-        Parallel.Invoke(new Action(loadData_changePropertyGridDisplayOptions),
-                        new Action(loadData_rebuildLegendStrip),
-                        new Action(loadData_rebuildZoneRadioButtons));
+        Parallel.Invoke(new Action(StatisticsCalculator.BoundsTask),
+                        new Action(StatisticsCalculator.StatisticsTask),
+                        new Action(StatisticsCalculator.SegmentTask));
 
         MainForm.StatusCoordinatesLabel.Text = "Surfaces: " + MainForm.ModelData.listOfAllSurfaces.Count();
         MainForm.StatusModeLabel.Text = "Points: " + MainForm.ModelData.listOfRecalculatedSurfacePoints.Count();

@@ -167,7 +167,7 @@ internal sealed partial class StatisticsCalculator
     /// <summary>
     /// Area of each placed element, kept in Offset.
     /// </summary>
-    private static void BoundsTask()
+    internal static void BoundsTask()
     {
         foreach (Element element in Chart.ModelData.Nodes)
         {
@@ -178,7 +178,7 @@ internal sealed partial class StatisticsCalculator
     /// <summary>
     /// Von Mises and principal stresses of each placed element.
     /// </summary>
-    private static void StatisticsTask()
+    internal static void StatisticsTask()
     {
         foreach (Element element in Chart.ModelData.Nodes)
         {
@@ -189,7 +189,7 @@ internal sealed partial class StatisticsCalculator
     /// <summary>
     /// Orders the surface connections from left to right, the order the surface curves plot them.
     /// </summary>
-    private static void SegmentTask()
+    internal static void SegmentTask()
     {
         Chart.ModelData.Connections = Chart.ModelData.Connections.OrderBy(cell => cell.X).ToList();
     }
