@@ -78,7 +78,7 @@ internal sealed class PathBuilder
 		{
 			for (int row = 0; row < State.ModelData.RowCount; row++)
 			{
-				for (int col = 0; col < State.ModelData.Nodes[row].Count(); col++)
+				for (int col = 0; col < State.ModelData.EdgesByLayer[row].Count(); col++)
 				{
 					// A node inside the bands of two segments, as near a shared vertex, is added
 					// once for each.
@@ -100,9 +100,9 @@ internal sealed class PathBuilder
 						polygon[3] = new PointF(x2 - dx, y2 + dy);
 						polygon[4] = new PointF(x1 - dx, y1 + dy);
 						polygon[5] = new PointF(x1 + dx, y1 - dy);
-						if (Geometry.IsInPolygon(State.ModelData.Nodes[row][col].GetPoint(), polygon))
+						if (Geometry.IsInPolygon(State.ModelData.EdgesByLayer[row][col].GetPoint(), polygon))
 						{
-							cells.Add(State.ModelData.Nodes[row][col]);
+							cells.Add(State.ModelData.EdgesByLayer[row][col]);
 						}
 					}
 				}

@@ -42,9 +42,9 @@ internal sealed class PointLabelRenderer
 			for (int row = 0; row < State.ModelData.RowCount; row++)
 			{
 				// Rows may differ in length, so each row's own node count bounds the columns.
-				for (int col = 0; col < State.ModelData.Nodes[row].Count(); col++)
+				for (int col = 0; col < State.ModelData.EdgesByLayer[row].Count(); col++)
 				{
-					Cell cell = State.ModelData.Nodes[row][col];
+					Cell cell = State.ModelData.EdgesByLayer[row][col];
 					if (cell.ShowLabel)
 					{
 						// Only types 1 to 5 get a label; other types draw nothing even with

@@ -34,7 +34,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		ColorMenu.Items.Clear();
 		foreach (StochasticVariable variable in Document.ReportItems)
 		{
-			ColorMenu.Items.Add(variable.Name, CreateColorImage(variable.Color), new System.EventHandler(OnColorMenuItemClick));
+			ColorMenu.Items.Add(variable.Name(), CreateColorImage(variable.Color()), new System.EventHandler(OnColorMenuItemClick));
 		}
 	}
 	

@@ -27,14 +27,14 @@ internal sealed class TopOps
 			int last = 0;
 			float firstY = float.MinValue;
 
-			for (int col = 0; col < State.ModelData.Nodes[row].Count(); col++)
+			for (int col = 0; col < State.ModelData.EdgesByLayer[row].Count(); col++)
 			{
 				// lastIndex ends as the node count minus one and last as the final column; firstY
 				// takes the first node's Y.
 				lastIndex++;
 				if (firstY == float.MinValue)
 				{
-					firstY = State.ModelData.Nodes[row][col].Y;
+					firstY = State.ModelData.EdgesByLayer[row][col].Y;
 				}
 				last = col;
 			}
@@ -46,9 +46,9 @@ internal sealed class TopOps
 					// Spreads Y linearly from the first node to the constraint point: 5 nodes,
 					// firstY 0 and target 8 give step 2 and Ys 0, 2, 4, 6, 8.
 					float step = (constraint.Point.Y - firstY) / lastIndex;
-					for (int col = 0; col < State.ModelData.Nodes[row].Count(); col++)
+					for (int col = 0; col < State.ModelData.EdgesByLayer[row].Count(); col++)
 					{
-						State.ModelData.Nodes[row][col].Y = firstY + step * col;
+						State.ModelData.EdgesByLayer[row][col].Y = firstY + step * col;
 					}
 					// Only the first active constraint for the row is applied.
 					break;
@@ -56,7 +56,7 @@ internal sealed class TopOps
 			}
 
 			// The last node of every row is locked, whether or not a constraint moved the row.
-			State.ModelData.Nodes[row][last].IsLocked = true;
+			State.ModelData.EdgesByLayer[row][last].IsLocked = true;
 		}
 
 		// Centroids depend on node positions, so they are refreshed after the move.
