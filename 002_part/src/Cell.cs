@@ -4,7 +4,8 @@ using System.Drawing;
 /// <summary>
 /// A node of the mesh: its position, its place in the node grid (Row, Column), the elements that
 /// use it, its neighbours and the flags and results the editor and the exporters read.
-/// BoundaryFlag is the node's constraint code (0 free; 1 to 4 fixed in some way).
+/// BoundaryFlag is the node's constraint code (0 free; 1 to 4 fixed in some way). Each result
+/// value has a ...Steps list holding, per layer, the samples it is averaged from.
 /// </summary>
 public sealed class Cell
 {
