@@ -60,8 +60,8 @@ internal sealed partial class ArrowOverlay {
 					if (Host.ModelData.EdgesByLayer[row][col].IsActive) {
 							origin = new System.Drawing.PointF(Host.ModelData.EdgesByLayer[row][col].X, 
 							Host.ModelData.EdgesByLayer[row][col].Y);
-							tip = new System.Drawing.PointF(origin.X + scale * Host.ModelData.EdgesByLayer[row][col].ldt, 
-							origin.Y + scale * Host.ModelData.EdgesByLayer[row][col].ldw);
+							tip = new System.Drawing.PointF(origin.X + scale * Host.ModelData.EdgesByLayer[row][col].ResXDisp, 
+							origin.Y + scale * Host.ModelData.EdgesByLayer[row][col].ResYDisp);
 							System.Drawing.PointF headBase;
 							headBase = default(System.Drawing.PointF);
 							wingA = default(System.Drawing.PointF);

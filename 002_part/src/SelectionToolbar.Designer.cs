@@ -34,7 +34,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		ColorMenu.Items.Clear();
 		foreach (StochasticVariable variable in Document.ReportItems)
 		{
-			ColorMenu.Items.Add(variable.Name, CreateColorImage(variable.Color), new System.EventHandler(OnColorMenuItemClick));
+			ColorMenu.Items.Add(variable.Name(), CreateColorImage(variable.Color()), new System.EventHandler(OnColorMenuItemClick));
 		}
 	}
 	
@@ -87,7 +87,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 				clearResultsOnApply = true;
 				try
 				{
-					selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name;
+					selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name();
 				}
 				catch (Exception)
 				{
@@ -102,7 +102,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			clearResultsOnApply = false;
 			try
 			{
-				selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name;
+				selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name();
             }
 			catch (System.Exception)
 			{

@@ -27,12 +27,12 @@ internal sealed class StartupSequence
         ZipExtractor.ProgressDialog.ProgressBar.Value = 80;
         ProjectStorage.LoadProject(Project);
         BackgroundDataIo.Start(Project, BackgroundDataIo.TransferMode.Read);
-        ie.ebn(Project);
+        TabGroupStore.ebn(Project);
         StatisticsCalculator.UpdateStatistics();
 
         // Pending edges are put in node-number order after everything is loaded and before
         // segments are built from them.
-        Project.ModelData.PendingEdges = Project.ModelData.PendingEdges.OrderBy(t => t.NodeNumber).ToList();
+        Project.ModelData.PendingEdges = Project.ModelData.PendingEdges.OrderBy(t => t.Number).ToList();
 
         SegmentBuilder.BuildSegments();
         ViewFitter.FitViewToData();

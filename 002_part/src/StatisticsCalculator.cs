@@ -65,9 +65,9 @@ internal sealed partial class StatisticsCalculator
                 {
                     // Ids count only active cells. Layer and Index record where the cell sits in
                     // EdgesByLayer.
-                    p.Id = i++; p.Layer = j; p.Index = ix;
+                    p.Number = i++; p.Row = j; p.Column = ix;
                     // Neighbor sets are replaced here, so links from an earlier pass are dropped.
-                    p.Neighbors = new HashSet<Cell>();
+                    p.LinkedCells = new HashSet<Cell>();
 
                     Chart.ModelData.Edges.Add(p);
                     // A HashSet holds one entry per distinct coordinate. Two cells at the same
@@ -167,7 +167,7 @@ internal sealed partial class StatisticsCalculator
     /// <summary>
     /// Area of each placed element, kept in Offset.
     /// </summary>
-    private static void BoundsTask()
+    internal static void BoundsTask()
     {
         foreach (Element element in Chart.ModelData.Nodes)
         {
@@ -178,7 +178,7 @@ internal sealed partial class StatisticsCalculator
     /// <summary>
     /// Von Mises and principal stresses of each placed element.
     /// </summary>
-    private static void StatisticsTask()
+    internal static void StatisticsTask()
     {
         foreach (Element element in Chart.ModelData.Nodes)
         {
@@ -189,7 +189,7 @@ internal sealed partial class StatisticsCalculator
     /// <summary>
     /// Orders the surface connections from left to right, the order the surface curves plot them.
     /// </summary>
-    private static void SegmentTask()
+    internal static void SegmentTask()
     {
         Chart.ModelData.Connections = Chart.ModelData.Connections.OrderBy(cell => cell.X).ToList();
     }
