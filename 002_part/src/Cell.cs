@@ -113,4 +113,18 @@ public sealed class Cell
         IsAttached = false;
         ShowLabel = false;
     }
+
+    /// <summary>
+    /// The node's position moved by its displacement, displacements scaled by 1000 to the model's
+    /// units as in MeshBuilder.
+    /// </summary>
+    public float DeformedX
+    {
+        get { return X + ResXDisp * 1000f; }
+    }
+
+    public float DeformedY
+    {
+        get { return Y + ResYDisp * 1000f; }
+    }
 }

@@ -371,8 +371,8 @@ internal sealed class SeriesFactory
             {
                 // This is the in-plane displacement magnitude from the x and z parts. For example,
                 // Ux = 3 and Uz = 4 give 5.
-                double dis = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Ux * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Ux
-                    + SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Uz * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Uz));
+                double dis = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResXDisp * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResXDisp
+                    + SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResYDisp * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResYDisp));
                 // All iterations update the same catalog fields. The lock makes each
                 // compare-and-set a single step, so no smaller or larger value is lost between
                 // threads.
@@ -411,8 +411,8 @@ internal sealed class SeriesFactory
             {
                 // This is the velocity magnitude from Vx and Vz. For example, Vx = 6 and Vz = 8
                 // give 10.
-                double vel = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Vx * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Vx
-                    + SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Vz * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Vz));
+                double vel = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResXVel * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResXVel
+                    + SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResYVel * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResYVel));
                 lock (sync)
                 {
                     if (vel <= catalog.Style.MinX) catalog.Style.MinX = (float)vel;
@@ -447,8 +447,8 @@ internal sealed class SeriesFactory
             {
                 // This is the acceleration magnitude from Ax and Az. For example, Ax = 0.3 and Az
                 // = 0.4 give 0.5.
-                double acc = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Ax * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Ax
-                    + SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Az * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].Az));
+                double acc = Math.Sqrt((double)(SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResXAcc * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResXAcc
+                    + SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResYAcc * SeriesFactory.CurrentProject.ModelData.EdgesByLayer[i][j].ResYAcc));
                 lock (sync)
                 {
                     if (acc <= catalog.Style.MinX) catalog.Style.MinX = (float)acc;
