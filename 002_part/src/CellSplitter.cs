@@ -337,9 +337,9 @@ internal sealed class CellSplitter
             }
 
             // Swaps in the rebuilt bucket only after the inner loop, so the loop never iterates a
-            // list it is changing. The bucket's new nodes are then sorted by hsz.
+            // list it is changing. The bucket's new nodes are then sorted by X.
             Workspace.ModelData.NodesByLayer[pqu] = mueope;
-            Workspace.ModelData.EdgesByLayer[pqu] = Workspace.ModelData.EdgesByLayer[pqu].OrderBy(p => p.hsz).ToList();
+            Workspace.ModelData.EdgesByLayer[pqu] = Workspace.ModelData.EdgesByLayer[pqu].OrderBy(p => p.X).ToList();
 
         }
 

@@ -3,7 +3,7 @@ using System.Linq;
 
 /// <summary>
 /// Undo, redo and reload of the mark tools' cell states: each saved state holds every cell's
-/// Selected and IsCut flags in cell order. Start drops the states of an earlier edit and records
+/// IsSelected and IsLocked flags in cell order. Start drops the states of an earlier edit and records
 /// the current cells; Reload goes back to that first state.
 /// </summary>
 internal sealed class DocumentCommands
@@ -33,7 +33,7 @@ internal sealed class DocumentCommands
     public static void SaveState()
     {
         states.RemoveRange(currentIndex + 1, states.Count - currentIndex - 1);
-        states.Add(new bool[][] { Host.ModelData.Cells.Select(c => c.Selected).ToArray(), Host.ModelData.Cells.Select(c => c.IsCut).ToArray() });
+        states.Add(new bool[][] { Host.ModelData.Edges.Select(c => c.IsSelected).ToArray(), Host.ModelData.Edges.Select(c => c.IsLocked).ToArray() });
         currentIndex = states.Count - 1;
     }
 
@@ -67,10 +67,10 @@ internal sealed class DocumentCommands
     {
         int i = 0;
         // A state saved before cells were added or removed covers only the cells it had.
-        foreach (var cell in Host.ModelData.Cells.Take(states[index][0].Length))
+        foreach (var cell in Host.ModelData.Edges.Take(states[index][0].Length))
         {
-            cell.Selected = states[index][0][i];
-            cell.IsCut = states[index][1][i];
+            cell.IsSelected = states[index][0][i];
+            cell.IsLocked = states[index][1][i];
             i++;
         }
         NodeMarkOverlay.SetActive(true);

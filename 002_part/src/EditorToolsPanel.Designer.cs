@@ -368,7 +368,7 @@ partial class EditorToolsPanel
         float scale;
         scale = GeometryHelper.ToWorld(1.0F);
 
-        List<Shape> items = this.Project.ExtraSections.Where(shape => shape.lem == 1).ToList();
+        List<Shape> items = this.Project.ExtraSections.Where(shape => shape.Points.Count == 1).ToList();
         if (items.Count > 0)
         {
             System.Threading.Tasks.Parallel.For(0, this.Project.ModelData.Height, layer =>

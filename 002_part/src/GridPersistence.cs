@@ -54,7 +54,7 @@ internal sealed class GridPersistence
                 int column = System.Convert.ToInt32(parts[1]);
                 // Cells are set on the worker thread. The view is redrawn only after
                 // ReadWorkerCompleted.
-                Document.ModelData.EdgesByLayer[row][column].Value = System.Convert.ToInt32(parts[2]);
+                Document.ModelData.EdgesByLayer[row][column].BoundaryFlag = System.Convert.ToInt32(parts[2]);
             }
         }
         finally
@@ -126,7 +126,7 @@ internal sealed class GridPersistence
                     {
                         // One line per cell, in the order row, separator, column, separator,
                         // value. This is the order the reader parses.
-                        writer.WriteLine(string.Concat(new object[] { Document.ModelData.EdgesByLayer[row][column].Row, ResourceStringCache.GetString(123378933), Document.ModelData.EdgesByLayer[row][column].Column, ResourceStringCache.GetString(123378933), Document.ModelData.EdgesByLayer[row][column].Value }));
+                        writer.WriteLine(string.Concat(new object[] { Document.ModelData.EdgesByLayer[row][column].Row, ResourceStringCache.GetString(123378933), Document.ModelData.EdgesByLayer[row][column].Column, ResourceStringCache.GetString(123378933), Document.ModelData.EdgesByLayer[row][column].BoundaryFlag }));
                     }
                 }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 
 /// <summary>
 /// A polyline or polygon drawn on the model: its kind name, the group it belongs to, its points
@@ -100,4 +101,24 @@ public sealed class Shape
         Triangles = new List<Triangle>();
         Markers = new List<PointMarker>();
     }
+
+    /// <summary>
+    /// The model node nearest the shape's first point. A one-point shape is a probe for the
+    /// measure tool, which compares the locked nodes with this node's flag and results.
+    /// </summary>
+    private Cell Probe(MainForm project)
+    {
+        return project.ModelData.Edges.Aggregate((near, cell) => Geometry.Distance(cell.GetPoint(), Points[0]) < Geometry.Distance(near.GetPoint(), Points[0]) ? cell : near);
+    }
+
+    public int lcv { get { return Probe(Cell.Owner).BoundaryFlag; } }
+    public float mt1 { get { return Probe(Cell.Owner).md1; } }
+    public float mt2 { get { return Probe(Cell.Owner).md2; } }
+    public float mt3 { get { return Probe(Cell.Owner).md3; } }
+    public float ml1(MainForm project) { return Probe(project).mf1(project); }
+    public float mm1(MainForm project) { return Probe(project).mg1(project); }
+    public float ml2(MainForm project) { return Probe(project).mf2(project); }
+    public float mm2(MainForm project) { return Probe(project).mg2(project); }
+    public float ml3(MainForm project) { return Probe(project).mf3(project); }
+    public float mm3(MainForm project) { return Probe(project).mg3(project); }
 }

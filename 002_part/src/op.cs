@@ -101,8 +101,8 @@ public sealed class SelectionToolbar2 : UserControl
         {
             // A cell counts as inside only when both segment ends lie in the region. Segments that
             // cross the border are left unchanged.
-            if (region.Contains(cell.Segment.Start) && region.Contains(cell.Segment.End))
-                cell.Selected = !cell.Selected;
+            if (region.Contains(cell.GetPoint()) && region.Contains(cell.GetPoint()))
+                cell.IsSelected = !cell.IsSelected;
 
         });
         NodeMarkOverlay.SetActive(true);
@@ -188,11 +188,11 @@ public sealed class SelectionToolbar2 : UserControl
             {
                 // The select flag only decides which value is written. The containment test is the
                 // same in both branches.
-                if (region.Contains(cell.Segment.Start) && region.Contains(cell.Segment.End))
-                    cell.Selected = true;
+                if (region.Contains(cell.GetPoint()) && region.Contains(cell.GetPoint()))
+                    cell.IsSelected = true;
             }
-            else if (region.Contains(cell.Segment.Start) && region.Contains(cell.Segment.End))
-                cell.Selected = false;
+            else if (region.Contains(cell.GetPoint()) && region.Contains(cell.GetPoint()))
+                cell.IsSelected = false;
         });
         NodeMarkOverlay.SetActive(true);
         // The whole bulk change is saved as one undo state after the parallel loop has finished.
