@@ -50,7 +50,7 @@ internal sealed partial class ParallelRowRunner
         {
             lock (SyncLock)
             {
-                Model.Layers[RowIndex][column].tmo = 0;
+                Model.CurveGroups[RowIndex][column].Sample = 0;
             }
         }
     }

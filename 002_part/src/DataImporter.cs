@@ -45,7 +45,7 @@ internal sealed class DataImporter
         {
             selection = new List<List<bool>>();
 
-            Parallel.For(0, Document.Layers.Count, target => nm.fvw(target));
+            Parallel.For(0, Document.Layers.Count, target => SelectFlaggedSlots(target));
         }
         else
         {
@@ -58,6 +58,20 @@ internal sealed class DataImporter
 
         progressDialog = new ProgressDialog(title);
         progressDialog.ShowDialog(Document);
+    }
+
+    /// <summary>
+    /// Default selection of one layer: its first GetMultiplier() flags. The layers run in
+    /// parallel, so the entry is put at the layer's own index under a lock.
+    /// </summary>
+    static void SelectFlaggedSlots(int layer)
+    {
+        List<bool> slots = Document.Layers[layer].Flags.Take(Document.Layers[layer].GetMultiplier()).ToList();
+        lock (selection)
+        {
+            while (selection.Count <= layer) { selection.Add(null); }
+            selection[layer] = slots;
+        }
     }
 
     /// <summary>
@@ -155,7 +169,7 @@ internal sealed class DataImporter
                                     {
                                         if (Document.Toolbar.IsDetailPanelOpen)
                                         {
-                                            Document.GraphView.igk.Invoke((Action)delegate { nl.fcv(i); });
+                                            Document.GraphView.seriesTree.Invoke((Action)delegate { Document.GraphView.seriesTree.Nodes[i].ForeColor = System.Drawing.Color.Gray; });
                                         }
 
                                         break;
@@ -189,7 +203,7 @@ internal sealed class DataImporter
 
                 // The mean-only mode skips all derived curves; otherwise both the buffer 4 and
                 // buffer 13 columns get a damped mean, deviation bands and spectral series.
-                if (Document.ModelData.Kind != Statistics.position.Average)
+                if (Document.ModelData.Kind != ChartData.PlotMode.Zero)
                 {
                     List<float> frq = new List<float>();
                     List<float> hvs = new List<float>();
@@ -280,7 +294,7 @@ internal sealed class DataImporter
         {
             selection = new List<List<bool>>();
 
-            Parallel.For(0, Document.Layers.Count, target => nl.fcw(target));
+            Parallel.For(0, Document.Layers.Count, target => SelectFlaggedSlots(target));
         }
         else
         {

@@ -24,7 +24,7 @@ internal sealed class RowScanner
         }
     }
     /// <summary>
-    /// Sets tmo to 0 on every item of the layer at rowIndex. The lock serialises the writes, so the
+    /// Sets Sample to 0 on every curve of the layer at rowIndex. The lock serialises the writes, so the
     /// parallel loop gives no real concurrency for this body.
     /// </summary>
     public static void ProcessRow(int rowIndex)
@@ -35,7 +35,7 @@ internal sealed class RowScanner
             {
                 lock (LockObject)
                 {
-                    Model.Layers[rowIndex][i].tmo = 0;
+                    Model.CurveGroups[rowIndex][i].Sample = 0;
                 }
             }
         );

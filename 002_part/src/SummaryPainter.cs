@@ -21,9 +21,9 @@ internal sealed class SummaryPainter
         pevt.Graphics.DrawString("試験影響線:", new Font("MS Gothic", 8, FontStyle.Regular), (Brush)ChartViewModes.BlackBrush, 0, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
         SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
 
-        // This locates the chart series whose id matches the entry at the current start index. The
+        // This locates the chart series whose id matches that of the series titled with the label. The
         // Min and Max below read that series.
-        int index = SummaryPainter.CurrentModel.ChartSeries.FindIndex(x => x.Style.Index == SummaryPainter.CurrentModel.ChartSeries[SummaryPainter.CurrentModel.cdk.StartIndex].Style.Index);
+        int index = SummaryPainter.CurrentModel.ChartSeries.FindIndex(x => x.Style.Index == SummaryPainter.CurrentModel.ChartSeries[SummaryPainter.CurrentModel.ChartSeries.FindIndex(s => s.Style.Title == dpt.Name)].Style.Index);
         pevt.Graphics.DrawString("Min:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.MinX.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
         SummaryPainter.CurrentModel.PendingUpdates = SummaryPainter.CurrentModel.PendingUpdates + SummaryPainter.CurrentModel.DefaultPointSize;
         pevt.Graphics.DrawString("Max:" + SummaryPainter.CurrentModel.ChartSeries[index].Style.MaxX.ToString("G"), new Font("MS Gothic", 8, FontStyle.Regular), Brushes.Black, 10, SummaryPainter.CurrentModel.PendingUpdates, new StringFormat());
