@@ -898,6 +898,8 @@ public sealed partial class PointSetEditorForm : Form
         this.openFileDialog.FileName = ResourceStringCache.GetString(123354726);
         this.imageList.ImageStream = (ImageListStreamer)componentResourceManager.GetObject(ResourceStringCache.GetString(123394218));
         this.imageList.TransparentColor = Color.Transparent;
+        // The strip's images are missing art: blank placeholders keep the seven keys below.
+        while (this.imageList.Images.Count < 7) this.imageList.Images.Add(new Bitmap(16, 16));
         this.imageList.Images.SetKeyName(0, ResourceStringCache.GetString(123354632));
         this.imageList.Images.SetKeyName(1, ResourceStringCache.GetString(123354652));
         this.imageList.Images.SetKeyName(2, ResourceStringCache.GetString(123354683));
