@@ -173,7 +173,7 @@ public sealed partial class GraphViewControl : UserControl {
         } else {
             SecondaryGraph.GraphPane.Title.FontSpec.Size = SecondaryGraph.Width / 40;
         }
-        SecondaryGraph.GraphPane.Title.FontSpec.Size = PrimaryGraph.Width / 40;
+        if (PrimaryGraph.Width >= 40) SecondaryGraph.GraphPane.Title.FontSpec.Size = PrimaryGraph.Width / 40;
         SecondaryGraph.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123371830);
         SecondaryGraph.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123374146);
         SecondaryGraph.GraphPane.Y2Axis.IsVisible = false;
@@ -182,7 +182,7 @@ public sealed partial class GraphViewControl : UserControl {
         treeSplitter.SplitterDistance = 200;
         // The right panel is fixed at 200 pixels from the far edge. The panel is fixed in the
         // designer, so it keeps this width when the control is resized.
-        MainSplitter.SplitterDistance = MainSplitter.Width - 200;
+        MainSplitter.SplitterDistance = Math.Max(0, MainSplitter.Width - 200);
 
         // color1 is used for primary and loaded series, and color2 for secondary and created
         // series.
@@ -1822,7 +1822,7 @@ public sealed partial class GraphViewControl : UserControl {
         resources.ApplyResources(this.currentParticles_ListView, ResourceStringCache.GetString(123398121));
         this.currentParticles_ListView.CheckBoxes = true;
         this.currentParticles_ListView.Columns.AddRange(new ColumnHeader[] { this.currentColumnHeader });
-        this.currentParticles_ListView.Groups.AddRange(new ListViewGroup[] { ((ListViewGroup)(resources.GetObject(ResourceStringCache.GetString(123437286)))) });
+        this.currentParticles_ListView.Groups.AddRange(new ListViewGroup[] { ((ListViewGroup)(resources.GetObject(ResourceStringCache.GetString(123437286)))) ?? new ListViewGroup() });
         this.currentParticles_ListView.HeaderStyle = ColumnHeaderStyle.None;
         this.currentParticles_ListView.HideSelection = false;
         this.currentParticles_ListView.MultiSelect = false;
@@ -2021,7 +2021,7 @@ public sealed partial class GraphViewControl : UserControl {
         resources.ApplyResources(this.comparisonParticle_ListView, ResourceStringCache.GetString(123440641));
         this.comparisonParticle_ListView.CheckBoxes = true;
         this.comparisonParticle_ListView.Columns.AddRange(new ColumnHeader[] { this.comparisonColumnHeader });
-        this.comparisonParticle_ListView.Groups.AddRange(new ListViewGroup[] { ((ListViewGroup)(resources.GetObject(ResourceStringCache.GetString(123440661)))) });
+        this.comparisonParticle_ListView.Groups.AddRange(new ListViewGroup[] { ((ListViewGroup)(resources.GetObject(ResourceStringCache.GetString(123440661)))) ?? new ListViewGroup() });
         this.comparisonParticle_ListView.HeaderStyle = ColumnHeaderStyle.None;
         this.comparisonParticle_ListView.HideSelection = false;
         this.comparisonParticle_ListView.MultiSelect = false;
