@@ -465,6 +465,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         GeometryHelper.Owner = this;
         RecentFiles.Owner = this;
         Geometry.Owner = this;
+        OverlayRenderer.ActiveDocument = this;
+        ZoneOverlayRenderer.Document = this;
+        ModelPart.ActiveModel = this;
+        ViewFitter.ActiveWorkspace = this;
         PlotPainter.PlotForm = this;
         // Paint handlers are bound only after PlotPainter.PlotForm is set, so the handlers can
         // reach the form.

@@ -9,6 +9,31 @@ internal sealed class ScreenRenderer
     public ScreenRenderer(MainForm mainForm)
     {
         this.mainForm = mainForm;
+        mainForm.Canvas.Render += new GLView.GLCanvas2D.RenderHandler(this.DrawSections);
+    }
+
+    // A shown DXF series draws the sections of the file being imported in its colour, a shown
+    // polyline series the imported sections in their own colours.
+    private void DrawSections(object sender, GLView.Canvas2DRenderEventArgs e)
+    {
+        int tabIndex = this.mainForm.TabControl.SelectedIndex;
+        if (tabIndex < 0 || tabIndex >= this.mainForm.TabGroups.Count)
+        {
+            return;
+        }
+        foreach (Catalog series in this.mainForm.TabGroups[tabIndex])
+        {
+            if (series.IsDraw && (series.Style.Mode == ToolKind.DXF || series.Style.Mode == ToolKind.Polyline))
+            {
+                foreach (Shape shape in series.Style.Mode == ToolKind.DXF ? this.mainForm.LoadedSections : this.mainForm.ExtraSections)
+                {
+                    if (shape.IsVisible)
+                    {
+                        e.Graphics.DrawPolyline(shape.Points.ToArray(), GeometryHelper.ToWorld(shape.Width), series.Style.Mode == ToolKind.DXF ? series.Style.ColorStart : shape.LineColor, false);
+                    }
+                }
+            }
+        }
     }
 
     public void ShowPage(int tabIndex)
