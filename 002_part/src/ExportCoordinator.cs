@@ -12,7 +12,8 @@ internal sealed class ExportCoordinator
     /// </summary>
     public static void RunAllExports()
     {
-        System.Threading.Tasks.Parallel.Invoke(new Action[]
+        // One at a time: where the folder names (hidden texts) are empty, every step clears the same work folder.
+        System.Threading.Tasks.Parallel.Invoke(new ParallelOptions { MaxDegreeOfParallelism = 1 }, new Action[]
         {
                 () => SaveExtraSections(),
                 () => SavePointsBuffer(),

@@ -489,8 +489,8 @@ public sealed class ZipExtractor
         if (cancleerr == false)
         {
             ProgressDialog.Text = "The results loaded!";
-            StartupSequence.RunStartupSteps();
-            return;
+            // A file the steps can't read takes the failure path below, or the dialog would stay open.
+            try { StartupSequence.RunStartupSteps(); return; } catch (Exception) { cancleerr = true; }
         }
         ProgressDialog.Close();
 
