@@ -469,6 +469,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         ZoneOverlayRenderer.Document = this;
         ModelPart.ActiveModel = this;
         ViewFitter.ActiveWorkspace = this;
+        ForceDiagramOverlay.mainForm = this;
+        OverlayRenderer2.Context = this;
         PlotPainter.PlotForm = this;
         // Paint handlers are bound only after PlotPainter.PlotForm is set, so the handlers can
         // reach the form.

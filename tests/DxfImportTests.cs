@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Xunit;
+
+public class DxfImportTests
+{
+    [Fact]
+    public void LoaderTurnsTheDrawingIntoShapesWithBounds()
+    {
+        // model.dxf: a closed LWPOLYLINE 40 x 20 on OUTLINE and three LINEs (a triangle) on EDGES.
+        List<Shape> shapes = DxfLoader.LoadDxfEntities(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "model.dxf"), new List<string> { "OUTLINE", "EDGES" });
+        Assert.Equal(new[] { "EDGES", "EDGES", "EDGES", "OUTLINE" }, shapes.Select(s => s.GroupName).OrderBy(n => n));
+        Shape outline = shapes.Single(s => s.GroupName == "OUTLINE");
+        Assert.True(outline.IsClosed);
+        Assert.Equal(new[] { new PointF(0, 0), new PointF(40, 0), new PointF(40, 20), new PointF(0, 20), new PointF(0, 0) }, outline.Points);
+        Assert.Equal(800f, Math.Abs(outline.Area));
+        Assert.Contains(shapes, s => s.Points.SequenceEqual(new[] { new PointF(70, 0), new PointF(70, 15) }));
+        Assert.Equal(new PointF(0, 0), DxfLoader.MinPoint);
+        Assert.Equal(new PointF(70, 20), DxfLoader.MaxPoint);
+        Assert.Empty(DxfLoader.LoadDxfEntities(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "model.dxf"), new List<string> { "OTHER" }));
+    }
+
+    [Fact]
+    public void SavedProjectIsTheWorkFolderZippedAndEncrypted()
+    {
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".corecad"), plain = file + ".zip";
+        MainForm form = new MainForm();
+        try
+        {
+            form.Show();
+            Paths.SetProjectFile(file);
+            form.SaveProject(null, null);
+            FileCrypto.DecryptAesFile(file, plain);
+            string archive = Encoding.ASCII.GetString(File.ReadAllBytes(plain));
+            Assert.StartsWith("PK", archive);
+            string[] names = Directory.GetFiles(Paths.GetWorkFolder()).Select(Path.GetFileName).ToArray();
+            Assert.NotEmpty(names);
+            Assert.All(names, name => Assert.Contains(name, archive));
+            Assert.Equal(file, Paths.GetProjectFile());
+        }
+        finally
+        {
+            form.IsExitConfirmed = true;
+            form.Close();
+            File.Delete(file);
+            File.Delete(plain);
+        }
+    }
+}
