@@ -6,6 +6,9 @@ using System.Linq;
 using System.Text;
 using Xunit;
 
+// libgdiplus measures text through pango, which crashes when forms are made on two threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class DxfImportTests
 {
     [Fact]
