@@ -173,7 +173,7 @@ public sealed partial class GraphViewControl : UserControl {
         } else {
             SecondaryGraph.GraphPane.Title.FontSpec.Size = SecondaryGraph.Width / 40;
         }
-        SecondaryGraph.GraphPane.Title.FontSpec.Size = PrimaryGraph.Width / 40;
+        SecondaryGraph.GraphPane.Title.FontSpec.Size = PrimaryGraph.GraphPane.Title.FontSpec.Size;
         SecondaryGraph.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123371830);
         SecondaryGraph.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123374146);
         SecondaryGraph.GraphPane.Y2Axis.IsVisible = false;
@@ -1665,6 +1665,7 @@ public sealed partial class GraphViewControl : UserControl {
         // MainSplitter
         //
         resources.ApplyResources(this.MainSplitter, ResourceStringCache.GetString(123437132));
+        this.MainSplitter.Dock = DockStyle.Fill;
         this.MainSplitter.BackColor = SystemColors.Control;
         this.MainSplitter.FixedPanel = FixedPanel.Panel2;
         this.MainSplitter.Name = ResourceStringCache.GetString(123437132);
@@ -1822,7 +1823,7 @@ public sealed partial class GraphViewControl : UserControl {
         resources.ApplyResources(this.currentParticles_ListView, ResourceStringCache.GetString(123398121));
         this.currentParticles_ListView.CheckBoxes = true;
         this.currentParticles_ListView.Columns.AddRange(new ColumnHeader[] { this.currentColumnHeader });
-        this.currentParticles_ListView.Groups.AddRange(new ListViewGroup[] { ((ListViewGroup)(resources.GetObject(ResourceStringCache.GetString(123437286)))) });
+        this.currentParticles_ListView.Groups.AddRange(new ListViewGroup[] { ((ListViewGroup)(resources.GetObject(ResourceStringCache.GetString(123437286))) ?? new ListViewGroup()) });
         this.currentParticles_ListView.HeaderStyle = ColumnHeaderStyle.None;
         this.currentParticles_ListView.HideSelection = false;
         this.currentParticles_ListView.MultiSelect = false;
@@ -2021,7 +2022,7 @@ public sealed partial class GraphViewControl : UserControl {
         resources.ApplyResources(this.comparisonParticle_ListView, ResourceStringCache.GetString(123440641));
         this.comparisonParticle_ListView.CheckBoxes = true;
         this.comparisonParticle_ListView.Columns.AddRange(new ColumnHeader[] { this.comparisonColumnHeader });
-        this.comparisonParticle_ListView.Groups.AddRange(new ListViewGroup[] { ((ListViewGroup)(resources.GetObject(ResourceStringCache.GetString(123440661)))) });
+        this.comparisonParticle_ListView.Groups.AddRange(new ListViewGroup[] { ((ListViewGroup)(resources.GetObject(ResourceStringCache.GetString(123440661))) ?? new ListViewGroup()) });
         this.comparisonParticle_ListView.HeaderStyle = ColumnHeaderStyle.None;
         this.comparisonParticle_ListView.HideSelection = false;
         this.comparisonParticle_ListView.MultiSelect = false;

@@ -299,6 +299,17 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         NodeHighlighter.Owner = this;
         PointOverlay.Owner = this;
         CirclePreview.Owner = this;
+        ModelPart.ActiveModel = this;
+        ViewFitter.ActiveWorkspace = this;
+        CursorOverlay.Canvas = this;
+        OverlayRenderer.ActiveDocument = this;
+        ZoneOverlayRenderer.Document = this;
+        RenderOverlay.Owner = this;
+        NodeMarkOverlay.editor = this;
+        DistanceMeasure.Host = this;
+        MarkerOverlay.appContext = this;
+        ForceDiagramOverlay.mainForm = this;
+        OverlayRenderer2.Context = this;
         int factor = 2;
         int scale = 5;
         // Integer arithmetic runs left to right: (2 + 5) * 8 = 56, / 2 = 28, * 5 = 140, * 5 = 700,
