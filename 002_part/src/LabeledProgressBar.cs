@@ -52,14 +52,14 @@ public class LabeledProgressBar : ProgressBar
 
         // Initialization
         g = e.Graphics;
-        ProgressBarRenderer.DrawHorizontalBar(g, rec); // Draw the progressbar background - the box
+        if (ProgressBarRenderer.IsSupported) ProgressBarRenderer.DrawHorizontalBar(g, rec); // Draw the progressbar background - the box
 
         if (Value > 0)
         {
             // The fill width scales with Value / Maximum and assumes Minimum is 0; for example
             // Value 30, Maximum 120 and width 200 give 50 pixels.
             Rectangle rect = new Rectangle(rec.X, rec.Y, (int)Math.Round(((float)Value / Maximum) * rec.Width), rec.Height);
-            ProgressBarRenderer.DrawHorizontalChunks(g, rect); // Draw the progressbar
+            if (ProgressBarRenderer.IsSupported) ProgressBarRenderer.DrawHorizontalChunks(g, rect); // Draw the progressbar
 
             // Performs the fill of the progressbar
             SolidBrush brush = new SolidBrush(jz_progressBarColor);

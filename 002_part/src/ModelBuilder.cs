@@ -9,6 +9,13 @@ internal sealed class ModelBuilder {
     /// first corner's side.
     /// </summary>
     public static void cua(ChartData data) {
+        // The callers size the layer and row arrays but leave them empty: each layer gets an empty
+        // element list and each row one fresh node per column first.
+        for (int i = 0; i < data.Width; i++) { data.NodesByLayer[i] = data.NodesByLayer[i] ?? new System.Collections.Generic.List<Element>(); data.NodesByGroup[i] = data.NodesByGroup[i] ?? new System.Collections.Generic.List<Element>(); }
+        for (int l = 0; l < data.Height; l++) {
+            data.EdgesByLayer[l] = data.EdgesByLayer[l] ?? new System.Collections.Generic.List<Cell>();
+            while (data.EdgesByLayer[l].Count < data.LeftMargin) { Cell cell = new Cell(); cell.ler(); data.EdgesByLayer[l].Add(cell); }
+        }
         for (int j = 0; j < data.RightMargin; j++) {
             for (int k = 0; k < data.TopMargin; k++) {
                 GridNode a = data.Markers[j][k], b = data.Markers[j][k + 1], c = data.Markers[j + 1][k + 1], d = data.Markers[j + 1][k];
