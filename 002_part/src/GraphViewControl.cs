@@ -1665,6 +1665,7 @@ public sealed partial class GraphViewControl : UserControl {
         // MainSplitter
         //
         resources.ApplyResources(this.MainSplitter, ResourceStringCache.GetString(123437132));
+        this.MainSplitter.Dock = DockStyle.Fill;
         this.MainSplitter.BackColor = SystemColors.Control;
         this.MainSplitter.FixedPanel = FixedPanel.Panel2;
         this.MainSplitter.Name = ResourceStringCache.GetString(123437132);
