@@ -110,13 +110,13 @@ namespace GLView {
 			}
 		}
 		/// <summary>
-		/// Quads of four node indices each into the flat x,y node list, filled in one colour.
+		/// Outlines of quads of four node indices each into the flat x,y node list, in one colour.
 		/// </summary>
 		public void DrawNodeQuad(List<int> indices, List<float> nodes, Color color) {
 			for (int q = 0; q + 3 < indices.Count; q += 4) {
 				PointF[] quad = NodeQuad(indices, nodes, q, nodes.Count / 2);
 				if (quad != null) {
-					FillPolygon(quad, color);
+					DrawPolygon(quad, 0f, color);
 				}
 			}
 		}
@@ -137,11 +137,11 @@ namespace GLView {
 			}
 		}
 		/// <summary>
-		/// Quads given by eight floats each (four x,y corners), filled in one colour.
+		/// Outlines of quads given by eight floats each (four x,y corners), in one colour.
 		/// </summary>
 		public void DrawNodeVirtualQuad(List<float> corners, Color color) {
 			for (int i = 0; i + 7 < corners.Count; i += 8) {
-				FillPolygon(CornerQuad(corners, i), color);
+				DrawPolygon(CornerQuad(corners, i), 0f, color);
 			}
 		}
 		/// <summary>

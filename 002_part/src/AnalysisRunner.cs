@@ -86,6 +86,8 @@ public sealed class AnalysisRunner
             mainForm.Renderer.ShowPage(0);
         }
         SegmentBuilder.BuildSegments();
+        mainForm.StepIndices = MeshBuilder.BuildIndexAndCoords();
+        mainForm.YValues = MeshBuilder.BuildMarkedPointCoords();
         progressDialog.Close();
         mainForm.Canvas.Invalidate();
         mainForm.InfoPanel.canvasBox.Invalidate();

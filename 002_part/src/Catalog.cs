@@ -16,7 +16,6 @@ public sealed class Catalog
     public SelectionTarget Target;
     public GraphPaneState PaneState = new GraphPaneState();
     public Catalog.SectionValues Section = new Catalog.SectionValues();
-    public int ZoneIndex;
 
     private static List<Catalog.LayerEntry> CreateLabels()
     {

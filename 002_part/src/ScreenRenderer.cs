@@ -50,6 +50,28 @@ internal sealed class ScreenRenderer
         }
         else
         {
+            // Each layer renderer adds its Render handler and its shown layer again, so the old ones
+            // are taken off first.
+            this.mainForm.ChartSeries = new System.Collections.Generic.List<Catalog>();
+            OverlayRenderer.DisableRender(); ForceDiagramOverlay.HideLoads(); ZoneOverlayRenderer.Disable(); ZoneOverlay.HideZone(); VirtualQuadOverlay.DisableOverlay(); OverlayRenderer2.Disable();
+            OverlayRenderer3.DisableOverlay(); OverlayRenderer6.DisableOverlay(); ArrowOverlay.Disable(); ArrowOverlay2.DisableRendering(); FillLayerRenderer.DisableRender();
+            foreach (Catalog layer in this.mainForm.TabGroups[tabIndex])
+            {
+                switch (layer.Style.Mode)
+                {
+                    case ToolKind.Model: OverlayRenderer.ApplySettings(layer); break;
+                    case ToolKind.Grid: case ToolKind.Distortion: ForceDiagramOverlay.ShowLoadCase(layer); break;
+                    case ToolKind.Region: ZoneOverlayRenderer.UpdateZones(layer); break;
+                    case ToolKind.zoneSelectd: ZoneOverlay.ApplyZone(layer); break;
+                    case ToolKind.GridVirtual: VirtualQuadOverlay.ApplyTile(layer); break;
+                    case ToolKind.Boundary: OverlayRenderer2.ApplyOptions(layer); break;
+                    case ToolKind.SliceLine: OverlayRenderer3.LoadSettings(layer); break;
+                    case ToolKind.Output: OverlayRenderer6.Configure(layer); break;
+                    case ToolKind.VectorDis: ArrowOverlay.Configure(layer); break;
+                    case ToolKind.VectorVel: ArrowOverlay2.EnqueueArrow(layer); break;
+                    default: if (layer.Target == SelectionTarget.Node && layer.Style.FillStyle == SeriesStyle.FillKind.Solid) FillLayerRenderer.ApplySettings(layer); break;
+                }
+            }
             this.mainForm.Canvas.Invalidate();
         }
     }

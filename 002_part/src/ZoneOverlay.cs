@@ -28,8 +28,8 @@ internal sealed class ZoneOverlay
         // Render is subscribed even when the zone is unchecked; RenderZone then draws nothing
         // until ZoneVisible is true.
         ZoneVisible = FramesList.IsDraw;
-        ZoneId = FramesList.ZoneIndex;
-        ZoneIndices = MeshBuilder.BuildRangeColorData(FramesList.ZoneIndex);
+        ZoneId = FramesList.Style.Samples;
+        ZoneIndices = MeshBuilder.BuildRangeColorData(FramesList.Style.Samples);
         // Each call adds one more handler without removing earlier ones, and HideZone removes only
         // one, so repeated calls stack draws.
         Workspace.Canvas.Render += RenderZone;

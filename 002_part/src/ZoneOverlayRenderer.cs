@@ -20,7 +20,7 @@ internal sealed class ZoneOverlayRenderer
     {
         // Zone indices are rebuilt on every call, even when the enabled flag does not change, so a
         // new zone selection is picked up by the next render.
-        ZoneIndices = MeshBuilder.BuildUniformColorData(window.ZoneIndex);
+        ZoneIndices = MeshBuilder.BuildUniformColorData(window.Style.Samples);
         // The render handler is attached only on a change to enabled; a change to disabled just
         // clears the flag, and drawZones then skips drawing.
         if (window.IsDraw != IsOverlayEnabled)
