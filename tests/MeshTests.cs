@@ -28,6 +28,9 @@ public class MeshTests
         Assert.Equal(columns * rows, form.ModelData.Nodes.Count);
         Assert.Equal((columns + 1) * (rows + 1), form.ModelData.Edges.Count);
         Assert.All(form.ModelData.Nodes, element => Assert.Equal(4, element.GetNodes().Distinct().Count()));
+        // The canvas draws the model and its mesh from one index quad per element.
+        Assert.Equal(4 * form.ModelData.Nodes.Count, form.StepIndices.Count);
+        Assert.True(form.ChartSeries.Any(s => s.Style.Mode == ToolKind.Model) && form.ChartSeries.Any(s => s.Style.Mode == ToolKind.Grid));
         form.IsExitConfirmed = true;
         form.Close();
     }
