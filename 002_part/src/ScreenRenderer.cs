@@ -1,6 +1,7 @@
 /// <summary>
 /// Shows the page of a tab in the main window: a tab whose first catalog is a chart shows the chart
-/// control with that catalog's pane, every other tab (the model page included) shows the canvas.
+/// control with that catalog's pane, every other tab (the model page included) shows the canvas
+/// and hands each of its display layers to the canvas renderer of the layer's kind.
 /// </summary>
 internal sealed class ScreenRenderer
 {
