@@ -56,7 +56,7 @@ internal sealed class ScreenRenderer
             this.mainForm.ChartSeries = new System.Collections.Generic.List<Catalog>();
             OverlayRenderer.DisableRender(); ForceDiagramOverlay.HideLoads(); ZoneOverlayRenderer.Disable(); ZoneOverlay.HideZone(); VirtualQuadOverlay.DisableOverlay(); OverlayRenderer2.Disable();
             OverlayRenderer3.DisableOverlay(); OverlayRenderer6.DisableOverlay(); ArrowOverlay.Disable(); ArrowOverlay2.DisableRendering(); FillLayerRenderer.DisableRender();
-            foreach (Catalog layer in this.mainForm.TabGroups[tabIndex])
+            foreach (Catalog layer in tabIndex < 0 ? new System.Collections.Generic.List<Catalog>() : this.mainForm.TabGroups[tabIndex])
             {
                 switch (layer.Style.Mode)
                 {
