@@ -42,9 +42,9 @@ internal sealed class ScreenRenderer
         bool isChart = tabIndex > 0 && tabIndex < this.mainForm.TabGroups.Count && this.mainForm.TabGroups[tabIndex].Count > 0 && this.mainForm.TabGroups[tabIndex][0].Target == SelectionTarget.Chart;
         this.mainForm.ChartControl.Visible = isChart;
         this.mainForm.Canvas.Visible = !isChart;
+        if (tabIndex >= 0) this.mainForm.ActivePane = this.mainForm.TabGroups[tabIndex][0].PaneState;
         if (isChart)
         {
-            this.mainForm.ActivePane = this.mainForm.TabGroups[tabIndex][0].PaneState;
             GraphPaneState.Restore(this.mainForm.ActivePane, this.mainForm.ChartControl);
             this.mainForm.ChartControl.AxisChange();
             this.mainForm.ChartControl.Invalidate();

@@ -393,6 +393,8 @@ internal sealed partial class SessionManager
 
         MainForm.StatusCoordinatesLabel.Text = "Surfaces: " + MainForm.ModelData.Nodes.Count();
         MainForm.StatusModeLabel.Text = "Points: " + MainForm.ModelData.Edges.Count();
+        MainForm.StepIndices = MeshBuilder.BuildIndexAndCoords();
+        MainForm.YValues = MeshBuilder.BuildMarkedPointCoords();
         MainForm.Renderer.ShowPage(0);
         // Closing the dialog returns control from the blocking ShowDialog call in the method that
         // started the load.

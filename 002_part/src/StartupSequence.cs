@@ -35,6 +35,8 @@ internal sealed class StartupSequence
         Project.ModelData.PendingEdges = Project.ModelData.PendingEdges.OrderBy(t => t.Number).ToList();
 
         SegmentBuilder.BuildSegments();
+        Project.StepIndices = MeshBuilder.BuildIndexAndCoords();
+        Project.YValues = MeshBuilder.BuildMarkedPointCoords();
         ViewFitter.FitViewToData();
         DrawingExporter.bxr(Project);
 
