@@ -1645,13 +1645,13 @@ public sealed class ExportDialog : Form
                 filterIndex = saveFileDialog.FilterIndex;
 
                 // Save 
-                if (mainForm.GraphView.xModeItem.Checked)
+                if (mainForm.GraphView?.xModeItem.Checked == true)
                     ExportStatistics(saveFileDialog.FileName);
                 // Both exports can run on one save. They write the same summary and all-strips
                 // file names, so when both are enabled the sample-value files replace the
                 // statistics files of those two names. Only the per-strip files differ ("strip"
                 // against "unitforce").
-                if (mainForm.GraphView.yModeItem.Checked)
+                if (mainForm.GraphView?.yModeItem.Checked == true)
                     ExportSampleValues(saveFileDialog.FileName);
             }
             else
