@@ -73,12 +73,13 @@ public sealed class AnalysisRunner
 
     private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-        // The first run switches to Entity mode; later runs only reset visibility and reselect tab
-        // 0.
+        // The first run switches to Entity mode; every run resets visibility, which adds the
+        // whole-mesh view preset that region selection reads; later runs also reselect tab 0.
         if (mainForm.CurrentDisplayMode != MainForm.DisplayMode.Entity)
         {
             BackgroundJobs.Run(BackgroundJobs.WorkMode.Entity);
             mainForm.CurrentDisplayMode = MainForm.DisplayMode.Entity;
+            DisplayPresets.ApplyDefaultVisibility(mainForm);
         }
         else
         {

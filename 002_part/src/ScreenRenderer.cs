@@ -1,6 +1,7 @@
 /// <summary>
-/// Shows the page of a tab in the main window: a tab whose first catalog is a chart shows the chart
-/// control with that catalog's pane, every other tab (the model page included) shows the canvas
+/// Shows the page of a tab in the main window. The tab's first catalog gives the active pane (the
+/// legend reads it on canvas pages too); a tab whose first catalog is a chart shows the chart
+/// control with that pane, every other tab (the model page included) shows the canvas
 /// and hands each of its display layers to the canvas renderer of the layer's kind.
 /// </summary>
 internal sealed class ScreenRenderer
@@ -42,9 +43,9 @@ internal sealed class ScreenRenderer
         bool isChart = tabIndex > 0 && tabIndex < this.mainForm.TabGroups.Count && this.mainForm.TabGroups[tabIndex].Count > 0 && this.mainForm.TabGroups[tabIndex][0].Target == SelectionTarget.Chart;
         this.mainForm.ChartControl.Visible = isChart;
         this.mainForm.Canvas.Visible = !isChart;
+        this.mainForm.ActivePane = this.mainForm.TabGroups[tabIndex][0].PaneState;
         if (isChart)
         {
-            this.mainForm.ActivePane = this.mainForm.TabGroups[tabIndex][0].PaneState;
             GraphPaneState.Restore(this.mainForm.ActivePane, this.mainForm.ChartControl);
             this.mainForm.ChartControl.AxisChange();
             this.mainForm.ChartControl.Invalidate();
