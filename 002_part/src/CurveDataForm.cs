@@ -183,7 +183,6 @@ public sealed class CurveDataForm : Form
         this.dataGrid.RowTemplate.Height = 20;
         this.dataGrid.RowTemplate.Resizable = DataGridViewTriState.False;
         this.dataGrid.ScrollBars = ScrollBars.Vertical;
-        this.dataGrid.SelectionMode = DataGridViewSelectionMode.ColumnHeaderSelect;
         this.dataGrid.Size = new Size(154, 421);
         this.dataGrid.TabIndex = 45;
         this.dataGrid.KeyPress += new KeyPressEventHandler(this.dataGrid_KeyPress);
@@ -214,6 +213,7 @@ public sealed class CurveDataForm : Form
         this.column_y.ReadOnly = true;
         this.column_y.Resizable = DataGridViewTriState.False;
         this.column_y.SortMode = DataGridViewColumnSortMode.NotSortable;
+        this.dataGrid.SelectionMode = DataGridViewSelectionMode.ColumnHeaderSelect;
         // 
         // contextMenu
         // 
