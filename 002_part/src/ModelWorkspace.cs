@@ -468,11 +468,11 @@ public sealed class ModelWorkspace : UserControl
             this.BlockTabControl.Enabled = false;
             Context.TabControl.SelectedIndex = 0;
             Context.GraphView.Dock = DockStyle.Fill;
-            // Gives the upper pane 60% of the splitter height. For example, a height of 500 gives
-            // a distance of 300.
-            Context.SplitterLower.SplitterDistance = Context.SplitterLower.Height * 6 / 10;
             Context.SplitterLower.Panel2.Controls.Add(Context.GraphView);
             Context.SplitterLower.Panel2Collapsed = false;
+            // Gives the upper pane 60% of the splitter height, once the pane is shown (Mono keeps no
+            // distance set on a collapsed pane). For example, a height of 500 gives a distance of 300.
+            Context.SplitterLower.SplitterDistance = Context.SplitterLower.Height * 6 / 10;
         }
         else
         {
@@ -521,8 +521,8 @@ public sealed class ModelWorkspace : UserControl
             Context.History.Dock = DockStyle.Fill;
             Context.SplitterLower.Panel2.Controls.Add(Context.History);
             Context.SplitterLower.Panel2Collapsed = false;
-            // Here the splitter distance is set after the pane is shown, whereas the detail panel
-            // sets it before. Either way the result is 60% of the height.
+            // As in the detail panel, the splitter distance is set after the pane is shown: 60% of
+            // the height.
             Context.SplitterLower.SplitterDistance = Context.SplitterLower.Height * 6 / 10;
         }
         else
