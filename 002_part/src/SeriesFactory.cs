@@ -592,6 +592,7 @@ internal sealed class SeriesFactory
     {
         Catalog catalog = new Catalog();
         catalog.PaneState.Template = ta.Template;
+        catalog.Style.Title = name;
         catalog.IsDraw = isDraw;
         catalog.PaneState = ta;
         // Chart layers are marked with the Chart target so they are kept apart from node and zone
