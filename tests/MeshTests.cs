@@ -5,25 +5,36 @@ using Xunit;
 
 public class MeshTests
 {
-    [Fact]
-    public void NewModelWithTheDialogsDefaultsHoldsItsGridOfNodesAndElements()
+    /// <summary>
+    /// Shows the main window and makes a new model, pressing OK in the new-model dialog as soon as
+    /// it is shown; gives the grid the dialog asked for.
+    /// </summary>
+    private static MainForm NewModel(out int columns, out int rows)
     {
         MainForm form = new MainForm();
         form.Show();
         Application.DoEvents();
-        int columns = 0, rows = 0;
-        // Presses OK in the new-model dialog as soon as it is shown, noting the grid it asks for.
+        int c = 0, r = 0;
         Timer ok = new Timer { Interval = 200 };
         ok.Tick += (s, e) => Application.OpenForms.OfType<GridSettingsForm>().Where(f => f.Tag == null).ToList().ForEach(f =>
         {
             f.Tag = ok;
-            columns = (int)f.ColumnCountInput.Value;
-            rows = (int)f.RowCountInput.Value;
+            c = (int)f.ColumnCountInput.Value;
+            r = (int)f.RowCountInput.Value;
             ((Button)typeof(GridSettingsForm).GetField("OkButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
         });
         ok.Start();
         form.Toolbar.OnNewModelClick(null, null);
         ok.Stop();
+        columns = c;
+        rows = r;
+        return form;
+    }
+
+    [Fact]
+    public void NewModelWithTheDialogsDefaultsHoldsItsGridOfNodesAndElements()
+    {
+        MainForm form = NewModel(out int columns, out int rows);
         Assert.True(columns > 0 && rows > 0);
         Assert.Equal(columns * rows, form.ModelData.Nodes.Count);
         Assert.Equal((columns + 1) * (rows + 1), form.ModelData.Edges.Count);
@@ -31,6 +42,24 @@ public class MeshTests
         // The canvas draws the model and its mesh from one index quad per element.
         Assert.Equal(4 * form.ModelData.Nodes.Count, form.StepIndices.Count);
         Assert.True(form.ChartSeries.Any(s => s.Style.Mode == ToolKind.Model) && form.ChartSeries.Any(s => s.Style.Mode == ToolKind.Grid));
+        form.IsExitConfirmed = true;
+        form.Close();
+    }
+
+    [Fact]
+    public void ARubberBandOnANewModelFiltersTheRegion()
+    {
+        MainForm form = NewModel(out _, out _);
+        // The whole-mesh view preset the region selection reads is there from the first model on.
+        Assert.Single(form.ViewPresets);
+        form.SelectionToggleLabel.PerformClick();
+        Control canvas = form.Canvas;
+        foreach (string step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+        {
+            int at = step == "OnMouseDown" ? 10 : 60;
+            canvas.GetType().GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at, at, 0) });
+        }
+        Assert.True(form.IsRegionFiltered);
         form.IsExitConfirmed = true;
         form.Close();
     }
