@@ -63,4 +63,22 @@ public class MeshTests
         form.IsExitConfirmed = true;
         form.Close();
     }
+
+    [Fact]
+    public void TheItemUnderTheCursorIsTheNearestNodeAndTheElementHoldingIt()
+    {
+        MainForm form = NewModel(out _, out _);
+        Cell node = form.ModelData.Edges[form.ModelData.Edges.Count / 2];
+        form.CursorWorldPoint = new System.Drawing.PointF(node.X + 0.05f, node.Y + 0.05f);
+        ActiveSelection.Reset();
+        Assert.Same(node, ActiveSelection.Current);
+        Assert.Contains(node, ActiveSelection.CurrentElement.GetNodes());
+        // Far from every node nothing is picked, while the element under the cursor still is.
+        Element element = ActiveSelection.CurrentElement;
+        form.CursorWorldPoint = element.GetNodes().Take(4).Aggregate(new System.Drawing.PointF(), (c, n) => new System.Drawing.PointF(c.X + n.X / 4, c.Y + n.Y / 4));
+        Assert.Null(ActiveSelection.Current);
+        Assert.Same(element, ActiveSelection.CurrentElement);
+        form.IsExitConfirmed = true;
+        form.Close();
+    }
 }
