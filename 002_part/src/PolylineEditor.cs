@@ -182,6 +182,7 @@ internal sealed partial class PolylineEditor
         if (e.Button == MouseButtons.Left)
         {
             pointsSnapshot = ActiveDocument.PointsBuffer.Distinct().ToList();
+            SelectedIndex = -1;
             // Band half-width is half the handle width, so segments are as easy to hit as points.
             float handleWidth = GeometryHelper.ToSize(DrawingDefaults.DefaultMargin).Width / 1f;
             for (int i = 0; i < ActiveDocument.PointsBuffer.Count - 1; i++)
@@ -216,8 +217,7 @@ internal sealed partial class PolylineEditor
                     break;
                 }
                 // Reset on each missed segment, so SelectedIndex stays -1 unless a later segment
-                // is hit; with fewer than two points the loop never runs and it keeps its old
-                // value.
+                // is hit.
                 SelectedIndex = -1;
             }
         }
