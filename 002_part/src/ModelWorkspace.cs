@@ -238,7 +238,7 @@ public sealed class ModelWorkspace : UserControl
             Context.CurrentEditMode = MainForm.EditMode.Grid;
             // The pan tool state is reset both before its menu is attached and again at the end.
             // The second reset clears anything the redraw or view reset left behind.
-            Context.PanToolState.ResetSelection();
+            Context.PanToolState.RebuildColorMenu();
             Context.Canvas.ContextMenuStrip = Context.PanToolState.ColorMenu;
             PolygonSelector.Deactivate();
             if (Context.IsRegionFiltered)
@@ -259,7 +259,7 @@ public sealed class ModelWorkspace : UserControl
             Context.Renderer.ShowPage(0);
             ChartViewModes.ResetView(Context.PanToolState);
             Context.PolylineModeItem.Checked = false;
-            Context.PanToolState.ResetSelection();
+            Context.PanToolState.RebuildColorMenu();
         } // End if
     }
 
