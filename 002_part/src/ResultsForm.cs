@@ -185,7 +185,6 @@ public sealed class ResultsForm : System.Windows.Forms.Form
 		this.ResultGrid.RowTemplate.Height = 20;
 		this.ResultGrid.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
 		this.ResultGrid.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-		this.ResultGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
 		this.ResultGrid.Size = new System.Drawing.Size(345, 320);
 		this.ResultGrid.TabIndex = 46;
 		this.parameterColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
@@ -214,6 +213,7 @@ public sealed class ResultsForm : System.Windows.Forms.Form
 		this.yColumn.ReadOnly = true;
 		this.yColumn.Resizable = System.Windows.Forms.DataGridViewTriState.False;
 		this.yColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+		this.ResultGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
 		this.closeButton.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 		this.closeButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 		this.closeButton.Location = new System.Drawing.Point(140, 351);

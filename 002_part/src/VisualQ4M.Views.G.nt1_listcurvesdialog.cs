@@ -176,7 +176,6 @@ public sealed class ValueTableForm : Form
         this.ValueGrid.RowTemplate.Height = 20;
         this.ValueGrid.RowTemplate.Resizable = DataGridViewTriState.False;
         this.ValueGrid.ScrollBars = ScrollBars.Vertical;
-        this.ValueGrid.SelectionMode = DataGridViewSelectionMode.ColumnHeaderSelect;
         this.ValueGrid.Size = new Size(0x9a, 0x1a5);
         this.ValueGrid.TabIndex = 0x2d;
         this.ValueGrid.KeyPress += new KeyPressEventHandler(this.ValueGrid_KeyPress);
@@ -201,6 +200,7 @@ public sealed class ValueTableForm : Form
         this.yColumn.ReadOnly = true;
         this.yColumn.Resizable = DataGridViewTriState.False;
         this.yColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+        this.ValueGrid.SelectionMode = DataGridViewSelectionMode.ColumnHeaderSelect;
         this.gridContextMenu.Items.AddRange(new ToolStripItem[] { this.copyMenuItem, this.exportMenuItem });
         this.gridContextMenu.Name = ResourceStringCache.GetString(123372757);
         this.gridContextMenu.Size = new Size(0x99, 0x30);
