@@ -385,11 +385,11 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && PlotForm.ActivePane.Index < PlotForm.ModelData.PendingEdges.Count)
         {
             // The title is built from a one-based record number and the name of the selected
-            // record. With Index 0 the title shows 1. Index must be a valid position in PendingEdges,
-            // because this block has no catch.
+            // record. With Index 0 the title shows 1. Having no catch, the block is skipped while Index is
+            // no position in PendingEdges (no output points picked), as the blocks below skip theirs.
             string inTitle = ResourceStringCache.GetString(123442015) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Number + ResourceStringCache.GetString(123378941);
             string xVariableName = ResourceStringCache.GetString(123442043);
             if (PlotForm.ActivePane.Template == ToolKind.zgInputYPS)
