@@ -300,7 +300,7 @@ internal sealed class ArrowOverlay2
                         // Stored as ten comma-joined numbers in this order: tail, tip, head base,
                         // wing 1, wing 2, each as x,y. They use the default float formatting of
                         // the current culture.
-                        Project.ElementTable[i][jj] = P2.X + "," + P2.Y + "," + P1.X + "," + P1.Y + "," + P5.X + "," + P5.Y + "," + P3T.X + "," + P3T.Y + "," + P4T.X + "," + P4T.Y;
+                        Project.ElementTable[i][jj] = P2.X + "|" + P2.Y + "|" + P1.X + "|" + P1.Y + "|" + P5.X + "|" + P5.Y + "|" + P3T.X + "|" + P3T.Y + "|" + P4T.X + "|" + P4T.Y;
                     }
                 }
             }
