@@ -44,6 +44,7 @@ internal sealed class BatchRunner {
             ele.Canvas.MouseSelect += OnMouseSelect;
         } else {
             ele.Canvas.MouseDown += OnMouseDown;
+            if (kind == jg.Region) PolygonOverlay.ShowPolygon(ele.SelectionPoints);
         }
     }
 
@@ -53,6 +54,7 @@ internal sealed class BatchRunner {
     public static void elo() {
         ele.Canvas.MouseDown -= OnMouseDown;
         ele.Canvas.MouseSelect -= OnMouseSelect;
+        PolygonOverlay.HidePolygon();
         if (armed == jg.Rectangle) {
             ele.Canvas.SelectionMode = GLCanvas2D.SelectMode.None;
         }

@@ -56,7 +56,7 @@ internal sealed class ScreenRenderer
             // are taken off first.
             this.mainForm.ChartSeries = new System.Collections.Generic.List<Catalog>();
             OverlayRenderer.DisableRender(); ForceDiagramOverlay.HideLoads(); ZoneOverlayRenderer.Disable(); ZoneOverlay.HideZone(); VirtualQuadOverlay.DisableOverlay(); OverlayRenderer2.Disable();
-            OverlayRenderer3.DisableOverlay(); OverlayRenderer6.DisableOverlay(); ArrowOverlay.Disable(); ArrowOverlay2.DisableRendering(); FillLayerRenderer.DisableRender();
+            OverlayRenderer3.DisableOverlay(); OverlayRenderer6.DisableOverlay(); ArrowOverlay.Disable(); ArrowOverlay2.DisableRendering(); FillLayerRenderer.DisableRender(); NodeMarkOverlay.DisableRender(); PolygonOverlay2.Disable();
             foreach (Catalog layer in tabIndex < 0 ? new System.Collections.Generic.List<Catalog>() : this.mainForm.TabGroups[tabIndex])
             {
                 switch (layer.Style.Mode)
@@ -71,6 +71,8 @@ internal sealed class ScreenRenderer
                     case ToolKind.Output: OverlayRenderer6.Configure(layer); break;
                     case ToolKind.VectorDis: ArrowOverlay.Configure(layer); break;
                     case ToolKind.VectorVel: ArrowOverlay2.EnqueueArrow(layer); break;
+                    case ToolKind.Mark: NodeMarkOverlay.SetActive(layer.IsDraw); break;
+                    case ToolKind.WaterTable: PolygonOverlay2.Enable(layer.Style.ColorStart, layer.IsDraw, false); break;
                     default: if (layer.Target == SelectionTarget.Node && layer.Style.FillStyle == SeriesStyle.FillKind.Solid) FillLayerRenderer.ApplySettings(layer); break;
                 }
             }
