@@ -71,6 +71,7 @@ internal sealed class ScreenRenderer
                     case ToolKind.Output: OverlayRenderer6.Configure(layer); break;
                     case ToolKind.VectorDis: ArrowOverlay.Configure(layer); break;
                     case ToolKind.VectorVel: ArrowOverlay2.EnqueueArrow(layer); break;
+                    case ToolKind.OutNum: OutputNumberOverlay.SetRenderEnabled(layer.Style.ColorStart, layer.IsDraw); break;
                     case ToolKind.Mark: NodeMarkOverlay.SetActive(layer.IsDraw); break;
                     case ToolKind.WaterTable: PolygonOverlay2.Enable(layer.Style.ColorStart, layer.IsDraw, false); break;
                     default: if (layer.Target == SelectionTarget.Node && layer.Style.FillStyle == SeriesStyle.FillKind.Solid) FillLayerRenderer.ApplySettings(layer); break;
