@@ -14,7 +14,7 @@ public class DrawingTests
         Timer answer = new Timer { Interval = 200 };
         answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
         answer.Start();
-        MainForm form = new MainForm();
+        MainForm form = MainWindow.New();
         form.Show();
         Application.DoEvents();
         form.Toolbar.RegionButton.PerformClick();

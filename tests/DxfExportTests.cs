@@ -11,7 +11,7 @@ public class DxfExportTests
     public void ExportedSheetHoldsAClosedOutlineForEveryElementOfTheMesh()
     {
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dxf");
-        MainForm form = new MainForm();
+        MainForm form = MainWindow.New();
         try
         {
             form.Show();

@@ -31,7 +31,7 @@ public class DxfImportTests
     public void SavedProjectIsTheWorkFolderZippedAndEncrypted()
     {
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".corecad"), plain = file + ".zip";
-        MainForm form = new MainForm();
+        MainForm form = MainWindow.New();
         try
         {
             form.Show();

@@ -11,7 +11,7 @@ public class MeshTests
     /// </summary>
     private static MainForm NewModel(out int columns, out int rows)
     {
-        MainForm form = new MainForm();
+        MainForm form = MainWindow.New();
         form.Show();
         Application.DoEvents();
         int c = 0, r = 0;

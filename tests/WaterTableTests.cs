@@ -20,7 +20,7 @@ public class WaterTableTests
             if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.Yes;
         });
         answer.Start();
-        MainForm form = new MainForm();
+        MainForm form = MainWindow.New();
         form.Show();
         Application.DoEvents();
         form.Toolbar.OnNewModelClick(null, null);

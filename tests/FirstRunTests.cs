@@ -1,0 +1,54 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// Starts the main window as on any start after the first: the per-user application folder is
+/// already there, so no welcome form waits for a click.
+/// </summary>
+internal static class MainWindow
+{
+    public static MainForm New()
+    {
+        Directory.CreateDirectory(Paths.GetApplicationFolder());
+        return new MainForm();
+    }
+}
+
+public class FirstRunTests
+{
+    [Fact]
+    public void TheFirstStartShowsTheWelcomeFormAndMakesTheApplicationFolder()
+    {
+        string before = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        string home = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+        try
+        {
+            Assert.False(Directory.Exists(Paths.GetApplicationFolder()));
+            bool welcomed = false;
+            Timer ok = new Timer { Interval = 200 };
+            ok.Tick += (s, e) => Application.OpenForms.OfType<WelcomeForm>().ToList().ForEach(f =>
+            {
+                welcomed = true;
+                f.AcceptButton.PerformClick();
+            });
+            ok.Start();
+            MainForm form = new MainForm();
+            form.Show();
+            ok.Stop();
+            Assert.True(welcomed);
+            Assert.True(Directory.Exists(Paths.GetApplicationFolder()));
+            form.IsExitConfirmed = true;
+            form.Close();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", before);
+            if (Directory.Exists(home))
+                Directory.Delete(home, true);
+        }
+    }
+}
