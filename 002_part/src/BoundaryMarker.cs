@@ -38,13 +38,13 @@ internal sealed class BoundaryMarker
                 }
                 // Comparisons round to 4 decimals so that float noise does not split equal
                 // coordinates.
-                if (Math.Round(item.GetNodes()[2].Coordinate, 4) < Math.Round(form.ModelData.Radius, 4))
+                if (Math.Round(item.GetNodes()[2].X, 4) < Math.Round(form.ModelData.Radius, 4))
                 {
-                    if (Math.Round(item.GetNodes()[0].Coordinate, 4) < Math.Round(form.ModelData.Minimum, 4))
+                    if (Math.Round(item.GetNodes()[0].X, 4) < Math.Round(form.ModelData.Minimum, 4))
                     {
                         item.GetNodes()[0].BoundaryFlag = 1;
                     }
-                    if (Math.Round(item.GetNodes()[3].Coordinate, 4) > Math.Round(form.ModelData.XScale, 4))
+                    if (Math.Round(item.GetNodes()[3].X, 4) > Math.Round(form.ModelData.XScale, 4))
                     {
                         item.GetNodes()[3].BoundaryFlag = 1;
                     }
@@ -67,11 +67,11 @@ internal sealed class BoundaryMarker
         {
             foreach (Element item in form.ModelData.NodesByLayer[row])
             {
-                if (Math.Round(item.GetNodes()[0].Coordinate, 4) == Math.Round(form.ModelData.Minimum, 4))
+                if (Math.Round(item.GetNodes()[0].X, 4) == Math.Round(form.ModelData.Minimum, 4))
                 {
                     item.GetNodes()[0].BoundaryFlag = 2;
                 }
-                if (Math.Round(item.GetNodes()[1].Coordinate, 4) == Math.Round(form.ModelData.Minimum, 4))
+                if (Math.Round(item.GetNodes()[1].X, 4) == Math.Round(form.ModelData.Minimum, 4))
                 {
                     item.GetNodes()[1].BoundaryFlag = 2;
                 }
@@ -86,11 +86,11 @@ internal sealed class BoundaryMarker
         {
             foreach (Element item in form.ModelData.NodesByLayer[row])
             {
-                if (Math.Round(item.GetNodes()[2].Coordinate, 4) == Math.Round(form.ModelData.XScale, 4))
+                if (Math.Round(item.GetNodes()[2].X, 4) == Math.Round(form.ModelData.XScale, 4))
                 {
                     item.GetNodes()[2].BoundaryFlag = 2;
                 }
-                if (Math.Round(item.GetNodes()[3].Coordinate, 4) == Math.Round(form.ModelData.XScale, 4))
+                if (Math.Round(item.GetNodes()[3].X, 4) == Math.Round(form.ModelData.XScale, 4))
                 {
                     item.GetNodes()[3].BoundaryFlag = 2;
                 }

@@ -18,7 +18,6 @@ public sealed class Cell
     public int BoundaryFlag;
     public int Marker;
     public float Angle;
-    public float Coordinate;
     public bool IsActive;
     public bool IsVisible;
     public bool IsLocked;
