@@ -238,6 +238,8 @@ internal sealed class BackgroundJobs
 			BackgroundJobs.WorkItems = new List<Shape>();
 			StatusUpdater.UpdateStatusText();
 		}
+		BackgroundJobs.Editor.StepIndices = MeshBuilder.BuildIndexAndCoords();
+		BackgroundJobs.Editor.YValues = MeshBuilder.BuildMarkedPointCoords();
 		BackgroundJobs.Editor.UpdateTabMenus(0);
 		// SelectionPoints was emptied after the last shape, so this passes an empty point list to
 		// the select tool.
