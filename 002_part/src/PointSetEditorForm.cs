@@ -1220,6 +1220,13 @@ public sealed partial class PointSetEditorForm : Form
         internal void ApplySelectionState()
         {
             PointSetEditorForm.SharedState.ExtraSections[this.Index].IsHighlighted = this.Args.Node.IsSelected;
+            // With the polygon edit window open, the picked shape is the one it edits; its points
+            // are the selection the window's tools work on, as its undo keeps them.
+            if (PointSetEditorForm.SharedState.ViewState.Visible)
+            {
+                PointSetEditorForm.SharedState.SelectionPoints = PointSetEditorForm.SharedState.ExtraSections[this.Index].Points;
+                PointSetEditorForm.SharedState.ViewState.SelectShape(PointSetEditorForm.SharedState.ExtraSections[this.Index].Id);
+            }
         }
     }
 
