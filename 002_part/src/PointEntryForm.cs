@@ -123,6 +123,9 @@ public sealed class PointEntryForm : Form {
 			this.pointNameCombo.SelectedIndex = 0;
 			this.shapeNameCombo.SelectedIndex = 0;
 		}
+		// A new shape takes the name the combos now show, also where selecting it changed no text
+		// and so raised no TextChanged.
+		this.Owner.SelectTool.ShapeName = this.entryNameCombo.Text;
 	}
 
 	/// <summary>
