@@ -1,0 +1,126 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class ShapeAndBoundaryTests
+{
+    private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+    /// <summary>
+    /// A new model with the dialog's defaults, OK pressed as soon as the dialog is shown; every
+    /// message box on the way (the point tool's question, its error box) is answered.
+    /// </summary>
+    private static MainForm NewModel(Timer answer)
+    {
+        answer.Tick += (s, e) =>
+        {
+            Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            Application.OpenForms.OfType<GridSettingsForm>().ToList().ForEach(f => ((Button)typeof(GridSettingsForm).GetField("OkButton", Private).GetValue(f)).PerformClick());
+        };
+        answer.Start();
+        MainForm form = MainWindow.New();
+        form.Show();
+        Application.DoEvents();
+        form.Toolbar.OnNewModelClick(null, null);
+        return form;
+    }
+
+    private static void Mouse(MainForm form, string kind, PointF world, MouseButtons button)
+    {
+        PointF p = form.Canvas.WorldToScreen(world.X, world.Y);
+        typeof(Control).GetMethod("OnMouse" + kind, Private).Invoke(form.Canvas, new object[] { new MouseEventArgs(button, 1, (int)Math.Round(p.X), (int)Math.Round(p.Y), 0) });
+    }
+
+    /// <summary>
+    /// Draws a closed polygon with the shape panel's point tool, named as given (null: the name
+    /// the tool's window shows).
+    /// </summary>
+    private static void DrawPolygon(MainForm form, string name, params PointF[] corners)
+    {
+        ((ToolStripItem)typeof(ShapeToolbar).GetField("toolStripMenuItem7", Private).GetValue(form.SelectTool)).PerformClick();
+        if (name != null)
+            form.CoordinateReadout.pointNameCombo.Text = name;
+        foreach (PointF p in new[] { corners[0] }.Concat(corners).Concat(new[] { corners[0] }))
+        {
+            Mouse(form, "Move", p, MouseButtons.None);
+            Mouse(form, "Down", p, MouseButtons.Left);
+            Mouse(form, "Up", p, MouseButtons.Left);
+        }
+    }
+
+    private static PointF At(MainForm form, float u, float v)
+    {
+        ChartData d = form.ModelData;
+        return new PointF(d.Minimum + u * (d.XScale - d.Minimum), d.Maximum + v * (d.YScale - d.Maximum));
+    }
+
+    [Fact]
+    public void BoundaryGivesTheSidesTwoTheBaseThreeAndLeavesTheRestFree()
+    {
+        Timer answer = new Timer { Interval = 200 };
+        MainForm form = NewModel(answer);
+        answer.Stop();
+        form.Toolbar.OnGridEditClick(null, null);
+        typeof(EditorToolsPanel).GetMethod("OnBoundaryClicked", Private).Invoke(form.PointToolState, new object[] { null, null });
+        ChartData d = form.ModelData;
+        Assert.All(d.Edges, node => Assert.Equal(node.X == d.Minimum || node.X == d.XScale ? 2 : node.Y == d.Maximum ? 3 : 0, node.BoundaryFlag));
+        form.IsExitConfirmed = true;
+        form.Close();
+    }
+
+    [Fact]
+    public void ApplyRebuildsTheDrawnMeshAndPolygonEditDragsThePickedVertex()
+    {
+        Timer answer = new Timer { Interval = 200 };
+        MainForm form = NewModel(answer);
+        form.Toolbar.RegionButton.PerformClick();
+        DrawPolygon(form, "P1", At(form, 0.3f, 0.3f), At(form, 0.6f, 0.3f), At(form, 0.6f, 0.6f), At(form, 0.3f, 0.6f));
+        Shape shape = Assert.Single(form.ExtraSections);
+        int elements = form.ModelData.Nodes.Count;
+        form.SelectTool.EditApplyButton.PerformClick();
+        Assert.NotEqual(elements, form.ModelData.Nodes.Count);
+        // The canvas draws one index quad per element of the changed mesh.
+        Assert.Equal(4 * form.ModelData.Nodes.Count, form.StepIndices.Count);
+        form.CoordinateReadout.Close();
+        // Polygon edit, with the shape picked in the point-set editor; then a drag of its third vertex.
+        ((ToolStripItem)typeof(ShapeToolbar).GetField("toolStripMenuItem16", Private).GetValue(form.SelectTool)).PerformClick();
+        typeof(ShapeToolbar).GetMethod("Show_PuntosEditor", Private).Invoke(form.SelectTool, new object[] { null, null });
+        Application.DoEvents();
+        form.ColorSettings.TreeView.SelectedNode = form.ColorSettings.TreeView.Nodes.Find(shape.Id.ToString(), true).Single();
+        for (int i = 0; i < 40 && form.ViewState.CurrentShape == null; i++)
+        {
+            System.Threading.Thread.Sleep(50);
+            Application.DoEvents();
+        }
+        answer.Stop();
+        Assert.Same(shape, form.ViewState.CurrentShape);
+        PointF from = shape.Points[2], to = At(form, 0.8f, 0.9f);
+        Mouse(form, "Move", from, MouseButtons.None);
+        Mouse(form, "Down", from, MouseButtons.Left);
+        Mouse(form, "Move", to, MouseButtons.Left);
+        Mouse(form, "Up", to, MouseButtons.Left);
+        Assert.Equal(form.CursorWorldPoint, shape.Points[2]);
+        Assert.True(Geometry.Distance(to, shape.Points[2]) < Geometry.Distance(from, to) / 10);
+        form.IsExitConfirmed = true;
+        form.Close();
+    }
+
+    [Fact]
+    public void APolygonTypedWithoutANameIsRefusedAndDoesNotTakeTheLastName()
+    {
+        Timer answer = new Timer { Interval = 200 };
+        MainForm form = NewModel(answer);
+        form.Toolbar.RegionButton.PerformClick();
+        DrawPolygon(form, "P1", At(form, 0.1f, 0.1f), At(form, 0.3f, 0.1f), At(form, 0.3f, 0.3f));
+        form.CoordinateReadout.Close();
+        // The tool's window opens again showing the default name, which is an empty text here.
+        DrawPolygon(form, null, At(form, 0.5f, 0.5f), At(form, 0.7f, 0.5f), At(form, 0.7f, 0.7f));
+        answer.Stop();
+        Assert.Equal("P1", Assert.Single(form.ExtraSections).GroupName);
+        form.IsExitConfirmed = true;
+        form.Close();
+    }
+}
