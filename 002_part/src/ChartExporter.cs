@@ -29,9 +29,9 @@ sealed class ChartExporter
 
         foreach (SoilCurve child in Series.Markers)
         {
-            // Markers named "-" are neither written nor counted; the header line assumes exactly
-            // one such marker.
-            if (child.name != "-")
+            // Markers named "-", and the placeholder made by name only (no points), are neither
+            // written nor counted; the header line assumes exactly one such marker.
+            if (child.name != "-" && child.primaryPoints != null)
             {
                 Series.NestedResults[num5][smr][rsm].CurveName = child.name;
 

@@ -52,8 +52,19 @@ internal sealed class JobGridForm : Form
         runner.SetResultGrid(this.resultGrid);
         runner.stopwatches = new List<Stopwatch>();
         cellResults = new List<List<CellValue>>();
+        // A new model has no curve slots yet (a project open makes them); the retry's curve file
+        // fills them.
+        if (this.mainForm.NestedResults.Count == 0)
+        {
+            GraphInitializer.kcl(this.mainForm);
+        }
         for (int row = 0; row < rows; row++)
         {
+            // Each row's elapsed time is written here when the row ends.
+            if (this.mainForm.ModelData.Labels.Count <= row)
+            {
+                this.mainForm.ModelData.Labels.Add(string.Empty);
+            }
             runner.stopwatches.Add(new Stopwatch());
             runner.totals.Add(Math.Max(1, this.mainForm.Layers[row].GetMultiplier()));
             runner.completed.Add(0f);
@@ -65,6 +76,11 @@ internal sealed class JobGridForm : Form
         {
             try
             {
+                // The solver's main input of every sample, before its first run.
+                for (int sample = 0; sample < this.mainForm.Layers[row].GetMultiplier(); sample++)
+                {
+                    ReportWriter.WriteReport(row, sample);
+                }
                 runner.RunSamples(row, this.mainForm.Layers[row].GetMultiplier(), SolverRunner.mode == SolverRunner.ResultMode.Equivalent);
             }
             catch (Exception ex)

@@ -59,7 +59,8 @@ internal sealed class Paths
     /// </summary>
     public static string GetAppDirectory()
     {
-        return AppDomain.CurrentDomain.BaseDirectory;
+        // A host such as a test runner may give the folder without its separator.
+        return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
     }
 
     /// <summary>
