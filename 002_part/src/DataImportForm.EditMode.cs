@@ -3,7 +3,6 @@ public sealed partial class DataImportForm
     public enum EditMode
     {
         Create,
-        AddComponent,
-        Import
+        AddComponent
     }
 }

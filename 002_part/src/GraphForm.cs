@@ -835,7 +835,7 @@ public sealed partial class GraphForm : Form
         if (dialog.ShowDialog() == DialogResult.OK)
         {
             DataImportForm importForm;
-            importForm = new DataImportForm(Dataset, DataImportForm.EditMode.Import);
+            importForm = new DataImportForm(Dataset, DataImportForm.EditMode.AddComponent);
             importForm.filePath = dialog.FileName;
             preview.TextView.Clear();
             // The whole file is loaded into the preview box only so that its lines can be counted

@@ -91,7 +91,7 @@ public sealed partial class PreferencesDialog : Form
   private void OnFileMenuItemClick(object sender, EventArgs e)
   {
     // sender.ToString() gives the item's text, which is the bare file name set in AddFileMenuItem.
-    new DataImportForm(null, DataImportForm.EditMode.Import) { filePath = "\\moments\\" + sender.ToString() }.ShowDialog(mainForm);
+    new DataImportForm(null, DataImportForm.EditMode.Create) { filePath = ".\\moments\\" + sender.ToString() }.ShowDialog(mainForm);
     gridView.Rows.Clear();
     // aktualizace tabulky
     for (int i = 0; i < samples.Count(); i++)
@@ -182,7 +182,7 @@ public sealed partial class PreferencesDialog : Form
     {
       // Only the first selected file goes through the interactive import. The other files reuse
       // that form's settings. A null filePath afterwards ends the import.
-      DataImportForm cf = new DataImportForm(null, DataImportForm.EditMode.Import) { filePath = fd.FileNames[0] };
+      DataImportForm cf = new DataImportForm(null, DataImportForm.EditMode.Create) { filePath = fd.FileNames[0] };
       cf.ShowDialog(mainForm);
       if (cf.filePath != null)
       {
