@@ -166,10 +166,11 @@ internal sealed class DocumentResetter
         DocumentResetter.Editor.IsDragging = false;
         Overlay.Clear();
         DocumentResetter.Editor.ChartControl.Visible = false;
-        // Only the tab named "Nest" is meant to remain.
-        foreach (System.Windows.Forms.TabPage page in DocumentResetter.Editor.TabControl.TabPages)
+        // Only the model tab is meant to remain. The pages are walked in a copy, so removing one
+        // skips no other.
+        foreach (System.Windows.Forms.TabPage page in new System.Collections.ArrayList(DocumentResetter.Editor.TabControl.TabPages))
         {
-            if (page.Name != "Nest")
+            if (page.Name != "analysisPage")
             {
                 DocumentResetter.Editor.TabControl.TabPages.Remove(page);
             }
