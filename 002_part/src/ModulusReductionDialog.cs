@@ -91,8 +91,9 @@ public sealed class ModulusReductionDialog: Form
         // as 200 (the designer default). This writes to the caller's curve.
         if (curve.upperLimit / 1000 < 1)
             curve.upperLimit = 200000;
-        // show only the tab of the requested model
-        foreach (TabPage page in modelTabControl.TabPages)
+        // show only the tab of the requested model; the pages are walked in a copy, so removing one
+        // skips no other
+        foreach (TabPage page in new System.Collections.ArrayList(modelTabControl.TabPages))
             modelTabControl.TabPages.Remove(page);
         if (modelIndex == 0)
         {
