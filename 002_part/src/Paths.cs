@@ -63,11 +63,11 @@ internal sealed class Paths
     }
 
     /// <summary>
-    /// The per-user application folder, without a trailing separator.
+    /// The per-user application folder, ending in a separator.
     /// </summary>
     public static string GetApplicationFolder()
     {
-        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), typeof(Paths).Assembly.GetName().Name);
+        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), typeof(Paths).Assembly.GetName().Name) + Path.DirectorySeparatorChar;
     }
 
     /// <summary>
