@@ -2,8 +2,9 @@ using System.Collections.Generic;
 using System.Drawing;
 
 /// <summary>
-/// Holds the analysis data. The lists without an initializer (Points, Samples, Series) and all
-/// arrays stay null until assigned; the other collections start empty.
+/// Holds the analysis data. The lists without an initializer (Points, Samples, Series) and the
+/// arrays other than Markers stay null until assigned; the other collections start empty, and
+/// Markers starts as the empty grid a reset document has.
 /// </summary>
 public class ChartData
 {
@@ -62,7 +63,7 @@ public class ChartData
     public float[] Coefficients;
     public string FontFamily = ResourceStringCache.GetString(123386526);
     internal Cell2[][] Cells;
-    internal GridNode[][] Markers;
+    internal GridNode[][] Markers = new GridNode[0][];
     internal List<Element>[] NodesByLayer;
     internal List<Element>[] NodesByGroup;
     internal System.Collections.Generic.List<Cell>[] EdgesByLayer;

@@ -28,7 +28,7 @@ internal sealed class GridExporter2
         {
             ModelExporter.AddOutline(document, layer, color, row.Select(m => new PointF(m.X, m.Y)), false);
         }
-        for (int column = 0; column < markers.Min(r => r.Length); column++)
+        for (int column = 0; column < markers.Select(r => r.Length).DefaultIfEmpty().Min(); column++)
         {
             ModelExporter.AddOutline(document, layer, color, markers.Select(r => new PointF(r[column].X, r[column].Y)), false);
         }
