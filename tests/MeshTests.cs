@@ -9,7 +9,7 @@ public class MeshTests
     /// Shows the main window and makes a new model, pressing OK in the new-model dialog as soon as
     /// it is shown; gives the grid the dialog asked for.
     /// </summary>
-    private static MainForm NewModel(out int columns, out int rows)
+    internal static MainForm NewModel(out int columns, out int rows)
     {
         MainForm form = MainWindow.New();
         form.Show();

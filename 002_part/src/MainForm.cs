@@ -915,12 +915,15 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     /// <summary>
     /// Scales the capture to the printable width, measured across the page, minus the margins. In
     /// landscape that measure is PrintableArea.Height. Example: 827 printable, 100 top and 100
-    /// bottom margins, image 1254 px wide gives 627 / 1254 = 0.5.
+    /// bottom margins, image 1254 px wide gives 627 / 1254 = 0.5. Where the printer reports no
+    /// printable area (Mono), the page's width as drawn, minus the margins, is used.
     /// </summary>
     public void OnPrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
         System.Drawing.Image image = CaptureBox.Image;
         float ratio;
-        if (e.PageSettings.Landscape) {
+        if (e.PageSettings.PrintableArea.IsEmpty) {
+            ratio = (float)(e.PageBounds.Width - e.PageSettings.Margins.Left - e.PageSettings.Margins.Right) / image.Width;
+        } else if (e.PageSettings.Landscape) {
             ratio = (e.PageSettings.PrintableArea.Height - e.PageSettings.Margins.Top - e.PageSettings.Margins.Bottom) / image.Width;
         } else {
             ratio = (e.PageSettings.PrintableArea.Width - e.PageSettings.Margins.Left - e.PageSettings.Margins.Right) / image.Width;

@@ -9,7 +9,10 @@ internal sealed class ScreenCapture
     public Image CaptureControl(Control control)
     {
         Bitmap image = new Bitmap(control.Width, control.Height);
-        control.DrawToBitmap(image, new Rectangle(0, 0, control.Width, control.Height));
+        // The screen under a menu or dialog that has just closed is painted again first.
+        Application.DoEvents();
+        using (Graphics graphics = Graphics.FromImage(image))
+            graphics.CopyFromScreen(control.PointToScreen(Point.Empty), Point.Empty, control.Size);
         return image;
     }
 }

@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class PrintAndImageTests
+{
+    private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
+    /// <summary>True when the picture right of x holds more than one colour (every fourth pixel looked at).</summary>
+    private static bool HasDrawing(Bitmap picture, int left)
+    {
+        Color first = picture.GetPixel(left, 0);
+        for (int y = 0; y < picture.Height; y += 4)
+            for (int x = left; x < picture.Width; x += 4)
+                if (picture.GetPixel(x, y) != first) return true;
+        return false;
+    }
+
+    private static MainForm ShownModel()
+    {
+        MainForm form = MeshTests.NewModel(out _, out _);
+        // The screen is copied, so the window is kept on it (forms shown by earlier tests move later ones down).
+        form.Location = Point.Empty;
+        form.Refresh();
+        Application.DoEvents();
+        return form;
+    }
+
+    [Fact]
+    public void ExportImageWithTheFourthFilterWritesThePictureOfTheWindow()
+    {
+        MainForm form = ShownModel();
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+        // Picks the fourth filter (saved as PNG by the code) and the file name in the save dialog, then presses Save.
+        Timer save = new Timer { Interval = 200 };
+        save.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList().ForEach(f =>
+        {
+            save.Stop();
+            object dialog = f.GetType().GetField("owner", Flags).GetValue(f);
+            Func<string, Control> part = name => (Control)typeof(FileDialog).GetField(name, Flags).GetValue(dialog);
+            ((ComboBox)part("fileTypeComboBox")).SelectedIndex = 3;
+            part("fileNameComboBox").Text = file;
+            ((Button)part("openSaveButton")).PerformClick();
+        });
+        save.Start();
+        ((ToolStripItem)typeof(MainForm).GetField("ExportImageItem", Flags).GetValue(form)).PerformClick();
+        try
+        {
+            using (Bitmap picture = new Bitmap(file))
+                Assert.True(HasDrawing(picture, 0));
+        }
+        finally
+        {
+            File.Delete(file);
+            form.IsExitConfirmed = true;
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void PrintWritesThePictureOfTheWindowOnAPageOfTheDefaultQueue()
+    {
+        MainForm form = ShownModel();
+        // The printer stand-in (cups-pdf) writes each printed page as a PDF file in ~/PDF of the user's home in /etc/passwd.
+        string home = File.ReadLines("/etc/passwd").Select(line => line.Split(':')).First(user => user[0] == Environment.UserName)[5];
+        string folder = Path.Combine(home, "PDF");
+        Directory.CreateDirectory(folder);
+        string[] before = Directory.GetFiles(folder, "*.pdf");
+        ((ToolStripItem)typeof(MainForm).GetField("PrintItem", Flags).GetValue(form)).PerformClick();
+        form.IsExitConfirmed = true;
+        form.Close();
+        // The page is read once the queue has written it whole (up to its end-of-file mark).
+        string pdf = null;
+        for (Stopwatch watch = Stopwatch.StartNew(); watch.Elapsed.TotalSeconds < 60; System.Threading.Thread.Sleep(500))
+            if ((pdf = Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault()) != null && File.ReadAllText(pdf).TrimEnd().EndsWith("%%EOF")) break;
+        Assert.NotNull(pdf);
+        string page = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        try
+        {
+            Process.Start(new ProcessStartInfo("pdftoppm", "-png -r 30 -singlefile \"" + pdf + "\" \"" + page + "\"") { UseShellExecute = false }).WaitForExit(30000);
+            // The picture fills the width of the page: its right half is drawn on too.
+            using (Bitmap picture = new Bitmap(page + ".png"))
+                Assert.True(HasDrawing(picture, picture.Width / 2));
+        }
+        finally
+        {
+            File.Delete(pdf);
+            File.Delete(page + ".png");
+        }
+    }
+}
