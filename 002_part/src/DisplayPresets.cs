@@ -78,7 +78,10 @@ internal sealed class DisplayPresets
         ModelPart.SetItemValue(0, ToolKind.Measure, false, 100);
 
         // Seção
-        form.ViewPresets.Add(new ModelPart(form.ModelData.Gap, form.ModelData.Thickness, form.ModelData.Radius-form.ModelData.Gap, form.ModelData.Bias- form.ModelData.Thickness, ResourceStringCache.GetString(123392051)));
+        form.ViewPresets.Add(new ModelPart(form.ModelData.Gap, form.ModelData.Thickness, form.ModelData.Radius-form.ModelData.Gap, form.ModelData.Bias- form.ModelData.Thickness, form.ReportItems.ConvertAll(item => item.Name()), ResourceStringCache.GetString(123392051)));
+        // The first preset is the whole-mesh view the rubber band filters with: it takes the
+        // materials as they now stand as well.
+        form.ViewPresets[0].Names = form.ViewPresets[form.ViewPresets.Count - 1].Names;
 
         // This runs after the view preset is added, so the initial views see the whole-mesh
         // preset. The mesh bounds must already be loaded or that preset gets a zero or negative

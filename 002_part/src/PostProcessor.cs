@@ -92,6 +92,8 @@ public sealed partial class PostProcessor
         StatisticsCalculator.UpdateStatistics();
         UpdateSummaries();
         form.IsRegionFiltered = false;
+        form.StepIndices = MeshBuilder.BuildIndexAndCoords();
+        form.YValues = MeshBuilder.BuildMarkedPointCoords();
         form.Renderer.ShowPage(form.TabControl.SelectedIndex);
     }
 
@@ -120,6 +122,8 @@ public sealed partial class PostProcessor
         {
             mainForm.History.LoadCurves();
         }
+        mainForm.StepIndices = MeshBuilder.BuildIndexAndCoords();
+        mainForm.YValues = MeshBuilder.BuildMarkedPointCoords();
         mainForm.Renderer.ShowPage(mainForm.TabControl.SelectedIndex);
     }
 
