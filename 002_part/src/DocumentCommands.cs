@@ -3,7 +3,7 @@ using System.Linq;
 
 /// <summary>
 /// Undo, redo and reload of the mark tools' cell states: each saved state holds every cell's
-/// IsSelected and IsLocked flags in cell order. Start drops the states of an earlier edit and records
+/// IsLocked flag in cell order. Start drops the states of an earlier edit and records
 /// the current cells; Reload goes back to that first state.
 /// </summary>
 internal sealed class DocumentCommands
@@ -33,7 +33,7 @@ internal sealed class DocumentCommands
     public static void SaveState()
     {
         states.RemoveRange(currentIndex + 1, states.Count - currentIndex - 1);
-        states.Add(new bool[][] { Host.ModelData.Edges.Select(c => c.IsSelected).ToArray(), Host.ModelData.Edges.Select(c => c.IsLocked).ToArray() });
+        states.Add(new bool[][] { Host.ModelData.Edges.Select(c => c.IsLocked).ToArray() });
         currentIndex = states.Count - 1;
     }
 
@@ -69,8 +69,7 @@ internal sealed class DocumentCommands
         // A state saved before cells were added or removed covers only the cells it had.
         foreach (var cell in Host.ModelData.Edges.Take(states[index][0].Length))
         {
-            cell.IsSelected = states[index][0][i];
-            cell.IsLocked = states[index][1][i];
+            cell.IsLocked = states[index][0][i];
             i++;
         }
         NodeMarkOverlay.SetActive(true);

@@ -102,7 +102,7 @@ public sealed class SelectionToolbar2 : UserControl
             // A cell counts as inside only when both segment ends lie in the region. Segments that
             // cross the border are left unchanged.
             if (region.Contains(cell.GetPoint()) && region.Contains(cell.GetPoint()))
-                cell.IsSelected = !cell.IsSelected;
+                cell.IsLocked = !cell.IsLocked;
 
         });
         NodeMarkOverlay.SetActive(true);
@@ -189,10 +189,10 @@ public sealed class SelectionToolbar2 : UserControl
                 // The select flag only decides which value is written. The containment test is the
                 // same in both branches.
                 if (region.Contains(cell.GetPoint()) && region.Contains(cell.GetPoint()))
-                    cell.IsSelected = true;
+                    cell.IsLocked = true;
             }
             else if (region.Contains(cell.GetPoint()) && region.Contains(cell.GetPoint()))
-                cell.IsSelected = false;
+                cell.IsLocked = false;
         });
         NodeMarkOverlay.SetActive(true);
         // The whole bulk change is saved as one undo state after the parallel loop has finished.
