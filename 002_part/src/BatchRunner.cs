@@ -69,7 +69,7 @@ internal sealed class BatchRunner {
             element.MaterialIndex = elf;
             element.SetMaterial(elh);
         }
-        ele.Canvas.Invalidate();
+        ele.Renderer.ShowPage(ele.TabControl.SelectedIndex);
     }
 
     /// <summary>
@@ -121,7 +121,7 @@ internal sealed class BatchRunner {
         };
         worker.RunWorkerCompleted += (sender, e) => {
             eli = null;
-            ele.Canvas.Invalidate();
+            ele.Renderer.ShowPage(ele.TabControl.SelectedIndex);
         };
         return worker;
     }

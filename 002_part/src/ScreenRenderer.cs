@@ -11,6 +11,7 @@ internal sealed class ScreenRenderer
     public ScreenRenderer(MainForm mainForm)
     {
         this.mainForm = mainForm;
+        MaterialOverlay.Document = mainForm;
         mainForm.Canvas.Render += new GLView.GLCanvas2D.RenderHandler(this.DrawSections);
     }
 
@@ -57,6 +58,7 @@ internal sealed class ScreenRenderer
             this.mainForm.ChartSeries = new System.Collections.Generic.List<Catalog>();
             OverlayRenderer.DisableRender(); ForceDiagramOverlay.HideLoads(); ZoneOverlayRenderer.Disable(); ZoneOverlay.HideZone(); VirtualQuadOverlay.DisableOverlay(); OverlayRenderer2.Disable();
             OverlayRenderer3.DisableOverlay(); OverlayRenderer6.DisableOverlay(); ArrowOverlay.Disable(); ArrowOverlay2.DisableRendering(); FillLayerRenderer.DisableRender(); NodeMarkOverlay.DisableRender(); PolygonOverlay2.Disable();
+            MaterialOverlay.Hide();
             foreach (Catalog layer in tabIndex < 0 ? new System.Collections.Generic.List<Catalog>() : this.mainForm.TabGroups[tabIndex])
             {
                 switch (layer.Style.Mode)
@@ -64,6 +66,7 @@ internal sealed class ScreenRenderer
                     case ToolKind.Model: OverlayRenderer.ApplySettings(layer); break;
                     case ToolKind.Grid: case ToolKind.Distortion: ForceDiagramOverlay.ShowLoadCase(layer); break;
                     case ToolKind.Region: ZoneOverlayRenderer.UpdateZones(layer); break;
+                    case ToolKind.Lithology: MaterialOverlay.Show(layer); break;
                     case ToolKind.zoneSelectd: ZoneOverlay.ApplyZone(layer); break;
                     case ToolKind.GridVirtual: VirtualQuadOverlay.ApplyTile(layer); break;
                     case ToolKind.Boundary: OverlayRenderer2.ApplyOptions(layer); break;
