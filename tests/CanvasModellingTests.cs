@@ -67,8 +67,7 @@ public class CanvasModellingTests
     private void Close(MainForm form)
     {
         answer.Stop();
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 
     [Fact]

@@ -69,8 +69,7 @@ public class DataImportTests
         }
         finally
         {
-            form.IsExitConfirmed = true;
-            form.Close();
+            MainWindow.Close(form);
             Directory.Delete(folder, true);
         }
     }
@@ -89,8 +88,7 @@ public class DataImportTests
         }
         finally
         {
-            form.IsExitConfirmed = true;
-            form.Close();
+            MainWindow.Close(form);
         }
     }
 
@@ -123,8 +121,7 @@ public class DataImportTests
         finally
         {
             editor?.Close();
-            form.IsExitConfirmed = true;
-            form.Close();
+            MainWindow.Close(form);
         }
     }
 
@@ -148,8 +145,7 @@ public class DataImportTests
         }
         finally
         {
-            form.IsExitConfirmed = true;
-            form.Close();
+            MainWindow.Close(form);
             File.Delete(file);
         }
     }

@@ -36,7 +36,6 @@ public class DrawingTests
         Assert.Equal(corners, shape.Points.ToArray());
         Assert.True(Geometry.IsInPolygon(form.Canvas.ScreenToWorld(400, 250), shape.Points));
         Assert.False(Geometry.IsInPolygon(form.Canvas.ScreenToWorld(600, 250), shape.Points));
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 }

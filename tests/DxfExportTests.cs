@@ -33,8 +33,7 @@ public class DxfExportTests
         }
         finally
         {
-            form.IsExitConfirmed = true;
-            form.Close();
+            MainWindow.Close(form);
             File.Delete(file);
         }
     }

@@ -47,8 +47,7 @@ public class DxfImportTests
         }
         finally
         {
-            form.IsExitConfirmed = true;
-            form.Close();
+            MainWindow.Close(form);
             File.Delete(file);
             File.Delete(plain);
         }

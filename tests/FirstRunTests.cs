@@ -15,6 +15,15 @@ internal static class MainWindow
         Directory.CreateDirectory(Paths.GetApplicationFolder());
         return new MainForm();
     }
+
+    /// <summary>
+    /// Closes the main window without its exit question.
+    /// </summary>
+    public static void Close(MainForm form)
+    {
+        form.IsExitConfirmed = true;
+        form.Close();
+    }
 }
 
 public class FirstRunTests
@@ -41,8 +50,7 @@ public class FirstRunTests
             ok.Stop();
             Assert.True(welcomed);
             Assert.True(Directory.Exists(Paths.GetApplicationFolder()));
-            form.IsExitConfirmed = true;
-            form.Close();
+            MainWindow.Close(form);
         }
         finally
         {

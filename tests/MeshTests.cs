@@ -42,8 +42,7 @@ public class MeshTests
         // The canvas draws the model and its mesh from one index quad per element.
         Assert.Equal(4 * form.ModelData.Nodes.Count, form.StepIndices.Count);
         Assert.True(form.ChartSeries.Any(s => s.Style.Mode == ToolKind.Model) && form.ChartSeries.Any(s => s.Style.Mode == ToolKind.Grid));
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 
     [Fact]
@@ -60,8 +59,7 @@ public class MeshTests
             canvas.GetType().GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at, at, 0) });
         }
         Assert.True(form.IsRegionFiltered);
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 
     [Fact]
@@ -78,7 +76,6 @@ public class MeshTests
         form.CursorWorldPoint = element.GetNodes().Take(4).Aggregate(new System.Drawing.PointF(), (c, n) => new System.Drawing.PointF(c.X + n.X / 4, c.Y + n.Y / 4));
         Assert.Null(ActiveSelection.Current);
         Assert.Same(element, ActiveSelection.CurrentElement);
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 }

@@ -57,8 +57,7 @@ public class PrintAndImageTests
         finally
         {
             File.Delete(file);
-            form.IsExitConfirmed = true;
-            form.Close();
+            MainWindow.Close(form);
         }
     }
 
@@ -72,8 +71,7 @@ public class PrintAndImageTests
         Directory.CreateDirectory(folder);
         string[] before = Directory.GetFiles(folder, "*.pdf");
         ((ToolStripItem)typeof(MainForm).GetField("PrintItem", Flags).GetValue(form)).PerformClick();
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
         // The page is read once the queue has written it whole (up to its end-of-file mark).
         string pdf = null;
         for (Stopwatch watch = Stopwatch.StartNew(); watch.Elapsed.TotalSeconds < 60; System.Threading.Thread.Sleep(500))

@@ -67,8 +67,7 @@ public class ShapeAndBoundaryTests
         typeof(EditorToolsPanel).GetMethod("OnBoundaryClicked", Private).Invoke(form.PointToolState, new object[] { null, null });
         ChartData d = form.ModelData;
         Assert.All(d.Edges, node => Assert.Equal(node.X == d.Minimum || node.X == d.XScale ? 2 : node.Y == d.Maximum ? 3 : 0, node.BoundaryFlag));
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 
     [Fact]
@@ -104,8 +103,7 @@ public class ShapeAndBoundaryTests
         Mouse(form, "Up", to, MouseButtons.Left);
         Assert.Equal(form.CursorWorldPoint, shape.Points[2]);
         Assert.True(Geometry.Distance(to, shape.Points[2]) < Geometry.Distance(from, to) / 10);
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 
     [Fact]
@@ -120,7 +118,6 @@ public class ShapeAndBoundaryTests
         DrawPolygon(form, null, At(form, 0.5f, 0.5f), At(form, 0.7f, 0.5f), At(form, 0.7f, 0.7f));
         answer.Stop();
         Assert.Equal("P1", Assert.Single(form.ExtraSections).GroupName);
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 }

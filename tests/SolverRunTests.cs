@@ -74,7 +74,6 @@ public class SolverRunTests
         Assert.Equal(100f, row.Cells["colbProgress"].Value);
         Assert.NotEqual(string.Empty, form.ModelData.Labels[0]);
         job.Close();
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 }

@@ -49,7 +49,6 @@ public class WaterTableTests
         drag(corners[0], corners[1]);
         answer.Stop();
         Assert.Empty(form.PointsBuffer);
-        form.IsExitConfirmed = true;
-        form.Close();
+        MainWindow.Close(form);
     }
 }
