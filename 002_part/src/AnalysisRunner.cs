@@ -59,8 +59,9 @@ public sealed class AnalysisRunner
         CurveRelaxer.PropagateColumnCurves(mainForm.ModelData);
         CentroidCalculator.UpdateCentroids();
         LayoutUpdater.UpdateAll();
-        ViewFitter.FitViewToData();
-        StatisticsCalculator.UpdateStatistics();
+        // The view and the status labels are the window's: they are set on its thread, as a worker
+        // thread that paints beside it corrupts the drawing library's state under Mono.
+        mainForm.Invoke(new System.Action(() => { ViewFitter.FitViewToData(); StatisticsCalculator.UpdateStatistics(); }));
     }
 
     private static void OnProgressChanged(object sender, ProgressChangedEventArgs e)
