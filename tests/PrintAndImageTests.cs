@@ -12,7 +12,7 @@ public class PrintAndImageTests
     private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
 
     /// <summary>True when the picture right of x holds more than one colour (every fourth pixel looked at).</summary>
-    private static bool HasDrawing(Bitmap picture, int left)
+    internal static bool HasDrawing(Bitmap picture, int left)
     {
         Color first = picture.GetPixel(left, 0);
         for (int y = 0; y < picture.Height; y += 4)
@@ -32,31 +32,44 @@ public class PrintAndImageTests
     }
 
     [Fact]
-    public void ExportImageWithTheFourthFilterWritesThePictureOfTheWindow()
+    public void ExportImageWritesThePictureOfTheWindowInTheChosenFilesType()
     {
         MainForm form = ShownModel();
-        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
-        // Picks the fourth filter (saved as PNG by the code) and the file name in the save dialog, then presses Save.
-        Timer save = new Timer { Interval = 200 };
-        save.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList().ForEach(f =>
+        // Saves under the given filter (or the one the dialog preselects) and returns the file's bytes.
+        Func<int?, string, byte[]> export = (filter, extension) =>
         {
-            save.Stop();
-            object dialog = f.GetType().GetField("owner", Flags).GetValue(f);
-            Func<string, Control> part = name => (Control)typeof(FileDialog).GetField(name, Flags).GetValue(dialog);
-            ((ComboBox)part("fileTypeComboBox")).SelectedIndex = 3;
-            part("fileNameComboBox").Text = file;
-            ((Button)part("openSaveButton")).PerformClick();
-        });
-        save.Start();
-        ((ToolStripItem)typeof(MainForm).GetField("ExportImageItem", Flags).GetValue(form)).PerformClick();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+            Timer save = new Timer { Interval = 200 };
+            save.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList().ForEach(f =>
+            {
+                save.Stop();
+                object dialog = f.GetType().GetField("owner", Flags).GetValue(f);
+                Func<string, Control> part = name => (Control)typeof(FileDialog).GetField(name, Flags).GetValue(dialog);
+                if (filter != null) ((ComboBox)part("fileTypeComboBox")).SelectedIndex = filter.Value - 1;
+                part("fileNameComboBox").Text = file;
+                ((Button)part("openSaveButton")).PerformClick();
+            });
+            save.Start();
+            ((ToolStripItem)typeof(MainForm).GetField("ExportImageItem", Flags).GetValue(form)).PerformClick();
+            try
+            {
+                using (Bitmap picture = new Bitmap(file))
+                    Assert.True(HasDrawing(picture, 0));
+                return File.ReadAllBytes(file);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        };
         try
         {
-            using (Bitmap picture = new Bitmap(file))
-                Assert.True(HasDrawing(picture, 0));
+            // The preselected PNG, and the fourth filter, JPEG.
+            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, export(null, ".png").Take(4));
+            Assert.Equal(new byte[] { 0xFF, 0xD8, 0xFF }, export(4, ".jpg").Take(3));
         }
         finally
         {
-            File.Delete(file);
             MainWindow.Close(form);
         }
     }

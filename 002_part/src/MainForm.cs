@@ -413,6 +413,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     }
     private void HandleLoad(object sender, System.EventArgs e) {
         LastActionStamp = System.DateTime.Now.ToShortDateString() + "_" + System.DateTime.Now.ToShortTimeString();
+        // The chart is hidden here, once its panel has its window: under Mono a chart hidden before that
+        // (ZedGraph makes the chart's window in its constructor) is left outside the form for good.
+        ChartControl.Visible = false;
         // Closes at once when the culture's decimal separator is a comma. IsExitConfirmed is set
         // first so HandleFormClosing skips its Yes/No prompt on this forced exit.
         if (System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",") {
@@ -832,7 +835,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
                 bitmap.SetResolution(300f, 300f);
                 // The branch is chosen by FilterIndex alone, each branch naming its own codec by
                 // MIME type.
-                if (dialog.FilterIndex == 1) {
+                if (dialog.FilterIndex == 4) {
                     codec = GetEncoder("image/jpeg");
                     System.Drawing.Imaging.Encoder qualityEncoder = System.Drawing.Imaging.Encoder.Quality;
                     parameters = new System.Drawing.Imaging.EncoderParameters(1);
@@ -840,7 +843,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
                     parameters.Param[0] = parameter;
                     bitmap.Save(dialog.FileName, codec, parameters);
                 }
-                if (dialog.FilterIndex == 2) {
+                if (dialog.FilterIndex == 2 || dialog.FilterIndex == 3) {
                     codec = GetEncoder("image/gif");
                     System.Drawing.Imaging.Encoder compressionEncoder = System.Drawing.Imaging.Encoder.Compression;
                     parameters = new System.Drawing.Imaging.EncoderParameters(1);
@@ -848,16 +851,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
                     parameters.Param[0] = parameter;
                     bitmap.Save(dialog.FileName, codec, parameters);
                 }
-                if (dialog.FilterIndex == 3) {
-                    codec = GetEncoder("image/tiff");
-                    System.Drawing.Imaging.EncoderParameter compression = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Compression, 2L);
-                    System.Drawing.Imaging.EncoderParameter quality = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 0L);
-                    parameters = new System.Drawing.Imaging.EncoderParameters(2);
-                    parameters.Param[0] = compression;
-                    parameters.Param[1] = quality;
-                    bitmap.Save(dialog.FileName, codec, parameters);
+                if (dialog.FilterIndex == 1) {
+                    codec = GetEncoder("image/bmp");
+                    bitmap.Save(dialog.FileName, codec, null);
                 }
-                if (dialog.FilterIndex == 4) {
+                if (dialog.FilterIndex == 5) {
                     codec = GetEncoder("image/png");
                     System.Drawing.Imaging.EncoderParameter pngQuality = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L);
                     parameters = new System.Drawing.Imaging.EncoderParameters(1);
@@ -2670,7 +2668,6 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
         ChartControl.ScrollMinY2 = 0d;
         ChartControl.Size = new System.Drawing.Size(680, 520);
         ChartControl.TabIndex = 5;
-        ChartControl.Visible = false;
         ChartControl.MouseMoveEvent += new ZedGraph.ZedGraphControl.ZedMouseEventHandler(this.OnChartMouseMove);
         ChartControl.DragDrop += new System.Windows.Forms.DragEventHandler(OnChartDragDrop);
         ChartControl.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnChartDragEnter);

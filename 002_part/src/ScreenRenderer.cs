@@ -43,6 +43,7 @@ internal sealed class ScreenRenderer
     {
         bool isChart = tabIndex > 0 && tabIndex < this.mainForm.TabGroups.Count && this.mainForm.TabGroups[tabIndex].Count > 0 && this.mainForm.TabGroups[tabIndex][0].Target == SelectionTarget.Chart;
         this.mainForm.ChartControl.Visible = isChart;
+        this.mainForm.ChartActionsButton.Enabled = this.mainForm.ChartExportItem.Enabled = this.mainForm.ChartFitItem.Enabled = this.mainForm.ChartReportItem.Enabled = isChart;
         this.mainForm.Canvas.Visible = !isChart;
         if (tabIndex >= 0) this.mainForm.ActivePane = this.mainForm.TabGroups[tabIndex][0].PaneState;
         if (isChart)

@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZedGraph;
+
+public class ChartTabTests
+{
+    private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
+    [Fact]
+    public void AChartTabShowsTheChartWithItsActionsAndCursorReadOutWhichTheModelTabDisables()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        Application.DoEvents();
+        // A shear profile on the editor panel, as a click on the model plots one; its double-click makes a chart tab through DetailDialog's OK.
+        form.Toolbar.ToggleEditorPanel(null, null);
+        form.GraphPanelView.zedGraph.GraphPane.Tag = ToolKind.VertShear;
+        ResultWriter.PlotProfile(form.GraphPanelView.zedGraph, null, new List<PointPairList> { new PointPairList(new double[] { 1, 2, 3 }, new double[] { 0, -5, -10 }) });
+        Timer ok = new Timer { Interval = 200 };
+        ok.Tick += (s, e) => Application.OpenForms.OfType<DetailDialog>().ToList().ForEach(f => ((Button)typeof(DetailDialog).GetField("okButton", Flags).GetValue(f)).PerformClick());
+        ok.Start();
+        typeof(GraphPanel).GetMethod("OnGraphDoubleClick", Flags).Invoke(form.GraphPanelView, new object[] { null, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+        ok.Stop();
+        ToolStripItem[] actions = { form.ChartActionsButton, form.ChartExportItem, form.ChartFitItem, form.ChartReportItem };
+        try
+        {
+            Assert.Equal(form.TabControl.TabCount - 1, form.TabControl.SelectedIndex);
+            Assert.All(actions, action => Assert.True(action.Enabled));
+            // The chart is on the screen, in the window (placed where the screen holds it whole).
+            form.Location = Point.Empty;
+            form.Refresh();
+            Application.DoEvents();
+            using (Bitmap shown = new Bitmap(form.ChartControl.Width, form.ChartControl.Height))
+            {
+                using (Graphics graphics = Graphics.FromImage(shown))
+                    graphics.CopyFromScreen(form.SplitterCharts.Panel1.PointToScreen(Point.Empty), Point.Empty, shown.Size);
+                Assert.True(PrintAndImageTests.HasDrawing(shown, 0));
+            }
+            // The chart's own coordinates, to ten decimals, where the model's have four.
+            typeof(MainForm).GetMethod("OnChartMouseMove", Flags).Invoke(form, new object[] { form.ChartControl, new MouseEventArgs(MouseButtons.None, 0, form.ChartControl.Width / 2, form.ChartControl.Height / 2, 0) });
+            Assert.Matches(@"^-?\d+\.\d{10},-?\d+\.\d{10}$", ((ToolStripItem)typeof(MainForm).GetField("StatusCursorLabel", Flags).GetValue(form)).Text);
+            form.TabControl.SelectedIndex = 0;
+            Assert.All(actions, action => Assert.False(action.Enabled));
+        }
+        finally
+        {
+            MainWindow.Close(form);
+        }
+    }
+}
