@@ -25,10 +25,12 @@ public class DataImportTests
         File.WriteAllLines(Path.Combine(folder, "c.txt"), new[] { "time acceleration", "zero" });
         MainForm form = MainWindow.New();
         List<string> refused = new List<string>();
+        List<Form> imports = new List<Form>();
         Timer press = new Timer { Interval = 200 };
         press.Tick += (s, e) => Application.OpenForms.OfType<DataImportForm>().Where(f => f.Tag == null).ToList().ForEach(import =>
         {
             import.Tag = press;
+            imports.Add(import);
             import.timeStepBox.Value = 0.005m;
             import.columnIndexBox.Value = 1;
             import.radioMetric.Checked = true;
@@ -57,6 +59,8 @@ public class DataImportTests
                 items.Cast<ToolStripItem>().Single(i => i.Text == name).PerformClick();
             press.Stop();
             answer.Stop();
+            // Under Mono a closed dialog left to the finalizer lays out its owner's disposed controls and ends the run.
+            imports.ForEach(import => import.Dispose());
             Assert.Equal(new[] { "c" }, refused);
             // The dialog's save button (its field is cancelButton) hands its list to the main window.
             Field<Button>(dialog, "cancelButton").PerformClick();
