@@ -413,8 +413,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
     }
     private void HandleLoad(object sender, System.EventArgs e) {
         LastActionStamp = System.DateTime.Now.ToShortDateString() + "_" + System.DateTime.Now.ToShortTimeString();
-        // The chart is hidden here, once its panel has its window: under Mono a chart hidden before that
-        // (ZedGraph makes the chart's window in its constructor) is left outside the form for good.
+        // The chart is hidden here, once its panel has its window: under Mono a chart hidden before
+        // that (ZedGraph makes the chart's window in its constructor) is left outside the form.
         ChartControl.Visible = false;
         // Closes at once when the culture's decimal separator is a comma. IsExitConfirmed is set
         // first so HandleFormClosing skips its Yes/No prompt on this forced exit.
