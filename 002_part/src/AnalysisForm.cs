@@ -375,6 +375,7 @@ public sealed partial class AnalysisForm : Form
 	{
 		this.startButton.Text = ResourceStringCache.GetString(123349328);
 		base.ControlBox = true;
+		this.modeComboBox.Enabled = true;
 		this.layersListView.Enabled = true;
 		this.RestorePositions();
 	}
