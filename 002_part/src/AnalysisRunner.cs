@@ -74,6 +74,12 @@ public sealed class AnalysisRunner
 
     private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        if (e.Error != null)
+        {
+            progressDialog.Close();
+            MessageBox.Show(mainForm, e.Error.Message);
+            return;
+        }
         // The first run switches to Entity mode; every run resets visibility, which adds the
         // whole-mesh view preset that region selection reads; later runs also reselect tab 0.
         if (mainForm.CurrentDisplayMode != MainForm.DisplayMode.Entity)
