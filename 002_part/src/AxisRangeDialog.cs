@@ -46,12 +46,16 @@ public sealed class AxisRangeDialog : System.Windows.Forms.Form
 
 	private void okButton_Click(object sender, System.EventArgs e)
 	{
-		// Each text is converted with the current culture; a blank or non-numeric box throws here,
-		// after any earlier axis values have already been written to the pane.
-		graphPane.XAxis.Scale.Min = System.Convert.ToSingle(minXTextBox.Text);
-		graphPane.XAxis.Scale.Max = System.Convert.ToSingle(maxXTextBox.Text);
-		graphPane.YAxis.Scale.Min = System.Convert.ToSingle(minYTextBox.Text);
-		graphPane.YAxis.Scale.Max = System.Convert.ToSingle(maxYTextBox.Text);
+		// Each text is converted with the current culture; if any box is blank or non-numeric,
+		// no axis value is changed and the dialog stays open.
+		float minX, maxX, minY, maxY;
+		if (!float.TryParse(minXTextBox.Text, out minX) || !float.TryParse(maxXTextBox.Text, out maxX) ||
+			!float.TryParse(minYTextBox.Text, out minY) || !float.TryParse(maxYTextBox.Text, out maxY))
+			return;
+		graphPane.XAxis.Scale.Min = minX;
+		graphPane.XAxis.Scale.Max = maxX;
+		graphPane.YAxis.Scale.Min = minY;
+		graphPane.YAxis.Scale.Max = maxY;
 		// Close alone leaves DialogResult unset, so a caller using ShowDialog gets Cancel even
 		// when the new scales were applied.
 		Close();
