@@ -227,6 +227,13 @@ internal sealed class BackgroundJobs
 
 	private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 	{
+		if (e.Error != null)
+		{
+			BackgroundJobs.Editor.SelectionPoints = new List<PointF>();
+			BackgroundJobs.progressDialog.Close();
+			MessageBox.Show(BackgroundJobs.Editor, e.Error.Message);
+			return;
+		}
 		StatisticsCalculator.UpdateStatistics();
 		if (BackgroundJobs.Mode == BackgroundJobs.WorkMode.Profile || BackgroundJobs.Mode == BackgroundJobs.WorkMode.Bedrock)
 		{
