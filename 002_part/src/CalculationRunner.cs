@@ -40,11 +40,11 @@ internal sealed partial class CalculationRunner {
         var previousSumTime = 0d;
         var initialChange = 0d;
         var iteration = 0;
+        var seenSums = new HashSet<Tuple<double, double>>();
         int index;
         int group;
         // Repeats neighbour averaging until both sums are exactly unchanged between passes.
-        // Floating-point sums that settle into oscillation would keep this loop running with no
-        // iteration limit.
+        // Floating-point sums that settle into oscillation end the loop once a pair of sums repeats.
         while (true) {
             sumPeak = 0d;
             sumTime = 0d;
@@ -83,7 +83,7 @@ internal sealed partial class CalculationRunner {
             }
 
             iteration++;
-            if (sumPeak == previousSumPeak && sumTime == previousSumTime) {
+            if ((sumPeak == previousSumPeak && sumTime == previousSumTime) || !seenSums.Add(Tuple.Create(sumPeak, sumTime))) {
                 break;
             }
 
