@@ -317,6 +317,7 @@ public sealed partial class ChartForm : Form
         {
             hasError = true;
             MessageBox.Show(Messages.InvalidNumber, Messages.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            return;
         }
 
         if (!hasError)
