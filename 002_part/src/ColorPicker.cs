@@ -117,6 +117,7 @@ public sealed partial class ColorPicker : UserControl
         this.SuspendLayout();
 
         // 標準カラーのパネルを生成する
+        Control[] prevColumn = { this.colorPanel1, this.colorPanel2, this.colorPanel3, this.colorPanel4, this.colorPanel5, this.colorPanel6, this.colorPanel7 };
         for (int i = 1; i < 10; i++)
         {
             // This produces 9 columns of 7 rows, each 13x13 px, and each is placed from the panel
@@ -128,9 +129,9 @@ public sealed partial class ColorPicker : UserControl
                 // not a key throws KeyNotFoundException.
                 panel.Name = "clear_W" + i + j;
                 panel.Size = new Size(13, 13);
-                // Find(...)[0] needs a panel with the previous column's name to be in Controls
-                // already, so columns must be created left to right.
-                Point p = this.Controls.Find("clear_W" + (i - 1) + j, false)[0].Location;
+                // prevColumn holds the previous column's panel for each row, starting with the
+                // designer column, so columns must be created left to right.
+                Point p = prevColumn[j - 1].Location;
                 // The 13 px width plus a 4 px gap gives a 17 px column pitch.
                 panel.Location = new Point(p.X + 4 + 13, p.Y);
                 // The panel is transparent so the background image shows through it.
@@ -138,6 +139,7 @@ public sealed partial class ColorPicker : UserControl
                 panel.MouseClick += new System.Windows.Forms.MouseEventHandler(StandardColorPanel_MouseClick);
                 panel.Cursor = System.Windows.Forms.Cursors.Hand;
                 this.Controls.Add(panel);
+                prevColumn[j - 1] = panel;
             }
         }
         this.ResumeLayout(false);
