@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using ZedGraph;
 
@@ -57,9 +56,8 @@ public sealed class CurveDataForm2 : Form
         {
             return;
         }
-        // The row count comes from the Realization curve, so longer curves would index past the
-        // added rows.
-        int count = mainForm.ChartControl.GraphPane.CurveList[ResultKind.Realization.ToString()].Points.Count;
+        // The row count comes from the first curve; longer curves are cut to the added rows.
+        int count = list[0].Points.Count;
         DataGrid.Columns.Clear();
         DataGrid.Rows.Clear();
         DataGrid.Columns.Add(ResourceStringCache.GetString(123372826), ResourceStringCache.GetString(123372578));
@@ -100,8 +98,8 @@ public sealed class CurveDataForm2 : Form
             // Each curve writes three consecutive columns starting at its counter, so neighbouring
             // curves overwrite each other's last two columns.
             int columnIndex = columnCounter++;
-            // Rows run in parallel; each index writes only its own row's cells.
-            Parallel.For(0, curveItem.Points.Count, delegate (int index)
+            // Rows are filled in order on the UI thread, up to the added row count.
+            for (int index = 0; index < Math.Min(curveItem.Points.Count, count); index++)
             {
                 if (curveItem.Label.Text == ResultKind.Realization.ToString())
                 {
@@ -113,7 +111,7 @@ public sealed class CurveDataForm2 : Form
                 }
                 DataGrid.Rows[index].Cells[columnIndex + 1].Value = curveItem.Points[index].X.ToString(ResourceStringCache.GetString(123372873));
                 DataGrid.Rows[index].Cells[columnIndex + 2].Value = curveItem.Points[index].Y.ToString(ResourceStringCache.GetString(123372873));
-            });
+            }
         }
         // Rows are flipped when the key column's magnitude decreases, so the table always runs
         // from small to large |Y|.
