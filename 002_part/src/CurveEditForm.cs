@@ -75,11 +75,11 @@ public sealed partial class CurveEditForm : Form
                 }
             }
             // For Realization and StdDev only one combo entry is shown; index 0 of curvesListBase
-            // is read when this is the master view, so an empty match list throws here.
+            // is read when this is the master view and the match list is not empty.
             if (this.data_name == ResultKind.Realization || this.data_name == ResultKind.StdDev)
             {
                 listViewCurves.Items.Clear();
-                if (this.masterCurve)
+                if (this.masterCurve && curvesListBase.Count > 0)
                 {
                     listViewCurves.Items.Add(curvesListBase[0].Tag);
                 }
@@ -229,14 +229,17 @@ public sealed partial class CurveEditForm : Form
         List<double> _x = new List<double>();          //リストの初期化
         List<double> _y = new List<double>();          //リストの初期化
         //各行を読み取る
+        double x_value, y_value;
         foreach (var value_text in ClipData)
         {
             string[] value_texts = value_text.Split(new Char[] { '\t' });  //区切文字'\t'
-            if (value_texts.Length == 2)
+            if (value_texts.Length == 2
+                && double.TryParse(value_texts[0], out x_value)
+                && double.TryParse(value_texts[1], out y_value))
             {
                 //変数に追加
-                _x.Add(Convert.ToDouble(value_texts[0]));
-                _y.Add(Convert.ToDouble(value_texts[1]));
+                _x.Add(x_value);
+                _y.Add(y_value);
             }
         }
         //リストにわたす
@@ -320,7 +323,8 @@ public sealed partial class CurveEditForm : Form
             ((LineBase)((LineItem)curvesListBase[iIndex]).Line).Style = (DashStyle)dashStyleBox.SelectedItem;
             ((LineBase)((LineItem)curvesListBase[iIndex]).Line).Width = (float)lineWidthBox.Value;
             ((LineBase)((LineItem)curvesListBase[iIndex]).Line).Color = lineColorPanel.BackColor;
-            ((LineItem)curvesListBase[iIndex]).Symbol.Type = (ZedGraph.SymbolType)Enum.Parse(typeof(ZedGraph.SymbolType), symbolTypeBox.SelectedItem.ToString());
+            if (symbolTypeBox.SelectedItem is ZedGraph.SymbolType)
+                ((LineItem)curvesListBase[iIndex]).Symbol.Type = (ZedGraph.SymbolType)Enum.Parse(typeof(ZedGraph.SymbolType), symbolTypeBox.SelectedItem.ToString());
             ((LineItem)curvesListBase[iIndex]).Symbol.Size = (float)symbolSizeBox.Value;
             ((LineItem)curvesListBase[iIndex]).Symbol.Fill = new Fill(fillColorPanel.BackColor);
             ((LineItem)curvesListBase[iIndex]).Symbol.Border.Color = lineColorPanel.BackColor;
