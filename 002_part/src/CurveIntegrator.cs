@@ -90,10 +90,10 @@ using GLView;
 					break;
 				}
 			}
-			// Whole steps are chosen by rounding x/step with Convert.ToInt32, which rounds to
-			// nearest.
-			int mns=Convert.ToInt32(from/step);
-			int max=Convert.ToInt32(to/step);
+			// Whole steps run from the first sample at or after 'from' to the last sample at or
+			// before 'to'.
+			int mns=Convert.ToInt32(Math.Ceiling(from/step));
+			int max=Convert.ToInt32(Math.Floor(to/step));
 			for(int k=mns;k<max;k++) {
 				area+=((points[k].Y+points[k+1].Y)*step)/2.0;
 			}
