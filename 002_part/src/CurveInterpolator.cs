@@ -54,7 +54,7 @@ internal sealed class CurveInterpolator
                 // example, interval 1 and step 0.25 give 4, so 3 points are interpolated before
                 // the next source X.
                 int divisions = Convert.ToInt32(interval / step);
-                for (int division = 1; division < divisions; division++)
+                for (int division = 1; division < Math.Max(divisions, 2) && position < sourceXs[index]; division++)
                 {
                     resultYs.Add(Interpolate(position, startY, endY));
                     resultZs.Add(Interpolate(position, startZ, endZ));
