@@ -157,17 +157,21 @@ internal sealed partial class CurveProcessor
             if (heights[j] <= level)
             {
                 belowLevel.Add(heights[j]);
-                depthBelow.Add(heights[j] - belowLevel[j]);
-                if (j > 0)
-                {
-                    capped.Add(Math.Min(capped[j - 1] + level * step * 9.81, cumulativeLoad[j]));
-                }
-                else
-                {
-                    capped.Add(0.0);
-                }
-                residual.Add(cumulativeLoad[j] - capped[j]);
             }
+            else
+            {
+                belowLevel.Add(level);
+            }
+            depthBelow.Add(heights[j] - belowLevel[j]);
+            if (j > 0)
+            {
+                capped.Add(Math.Min(capped[j - 1] + level * step * 9.81, cumulativeLoad[j]));
+            }
+            else
+            {
+                capped.Add(0.0);
+            }
+            residual.Add(cumulativeLoad[j] - capped[j]);
         }
         for (int k = 0; k < heights.Count; k++)
         {
