@@ -53,8 +53,8 @@ public sealed partial class CurveRatioForm : Form
         float p2 = SignalMath.IntegrateBetween(denominater, 0.02f, (float)firstUpDown.Value, (float)secondUpDown.Value);
         textBox3.Text = p1.ToString("f4");
         textBox2.Text = p2.ToString("f4");
-        // Displayed ratio is second curve over first (p2/p1); a zero p1 gives infinity or NaN.
-        ratioLabel.Text = (p2 / p1).ToString("f4");
+        // Displayed ratio is second curve over first (p1/p2); a zero p2 gives infinity or NaN.
+        ratioLabel.Text = (p1 / p2).ToString("f4");
     }
 
     private void GetIteratedPoints(object sender, EventArgs e)
