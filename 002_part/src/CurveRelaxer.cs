@@ -110,7 +110,7 @@ internal sealed class CurveRelaxer
                     for (int column = 0; column < chart.LeftMargin; column++)
                     {
                         distance = (Math.Sqrt(Math.Pow(chart.EdgesByLayer[lastRow][column].X - chart.EdgesByLayer[firstRow][column].X, 2) + Math.Pow(chart.EdgesByLayer[lastRow][column].Y - chart.EdgesByLayer[firstRow][column].Y, 2)));
-                        angle = Math.Atan((chart.EdgesByLayer[lastRow][column].Y - chart.EdgesByLayer[firstRow][column].Y) / (chart.EdgesByLayer[lastRow][column].X - chart.EdgesByLayer[firstRow][column].X));
+                        angle = Math.Atan2(chart.EdgesByLayer[lastRow][column].Y - chart.EdgesByLayer[firstRow][column].Y, chart.EdgesByLayer[lastRow][column].X - chart.EdgesByLayer[firstRow][column].X);
                         baseStep = 0.0001f;
 
                         // When the span equals the previous column's, the steps from that column
@@ -228,9 +228,9 @@ internal sealed class CurveRelaxer
                     for (int row = 0; row < chart.Height; row++)
                     {
                         distance = (Math.Sqrt(Math.Pow(chart.EdgesByLayer[row][lastColumn].X - chart.EdgesByLayer[row][firstColumn].X, 2) + Math.Pow(chart.EdgesByLayer[row][lastColumn].Y - chart.EdgesByLayer[row][firstColumn].Y, 2)));
-                        // The angle is measured from the last column to the first; when it is
-                        // negative the step is subtracted so nodes still move towards the last
-                        // column.
+                        // The angle is measured from the last column to the first; when the last
+                        // column lies to the left of the first the step is subtracted so nodes
+                        // still move towards the last column.
                         angle = Math.Atan((chart.EdgesByLayer[row][firstColumn].Y - chart.EdgesByLayer[row][lastColumn].Y) / (chart.EdgesByLayer[row][firstColumn].X - chart.EdgesByLayer[row][lastColumn].X));
                         baseStep = 0.0001f;
 
@@ -274,7 +274,7 @@ internal sealed class CurveRelaxer
                         {
                             for (int column = firstColumn + 1; column < lastColumn; column++)
                             {
-                                if (angle * 180 / System.Math.PI < 0)
+                                if (chart.EdgesByLayer[row][lastColumn].X < chart.EdgesByLayer[row][firstColumn].X)
                                 {
                                     chart.EdgesByLayer[row][column].X = chart.EdgesByLayer[row][column - 1].X - Convert.ToSingle(steps[stepIndex] * Math.Cos(angle));
                                     chart.EdgesByLayer[row][column].Y = chart.EdgesByLayer[row][column - 1].Y - Convert.ToSingle(steps[stepIndex] * Math.Sin(angle));
@@ -293,7 +293,7 @@ internal sealed class CurveRelaxer
                         {
                             for (int column = firstColumn + 1; column < lastColumn; column++)
                             {
-                                if (angle * 180 / System.Math.PI < 0)
+                                if (chart.EdgesByLayer[row][lastColumn].X < chart.EdgesByLayer[row][firstColumn].X)
                                 {
                                     chart.EdgesByLayer[row][column].X = chart.EdgesByLayer[row][column - 1].X - Convert.ToSingle(steps[steps.Count - stepIndex - 1] * Math.Cos(angle));
                                     chart.EdgesByLayer[row][column].Y = chart.EdgesByLayer[row][column - 1].Y - Convert.ToSingle(steps[steps.Count - stepIndex - 1] * Math.Sin(angle));
