@@ -296,11 +296,11 @@ public sealed class CurveSettingsBuilder
             // label with the computed curve.
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             // The list is rebuilt from the created segments. The static sampleValues read next
             // belong to this call, not to the loaded-segment call above.
             config.Curves = PlotHelper.CreateMeasuredCurves(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = PlotHelper.sampleValues.OrderByDescending(o => o).FirstOrDefault();
             var maxIndex = PlotHelper.sampleValues.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -315,9 +315,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = PlotHelper.CreateAxisCurves(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = PlotHelper.CreateAxisCurves(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = PlotHelper.sampleValues.OrderByDescending(o => o).FirstOrDefault();
             var maxIndex = PlotHelper.sampleValues.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -332,9 +332,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = GraphBuilder.CreateAverageCurves(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = GraphBuilder.CreateAverageCurves(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = GraphBuilder.SecondSeries.OrderByDescending(o => o).FirstOrDefault();
             var maxIndex = GraphBuilder.SecondSeries.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -349,9 +349,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = GraphBuilder.CreateSecondSeriesCurves(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = GraphBuilder.CreateSecondSeriesCurves(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = GraphBuilder.SecondSeries.OrderByDescending(o => o).FirstOrDefault();
             var maxIndex = GraphBuilder.SecondSeries.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -366,9 +366,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = DisplacementCurves.zgCreateInputXdis(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = DisplacementCurves.zgCreateInputXdis(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = DisplacementCurves.Range_ZgXDis.OrderByDescending(o => o).FirstOrDefault();
             var maxIndex = DisplacementCurves.Range_ZgXDis.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -383,9 +383,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = DisplacementCurves.zgCreateInputYDis(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = DisplacementCurves.zgCreateInputYDis(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = DisplacementCurves.Range_ZgXDis.OrderByDescending(o => o).FirstOrDefault();
             var maxIndex = DisplacementCurves.Range_ZgXDis.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -400,9 +400,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = SlopePlotter.zgCreateInputXSurfAccel(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = SlopePlotter.zgCreateInputXSurfAccel(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -420,9 +420,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = SlopePlotter.zgCreateInputYSurfAccel(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = SlopePlotter.zgCreateInputYSurfAccel(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = SlopePlotter.Range_ZginXSurfAccel.Max();
             var maxIndex = SlopePlotter.Range_ZginXSurfAccel.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -440,9 +440,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = ShearCurves.zgCreateInputXSurfVelocity(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = ShearCurves.zgCreateInputXSurfVelocity(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -460,9 +460,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = ShearCurves.zgCreateInputYSurfVelocity(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = ShearCurves.zgCreateInputYSurfVelocity(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = ShearCurves.Range_ZgInXSurfVelocity.Max();
             var maxIndex = ShearCurves.Range_ZgInXSurfVelocity.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -480,9 +480,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = SlopeDisplacementPlotter.zgCreateInputXsdf(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = SlopeDisplacementPlotter.zgCreateInputXsdf(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -500,9 +500,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = SlopeDisplacementPlotter.zgCreateInputYsdf(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = SlopeDisplacementPlotter.zgCreateInputYsdf(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var max = SlopeDisplacementPlotter.Range_ZgInXsdf.Max();
             var maxIndex = SlopeDisplacementPlotter.Range_ZgInXsdf.ToList().IndexOf(max);
             config.Title = string.Concat(
@@ -522,9 +522,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = FftCurves.zgCreateInputXfft(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = FftCurves.zgCreateInputXfft(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
                 Paths.Position,
@@ -539,9 +539,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = FftCurves.zgCreateInputYfft(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = FftCurves.zgCreateInputYfft(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var maxIndex = FftCurves.Range_ZgFFT.ToList().IndexOf(FftCurves.Range_ZgFFT.Max());
             config.Title = string.Concat(
                 Paths.Position,
@@ -556,9 +556,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = PowerSpectrumPlotter.zgCreateInputXpowerSpec(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = PowerSpectrumPlotter.zgCreateInputXpowerSpec(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
                 Paths.Position,
@@ -573,9 +573,9 @@ public sealed class CurveSettingsBuilder
             CurveItem curve = PowerSpectrumPlotter.zgCreateInputYpowerSpec(DataImporter.loadedSegments, Color.Blue)[ResultKind.Average.ToString()];
             curve.Label.Text = ResultKind.Input.ToString();
             curve.IsVisible = false;
-            config.Curves.Add(curve);
 
             config.Curves = PowerSpectrumPlotter.zgCreateInputYpowerSpec(DataImporter.createdSegments, Color.Red);
+            config.Curves.Add(curve);
             var maxIndex = PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.ToList().IndexOf(PowerSpectrumPlotter.Range_ZgInXpowerSpecDens.Max());
             config.Title = string.Concat(
                 Paths.Position,
@@ -703,7 +703,8 @@ public sealed class CurveSettingsBuilder
         // their own visibility and are never hidden by the spread/envelope step.
         if (binCurveIndex > -1) config.Curves.Add(binCurve);
         // Far-field curves are carried over only when a NearField curve was present on entry. They
-        // come from the pre-branch list captured by the deferred query.
-        if (nearFieldIndex > -1) foreach (var item in output) config.Curves.Add(item);
+        // come from the pre-branch list captured by the deferred query; those still in the list,
+        // where no branch replaced it, are not added again.
+        if (nearFieldIndex > -1) foreach (var item in output.Except(config.Curves).ToList()) config.Curves.Add(item);
     }
 }
