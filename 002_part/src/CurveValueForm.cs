@@ -65,6 +65,10 @@ public sealed class CurveValueForm : Form
     }
     private void UpdateValues()
     {
+        if (secondValues == null)
+        {
+            return;
+        }
         // Sample spacing, e.g. range 0 to 10 over 1000 samples gives 0.01 per point.
         float num = (Paths.Maximum - Paths.Minimum) / Paths.Count2;
         // Both integrals share the same spacing and limits, so their ratio compares like ranges.
