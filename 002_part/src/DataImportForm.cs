@@ -148,13 +148,14 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		long lineTotal = (long)this.preview.TextView.Lines.Length;
 		if (lineTotal > 0L)
 		{
-			this.sampleCountBox.Value = lineTotal;
+			this.sampleCountBox.Value = System.Math.Min(lineTotal, this.sampleCountBox.Maximum);
 		}
 		this.seriesNameBox.Text = System.IO.Path.GetFileNameWithoutExtension(this.filePath);
 		this.tabs.SelectedIndex = 0;
 		if (this.editMode == DataImportForm.EditMode.AddComponent)
 		{
 			this.timeStepBox.Enabled = false;
+			this.seriesNameInput.Text = this.series.GetLabel();
 			this.seriesNameInput.Enabled = false;
 			return;
 		}
@@ -229,7 +230,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 						// own sample. Rounding to 6 places keeps float products such as 3 × 0.01
 						// from showing drift on the time axis.
 						float time = System.Convert.ToSingle(System.Math.Round((double)((float)(sampleIndex++) * this.timeStep), 6));
-						float value = System.Convert.ToSingle(columns[k]);
+						float value = System.Convert.ToSingle(columns[k], System.Globalization.CultureInfo.InvariantCulture);
 						this.series.GetBuffer1().Add(time);
 						// Values are divided by unitFactor to convert to g. For example 4.9 m/s²
 						// with the metric factor 9.80665 becomes about 0.5. unitFactor stays 0
@@ -283,6 +284,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 			this.series.GetOptions().Value = this.seriesNameBox.Text;
 			this.series.GetLowerRange().Column = 1;
 			this.series.GetUpperRange().Column = 2;
+			List<float> previousComponent = this.series.GetBuffer13();
 			this.series.SetBuffer13(new List<float>());
 			StreamReader componentReader = new System.IO.StreamReader(path);
 			char[] componentSeparators = new char[]
@@ -305,7 +307,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 					string[] componentColumns = componentLine.Split(componentSeparators, System.StringSplitOptions.RemoveEmptyEntries);
 					for (int n = this.startColumn - 1; n < componentColumns.Count<string>(); n++)
 					{
-						float componentValue = System.Convert.ToSingle(componentColumns[n]);
+						float componentValue = System.Convert.ToSingle(componentColumns[n], System.Globalization.CultureInfo.InvariantCulture);
 						this.series.GetBuffer13().Add(componentValue / this.unitFactor);
 					}
 				}
@@ -317,6 +319,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 			// time step (checked next), because it reuses Buffer1 as its time axis.
 			if (this.series.GetBuffer4().Count != this.series.GetBuffer13().Count)
 			{
+				this.series.SetBuffer13(previousComponent);
 				System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123376844), Messages.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				return;
 			}
@@ -366,13 +369,12 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		if (this.editMode == DataImportForm.EditMode.Create)
 		{
 			// The buffer is rescaled in place by new/old peak. For example a peak of 0.25 set to
-			// 0.5 doubles every value. The new peak is then taken as the signed maximum rather
-			// than the absolute maximum, so for a record whose extreme is negative it differs from
-			// the value in the box.
+			// 0.5 doubles every value. The new peak is then taken as the absolute value of the
+			// sample with the largest magnitude, so it matches the value in the box.
 			float xFactor = System.Convert.ToSingle(this.scaleBox.Value) / this.series.CornerA.X;
 			this.series.SetBuffer4(this.series.GetBuffer4().Select((float d) => d * xFactor).ToList<float>());
 			new CurvePlotter2(this.graph, this.series.GetBuffer1(), this.series.GetBuffer4());
-			this.series.CornerA.X = this.series.GetBuffer4().Select((float d) => d).Max();
+			this.series.CornerA.X = System.Math.Abs(this.series.GetBuffer4().OrderByDescending((float d) => System.Math.Abs(d)).FirstOrDefault<float>());
 		}
 		if (this.editMode == DataImportForm.EditMode.AddComponent)
 		{
@@ -380,7 +382,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 			float yFactor = System.Convert.ToSingle(this.scaleBox.Value) / this.series.CornerA.Y;
 			this.series.SetBuffer13(this.series.GetBuffer13().Select((float d) => d * yFactor).ToList<float>());
 			new CurvePlotter2(this.graph, this.series.GetBuffer1(), this.series.GetBuffer13());
-			this.series.CornerA.Y = this.series.GetBuffer13().Select((float d) => d).Max();
+			this.series.CornerA.Y = System.Math.Abs(this.series.GetBuffer13().OrderByDescending((float d) => System.Math.Abs(d)).FirstOrDefault<float>());
 		}
 	}
 
@@ -460,15 +462,15 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 			this.series.GetLowerDimension().Y = 1f;
 			this.series.GetUpperDimension().Y = 0f;
 			this.series.CornerA.Y = 0f;
-			this.series.SetBuffer13(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
-			this.series.SetBuffer14(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
-			this.series.SetBuffer15(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
-			this.series.SetBuffer16(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
-			this.series.SetBuffer17(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
-			this.series.SetBuffer18(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
-			this.series.SetBuffer19(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
-			this.series.SetBuffer20(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
-			this.series.SetBuffer21(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount())));
+			this.series.SetBuffer13(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount() + 1)));
+			this.series.SetBuffer14(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount() + 1)));
+			this.series.SetBuffer15(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount() + 1)));
+			this.series.SetBuffer16(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount() + 1)));
+			this.series.SetBuffer17(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount() + 1)));
+			this.series.SetBuffer18(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount() + 1)));
+			this.series.SetBuffer19(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount() + 1)));
+			this.series.SetBuffer20(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount() + 1)));
+			this.series.SetBuffer21(System.Linq.Enumerable.ToList<float>(System.Linq.Enumerable.Repeat<float>(0f, this.series.GetLeftCount() + 1)));
 		}
 		this.radioUnitless.Checked = false;
 		this.radioMetric.Checked = false;
