@@ -69,27 +69,29 @@ public sealed class DataTableForm : Form
 
         // Column 0 takes its X values from the first curve with more than two points, which may
         // differ from the Realization curve.
-        System.Threading.Tasks.Parallel.For(0, loopedPoint, pointIndex =>
+        for (int pointIndex = 0; pointIndex < loopedPoint; pointIndex++)
         {
             dataGrid.Rows[pointIndex].Cells[0].Value = usedCurves[0].Points[pointIndex].X;
-        });
+        }
 
-        // Reset to 1 because column 0 holds X. The counter advances for every used curve, while a
-        // column was added only for Realization curves, so a non-Realization curve ahead of one
-        // shifts its cell index past its column.
+        // Reset to 1 because column 0 holds X. The counter advances only for Realization curves,
+        // matching the columns added above.
         usedClassOrCategory = 1;
         foreach (CurveItem loopedCurveItem in usedCurves)
         {
-            System.Threading.Tasks.Parallel.For(0, loopedPoint, pointIndex =>
+            for (int pointIndex = 0; pointIndex < loopedPoint; pointIndex++)
             {
                 if (loopedCurveItem.Label.Text == ResultKind.Realization.ToString())
                 {
                     dataGrid.Rows[pointIndex].Cells[usedClassOrCategory].Value = loopedCurveItem.Points[pointIndex].Z.ToString("#,##0.000");
                     dataGrid.Rows[pointIndex].Cells[usedClassOrCategory].Style.ForeColor = loopedCurveItem.Color;
                 }
-            });
+            }
 
-            usedClassOrCategory++;
+            if (loopedCurveItem.Label.Text == ResultKind.Realization.ToString())
+            {
+                usedClassOrCategory++;
+            }
         }
     }
 
