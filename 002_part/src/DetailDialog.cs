@@ -51,8 +51,8 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		this.graphControl.GraphPane.YAxis.Title.Text=ctc.YAxisTitle;
 		this.graphControl.GraphPane.Y2Axis.Title.Text=ctc.Y2AxisTitle;
 		this.graphControl.GraphPane.Title.IsVisible=ctc.TitleVisible;
-		this.graphControl.GraphPane.XAxis.IsVisible=ctc.XAxisTitleVisible;
-		this.graphControl.GraphPane.YAxis.IsVisible=ctc.YAxisTitleVisible;
+		this.graphControl.GraphPane.XAxis.Title.IsVisible=ctc.XAxisTitleVisible;
+		this.graphControl.GraphPane.YAxis.Title.IsVisible=ctc.YAxisTitleVisible;
 		this.graphControl.GraphPane.Y2Axis.IsVisible=ctc.Y2AxisTitleVisible;
 		this.graphControl.GraphPane.Title.FontSpec.Size=ctc.TitleFontSize;
 		this.graphControl.GraphPane.XAxis.Title.FontSpec.Size=ctc.XAxisTitleFontSize;
