@@ -56,7 +56,7 @@ using System.Windows.Forms;
             // Walks the root's children by position rather than by key, so it depends on the child
             // order built in InitializeComponent. Inserting, removing or reordering a branch there
             // shifts every text set below.
-            int count = 0;
+            int count = 1;
             this.Text
                 = ResourceStringCache.GetString(123396416);
             this.infoTree.
