@@ -36,8 +36,8 @@ internal sealed class ExportCoordinator
     private static void SaveExtraSections()
     {
         // Old files are deleted outside the try block. A missing folder therefore throws out of
-        // Parallel.Invoke as an AggregateException, while errors during saving are silently
-        // dropped.
+        // Parallel.Invoke as an AggregateException, and errors during saving are rethrown the
+        // same way.
         Array.ForEach<string>(System.IO.Directory.GetFiles(Paths.GetWorkFolder() + StringTable.Text02), new Action<string>(System.IO.File.Delete));
         try
         {
@@ -50,6 +50,7 @@ internal sealed class ExportCoordinator
         }
         catch (Exception)
         {
+            throw;
         }
     }
 
@@ -126,6 +127,7 @@ internal sealed class ExportCoordinator
         }
         catch (Exception)
         {
+            throw;
         }
     }
 
@@ -257,6 +259,7 @@ internal sealed class ExportCoordinator
         }
         catch (Exception)
         {
+            throw;
         }
     }
 
