@@ -488,7 +488,7 @@ public sealed class ExpressionEditorForm : Form
 		this.operatorButton1.Text = ResourceStringCache.GetString(123385238);
 		this.operatorButton1.UseVisualStyleBackColor = true;
 		this.operatorButton1.Click += new EventHandler(this.OperatorButton1_Click);
-		this.operatorButton2.DialogResult = DialogResult.Cancel;
+		this.operatorButton2.DialogResult = DialogResult.None;
 		this.operatorButton2.Font = new Font(ResourceStringCache.GetString(123389333), 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		this.operatorButton2.Location = new Point(3, 33);
 		this.operatorButton2.Name = ResourceStringCache.GetString(123388497);
@@ -505,7 +505,7 @@ public sealed class ExpressionEditorForm : Form
 		this.operatorButton3.Text = ResourceStringCache.GetString(123385222);
 		this.operatorButton3.UseVisualStyleBackColor = true;
 		this.operatorButton3.Click += new EventHandler(this.OperatorButton3_Click);
-		this.operatorButton4.DialogResult = DialogResult.Cancel;
+		this.operatorButton4.DialogResult = DialogResult.None;
 		this.operatorButton4.Font = new Font(ResourceStringCache.GetString(123389333), 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		this.operatorButton4.Location = new Point(3, 91);
 		this.operatorButton4.Name = ResourceStringCache.GetString(123388528);
@@ -530,7 +530,7 @@ public sealed class ExpressionEditorForm : Form
 		this.functionButton3.Text = ResourceStringCache.GetString(123388452);
 		this.functionButton3.UseVisualStyleBackColor = true;
 		this.functionButton3.Click += new EventHandler(this.FunctionButton3_Click);
-		this.functionButton4.DialogResult = DialogResult.Cancel;
+		this.functionButton4.DialogResult = DialogResult.None;
 		this.functionButton4.Font = new Font(ResourceStringCache.GetString(123389333), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		this.functionButton4.Location = new Point(85, 33);
 		this.functionButton4.Name = ResourceStringCache.GetString(123388466);
@@ -556,7 +556,7 @@ public sealed class ExpressionEditorForm : Form
 		this.toolTip.SetToolTip(this.functionButton6, ResourceStringCache.GetString(123388662));
 		this.functionButton6.UseVisualStyleBackColor = true;
 		this.functionButton6.Click += new EventHandler(this.FunctionButton6_Click);
-		this.functionButton7.DialogResult = DialogResult.Cancel;
+		this.functionButton7.DialogResult = DialogResult.None;
 		this.functionButton7.Font = new Font(ResourceStringCache.GetString(123389333), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		this.functionButton7.Location = new Point(85, 91);
 		this.functionButton7.Name = ResourceStringCache.GetString(123388591);
@@ -660,7 +660,7 @@ public sealed class ExpressionEditorForm : Form
 		this.toolTip.SetToolTip(this.functionButton13, ResourceStringCache.GetString(123387911));
 		this.functionButton13.UseVisualStyleBackColor = true;
 		this.functionButton13.Click += new EventHandler(this.FunctionButton13_Click);
-		this.discardButton.DialogResult = DialogResult.Cancel;
+		this.discardButton.DialogResult = DialogResult.None;
 		this.discardButton.Font = new Font(ResourceStringCache.GetString(123384327), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		this.discardButton.Location = new Point(3, 122);
 		this.discardButton.Name = ResourceStringCache.GetString(123388140);
