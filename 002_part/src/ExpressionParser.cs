@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 #endregion
@@ -222,7 +223,7 @@ public sealed class ExpressionParser
 						stack.Push(ResourceStringCache.GetString(123385342));
 						value = Math.Abs(value);
 					}
-					output.Add(value.ToString());
+					output.Add(value.ToString("0." + new string('#', 339), CultureInfo.InvariantCulture));
 					state = TokenState.Operand;
 					continue;
 				}
@@ -425,7 +426,7 @@ public sealed class ExpressionParser
 		{
 			if (token.Count(c => char.IsDigit(c) || c == '.') == token.Length)
 			{
-				stack.Push(double.Parse(token));
+				stack.Push(double.Parse(token, CultureInfo.InvariantCulture));
 			}
 			else if (token == ResourceStringCache.GetString(123385230))
 			{
