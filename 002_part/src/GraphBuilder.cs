@@ -22,13 +22,16 @@ internal sealed class GraphBuilder
             // SecondSeries from the first setting's fifth buffer.
             CtrlGraph.GraphPane.CurveList = CreateAverageCurves(NLStr, cline);
             // The peak of SecondSeries is the value plotted on the Y axis; an empty series yields
-            // 0 here and IndexOf then returns -1, so the buffer lookup below throws.
+            // 0 here and IndexOf then returns -1, so the title is only set when a peak is found.
             double Max_val = ((SecondSeries.OrderByDescending(x => x).ToList()).FirstOrDefault());
             // IndexOf finds the first occurrence, so with repeated peaks the title reports the
             // earliest matching X value.
             int index = SecondSeries.ToList().IndexOf(Max_val);
-            CtrlGraph.GraphPane.Title.Text = "Max(" + Max_val.ToString("0.##E+00") + ")"
-                + " = " + NLStr[0].GetBuffer1()[index].ToString("0.##E+00") + "\r\n";
+            if (index >= 0)
+            {
+                CtrlGraph.GraphPane.Title.Text = "Max(" + Max_val.ToString("0.##E+00") + ")"
+                    + " = " + NLStr[0].GetBuffer1()[index].ToString("0.##E+00") + "\r\n";
+            }
             CtrlGraph.GraphPane.XAxis.Title.Text = "Time ( sec. )";
             CtrlGraph.GraphPane.YAxis.Title.Text = "Shear Strain(%)";
             CtrlGraph.AxisChange();
