@@ -219,6 +219,13 @@ internal sealed partial class GraphDataBuilder
 
     private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        if (e.Error != null)
+        {
+            curveData = new List<PointPairList>();
+            progressDialog.Close();
+            System.Windows.Forms.MessageBox.Show(mainForm, e.Error.Message);
+            return;
+        }
         // Marker curves are passed only for the three kinds that fill them.
         if (resultKind == GraphDataBuilder.ResultKind.Utilization || resultKind == GraphDataBuilder.ResultKind.PressHead || resultKind == GraphDataBuilder.ResultKind.SpeedHead)
         {
