@@ -283,8 +283,8 @@ public sealed partial class GraphForm : Form
     {
         editTextBox.Text = Dataset.GetOptions().Name;
         // These references are kept so that clearing the detrend checkbox can put the buffers
-        // back. Scaling replaces the buffers with new lists, so these stay as they were when the
-        // form loaded.
+        // back. Checking detrend captures them again, so they hold the data as it was just
+        // before detrending.
         originalPrimary = Dataset.GetBuffer4();
         originalSecondary = Dataset.GetBuffer13();
         // Setting Value fires ValueInput_ValueChanged. With the value equal to CornerA.X the ratio
@@ -345,9 +345,9 @@ public sealed partial class GraphForm : Form
         if (radioPrimary.Checked)
         {
             float scaleX = Convert.ToSingle(valueInput.Value) / Dataset.CornerA.X;
-            // 0/0 gives NaN when both the old peak and the input are zero. Mapping it to 0 keeps
-            // NaN out of the buffer.
-            if (float.IsNaN(scaleX))
+            // 0/0 gives NaN and x/0 gives Infinity when the old peak is zero. Mapping either to 0
+            // keeps NaN out of the buffer.
+            if (float.IsNaN(scaleX) || float.IsInfinity(scaleX))
             {
                 scaleX = 0;
             }
@@ -363,7 +363,7 @@ public sealed partial class GraphForm : Form
         if (radioSecondary.Checked)
         {
             float scaleY = Convert.ToSingle(valueInput.Value) / Dataset.CornerA.Y;
-            if (float.IsNaN(scaleY))
+            if (float.IsNaN(scaleY) || float.IsInfinity(scaleY))
             {
                 scaleY = 0;
             }
@@ -768,7 +768,7 @@ public sealed partial class GraphForm : Form
             {
                 List<float> secondaryPercent;
                 secondaryPercent = new List<float>();
-                foreach (float item in Dataset.Samples)
+                foreach (float item in Dataset.Weights)
                 {
                     secondaryPercent.Add(item * 100);
                 }
@@ -791,13 +791,15 @@ public sealed partial class GraphForm : Form
 
     /// <summary>
     /// Detrending replaces a channel with its residuals after a cubic fit against time. Unchecking
-    /// restores the lists captured in LoadPrimary. Channels with a zero peak are skipped.
+    /// restores the lists captured when detrend was checked. Channels with a zero peak are skipped.
     /// </summary>
     private void DetrendCheckBox_CheckedChanged(object sender, EventArgs e)
     {
 
         if (detrendCheckBox.Checked)
         {
+            originalPrimary = Dataset.GetBuffer4();
+            originalSecondary = Dataset.GetBuffer13();
             if (Math.Abs(Dataset.CornerA.X) > 0)
             {
                 Dataset.SetBuffer4(SignalMath.CubicResiduals(Dataset.GetBuffer1(), Dataset.GetBuffer4()));
