@@ -64,8 +64,8 @@ public sealed class GraphSettingsForm : Form
         savedState.YAxisTitle = graph.GraphPane.YAxis.Title.Text;
         savedState.Y2AxisTitle = graph.GraphPane.Y2Axis.Title.Text;
         savedState.TitleVisible = graph.GraphPane.Title.IsVisible;
-        savedState.XAxisTitleVisible = graph.GraphPane.XAxis.IsVisible;
-        savedState.YAxisTitleVisible = graph.GraphPane.YAxis.IsVisible;
+        savedState.XAxisTitleVisible = graph.GraphPane.XAxis.Title.IsVisible;
+        savedState.YAxisTitleVisible = graph.GraphPane.YAxis.Title.IsVisible;
         savedState.Y2AxisTitleVisible = graph.GraphPane.Y2Axis.IsVisible;
         savedState.TitleFontSize = graph.GraphPane.Title.FontSpec.Size;
         savedState.XAxisTitleFontSize = graph.GraphPane.XAxis.Title.FontSpec.Size;
