@@ -442,10 +442,10 @@ public sealed partial class GraphViewControl : UserControl {
         for (Int32 i = 0; i < seriesTree.Nodes.Count; i++) {
             if (seriesTree.Nodes[i].Checked && main.Layers[i].GetIsEnabled() && main.Layers[i].GetIsVisible()) {
                 for (Int32 j = 0; j < seriesTree.Nodes[i].Nodes.Count; j++) {
-                    // The child position j is used as the slot index. current_Load adds children
-                    // only for flagged slots that have samples, so positions line up with slots
-                    // only when those slots form a prefix.
-                    transient_vibration[i][j] = seriesTree.Nodes[i].Nodes[j].Checked;
+                    // current_Load names each child by its zero-based slot index, so the name is
+                    // used as the slot index.
+                    Int32 slot = Int32.Parse(seriesTree.Nodes[i].Nodes[j].Name);
+                    transient_vibration[i][slot] = seriesTree.Nodes[i].Nodes[j].Checked;
                     if (seriesTree.Nodes[i].Nodes[j].Checked) {
                         // This counts every checked child across all eligible layers.
                         copiedParticleIndex_ListView++;
@@ -553,7 +553,7 @@ public sealed partial class GraphViewControl : UserControl {
             if (main.ModelData.Kind != 0) {
                 PlotHelper.AddAverageXBand(particleBeingPlotted, PrimaryGraph);
             }
-        } else if ((yModeItem.Checked && currentListCheckChanged) || comparisonListCheckChanged) {
+        } else if (yModeItem.Checked && (currentListCheckChanged || comparisonListCheckChanged)) {
             PlotHelper.PlotCurvePeakAlt(particleBeingPlotted, PrimaryGraph, color1, ToolKind.YACC);
             PlotHelper.PlotCurvePeakAlt(particleToComparePlotted, SecondaryGraph, color2, ToolKind.YACC);
             if (main.ModelData.Kind != 0) {
@@ -1212,9 +1212,9 @@ public sealed partial class GraphViewControl : UserControl {
                 // swallowed, and the dialog still opens.
                 try {
                     if (SecondaryGraph.GraphPane.CurveList.Where(e1 => e1.Tag == "Dynamic Curve").ToList().Count == 0) {
-                        // The CurveItem found here is added to the secondary list by reference, so
-                        // relabelling and hiding it also changes it on the primary graph.
-                        CurveItem copiedCurve = PrimaryGraph.GraphPane.CurveList[ResultKind.Average.ToString()];
+                        // The CurveItem found here is cloned before it is added to the secondary
+                        // list, so relabelling and hiding the copy leaves the primary graph as is.
+                        CurveItem copiedCurve = (CurveItem)((ICloneable)PrimaryGraph.GraphPane.CurveList[ResultKind.Average.ToString()]).Clone();
                         copiedCurve.Tag = ResourceStringCache.GetString(123348418);
                         copiedCurve.Label.Text = ResultKind.Input.ToString();
                         copiedCurve.IsVisible = false;
@@ -2162,6 +2162,7 @@ public sealed partial class GraphViewControl : UserControl {
         this.secondaryPhaseItem.CheckOnClick = true;
         this.secondaryPhaseItem.Name = ResourceStringCache.GetString(123441042);
         resources.ApplyResources(this.secondaryPhaseItem, ResourceStringCache.GetString(123441042));
+        this.secondaryPhaseItem.Click += new EventHandler(this.secondaryPhase_Click);
         //
         // secondaryFrequencyMenuItem
         //
