@@ -24,8 +24,8 @@ internal sealed class GridOverlay
 	{
 		GridOverlay.OverlayEnabled = enabled;
 		GridOverlay.OverlayColor = color;
-		// Each call adds another Render subscription, so calling Enable twice without Disable
-		// makes every cell draw twice per frame.
+		// Any earlier Render subscription is removed first, so at most one stays hooked up.
+		GridOverlay.Editor.Canvas.Render -= new GLCanvas2D.RenderHandler(GridOverlay.OnRender);
 		GridOverlay.Editor.Canvas.Render += new GLCanvas2D.RenderHandler(GridOverlay.OnRender);
 	}
 
