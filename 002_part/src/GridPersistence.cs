@@ -26,9 +26,9 @@ internal sealed class GridPersistence
 
     public static void BeginRead()
     {
+        ResetIndices();
         currentIndex = 0;
         readWorker.RunWorkerAsync();
-        ResetIndices();
     }
 
     private void ReadWorkerDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -78,9 +78,9 @@ internal sealed class GridPersistence
 
     public static void StepBack()
     {
-        // Undo stops at snapshot 0 and redo stops at lastIndex. RunWorkerAsync throws if the read
+        // Undo stops at snapshot 0 and redo stops at lastIndex. A step is ignored while the read
         // worker is still busy.
-        if (currentIndex > 0)
+        if (currentIndex > 0 && !readWorker.IsBusy)
         {
             currentIndex--;
             readWorker.RunWorkerAsync();
@@ -89,7 +89,7 @@ internal sealed class GridPersistence
 
     public static void StepForward()
     {
-        if (currentIndex < lastIndex)
+        if (currentIndex < lastIndex && !readWorker.IsBusy)
         {
             currentIndex++;
             readWorker.RunWorkerAsync();
@@ -112,11 +112,11 @@ internal sealed class GridPersistence
         lastIndex++;
         currentIndex = lastIndex;
         string path = string.Concat(new object[] { Paths.GetWorkFolder(), StringTable.Text12, ResourceStringCache.GetString(123386426), currentIndex, ResourceStringCache.GetString(123463379) });
-        // Cell lines are appended only when this file already exists. Otherwise nothing is
-        // written.
-        if (System.IO.File.Exists(path))
+        // Cell lines are written only when the snapshot directory exists. Any older file with
+        // this number is replaced.
+        if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
         {
-            System.IO.StreamWriter writer = new System.IO.StreamWriter(path, true, System.Text.Encoding.UTF8, 65536);
+            System.IO.StreamWriter writer = new System.IO.StreamWriter(path, false, System.Text.Encoding.UTF8, 65536);
 
             try
             {
