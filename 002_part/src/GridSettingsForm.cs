@@ -56,11 +56,10 @@ public sealed class GridSettingsForm : Form
 
 	private void Load_Auto(object sender, EventArgs e)
 	{
-		if (Document.SelectionPoints != null && Document.ExtraSections.Count > 0)
+		if (Document.SelectionPoints != null && Document.ExtraSections.Any(j => j.IsFilled))
 		{
-			// Only shapes with disableboundary count toward the bounds. If ExtraSections has items
-			// but none has that flag, Min/Max on the empty sequence throws
-			// InvalidOperationException.
+			// Only filled shapes count toward the bounds, so the bounds are read only when at
+			// least one such shape exists.
 			MinXInput.Value = Convert.ToDecimal((from j in Document.ExtraSections
 												 where j.IsFilled
 												 select j).Min(j => j.Points.Min(p => p.X)));
@@ -74,9 +73,10 @@ public sealed class GridSettingsForm : Form
 												 where j.IsFilled
 												 select j).Max(j => j.Points.Max(p => p.Y)));
 			// The counts are the spans rounded with banker's rounding: X from 0 to 40.5 gives 40
-			// columns. A span that rounds to 0 falls below Minimum 1 and throws.
-			ColumnCountInput.Value = Convert.ToDecimal(Math.Round((MaxXInput.Value - MinXInput.Value), 0));
-			RowCountInput.Value = Convert.ToDecimal(Math.Round((MaxYInput.Value - MinYInput.Value), 0));
+			// columns. A span that rounds to 0 is raised to Minimum 1, and a row count above
+			// Maximum is capped.
+			ColumnCountInput.Value = Convert.ToDecimal(Math.Max(ColumnCountInput.Minimum, Math.Round((MaxXInput.Value - MinXInput.Value), 0)));
+			RowCountInput.Value = Convert.ToDecimal(Math.Min(RowCountInput.Maximum, Math.Max(RowCountInput.Minimum, Math.Round((MaxYInput.Value - MinYInput.Value), 0))));
 		}
 		// The display checkboxes are usable only when at least one shape has Order == 0.
 		if (((from k in Document.ExtraSections
@@ -224,9 +224,10 @@ public sealed class GridSettingsForm : Form
 	{
 		if (radio_One.Checked)
 		{
-			// Clearing radio_Two first fires Check_Click, which resets WorkItems to an empty list
-			// and the mode to None. The loop then adds shapes to that fresh list.
+			// Clearing radio_Two first may fire Check_Click, which sets the mode to None. WorkItems
+			// is then set to an empty list, and the loop adds shapes to that fresh list.
 			radio_Two.Checked = false;
+			BackgroundJobs.WorkItems = new List<Shape>();
 			foreach (Shape j in Document.ExtraSections)
 			{
 				if (j.IsVisible)
