@@ -140,7 +140,7 @@ public sealed class GridSettingsForm2 : Form
 
     /// <summary>
     /// Grid building, export, history capture and panel reset run in this order; an exception at
-    /// any step skips the steps after it and is swallowed, so the dialog still closes with OK.
+    /// any step skips the steps after it, is shown to the user, and keeps the dialog open.
     /// </summary>
     private void ButtonOk_Click(object sender, EventArgs e)
     {
@@ -154,8 +154,10 @@ public sealed class GridSettingsForm2 : Form
             GridHistory.StartCaptureWorker();
             ChartViewModes.ResetPanelLayout();
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            this.DialogResult = DialogResult.None;
+            MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
