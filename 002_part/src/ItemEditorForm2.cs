@@ -491,7 +491,7 @@ public sealed class ItemEditorForm2 : Form
                 this.VelocityBox.Text = c.ToString(@"0.0E0");
             }
 
-            if (this.HeightCheck.Checked) // La valeur est-elle "Même vitesse que l'eau" ?
+            if (this.HeightCheck.CheckState == CheckState.Checked) // La valeur est-elle "Même vitesse que l'eau" ?
             {
                 // This is the inverse of the velocity formula above. With q = 78500 and c = 5123
                 // it returns y close to 2.1e11.
@@ -675,10 +675,14 @@ public sealed class ItemEditorForm2 : Form
     // -- Bouton Valider et fermer
     void ValidateCloseButton_Click(object @as, EventArgs by) //-- ValidateCloseButton
     {
-        // The form closes even when validation fails and returns early, so the user sees the
-        // message but the entered values are lost.
+        // The form closes only when saving succeeded, which shows as the item having been
+        // replaced by a blank one.
+        var savedItem = this.CurrentItem;
         ValidateAndSave();
-        CancelFormButton_Click();
+        if (!ReferenceEquals(this.CurrentItem, savedItem))
+        {
+            CancelFormButton_Click();
+        }
     }
 
     void CancelFormButton_Click(object @as = null, EventArgs by = null) //-- CancelFormButton Cancel
