@@ -317,10 +317,13 @@ internal sealed class MeshEditor
                     openDialog.RestoreDirectory = true;
                     if (openDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                         // Each line must be "x,y". A line with no comma or a non-numeric value
-                        // throws, parsed with the current culture.
+                        // is skipped; values are parsed with the current culture.
                         foreach (string line in System.IO.File.ReadAllLines(openDialog.FileName)) {
                             string[] parts = line.Trim().Split(',');
-                            points.Add(new System.Drawing.PointF(System.Convert.ToSingle(parts[0]), System.Convert.ToSingle(parts[1])));
+                            float x, y;
+                            if (parts.Length >= 2 && float.TryParse(parts[0], out x) && float.TryParse(parts[1], out y)) {
+                                points.Add(new System.Drawing.PointF(x, y));
+                            }
                         }
                     }
                 }
@@ -414,7 +417,10 @@ internal sealed class MeshEditor
                     if (openDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                         foreach (string line in System.IO.File.ReadAllLines(openDialog.FileName)) {
                             string[] parts = line.Trim().Split(',');
-                            points.Add(new System.Drawing.PointF(System.Convert.ToSingle(parts[0]), System.Convert.ToSingle(parts[1])));
+                            float x, y;
+                            if (parts.Length >= 2 && float.TryParse(parts[0], out x) && float.TryParse(parts[1], out y)) {
+                                points.Add(new System.Drawing.PointF(x, y));
+                            }
                         }
                     }
                 }
