@@ -262,7 +262,7 @@ internal sealed class ModelEvaluator
         {
             // The second argument is cast to int, so any fractional digit count is truncated
             // toward zero.
-            if (values.Count == 2) e.SetThreshold(Math.Round(values[0], (int)values[1]));
+            if (values.Count == 2) e.SetThreshold(Math.Round(values[0], Math.Max(0, Math.Min(15, (int)values[1]))));
             else e.SetSource(FunctionStatus.WrongArgumentCount);
         }
         else if (string.Compare(name, ResourceStringCache.GetString(123388452), true) == 0)
@@ -342,7 +342,7 @@ internal sealed class ModelEvaluator
             // Box–Muller transform: z0 and z1 are derived from the same pair of uniform draws.
             double z0 = Math.Sqrt(-2d * Math.Log(u1)) * Math.Sin(2d * Math.PI * u2);
             double z1 = Math.Sqrt(-2d * Math.Log(u1)) * Math.Cos(2d * Math.PI * u2);
-            double z = (z0 + z1) / 2d;
+            double z = (z0 + z1) / Math.Sqrt(2d);
             return mean + stdDev * z;
         }
     }
