@@ -47,6 +47,7 @@ public sealed class ModulusReductionDialog: Form
     NumericUpDown menqCoefficientDUpDown;
     NumericUpDown menqSampleCountUpDown;
     RadioButton menqDefaultRadioButton;
+    bool curveSettled;
 
     /// <summary>
     /// modelIndex picks the model tab: 0 sand, 1 Stokoe, 2 Rollins, 3 Menq. MainForm must already
@@ -60,6 +61,7 @@ public sealed class ModulusReductionDialog: Form
         sandUpperLimitUpDown.Maximum = decimal.MaxValue;
         stokoeUpperLimitUpDown.Maximum = decimal.MaxValue;
         rollinsUpperLimitUpDown.Maximum = decimal.MaxValue;
+        menqUpperLimitUpDown.Maximum = decimal.MaxValue;
         // There are 19 strain levels, four per decade (1, 1.78, 3.16, 5.62, each step about
         // 10^0.25), from 1e-4 up to 3.16. The modulus and damping arrays are filled at the same
         // indexes.
@@ -416,6 +418,7 @@ public sealed class ModulusReductionDialog: Form
             MainForm.OptionCheckBox.Checked = false;
             MainForm.OptionCheckBox.Enabled = true;
         }
+        curveSettled = true;
         Close();
     }
     private void CancelButton_Click(object sender, EventArgs e)
@@ -423,7 +426,19 @@ public sealed class ModulusReductionDialog: Form
         // The radio handlers and previews have already changed MainForm's curve and graph, so
         // cancelling has to restore the original before closing.
         MainForm.RestoreOriginalCurve();
+        curveSettled = true;
         Close();
+    }
+
+    protected override void OnFormClosing(FormClosingEventArgs e)
+    {
+        // Closing by any other means than OK or Cancel also restores the original curve.
+        if (!curveSettled)
+        {
+            MainForm.RestoreOriginalCurve();
+            curveSettled = true;
+        }
+        base.OnFormClosing(e);
     }
 
     ///<summary>
