@@ -115,15 +115,16 @@ internal sealed class PlotPainter
 
         }
 
-        // The list is reversed in place, not copied. Its stored order therefore flips on every
-        // paint, which affects the order of the dispatch loop below and which entry FindIndex
-        // returns further down.
-        PlotForm.ChartSeries.Reverse();
+        // The dispatch loop walks a reversed copy of the list. The stored order is left as it is,
+        // so the painter order and which entry FindIndex returns further down stay the same on
+        // every paint.
+        List<Catalog> paintOrder = PlotForm.ChartSeries.ToList();
+        paintOrder.Reverse();
 
         // Each series is passed to the painter for its kind. The if tests are independent, so a
         // kind that matched twice would paint twice. The order of the list decides which painter
         // draws first, and so which one's rows sit higher.
-        foreach (Catalog layer in PlotForm.ChartSeries)
+        foreach (Catalog layer in paintOrder)
         {
 
             // Only series targeted at Node or Default are dispatched. Series with any other target
@@ -1157,9 +1158,8 @@ internal sealed class PlotPainter
             try
             {
                 Catalog.LayerEntry entry = Catalog.Labels.Single(l => l.Kind == ToolKind.ResXDisp);
-                // FindIndex returns the first match in the list's current order. Because the list
-                // was reversed above, the series whose index is shown can differ from one paint to
-                // the next when several of this kind are present.
+                // FindIndex returns the first match in the list's stored order, so the same series
+                // is shown on every paint when several of this kind are present.
                 int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.ResXDisp);
                 // byr.Index is zero-based, so 0 is shown as 1.
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
