@@ -96,7 +96,7 @@ public sealed class PointPropertiesDialog : Form
                 float cur_point_x2 = Document.ModelData.Markers[i][u + 1].X;
                 float cur_point_x3 = Document.ModelData.Markers[i + 1][u + 1].X;
                 float cur_point_x4 = Document.ModelData.Markers[i + 1][u].X;
-                float ex_d = (cur_point_x2 - cur_point_x1 + (cur_point_x3 - cur_point_x4)) / 2;
+                float ex_d = (cur_point_x4 - cur_point_x1 + (cur_point_x3 - cur_point_x2)) / 2;
                 if (ex_d_max < ex_d)
                 {
                     ex_d_max = ex_d;
@@ -112,6 +112,10 @@ public sealed class PointPropertiesDialog : Form
             }
 
 
+        }
+        if (i == 1000000 && j == 1000000)
+        {
+            return;
         }
         // Setting Checked here raises CheckedChanged only if the value actually changes. The
         // groups therefore follow the loaded state.
@@ -342,7 +346,8 @@ public sealed class PointPropertiesDialog : Form
         Double Re;
         double Sum = 0;
         List<double> Ixes = new List<double>();
-        float F, px;
+        float F;
+        double px;
         int ks;
         int n1 = 1;
         // The loop below runs from 1 to n_max - 1, so it produces exactly SegmentCountXBox.Value
@@ -456,7 +461,8 @@ public sealed class PointPropertiesDialog : Form
         Double Re;
         double Sum = 0;
         List<double> Iyes = new List<double>();
-        float F, py;
+        float F;
+        double py;
         int ms;
         int m1 = 1;
         // m_max - 1 equals the Y subdivision count, so the loop yields that many steps.
