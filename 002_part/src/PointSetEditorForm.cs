@@ -208,8 +208,15 @@ public sealed partial class PointSetEditorForm : Form
     private void AddGroupClick(object sender, EventArgs e)
     {
         NameInputForm nameInputForm = new NameInputForm(PointSetEditorForm.SharedState);
+        // Cancel writes an empty name and closing by the title bar leaves the name as it was, so
+        // it is cleared first; an empty name after the dialog means nothing was entered.
+        PointSetEditorForm.SharedState.SelectTool.NewShapeName = string.Empty;
         nameInputForm.ShowDialog(this);
         string enteredName = PointSetEditorForm.SharedState.SelectTool.NewShapeName;
+        if (enteredName == string.Empty)
+        {
+            return;
+        }
         TreeNode treeNode = new TreeNode(enteredName);
         treeNode.Name = enteredName;
         treeNode.ImageIndex = 0;
@@ -356,7 +363,7 @@ public sealed partial class PointSetEditorForm : Form
     /// </summary>
     private void ApplyPointsClick(object sender, EventArgs e)
     {
-        if (this.TreeView.SelectedNode != null && this.TreeView.SelectedNode.Parent != null)
+        if (this.TreeView.SelectedNode != null && this.TreeView.SelectedNode.Parent != null && this.TreeView.SelectedNode.Level == 2)
         {
             int num = PointSetEditorForm.SharedState.ExtraSections.FindIndex(new Predicate<Shape>(this.IsSelectedShapeForUpdate));
             try
@@ -408,8 +415,11 @@ public sealed partial class PointSetEditorForm : Form
     /// </summary>
     public void RebuildTree()
     {
-        this.TreeView.Nodes[0].Nodes.Clear();
-        this.TreeView.Nodes[0].NodeFont = this.regularFont;
+        this.TreeView.BeginInvoke(new Action(() =>
+        {
+            this.TreeView.Nodes[0].Nodes.Clear();
+            this.TreeView.Nodes[0].NodeFont = this.regularFont;
+        }));
         foreach (string groupName in PointSetEditorForm.SharedState.UsedNames)
         {
             if (groupName != null)
@@ -739,6 +749,7 @@ public sealed partial class PointSetEditorForm : Form
                 // new GroupName. A shape is renamed only while its node is checked.
                 PointSetEditorForm.SharedState.UsedNames.Remove(context.SelectedNode.Name);
                 PointSetEditorForm.SharedState.UsedNames.Add(e.Label);
+                context.SelectedNode.Name = e.Label;
                 foreach (object value in context.SelectedNode.Nodes)
                 {
                     PointSetEditorForm.EntryRenameContext entryContext = new PointSetEditorForm.EntryRenameContext();
@@ -813,7 +824,7 @@ public sealed partial class PointSetEditorForm : Form
             int num = PointSetEditorForm.SharedState.ExtraSections.FindIndex(new Predicate<Shape>(context.MatchesDraggedSource));
             PointSetEditorForm.SharedState.ExtraSections[num].GroupName = context.Node.Parent.Name;
         }
-        else if (e.Effect == DragDropEffects.Copy)
+        else if (e.Effect == DragDropEffects.Copy && context.Node.Level == 2)
         {
             int num2 = PointSetEditorForm.SharedState.ExtraSections.FindIndex(new Predicate<Shape>(context.MatchesCopySource));
             Shape source = PointSetEditorForm.SharedState.ExtraSections[num2];
