@@ -270,7 +270,7 @@ public sealed partial class PolygonTool
         // The loop runs on a double copy of the angle so the end test is made in double precision;
         // the float angle is only used to place points.
         double progress = startAngle;
-        while ((progress < (startAngle + 360d)))
+        while ((progress < ((startAngle + 360d) - (step / 2d))))
         {
             PointF point = Geometry.PolarPoint(angle, radius, center);
             Editor.SelectionPoints.Add(point);
@@ -294,9 +294,11 @@ public sealed partial class PolygonTool
 
     public static void PushUndoState(List<PointF> points)
     {
+        undoStates.RemoveRange((currentStateIndex + 1), (lastStateIndex - currentStateIndex));
         undoStates.Add(points);
-        lastStateIndex = (lastStateIndex + 1);
-        currentStateIndex = (currentStateIndex + 1);
+        lastStateIndex = (currentStateIndex + 1);
+        currentStateIndex = lastStateIndex;
+        redoIndex = (lastStateIndex + 1);
     }
 
     public static void Undo()
@@ -307,18 +309,18 @@ public sealed partial class PolygonTool
             currentStateIndex = (currentStateIndex - 1);
             // Redo resumes from the state just after the one now shown.
             redoIndex = (currentStateIndex + 1);
-            Editor.SelectionPoints = undoStates[currentStateIndex];
+            Editor.SelectionPoints = undoStates[currentStateIndex].ToList();
             Editor.Canvas.Invalidate();
         }
     }
 
     public static void Redo()
     {
-        // Redo is allowed while the redo index is within the stored states; states are only
-        // appended, so new input after an undo keeps the older later states.
+        // Redo is allowed while the redo index is within the stored states; new input after an
+        // undo drops the later states.
         if ((redoIndex <= lastStateIndex))
         {
-            Editor.SelectionPoints = undoStates[redoIndex];
+            Editor.SelectionPoints = undoStates[redoIndex].ToList();
             Editor.Canvas.Invalidate();
             redoIndex = (redoIndex + 1);
             currentStateIndex = (redoIndex - 1);
