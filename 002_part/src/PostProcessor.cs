@@ -116,6 +116,11 @@ public sealed partial class PostProcessor
     /// </summary>
     private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        if (e.Error != null)
+        {
+            System.Windows.Forms.MessageBox.Show(mainForm, e.Error.Message);
+            return;
+        }
         StatisticsCalculator.UpdateStatistics();
         UpdateSummaries();
         if (mainForm.Toolbar.IsHistoryPanelOpen)
