@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System.Windows.Forms;
@@ -130,7 +131,7 @@ internal sealed class ProjectImporter
                     for (int i = 0; i < count; i++)
                     {
                         strArr = streamReader.ReadLine().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                        firstPoints.Add((double)Convert.ToSingle(strArr[0]), (double)Convert.ToSingle(strArr[1]));
+                        firstPoints.Add((double)Convert.ToSingle(strArr[0], CultureInfo.InvariantCulture), (double)Convert.ToSingle(strArr[1], CultureInfo.InvariantCulture));
                     }
                 }
                 // Checks strArr again after the first point block has replaced it; the last point
@@ -141,7 +142,7 @@ internal sealed class ProjectImporter
                     for (int i = 0; i < count; i++)
                     {
                         strArr = streamReader.ReadLine().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                        secondPoints.Add((double)Convert.ToSingle(strArr[0]), (double)Convert.ToSingle(strArr[1]));
+                        secondPoints.Add((double)Convert.ToSingle(strArr[0], CultureInfo.InvariantCulture), (double)Convert.ToSingle(strArr[1], CultureInfo.InvariantCulture));
                     }
                 }
             }
