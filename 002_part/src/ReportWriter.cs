@@ -147,10 +147,9 @@ public sealed class ReportWriter
 				line = string.Empty;
 				foreach (Element member in result.Members)
 				{
-					// Unlike the loop above, no separator is added after the last member when the
-					// count is exactly a multiple of 15, so the trim below can cut two characters
-					// of the final ID instead of a separator.
-					if (column++ % 15 == 0 && column - 1 != result.Members.Count)
+					// As in the loop above, every 15th member is followed by a separator, and the
+					// trim below removes the one after the last member.
+					if (column++ % 15 == 0)
 					{
 						separator = ResourceStringCache.GetString(123347642);
 						column = 1;
