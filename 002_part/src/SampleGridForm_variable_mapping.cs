@@ -386,6 +386,11 @@ public sealed class WorkerDialog : Form
 
 	private void OnStartClick(object sender, EventArgs e)
 	{
+		if (Worker.IsBusy)
+		{
+			return;
+		}
+		this.startButton.Enabled = false;
 		Worker.RunWorkerAsync();
 	}
 
@@ -410,6 +415,12 @@ public sealed class WorkerDialog : Form
 	{
 		// The completion handler runs on the UI thread, so tab and layer state is reset here and
 		// not in DoWork.
+		if (e.Error != null)
+		{
+			this.startButton.Enabled = this.confirmCheckBox.Checked;
+			MessageBox.Show(e.Error.Message, Messages.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			return;
+		}
 		this.mainForm.TabGroups = new List<List<Catalog>>();
 		DisplayPresets.BuildLayerList(this.mainForm);
 		foreach (TabPage tabPage in this.mainForm.TabControl.TabPages)
