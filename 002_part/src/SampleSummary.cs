@@ -201,10 +201,12 @@ internal sealed class SampleSummary {
             }
         }
 
-        // Both calls throw InvalidOperationException when no cell is selected. Their results are
-        // discarded.
-        values.Min();
-        values.Max();
+        // Both calls run only when a cell is selected, since they throw InvalidOperationException
+        // on an empty list. Their results are discarded.
+        if (values.Count > 0) {
+            values.Min();
+            values.Max();
+        }
         return new SampleSummary(values, minimum, maximum);
     }
 
