@@ -58,8 +58,8 @@ public sealed class SegmentChainer
 		if (Enumerable.Count<PointF>(chain) > 0)
 		{
 			segments[index].IsSelected = true;
-			// Each pass appends at most one segment; linking needs an exact zero distance, unlike
-			// the tolerance used to find the start.
+			// Each pass appends at most one segment; linking uses the same tolerance used to find
+			// the start.
 			for (int i = 1; i < Enumerable.Count<LineSegment>(segments); i++)
 			{
 				PointF lastPoint = chain[Enumerable.Count<PointF>(chain) - 1];
@@ -69,15 +69,13 @@ public sealed class SegmentChainer
 					{
 						continue;
 					}
-					float startDistance = Geometry.Distance(segment.Start, lastPoint);
-					float endDistance = Geometry.Distance(segment.End, lastPoint);
-					if (startDistance == 0f)
+					if (Math.Abs(segment.Start.X - lastPoint.X) < 1f && Math.Abs(segment.Start.Y - lastPoint.Y) < 1f)
 					{
 						chain.Add(segment.End);
 						segment.IsSelected = true;
 						break;
 					}
-					else if (endDistance == 0f)
+					else if (Math.Abs(segment.End.X - lastPoint.X) < 1f && Math.Abs(segment.End.Y - lastPoint.Y) < 1f)
 					{
 						chain.Add(segment.Start);
 						segment.IsSelected = true;
