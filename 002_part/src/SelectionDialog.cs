@@ -65,7 +65,10 @@ private void okButton_Click(object sender, EventArgs e) {
             BatchRunner.SourceIndex = mainForm.ReportItems.FindIndex(new Predicate<StochasticVariable>(IsSourceItem));
             BatchRunner.TargetIndex = mainForm.ReportItems.FindIndex(new Predicate<StochasticVariable>(IsTargetItem));
             // The batch worker must not already be busy, otherwise RunWorkerAsync throws.
-            BatchRunner.Worker.RunWorkerAsync(BatchRunner.Mode.Replace);
+            if (!BatchRunner.Worker.IsBusy) {
+                BatchRunner.Worker.RunWorkerAsync(BatchRunner.Mode.Replace);
+            }
+            base.DialogResult = DialogResult.OK;
         }
     }
 
