@@ -13,9 +13,13 @@ internal sealed class SelectionOverlay
     public static void SetOverlayVisible(bool visible)
     {
         overlayVisible = visible;
-        // Each call adds another Render handler; HideOverlay removes only one, so repeated calls
-        // leave the overlay drawn more than once per frame.
-        document.Canvas.Render += new GLCanvas2D.RenderHandler(DrawSelectionOverlay);
+        // Any existing Render handler is removed first, and one is added back only when visible,
+        // so the overlay is drawn at most once per frame.
+        document.Canvas.Render -= new GLCanvas2D.RenderHandler(DrawSelectionOverlay);
+        if (visible)
+        {
+            document.Canvas.Render += new GLCanvas2D.RenderHandler(DrawSelectionOverlay);
+        }
         ModelPart.SetItemValue(0, ToolKind.SegmentSelect, visible, 100);
         ModelPart.SetItemValue(0, ToolKind.SegmentHighlight, visible, 100);
     }
