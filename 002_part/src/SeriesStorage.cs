@@ -205,9 +205,9 @@ sealed class SeriesStorage
                     var filenames = Path.GetFileNameWithoutExtension(path).Split('_');
                     // The file name is the layer, an underscore, then the sub-index, as written by
                     // SaveSeriesPoints, for example "2_1-node.txt" giving layer 2 and sub-index
-                    // "1-node".
+                    // 1.
                     int layer = Convert.ToInt32(filenames[0]);
-                    int subIndex = Convert.ToInt32(filenames[1]);
+                    int subIndex = Convert.ToInt32(filenames[1].Split('-')[0]);
                     //读取数据
                     var pointlist0 = new PointPairList();
                     var pointlist1 = new PointPairList();
