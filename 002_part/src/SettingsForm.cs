@@ -39,6 +39,9 @@ public sealed class SettingsForm : Form
             Context.GraphPanelView.ApplyCheckedSeries();
 
             Context.Canvas.Invalidate();
+
+            DialogResult = DialogResult.OK;
+            Close();
         }
         catch (Exception) { }
     }
