@@ -87,11 +87,15 @@ sealed class SignalMath
 			extreme = samples.Min();
 		}
 		// The loop runs over samples.Length, so values must be at least that long.
+		object gate = new object();
 		Parallel.For(0, samples.Length, index =>
 		{
-			if (peak < Math.Max(values[index] / extreme, Math.Abs((float)values[index] / extreme)))
+			lock (gate)
 			{
-				peak = (float)(values[index] / extreme);
+				if (peak < Math.Max(values[index] / extreme, Math.Abs((float)values[index] / extreme)))
+				{
+					peak = (float)(values[index] / extreme);
+				}
 			}
 		});
 		return peak;
@@ -183,9 +187,8 @@ sealed class SignalMath
 				peaks.Add(Math.Abs(work.Max() - peaks[0]));
 			}
 		}
-		// The radius is the list index of the smallest entry. Index 0 gives radius 0, which makes
-		// the window empty and the division 0/0.
-		radius = peaks.ToList().IndexOf(peaks.Min());
+		// The radius is the list index of the smallest entry after entry 0, so it is at least 1.
+		radius = peaks.ToList().IndexOf(peaks.Skip(1).Min(), 1);
 		for (k = 1; k < values.Count; k++)
 		{
 			outerStart = ((k - radius) > 0 ? (k - radius) : 0);
@@ -551,8 +554,8 @@ sealed class SignalMath
 		SignalMath.IntegrateAccelerationPair(data.GetBuffer4(), data.GetThreshold(), out velocity, out displacement);
 		data.SetBuffer5(velocity);
 		data.SetBuffer6(displacement);
-		data.CornerC.X = Math.Abs(velocity.Max(x => x));
-		data.CornerD.X = Math.Abs(displacement.Max(x => x));
+		data.CornerC.X = velocity.Max(x => Math.Abs(x));
+		data.CornerD.X = displacement.Max(x => Math.Abs(x));
 	}
 	public static void UpdateXDerived(SeriesSettings data)
 	{
@@ -634,8 +637,8 @@ sealed class SignalMath
 		SignalMath.IntegrateAccelerationPair(data.GetBuffer13(), data.GetThreshold(), out velocity, out displacement);
 		data.SetBuffer14(velocity);
 		data.SetBuffer15(displacement);
-		data.CornerC.Y = Math.Abs(velocity.OrderByDescending(x => x).FirstOrDefault());
-		data.CornerD.Y = Math.Abs(displacement.OrderByDescending(x => x).FirstOrDefault());
+		data.CornerC.Y = Math.Abs(velocity.OrderByDescending(x => Math.Abs(x)).FirstOrDefault());
+		data.CornerD.Y = Math.Abs(displacement.OrderByDescending(x => Math.Abs(x)).FirstOrDefault());
 	}
 
 	public static void UpdateYDerived(SeriesSettings data)
