@@ -96,6 +96,7 @@ public sealed class SolverRunner
         StreamWriter input = process.StandardInput;
         StreamReader output = process.StandardOutput;
         StreamReader error = process.StandardError;
+        new System.Threading.Thread(() => error.ReadToEnd()) { IsBackground = true }.Start();
 
         //remember to place this AFTER the assignment of StandardInput.
         input.AutoFlush = true;
