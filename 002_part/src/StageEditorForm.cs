@@ -62,7 +62,8 @@ public sealed class StageEditorForm : Form
     private void MinValueBox_KeyPress(object sender, KeyPressEventArgs e)
     {
         // Only the characters are filtered, not their order, so text such as "-e." can still reach
-        // Convert.ToSingle in acceptButton_Click. char.IsNumber also accepts non-ASCII digits.
+        // acceptButton_Click, whose parse then keeps the dialog open. char.IsNumber also accepts
+        // non-ASCII digits.
         e.Handled = (e.KeyChar != '\b' && !char.IsNumber(e.KeyChar) && e.KeyChar != '-' &&
                      e.KeyChar != '.' && e.KeyChar != 'E' && e.KeyChar != 'e');
     }
@@ -400,13 +401,20 @@ public sealed class StageEditorForm : Form
     /// </summary>
     private void acceptButton_Click(object sender, EventArgs e)
     {
+        float maxX;
+        float maxY;
+        if (!float.TryParse(this.MinValueBox.Text, out maxX) || !float.TryParse(this.MaxValueBox.Text, out maxY))
+        {
+            this.DialogResult = DialogResult.None;
+            return;
+        }
         this.catalog.Style.FillStyle = Geometry.ParseEnum<SeriesStyle.FillKind>(this.KindCombo.SelectedItem.ToString());
         this.catalog.Style.ShowGrid = this.OverrideMinCheck.Checked;
-        // Convert.ToSingle uses the current culture and throws FormatException on empty or
-        // malformed text.
-        this.catalog.Style.MaxX = Convert.ToSingle(this.MinValueBox.Text);
+        // The values were parsed above with the current culture. Empty or malformed text keeps
+        // the dialog open without saving.
+        this.catalog.Style.MaxX = maxX;
         this.catalog.Style.ShowAxes = this.OverrideMaxCheck.Checked;
-        this.catalog.Style.MaxY = Convert.ToSingle( this.MaxValueBox.Text);
+        this.catalog.Style.MaxY = maxY;
         if (this.KindCombo.SelectedIndex == this.KindCombo.FindStringExact(ResourceStringCache.GetString(123372436)))
         {
             this.catalog.Style.ColorStart = this.gridColorPicker.GetSelectedColor();
