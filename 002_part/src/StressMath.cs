@@ -74,7 +74,7 @@ internal sealed class StressMath
         element.VonMisesStress = (float)Math.Sqrt(sigmaX * sigmaX - sigmaX * sigmaY + sigmaY * sigmaY + 3f * tau * tau);
 
         double radius = Math.Sqrt((sigmaX - sigmaY) / 2d * ((sigmaX - sigmaY) / 2d) + tau * tau);
-        double center = (sigmaY + 2d * sigmaX) / 3d;
+        double center = (sigmaX + sigmaY) / 2d;
 
         element.PrincipalStressMax = Convert.ToSingle(center + radius);
         element.PrincipalStressMin = Convert.ToSingle(center - radius);
