@@ -66,7 +66,11 @@ public sealed class ThresholdEditorForm : Form
     {
         if (e.RowIndex > -1)
         {
-            float value = Convert.ToSingle(valueGrid.Rows[e.RowIndex].Cells[2].Value);
+            float value;
+            if (!float.TryParse(Convert.ToString(valueGrid.Rows[e.RowIndex].Cells[2].Value), out value))
+            {
+                value = scaleValues[e.RowIndex];
+            }
             valueGrid.Rows[e.RowIndex].Cells[2].Value = value.ToString(ResourceStringCache.GetString(123381830));
             valueGrid.Rows[e.RowIndex].Cells[3].Value = ((value - 1d) / 10d).ToString(ResourceStringCache.GetString(123381830));
         }
