@@ -45,7 +45,7 @@ internal sealed class TopOps
 				{
 					// Spreads Y linearly from the first node to the constraint point: 5 nodes,
 					// firstY 0 and target 8 give step 2 and Ys 0, 2, 4, 6, 8.
-					float step = (constraint.Point.Y - firstY) / lastIndex;
+					float step = lastIndex > 0 ? (constraint.Point.Y - firstY) / lastIndex : 0f;
 					for (int col = 0; col < State.ModelData.EdgesByLayer[row].Count(); col++)
 					{
 						State.ModelData.EdgesByLayer[row][col].Y = firstY + step * col;
