@@ -621,7 +621,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         // 
         // button2
         // 
-        this.button2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.button2.DialogResult = System.Windows.Forms.DialogResult.None;
         this.button2.Font = new System.Drawing.Font(ResourceStringCache.GetString(123389333), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.button2.Location = new System.Drawing.Point(3, 33);
         this.button2.Name = ResourceStringCache.GetString(123388497);
@@ -644,7 +644,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         // 
         // button4
         // 
-        this.button4.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.button4.DialogResult = System.Windows.Forms.DialogResult.None;
         this.button4.Font = new System.Drawing.Font(ResourceStringCache.GetString(123389333), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.button4.Location = new System.Drawing.Point(3, 91);
         this.button4.Name = ResourceStringCache.GetString(123388528);
@@ -678,7 +678,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         // 
         // button7
         // 
-        this.button7.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.button7.DialogResult = System.Windows.Forms.DialogResult.None;
         this.button7.Font = new System.Drawing.Font(ResourceStringCache.GetString(123389333), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.button7.Location = new System.Drawing.Point(85, 33);
         this.button7.Name = ResourceStringCache.GetString(123388466);
@@ -713,7 +713,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         // 
         // button10
         // 
-        this.button10.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.button10.DialogResult = System.Windows.Forms.DialogResult.None;
         this.button10.Font = new System.Drawing.Font(ResourceStringCache.GetString(123389333), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.button10.Location = new System.Drawing.Point(85, 91);
         this.button10.Name = ResourceStringCache.GetString(123388591);
@@ -846,7 +846,7 @@ public sealed class ValueEditorForm : System.Windows.Forms.Form
         // 
         // CancelEditButton
         // 
-        this.CancelEditButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.CancelEditButton.DialogResult = System.Windows.Forms.DialogResult.None;
         this.CancelEditButton.Font = new System.Drawing.Font(ResourceStringCache.GetString(123384327), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.CancelEditButton.Location = new System.Drawing.Point(3, 122);
         this.CancelEditButton.Name = ResourceStringCache.GetString(123388140);
