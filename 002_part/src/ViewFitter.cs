@@ -48,10 +48,10 @@ internal sealed partial class ViewFitter {
     }
 
     public static void FitViewToRect(float x1, float y1, float x2, float y2) {
-        // The size is made absolute but the origin stays x1,y1. If x2 < x1, the rectangle
-        // therefore extends right from x1 rather than covering the given span.
+        // The size is made absolute and the origin is the smaller of each coordinate pair, so the
+        // rectangle covers the given span in whichever order the corners are passed.
         System.Drawing.PointF size = new System.Drawing.PointF(System.Math.Abs(x2 - x1), System.Math.Abs(y2 - y1));
-        System.Drawing.RectangleF rect = new System.Drawing.RectangleF(x1, y1, size.X, size.Y);
+        System.Drawing.RectangleF rect = new System.Drawing.RectangleF(System.Math.Min(x1, x2), System.Math.Min(y1, y2), size.X, size.Y);
         System.Drawing.RectangleF view = System.Drawing.RectangleF.Inflate(rect, rect.Width / 20f, rect.Height / 20f);
         ActiveWorkspace.Canvas.SetView(view.X, view.Y, view.X + view.Width, view.Y + view.Height);
     }
