@@ -21,8 +21,9 @@ internal sealed class VirtualQuadOverlay
 		if (VirtualQuadOverlay.isEnabled)
 		{
 			VirtualQuadOverlay.quadCoords = MeshBuilder.BuildCellCornerCoords();
-			// Each call adds another handler without removing one, so repeated enables draw the
-			// quad more than once per render.
+			// Any existing handler is removed first, so repeated enables draw the
+			// quad only once per render.
+			VirtualQuadOverlay.Document.Canvas.Render -= new GLView.GLCanvas2D.RenderHandler(VirtualQuadOverlay.OnOverlayRender);
 			VirtualQuadOverlay.Document.Canvas.Render += new GLView.GLCanvas2D.RenderHandler(VirtualQuadOverlay.OnOverlayRender);
 		}
 	}
@@ -32,6 +33,7 @@ internal sealed class VirtualQuadOverlay
 		if (VirtualQuadOverlay.Document.XValues != null && VirtualQuadOverlay.Document.XValues.Count > 0)
 		{
 			VirtualQuadOverlay.isEnabled = true;
+			VirtualQuadOverlay.Document.Canvas.Render -= new GLView.GLCanvas2D.RenderHandler(VirtualQuadOverlay.OnOverlayRender);
 			VirtualQuadOverlay.Document.Canvas.Render += new GLView.GLCanvas2D.RenderHandler(VirtualQuadOverlay.OnOverlayRender);
 		}
 	}
