@@ -59,9 +59,12 @@ public sealed class ValueTableForm : Form
         // Load.
         this.Location = this.FormLocation;
         // The row count comes from yValues alone, so xValues needs at least as many entries or
-        // FillRow throws. Rows.Add(int) rejects a count below one, so an empty yValues list throws
-        // here.
-        this.ValueGrid.Rows.Add(this.yValues.Count);
+        // FillRow throws. Rows.Add(int) rejects a count below one, so rows are added only when
+        // yValues is not empty.
+        if (this.yValues.Count > 0)
+        {
+            this.ValueGrid.Rows.Add(this.yValues.Count);
+        }
         this.xColumn.HeaderText = this.xColumnHeader;
         this.yColumn.HeaderText = this.yColumnHeader;
         for (int i = 0; i < this.yValues.Count; i++)
