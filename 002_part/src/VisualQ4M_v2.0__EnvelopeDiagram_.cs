@@ -49,9 +49,16 @@ internal sealed partial class BackgroundDataIo {
 
 	private static void OnWorkCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 	{
-		// Refreshes the view before closing the dialog, whether the work finished or threw.
-		ViewUpdater.Refresh(BackgroundDataIo.CurrentSet);
+		// Refreshes the view before closing the dialog only if the work finished; a thrown error is shown instead.
+		if (e.Error == null)
+		{
+			ViewUpdater.Refresh(BackgroundDataIo.CurrentSet);
+		}
 		ZipExtractor.ProgressDialog.Close();
+		if (e.Error != null)
+		{
+			System.Windows.Forms.MessageBox.Show(e.Error.Message);
+		}
 	}
 
 	public static void SaveValues(MainForm form)
