@@ -112,6 +112,9 @@ public sealed class ExportDialog : Form
             item2.Checked = true;
             seriesListView.Items.Add(item2);
         }
+        // The group checks above ran before any strip was listed, so Save is set again here by the
+        // rule of groupTree_AfterCheck.
+        saveMenuItem.Enabled = seriesListView.CheckedItems.Count > 0 && groupTree.Nodes.Cast<TreeNode>().Any(tn => tn.Checked);
 
         // Setting the index raises quantityComboBox_SelectedIndexChanged, which already enables
         // the summary option. The explicit assignments below keep that state even when no event
@@ -148,15 +151,15 @@ public sealed class ExportDialog : Form
         }
 
         // Only enabled and visible layers copy their child checks; for the others every joint
-        // entry stays false. The j-th child node sets the j-th joint entry, and entries past the
-        // child count stay false.
+        // entry stays false. Each child node sets the entry of the joint index stored in its Name,
+        // and joints without a child node stay false.
         for (int i = 0; i < mainForm.Layers.Count; i++)
         {
             if (mainForm.Layers[i].GetIsEnabled() && mainForm.Layers[i].GetIsVisible())
             {
                 for (int j = 0; j < groupTree.Nodes[i].Nodes.Count; j++)
                 {
-                    jointsIsChecked[i][j] = groupTree.Nodes[i].Nodes[j].Checked;
+                    jointsIsChecked[i][int.Parse(groupTree.Nodes[i].Nodes[j].Name)] = groupTree.Nodes[i].Nodes[j].Checked;
                 }
             }
         }
@@ -904,7 +907,7 @@ public sealed class ExportDialog : Form
             {
                 for (int j = 0; j < groupTree.Nodes[i].Nodes.Count; j++)
                 {
-                    jointsIsChecked[i][j] = groupTree.Nodes[i].Nodes[j].Checked;
+                    jointsIsChecked[i][int.Parse(groupTree.Nodes[i].Nodes[j].Name)] = groupTree.Nodes[i].Nodes[j].Checked;
                 }
             }
         }
@@ -1270,6 +1273,46 @@ public sealed class ExportDialog : Form
                         writer.WriteLine(strRow);
                     }
                 }
+                else if (quantityComboBox.SelectedIndex == 3)
+                {
+                    for (int d = 0; d < mainForm.Layers[0].GetBuffer3().Count; d++)
+                    {
+                        float di = mainForm.Layers[0].GetBuffer3()[d];
+                        string strRow = di.ToString("F4");
+                        for (int f1 = 0; f1 < pd.Count; f1++)
+                        {
+                            if (filterIndex == 1)
+                            {
+                                strRow = strRow + "," + pd[f1].GetBuffer19()[d].ToString("F5");
+                            }
+                            else
+                            {
+                                strRow = strRow.PadLeft(10, ' ') + pd[f1].GetBuffer19()[d].ToString("F5").PadLeft(10, ' ');
+                            }
+                        }
+                        writer.WriteLine(strRow);
+                    }
+                }
+                else if (quantityComboBox.SelectedIndex == 4)
+                {
+                    for (int d = 0; d < mainForm.Layers[0].GetBuffer3().Count; d++)
+                    {
+                        float di = mainForm.Layers[0].GetBuffer3()[d];
+                        string strRow = di.ToString("F4");
+                        for (int f1 = 0; f1 < pd.Count; f1++)
+                        {
+                            if (filterIndex == 1)
+                            {
+                                strRow = strRow + "," + pd[f1].GetBuffer20()[d].ToString("F5");
+                            }
+                            else
+                            {
+                                strRow = strRow.PadLeft(10, ' ') + pd[f1].GetBuffer20()[d].ToString("F5").PadLeft(10, ' ');
+                            }
+                        }
+                        writer.WriteLine(strRow);
+                    }
+                }
                 writer.Close();
             }
         }
@@ -1551,13 +1594,13 @@ public sealed class ExportDialog : Form
             }
         }
 
-        // Save is enabled when at least one top-level group is checked; checked children alone do
-        // not count. seriesListView_ItemChecked writes the same flag, so whichever of the two
-        // handlers ran last decides the state.
+        // Save is enabled when at least one top-level group and at least one strip are checked;
+        // checked children alone do not count. seriesListView_ItemChecked writes the same flag by
+        // the same rule.
         saveMenuItem.Enabled = false;
         foreach (TreeNode tn in groupTree.Nodes)
         {
-            if (tn.Checked)
+            if (tn.Checked && seriesListView.CheckedItems.Count > 0)
             {
                 saveMenuItem.Enabled = true;
                 break;
@@ -1567,12 +1610,12 @@ public sealed class ExportDialog : Form
 
     private void seriesListView_ItemChecked(object sender, ItemCheckedEventArgs e)
     {
-        // Save is enabled when at least one strip is checked. groupTree_AfterCheck writes the same
-        // flag from the group checks, so the result depends on which list the user changed last.
+        // Save is enabled when at least one strip and at least one top-level group are checked.
+        // groupTree_AfterCheck writes the same flag by the same rule.
         saveMenuItem.Enabled = false;
         for (int i = 0; i < seriesListView.Items.Count; i++)
         {
-            if (seriesListView.Items[i].Checked)
+            if (seriesListView.Items[i].Checked && groupTree.Nodes.Cast<TreeNode>().Any(tn => tn.Checked))
             {
                 saveMenuItem.Enabled = true;
                 break;
