@@ -452,6 +452,7 @@ internal sealed class FillLayerRenderer
 		if (renderEnabled)
 		{
 			fillIndices = MeshBuilder.BuildLegendColorData(catalog.Style);
+			host.Canvas.Render -= OnRender;
 			host.Canvas.Render += OnRender;
 		}
 		// The lines are rebuilt on every call, and the same list is shared with the catalog's
@@ -459,12 +460,16 @@ internal sealed class FillLayerRenderer
 		lines = new List<Line>();
 		lines = LineBuilder.BuildLines(catalog);
 		catalog.Style.Items = lines;
-		host.ChartSeries.Add(catalog);
+		if (!host.ChartSeries.Contains(catalog))
+		{
+			host.ChartSeries.Add(catalog);
+		}
 	}
 
 	public static void EnableRender()
 	{
 		renderEnabled = true;
+		host.Canvas.Render -= OnRender;
 		host.Canvas.Render += OnRender;
 	}
 
