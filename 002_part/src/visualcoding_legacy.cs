@@ -328,15 +328,15 @@ internal sealed class StatisticsResult
 
         foreach (Cell cell in Model.ModelData.Edges)
         {
-            // Average throws on a cell with no values, so every cell must have got at least one
-            // value above.
-            float average = cell.Values.Average();
+            // A cell with no values (touching only unplaced elements) gets 0 instead of an average
+            // and is left out of the minimum and maximum.
+            float average = cell.Values.Count > 0 ? cell.Values.Average() : 0f;
             averages.Add(average);
-            if (average < minimum)
+            if (cell.Values.Count > 0 && average < minimum)
             {
                 minimum = average;
             }
-            if (average > maximum)
+            if (cell.Values.Count > 0 && average > maximum)
             {
                 maximum = average;
             }
