@@ -605,14 +605,15 @@ public sealed partial class PolygonEditForm : Form
     }
 
     /// <summary>
-    /// Each snapshot is added to the end without dropping entries above historyIndex. After an
-    /// undo, a new push keeps the old redo states in the list.
+    /// A push drops the snapshots above historyIndex, so redo has nothing left after new input.
     /// </summary>
     public void PushHistory(List<PointF> points)
     {
+        history.RemoveRange(historyIndex + 1, historyLast - historyIndex);
         history.Add(points);
-        historyLast++;
-        historyIndex++;
+        historyLast = historyIndex + 1;
+        historyIndex = historyLast;
+        redoIndex = historyLast + 1;
     }
 
     public void Undo()
@@ -623,10 +624,10 @@ public sealed partial class PolygonEditForm : Form
         {
             historyIndex--;
             redoIndex = historyIndex + 1;
-            // The shape and SelectionPoints both take the same stored list. Later edits to either
-            // one also change that history entry.
-            CurrentShape.Points = history[historyIndex];
-            Document.SelectionPoints = history[historyIndex];
+            // The shape and SelectionPoints share one copy of the stored list, so later edits leave
+            // the history as it was.
+            CurrentShape.Points = history[historyIndex].ToList();
+            Document.SelectionPoints = CurrentShape.Points;
             CurrentShape.Update();
             if (CurrentShape.IsClosed)
             {
@@ -638,12 +639,10 @@ public sealed partial class PolygonEditForm : Form
 
     public void Redo()
     {
-        // redoIndex is not reset by ResetHistory, so its value can carry over from an earlier
-        // history.
         if (redoIndex <= historyLast)
         {
-            CurrentShape.Points = history[redoIndex];
-            Document.SelectionPoints = history[redoIndex];
+            CurrentShape.Points = history[redoIndex].ToList();
+            Document.SelectionPoints = CurrentShape.Points;
             CurrentShape.Update();
             if (CurrentShape.IsClosed)
             {
