@@ -104,6 +104,13 @@ internal sealed partial class CalculationRunner {
     }
 
     private static void OnRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+        if (e.Error != null) {
+            if (ShowProgress) {
+                Dialog.Close();
+            }
+            System.Windows.Forms.MessageBox.Show(MainForm, e.Error.Message);
+            return;
+        }
         if (ShowProgress) {
             Dialog.Close();
             MainForm.Renderer.ShowPage(0);

@@ -412,6 +412,12 @@ internal sealed class DataImporter
     {
         progressDialog.Text = @"Process Completed";
         progressDialog.Close();
+        if (e.Error != null)
+        {
+            loadedSegments = new List<SeriesSettings>();
+            createdSegments = new List<SeriesSettings>();
+            MessageBox.Show(Document, e.Error.Message);
+        }
         isLoading = false;
     }
 }

@@ -385,6 +385,12 @@ internal sealed partial class SessionManager
     private static void loadData(object sender,
                                           RunWorkerCompletedEventArgs e)
     {
+        if (e.Error != null)
+        {
+            progressDialog.Close();
+            MessageBox.Show(MainForm, e.Error.Message);
+            return;
+        }
         // These three updates run in parallel on the completion thread before the status labels
         // and images are refreshed.
         Parallel.Invoke(new Action(StatisticsCalculator.BoundsTask),
