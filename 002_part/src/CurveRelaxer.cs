@@ -6,7 +6,8 @@ internal sealed class CurveRelaxer
 {
 	/// <summary>
 	/// Moves every free interior node to the average of its four neighbours and repeats until the
-	/// sums of X and Y stop changing exactly. Row 0, the last row and the end columns stay fixed.
+	/// sums of X and Y stop changing exactly or repeat. Row 0, the last row and the end columns
+	/// stay fixed.
 	/// </summary>
 	public static void RelaxNodePositions(ChartData chart)
 	{
@@ -18,6 +19,7 @@ internal sealed class CurveRelaxer
         double previousY = 0;
 
         double initialChange = 0;
+        HashSet<Tuple<double, double>> seenSums = new HashSet<Tuple<double, double>>();
 
         while (true)
         {
@@ -60,9 +62,9 @@ internal sealed class CurveRelaxer
 
             iteration++;
 
-            // The loop only stops when the float sums are exactly equal to the previous pass; no
-            // tolerance is applied.
-            if (sumX == previousX && sumY == previousY)
+            // The loop stops when the float sums are exactly equal to the previous pass, or when a
+            // pair of sums repeats, as sums that settle into oscillation do; no tolerance is applied.
+            if ((sumX == previousX && sumY == previousY) || !seenSums.Add(Tuple.Create(sumX, sumY)))
             {
                 break;
             }
@@ -88,7 +90,7 @@ internal sealed class CurveRelaxer
                     int firstRow = chart.Markers[band][segment].Index.GetIndex();
                     int lastRow = chart.Markers[band+1][segment].Index.GetIndex();
 
-                    float baseStep = 0;
+                    double baseStep = 0;
                     float exponent = curvature;
 
                     float direction = curvature;
@@ -208,7 +210,7 @@ internal sealed class CurveRelaxer
                     int firstColumn = chart.Markers[band][segment].Index.GetGroup();
                     int lastColumn = chart.Markers[band][segment + 1].Index.GetGroup();
 
-                    float baseStep = 0;
+                    double baseStep = 0;
                     float exponent = curvature;
 
                     float direction = curvature;
