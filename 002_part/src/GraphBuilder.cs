@@ -68,8 +68,11 @@ internal sealed class GraphBuilder
             CtrlSig.GraphPane.CurveList = CreateSecondSeriesCurves(NLStr, cline);
             double Max_val = ((SecondSeries.OrderByDescending(x => x).ToList()).FirstOrDefault());
             int index = SecondSeries.ToList().IndexOf(Max_val);
-            CtrlSig.GraphPane.Title.Text = "Max(" + Max_val.ToString("0.##E+00") + ")"
-                + " = " + NLStr[0].GetBuffer1()[index].ToString("0.##E+00") + "\r\n";
+            if (index >= 0)
+            {
+                CtrlSig.GraphPane.Title.Text = "Max(" + Max_val.ToString("0.##E+00") + ")"
+                    + " = " + NLStr[0].GetBuffer1()[index].ToString("0.##E+00") + "\r\n";
+            }
             CtrlSig.GraphPane.XAxis.Title.Text = "Time ( sec. )";
             CtrlSig.GraphPane.YAxis.Title.Text = "Shear Strain(%)";
             CtrlSig.AxisChange();

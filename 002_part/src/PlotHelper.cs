@@ -35,8 +35,8 @@ internal sealed class PlotHelper
 
             zgc.GraphPane.CurveList = CreateMeasuredCurves(vFSFn, _color);
 
-            // FirstOrDefault yields 0 on an empty array; IndexOf then gives -1, and the index into
-            // the X buffer below throws.
+            // FirstOrDefault yields 0 on an empty array; IndexOf then gives -1, so the title is only
+            // set when a peak is found.
             double lb_max = sampleValues.OrderByDescending(zj => zj).FirstOrDefault();
             // IndexOf returns the first occurrence, so with repeated peak values the leftmost
             // position is used.
@@ -44,7 +44,10 @@ internal sealed class PlotHelper
 
             // The peak's X position is read from the first buffer at the same index, so both
             // buffers must have matching lengths.
-            zgc.GraphPane.Title.Text = ResourceStringCache.GetString(123439284) + lb_max.ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439450) + vFSFn[0].GetBuffer1()[lb_maxIndex].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439470);
+            if (lb_maxIndex >= 0)
+            {
+                zgc.GraphPane.Title.Text = ResourceStringCache.GetString(123439284) + lb_max.ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439450) + vFSFn[0].GetBuffer1()[lb_maxIndex].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439470);
+            }
             zgc.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123386673);
             zgc.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123392290);
             zgc.AxisChange();
@@ -99,7 +102,10 @@ internal sealed class PlotHelper
             double lb_max = sampleValues.OrderByDescending(zj => zj).FirstOrDefault();
             int lb_maxIndex = sampleValues.ToList().IndexOf(lb_max);
 
-            zgc.GraphPane.Title.Text = ResourceStringCache.GetString(123439284) + lb_max.ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439450) + vFSFn[0].GetBuffer1()[lb_maxIndex].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439470);
+            if (lb_maxIndex >= 0)
+            {
+                zgc.GraphPane.Title.Text = ResourceStringCache.GetString(123439284) + lb_max.ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439450) + vFSFn[0].GetBuffer1()[lb_maxIndex].ToString(ResourceStringCache.GetString(123381830)) + ResourceStringCache.GetString(123439470);
+            }
             zgc.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123386673);
             zgc.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123392290);
             zgc.AxisChange();
