@@ -847,7 +847,7 @@ public sealed partial class GraphForm : Form
             // The first line is taken as a header, which is also used as the series name, so the
             // sample count is one less than the line count. An empty file would make Lines[0]
             // throw.
-            importForm.sampleCountBox.Value = (long)preview.TextView.Lines.Length - 1;
+            importForm.sampleCountBox.Value = Math.Min((long)preview.TextView.Lines.Length - 1, importForm.sampleCountBox.Maximum);
             importForm.timeStepBox.Value = Convert.ToDecimal(Dataset.GetThreshold());
             importForm.seriesNameBox.Text = preview.TextView.Lines[0];
             importForm.tabs.SelectedIndex = 0;

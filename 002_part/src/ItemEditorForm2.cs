@@ -483,7 +483,7 @@ public sealed class ItemEditorForm2 : Form
                 this.DiameterBox.Text = h.ToString(@"0.0E0");
             }
 
-            if (this.VelocityCheck.Checked) // La valeur est-elle "Même vitesse que l'eau" ?
+            if (this.VelocityCheck.CheckState == CheckState.Checked) // La valeur est-elle "Même vitesse que l'eau" ?
             {
                 // Example: y = 2.1e11 and q = 78500 give c = sqrt(2.1e11 / 78500 × 9.81), which is
                 // about 5123.

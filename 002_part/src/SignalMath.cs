@@ -507,8 +507,8 @@ sealed class SignalMath
 
 		try
 		{
-			data.CornerA.X = (float)data.GetBuffer4().Select(x => Convert.ToSingle(x)).DefaultIfEmpty(0).Max();
-			data.CornerA.Y = (float)data.GetBuffer13().Select(x => Convert.ToSingle(x)).DefaultIfEmpty(0).Max();
+			data.CornerA.X = (float)data.GetBuffer4().Select(x => Math.Abs(Convert.ToSingle(x))).DefaultIfEmpty(0).Max();
+			data.CornerA.Y = (float)data.GetBuffer13().Select(x => Math.Abs(Convert.ToSingle(x))).DefaultIfEmpty(0).Max();
 
 			// A NaN maximum means the axis contains NaN, so the whole axis is zeroed.
 			if (Single.IsNaN(data.CornerA.X))
