@@ -86,7 +86,10 @@ public sealed class CurveDataForm2 : Form
             DataGrid.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
         }
         DataGrid.SelectionMode = DataGridViewSelectionMode.ColumnHeaderSelect;
-        DataGrid.Rows.Add(count);
+        if (count > 0)
+        {
+            DataGrid.Rows.Add(count);
+        }
         for (int j = 0; j < count; j++)
         {
             // Column 0 holds the Y values of the first curve as the shared row key.

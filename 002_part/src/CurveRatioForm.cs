@@ -48,6 +48,10 @@ public sealed partial class CurveRatioForm : Form
 
     private void calculate()
     {
+        if (nominater == null)
+        {
+            return;
+        }
         // 0.02 is passed as the sample step; the range bounds come from the two spinners.
         float p1 = SignalMath.IntegrateBetween(nominater, 0.02f, (float)firstUpDown.Value, (float)secondUpDown.Value);
         float p2 = SignalMath.IntegrateBetween(denominater, 0.02f, (float)firstUpDown.Value, (float)secondUpDown.Value);

@@ -65,7 +65,10 @@ public sealed class DataTableForm : Form
             dataGrid.Columns[loopedCurveIndex].SortMode = DataGridViewColumnSortMode.NotSortable;
         }
         dataGrid.SelectionMode = DataGridViewSelectionMode.ColumnHeaderSelect;
-        dataGrid.Rows.Add(loopedPoint);
+        if (loopedPoint > 0)
+        {
+            dataGrid.Rows.Add(loopedPoint);
+        }
 
         // Column 0 takes its X values from the first curve with more than two points, which may
         // differ from the Realization curve.
