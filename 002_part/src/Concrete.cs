@@ -113,7 +113,7 @@ internal sealed class LevelAdjuster
                 {
                     // Example: z = 10, target Y = 4 and four entries (div = 3) give delta = 2, so
                     // the levels become 10, 8, 6 and 4 going from the last entry to the first.
-                    float delta = (z - r.Point.Y) / div;
+                    float delta = div > 0 ? (z - r.Point.Y) / div : 0f;
                     for (int j = Model.ModelData.EdgesByLayer[n_patch].Count() - 1; j >= 0; j--)
                         Model.ModelData.EdgesByLayer[n_patch][j].Y = z - delta * (Model.ModelData.EdgesByLayer[n_patch].Count() - 1 - j);
                     break;
