@@ -4,12 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Lets the user pick a catalogue soil curve and previews it in the editor; Cancel restores the
-/// editor's original curve.
+/// Lets the user pick a catalogue soil curve and previews it in the editor; Cancel, or closing
+/// the form by other means than OK, restores the editor's original curve.
 /// </summary>
 public sealed class SelectionForm : Form
 {
     private CurveEditorForm editorForm;
+    private bool curveSettled;
     private IContainer components;
     private GroupBox   curveGroupBox;
     private ComboBox   curveComboBox;
@@ -49,12 +50,24 @@ public sealed class SelectionForm : Form
         editorForm.OptionCheckBox.Enabled = true;
         editorForm.CurrentCurve.modelKind = SoilCurve.SoilModelKind.Default;
         editorForm.SelectCurveByName(curveComboBox.Text);
+        curveSettled = true;
         Close();
     }
     private void cancelButton_Click(object sender, EventArgs e)
     {
         editorForm.RestoreOriginalCurve();
+        curveSettled = true;
         Close();
+    }
+    protected override void OnFormClosing(FormClosingEventArgs e)
+    {
+        // Closing by any other means than OK or Cancel also restores the original curve.
+        if (!curveSettled)
+        {
+            editorForm.RestoreOriginalCurve();
+            curveSettled = true;
+        }
+        base.OnFormClosing(e);
     }
     protected override void Dispose(bool disposing)
     {
