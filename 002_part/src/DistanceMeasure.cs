@@ -20,12 +20,13 @@ sealed class DistanceMeasure
     public static float Distance;
 
     /// <summary>
-    /// Subscribes OnRender again on each call, so repeated Enable or Start calls make the overlay
-    /// draw more than once per frame.
+    /// Removes any earlier OnRender subscription before adding one, as Start does, so repeated
+    /// Enable or Start calls draw the overlay once per frame.
     /// </summary>
     public static void Enable(Color colour, bool overwrite)
     {
         IsMeasuring = overwrite;
+        Host.Canvas.Render -= new GLCanvas2D.RenderHandler(OnRender);
         Host.Canvas.Render += new GLCanvas2D.RenderHandler(OnRender);
     }
 
@@ -36,6 +37,7 @@ sealed class DistanceMeasure
         // any points.
         StartPoint = new PointF(float.NaN, float.NaN);
         EndPoint = new PointF(float.NaN, float.NaN);
+        Host.Canvas.Render -= new GLCanvas2D.RenderHandler(OnRender);
         Host.Canvas.Render += new GLCanvas2D.RenderHandler(OnRender);
     }
 

@@ -34,7 +34,8 @@ internal sealed class ForceDiagramOverlay
         }
         if (isVisible)
         {
-            // Adds a handler on each visible call; HideLoads removes only one.
+            // Any earlier handler is removed first, so HideLoads removes the only one.
+            mainForm.Canvas.Render -= new GLCanvas2D.RenderHandler(OnRenderLoads);
             mainForm.Canvas.Render += new GLCanvas2D.RenderHandler(OnRenderLoads);
             mainForm.ChartSeries.Add(loadCase);
         }
@@ -45,6 +46,7 @@ internal sealed class ForceDiagramOverlay
         if (mainForm.XValues != null && mainForm.XValues.Count > 0)
         {
             isVisible = true;
+            mainForm.Canvas.Render -= new GLCanvas2D.RenderHandler(OnRenderLoads);
             mainForm.Canvas.Render += new GLCanvas2D.RenderHandler(OnRenderLoads);
         }
     }

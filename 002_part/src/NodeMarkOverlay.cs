@@ -20,6 +20,7 @@ sealed class NodeMarkOverlay
 		if(NodeMarkOverlay.isActive)
 		{
 			samples = MeshBuilder.BuildSelectedPointCoords();
+			editor.Canvas.Render -= OnRenderMarks;
 			editor.Canvas.Render += OnRenderMarks;
 		}
 	}
@@ -27,8 +28,8 @@ sealed class NodeMarkOverlay
 	public static void EnableRender()
 	{
 		NodeMarkOverlay.isActive = true;
-		// Each call adds another Render handler; pair it with DisableRender so marks are not drawn
-		// twice.
+		// Any earlier Render handler is removed first, so marks are not drawn twice.
+		editor.Canvas.Render -= OnRenderMarks;
 		editor.Canvas.Render += OnRenderMarks;
 	}
 

@@ -36,8 +36,9 @@ internal sealed class OverlayRenderer
 		if (OverlayRenderer.RenderEnabled)
 		{
 			OverlayRenderer.ActiveDocument.ColumnIndices = MeshBuilder.BuildMarkedPointColorData(OverlayRenderer.OverlayColor, OverlayRenderer.OverlayThickness);
-			// Each call adds another handler, so calling this again, or calling EnableRender
-			// afterwards, draws the quads more than once per frame.
+			// Any earlier handler is removed first, so calling this again, or calling EnableRender
+			// afterwards, still draws the quads once per frame.
+			OverlayRenderer.ActiveDocument.Canvas.Render -= new GLCanvas2D.RenderHandler(OverlayRenderer.OnCanvasRender);
 			OverlayRenderer.ActiveDocument.Canvas.Render += new GLCanvas2D.RenderHandler(OverlayRenderer.OnCanvasRender);
 			OverlayRenderer.ActiveDocument.ChartSeries.Add(settings);
 		}
@@ -46,14 +47,14 @@ internal sealed class OverlayRenderer
 	public static void EnableRender()
 	{
 		OverlayRenderer.RenderEnabled = true;
+		OverlayRenderer.ActiveDocument.Canvas.Render -= new GLCanvas2D.RenderHandler(OverlayRenderer.OnCanvasRender);
 		OverlayRenderer.ActiveDocument.Canvas.Render += new GLCanvas2D.RenderHandler(OverlayRenderer.OnCanvasRender);
 	}
 
 	public static void DisableRender()
 	{
 		OverlayRenderer.RenderEnabled = false;
-		// Removes only one subscription; handlers added earlier by repeated calls stay attached,
-		// but the RenderEnabled check stops them drawing.
+		// Removes the single subscription left by ApplySettings or EnableRender.
 		OverlayRenderer.ActiveDocument.Canvas.Render -= new GLCanvas2D.RenderHandler(OverlayRenderer.OnCanvasRender);
 	}
 

@@ -10,19 +10,20 @@ class RenderOverlay
     }
 
     /// <summary>
-    /// Each call adds another OnRender handler, and so does EnableRender. After repeated calls, the
-    /// labels are drawn once per subscription until DisableRender removes them one at a time. The
-    /// col argument is not used.
+    /// Any earlier OnRender handler is removed before one is added, here and in EnableRender, so
+    /// the labels are drawn at most once per frame. The col argument is not used.
     /// </summary>
     public static void SetRenderEnabled(Color col, bool be)
     {
         IsRenderEnabled = be;
+        Owner.Canvas.Render -= OnRender;
         Owner.Canvas.Render += OnRender;
     }
 
     public static void EnableRender()
     {
         IsRenderEnabled = true;
+        Owner.Canvas.Render -= OnRender;
         Owner.Canvas.Render += OnRender;
     }
 
