@@ -256,6 +256,12 @@ public sealed class RegionForm : System.Windows.Forms.Form
 
     internal void AddRegion(string name)
     {
+        float xMin, yMin, xMax, yMax;
+        if (!float.TryParse(XMinBox.Text, out xMin) || !float.TryParse(YMinBox.Text, out yMin) ||
+            !float.TryParse(XMaxBox.Text, out xMax) || !float.TryParse(YMaxBox.Text, out yMax))
+        {
+            return;
+        }
         foreach (System.Windows.Forms.ToolStripMenuItem tsm in RegionMenu.DropDownItems)
         {
             tsm.Checked = false;
@@ -280,9 +286,9 @@ public sealed class RegionForm : System.Windows.Forms.Form
             }
         }
         Regions.Add(new ModelPart(
-            System.Convert.ToSingle(XMinBox.Text), System.Convert.ToSingle(YMinBox.Text),
-            System.Convert.ToSingle(XMaxBox.Text) - System.Convert.ToSingle(XMinBox.Text),
-            System.Convert.ToSingle(YMaxBox.Text) - System.Convert.ToSingle(YMinBox.Text),
+            xMin, yMin,
+            xMax - xMin,
+            yMax - yMin,
             newClass, name));
     }
 
@@ -323,6 +329,12 @@ public sealed class RegionForm : System.Windows.Forms.Form
 
     internal void ApplyRegionEdits(object sender, System.EventArgs e)
     {
+        float xMin, yMin, xMax, yMax;
+        if (!float.TryParse(XMinBox.Text, out xMin) || !float.TryParse(YMinBox.Text, out yMin) ||
+            !float.TryParse(XMaxBox.Text, out xMax) || !float.TryParse(YMaxBox.Text, out yMax))
+        {
+            return;
+        }
         if (System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123364152), Messages.Title,
                 System.Windows.Forms.MessageBoxButtons.YesNo,
                 System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
@@ -338,10 +350,10 @@ public sealed class RegionForm : System.Windows.Forms.Form
 
             if (SelectedIndex != 0)
             {
-                Regions[SelectedIndex].X = System.Convert.ToSingle(XMinBox.Text);
-                Regions[SelectedIndex].Y = System.Convert.ToSingle(YMinBox.Text);
-                Regions[SelectedIndex].Width = System.Convert.ToSingle(XMaxBox.Text) - System.Convert.ToSingle(XMinBox.Text);
-                Regions[SelectedIndex].Height = System.Convert.ToSingle(YMaxBox.Text) - System.Convert.ToSingle(YMinBox.Text);
+                Regions[SelectedIndex].X = xMin;
+                Regions[SelectedIndex].Y = yMin;
+                Regions[SelectedIndex].Width = xMax - xMin;
+                Regions[SelectedIndex].Height = yMax - yMin;
                 Regions[SelectedIndex].Names = new List<string>();
                 foreach (DataGridViewRow dr in LayerGrid.Rows)
                 {
@@ -432,8 +444,14 @@ public sealed class RegionForm : System.Windows.Forms.Form
 
     private void ApplyRegion()
     {
-        var start = new System.Drawing.PointF(System.Convert.ToSingle(XMinBox.Text), System.Convert.ToSingle(YMinBox.Text));
-        var end = new System.Drawing.PointF(System.Convert.ToSingle(XMaxBox.Text), System.Convert.ToSingle(YMaxBox.Text));
+        float xMin, yMin, xMax, yMax;
+        if (!float.TryParse(XMinBox.Text, out xMin) || !float.TryParse(YMinBox.Text, out yMin) ||
+            !float.TryParse(XMaxBox.Text, out xMax) || !float.TryParse(YMaxBox.Text, out yMax))
+        {
+            return;
+        }
+        var start = new System.Drawing.PointF(xMin, yMin);
+        var end = new System.Drawing.PointF(xMax, yMax);
 
         owner.IsRegionFiltered = true;
         if (ShowRegionCheck.Checked)
@@ -459,8 +477,15 @@ public sealed class RegionForm : System.Windows.Forms.Form
 
     private void ShowRegionCheck_CheckedChanged(object sender, System.EventArgs e)
     {
-        var start = new System.Drawing.PointF(System.Convert.ToSingle(XMinBox.Text), System.Convert.ToSingle(YMinBox.Text));
-        var end = new System.Drawing.PointF(System.Convert.ToSingle(XMaxBox.Text), System.Convert.ToSingle(YMaxBox.Text));
+        // Only showing the region reads the boxes; hiding it must still run with malformed text.
+        float xMin = 0, yMin = 0, xMax = 0, yMax = 0;
+        if (ShowRegionCheck.Checked && (!float.TryParse(XMinBox.Text, out xMin) || !float.TryParse(YMinBox.Text, out yMin) ||
+            !float.TryParse(XMaxBox.Text, out xMax) || !float.TryParse(YMaxBox.Text, out yMax)))
+        {
+            return;
+        }
+        var start = new System.Drawing.PointF(xMin, yMin);
+        var end = new System.Drawing.PointF(xMax, yMax);
 
         if (ShowRegionCheck.Checked) //Visible
         {
