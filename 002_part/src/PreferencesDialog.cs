@@ -270,6 +270,12 @@ public sealed partial class PreferencesDialog : Form
       if (Math.Round(samples[i].CornerA.X, 4) != Math.Round(col4, 4))
       {
         var k = Convert.ToSingle(col4 / samples[i].CornerA.X);
+        // 0/0 gives NaN and x/0 gives Infinity when the old peak is zero. Mapping either to 0
+        // keeps NaN out of the buffer.
+        if (float.IsNaN(k) || float.IsInfinity(k))
+        {
+          k = 0;
+        }
         samples[i].SetBuffer4(samples[i].GetBuffer4().Select(m => (float)(m * k)).ToList());
         samples[i].CornerA.X = col4;
       }
@@ -277,6 +283,10 @@ public sealed partial class PreferencesDialog : Form
       if (Math.Round(samples[i].CornerA.Y, 4) != Math.Round(col5, 4))
       {
         var k = Convert.ToSingle(col5 / samples[i].CornerA.Y);
+        if (float.IsNaN(k) || float.IsInfinity(k))
+        {
+          k = 0;
+        }
         // přepočet p-diagramu
         samples[i].SetBuffer13(samples[i].GetBuffer13().Select(m => (float)(m * k)).ToList());
         samples[i].CornerA.Y = col5;
@@ -304,12 +314,20 @@ public sealed partial class PreferencesDialog : Form
         {
           // přepočet momentu
           var k = originalCorners[i].X / mainForm.Layers[i].CornerA.X;
+          if (float.IsNaN(k) || float.IsInfinity(k))
+          {
+            k = 0;
+          }
           mainForm.Layers[i].SetBuffer4(mainForm.Layers[i].GetBuffer4().Select(m => (float)(m * k)).ToList());
         }
         if (mainForm.Layers[i].CornerA.Y != originalCorners[i].Y)
         {
           // přepočet p-diagramu
           var k = originalCorners[i].Y / mainForm.Layers[i].CornerA.Y;
+          if (float.IsNaN(k) || float.IsInfinity(k))
+          {
+            k = 0;
+          }
           mainForm.Layers[i].SetBuffer13(mainForm.Layers[i].GetBuffer13().Select(m => (float)(m * k)).ToList());
         }
 
@@ -385,6 +403,10 @@ public sealed partial class PreferencesDialog : Form
       if (mainForm.Layers[i].CornerA.X != d4)
       {
         var k = Convert.ToSingle(d4 / mainForm.Layers[i].CornerA.X);
+        if (float.IsNaN(k) || float.IsInfinity(k))
+        {
+          k = 0;
+        }
         mainForm.Layers[i].SetBuffer4(mainForm.Layers[i].GetBuffer4().Select(m => (float)(m * k)).ToList());
         mainForm.Layers[i].CornerA.X = d4;
       }
@@ -392,6 +414,10 @@ public sealed partial class PreferencesDialog : Form
       if (mainForm.Layers[i].CornerA.Y != d5)
       {
         var k = Convert.ToSingle(d5 / mainForm.Layers[i].CornerA.Y);
+        if (float.IsNaN(k) || float.IsInfinity(k))
+        {
+          k = 0;
+        }
         // přepočet p-diagramu
         mainForm.Layers[i].SetBuffer13(mainForm.Layers[i].GetBuffer13().Select(m => (float)(m * k)).ToList());
         mainForm.Layers[i].CornerA.Y = d5;
