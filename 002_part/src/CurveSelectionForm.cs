@@ -127,15 +127,13 @@ public sealed class CurveSelectionForm : Form
             {
                 for (fDetectorIndex = 0; fDetectorIndex < Source.Layers[fIndex].GetMultiplier(); fDetectorIndex++)
                 {
-                    // A detector node is added only when its curve group has data. Skipped
-                    // detectors leave gaps, so the Nodes[fDetectorIndex] lookup below assumes none
-                    // were skipped before this one.
+                    // A detector node is added only when its curve group has data.
                     if (Source.CurveGroups[fIndex].Count > 0 && Source.CurveGroups[fIndex][fDetectorIndex].Values.Count > 0)
                     {
                         fDetectorTreeNode = new TreeNode("Detector" + (fDetectorIndex + 1));
                         fDetectorTreeNode.Name = fDetectorIndex.ToString();
                         treeView.Nodes[fIndex].Nodes.Add(fDetectorTreeNode);
-                        treeView.Nodes[fIndex].Nodes[fDetectorIndex].Checked = Source.Layers[fIndex].Flags[fDetectorIndex];
+                        fDetectorTreeNode.Checked = Source.Layers[fIndex].Flags[fDetectorIndex];
                     }
                 }
             }
@@ -198,7 +196,7 @@ public sealed class CurveSelectionForm : Form
                 {
                     // Exceptions are swallowed, so a missing curve group or an index mismatch
                     // leaves that detector's flag false and the error unseen.
-                    if (Source.CurveGroups[fTreeIndex].Count > 0 && Source.CurveGroups[fTreeIndex][fIndex].Values.Count > 0)
+                    if (Source.CurveGroups[fTreeIndex].Count > 0 && Source.CurveGroups[fTreeIndex][fDetectorIndex].Values.Count > 0)
                     {
                         detectorFlags[fListIndex][fDetectorIndex] = treeView.Nodes[fTreeIndex].Nodes[fIndex].Checked;
                     }
@@ -673,14 +671,14 @@ public sealed class CurveSelectionForm : Form
             // bottom ones, so a peak exactly on f2 or on the upper Y limit is left unchecked.
             if (boundaryRect.Contains(nd.point))
             {
-                // traceIndex and pointIndex come from the "a|b" label of each series and are used
-                // as tree positions. This only holds while tree order matches those indices and
-                // every detector node up to pointIndex was created in fncSetTree.
-                treeView.Nodes[nd.traceIndex].Nodes[nd.pointIndex].Checked = true;
+                // traceIndex and pointIndex come from the "a|b" label of each series. traceIndex is
+                // the layer node's position; the detector node is found by its Name, which
+                // fncSetTree sets to the detector index.
+                treeView.Nodes[nd.traceIndex].Nodes[nd.pointIndex.ToString()].Checked = true;
             }
             else
             {
-                treeView.Nodes[nd.traceIndex].Nodes[nd.pointIndex].Checked = false;
+                treeView.Nodes[nd.traceIndex].Nodes[nd.pointIndex.ToString()].Checked = false;
             }
         }
     }
@@ -702,9 +700,9 @@ public sealed class CurveSelectionForm : Form
                 {
                     if (Source.CurveGroups[fIndex][fIndex2].Values.Count > 0)
                     {
-                        // Like fncSetTree, this assumes the tree node index equals the detector
+                        // Detector nodes are found by Name, which fncSetTree sets to the detector
                         // index.
-                        Source.Layers[fIndex].Flags[fIndex2] = treeView.Nodes[fIndex].Nodes[fIndex2].Checked;
+                        Source.Layers[fIndex].Flags[fIndex2] = treeView.Nodes[fIndex].Nodes[fIndex2.ToString()].Checked;
                     }
                 }
                 if (Source.CurveGroups[fIndex].Count > 0)
