@@ -51,4 +51,30 @@ public class ChartTabTests
             MainWindow.Close(form);
         }
     }
+
+    [Fact]
+    public void AxisRangeWithABlankBoxChangesNoScaleAndStaysOpen()
+    {
+        GraphPane pane = new GraphPane();
+        pane.XAxis.Scale.Min = pane.YAxis.Scale.Min = 0;
+        pane.XAxis.Scale.Max = pane.YAxis.Scale.Max = 10;
+        using (AxisRangeDialog dialog = new AxisRangeDialog(pane))
+        {
+            dialog.Show();
+            ((TextBox)typeof(AxisRangeDialog).GetField("minXTextBox", Flags).GetValue(dialog)).Text = "2";
+            ((TextBox)typeof(AxisRangeDialog).GetField("minYTextBox", Flags).GetValue(dialog)).Text = "";
+            ((Button)typeof(AxisRangeDialog).GetField("okButton", Flags).GetValue(dialog)).PerformClick();
+            Assert.Equal(0, pane.XAxis.Scale.Min);
+            Assert.True(dialog.Visible);
+        }
+    }
+
+    [Fact]
+    public void CurveSettingsCarryTheFarFieldCurvesOverWhenANearFieldOneIsThere()
+    {
+        GraphPaneState state = new GraphPaneState { Template = ToolKind.Model, Curves = new CurveList { new LineItem("near") { Tag = "NearField" }, new LineItem("far") { Tag = "FarField" } } };
+        CurveSettingsBuilder.ApplyCurveSettings(null, state);
+        Assert.Contains(state.Curves, curve => (string)curve.Tag == "NearField");
+        Assert.Single(state.Curves, curve => (string)curve.Tag == "FarField");
+    }
 }

@@ -153,4 +153,23 @@ public class DataImportTests
             File.Delete(file);
         }
     }
+
+    [Fact]
+    public void ExportOfAModelWithoutStripsOffersNoSave()
+    {
+        MainForm form = MeshTests.NewModel(out _, out _);
+        try
+        {
+            Assert.Empty(form.ModelData.PendingEdges);
+            using (ExportDialog dialog = new ExportDialog(form))
+            {
+                dialog.Show();
+                Assert.False(Field<ToolStripMenuItem>(dialog, "saveMenuItem").Enabled);
+            }
+        }
+        finally
+        {
+            MainWindow.Close(form);
+        }
+    }
 }

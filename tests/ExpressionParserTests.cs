@@ -27,4 +27,12 @@ public class ExpressionParserTests
         Assert.Equal(2, Assert.Throws<ErrorCodeException>(() => parser.Evaluate("(1")).GetCode());
         Assert.Equal(0, Assert.Throws<ErrorCodeException>(() => parser.Evaluate("x")).GetCode());
     }
+
+    [Fact]
+    public void ASmallValueFromTheHandlerKeepsItsSize()
+    {
+        var parser = new ExpressionParser();
+        parser.AddFunctionHandler((sender, e) => e.SetValue(1e-5));
+        Assert.Equal(1e-5, parser.Evaluate("strain"), 12);
+    }
 }

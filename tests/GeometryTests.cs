@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using Xunit;
 
@@ -27,5 +28,12 @@ public class GeometryTests
         Assert.Equal(5f / 6f, centroid.Y, 5);
         PointF meet = Geometry.Intersect(new PointF(0, 0), new PointF(2, 2), new PointF(0, 2), new PointF(2, 0));
         Assert.Equal(new PointF(1, 1), meet);
+    }
+
+    [Fact]
+    public void ChainerLinksEndsWithinTheToleranceItStartsFrom()
+    {
+        var segments = new List<LineSegment> { new LineSegment(new PointF(0, 0), new PointF(10, 0)), new LineSegment(new PointF(10, 0.25f), new PointF(10, 10)), new LineSegment(new PointF(10, 10), new PointF(0, 10)) };
+        Assert.Equal(new[] { new PointF(0, 0), new PointF(10, 0), new PointF(10, 10), new PointF(0, 10) }, SegmentChainer.ChainPoints(segments));
     }
 }

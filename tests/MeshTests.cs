@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -76,6 +78,55 @@ public class MeshTests
         form.CursorWorldPoint = element.GetNodes().Take(4).Aggregate(new System.Drawing.PointF(), (c, n) => new System.Drawing.PointF(c.X + n.X / 4, c.Y + n.Y / 4));
         Assert.Null(ActiveSelection.Current);
         Assert.Same(element, ActiveSelection.CurrentElement);
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void GridDialogOpensOverAnUnfilledShapeAndGivesAThinShapeOneRow()
+    {
+        MainForm form = MainWindow.New();
+        form.ExtraSections.Add(new Shape("line", "", new List<PointF> { new PointF(0, 0), new PointF(5, 5) }, false, false, Color.Black, 0f, 1f, false));
+        // An error in the dialog's Load goes to the application's handler, not to Show's caller.
+        System.Exception error = null;
+        System.Threading.ThreadExceptionEventHandler handler = (s, e) => error = e.Exception;
+        Application.ThreadException += handler;
+        using (GridSettingsForm dialog = new GridSettingsForm(form))
+            dialog.Show();
+        Application.ThreadException -= handler;
+        Assert.Null(error);
+        form.ExtraSections.Add(new Shape("strip", "", new List<PointF> { new PointF(0, 0), new PointF(10, 0), new PointF(10, 0.2f), new PointF(0, 0.2f) }, true, true, Color.Black, 2f, 1f, false));
+        using (GridSettingsForm dialog = new GridSettingsForm(form))
+        {
+            dialog.Show();
+            Assert.Equal(10, dialog.ColumnCountInput.Value);
+            Assert.Equal(1, dialog.RowCountInput.Value);
+        }
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void NodalSummarySkipsANodeOfUnplacedElementsOnly()
+    {
+        MainForm form = NewModel(out _, out _);
+        form.ModelData.Nodes.ForEach(element => element.SigmaX = 5f);
+        form.ModelData.Edges.First(node => node.Elements.Count == 1).Elements[0].IsPlaced = false;
+        StatisticsResult summary = StatisticsResult.ComputeSummary(ToolKind.StrXX);
+        Assert.Equal(form.ModelData.Edges.Count, summary.Values.Count);
+        Assert.Equal(5f, summary.Minimum);
+        Assert.Equal(5f, summary.Maximum);
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void PaintingTheLegendKeepsTheOrderOfTheSeries()
+    {
+        MainForm form = NewModel(out _, out _);
+        var before = form.ChartSeries.ToList();
+        int paints = 0;
+        form.PreviewBox.Paint += (s, e) => paints++;
+        form.PreviewBox.Refresh();
+        Assert.Equal(1, paints);
+        Assert.Equal(before, form.ChartSeries);
         MainWindow.Close(form);
     }
 }

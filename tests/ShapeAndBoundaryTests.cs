@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -119,5 +120,34 @@ public class ShapeAndBoundaryTests
         answer.Stop();
         Assert.Equal("P1", Assert.Single(form.ExtraSections).GroupName);
         MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void ASevenSidedPolygonGetsSevenVerticesAndUndoneStatesStayAsStored()
+    {
+        MainForm form = MainWindow.New();
+        try
+        {
+            form.Show();
+            form.SelectionPoints = new List<PointF>();
+            PolygonTool.AddPolygonPoints(7, 1f, 0f, PointF.Empty);
+            // Seven vertices and the first one again, closing the outline.
+            Assert.Equal(8, form.SelectionPoints.Count);
+            Assert.Equal(form.SelectionPoints[0], form.SelectionPoints[7]);
+            // A point added after an undo leaves the stored state it came from as it was.
+            List<PointF> points = form.SelectionPoints;
+            PolygonTool.ResetUndoHistory();
+            for (int n = 1; n <= 3; n++)
+                PolygonTool.PushUndoState(points.Take(n).ToList());
+            PolygonTool.Undo();
+            form.SelectionPoints.Add(PointF.Empty);
+            PolygonTool.Redo();
+            PolygonTool.Undo();
+            Assert.Equal(points.Take(2), form.SelectionPoints);
+        }
+        finally
+        {
+            MainWindow.Close(form);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 
 public class StatisticsTests
@@ -26,5 +27,36 @@ public class StatisticsTests
         Assert.Equal(0.0, Statistics.Mean(new List<double>()));
         Assert.Equal(0.0, Statistics.Mode2(new List<double>()));
         Assert.ThrowsAny<System.Exception>(() => Statistics.Median2(new List<double>()));
+    }
+
+    [Fact]
+    public void PrincipalStressesOfAnUnshearedElementAreItsNormalStresses()
+    {
+        var element = new Element { SigmaX = 30f, SigmaY = 10f, Tau = 0f };
+        StressMath.ComputePrincipalStress(element);
+        Assert.Equal(30f, element.PrincipalStressMax, 4);
+        Assert.Equal(10f, element.PrincipalStressMin, 4);
+    }
+
+    [Fact]
+    public void AverageRangeWithNoCellSelectedIsEmpty()
+    {
+        MainForm form = MeshTests.NewModel(out _, out _);
+        try
+        {
+            Assert.Empty(SampleSummary.ComputeAverageRange(ToolKind.PeakXAcc, 0).Values);
+        }
+        finally
+        {
+            MainWindow.Close(form);
+        }
+    }
+
+    [Fact]
+    public void NormalDrawsHaveTheAskedDeviation()
+    {
+        var draws = Enumerable.Range(0, 20000).Select(i => ModelEvaluator.NormalRandom(0, 1)).ToList();
+        double deviation = System.Math.Sqrt(draws.Sum(d => d * d) / draws.Count - System.Math.Pow(draws.Average(), 2));
+        Assert.InRange(deviation, 0.95, 1.05);
     }
 }
