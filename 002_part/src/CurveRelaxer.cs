@@ -6,7 +6,8 @@ internal sealed class CurveRelaxer
 {
 	/// <summary>
 	/// Moves every free interior node to the average of its four neighbours and repeats until the
-	/// sums of X and Y stop changing exactly. Row 0, the last row and the end columns stay fixed.
+	/// sums of X and Y stop changing exactly or repeat. Row 0, the last row and the end columns
+	/// stay fixed.
 	/// </summary>
 	public static void RelaxNodePositions(ChartData chart)
 	{
@@ -18,6 +19,7 @@ internal sealed class CurveRelaxer
         double previousY = 0;
 
         double initialChange = 0;
+        HashSet<Tuple<double, double>> seenSums = new HashSet<Tuple<double, double>>();
 
         while (true)
         {
@@ -60,9 +62,9 @@ internal sealed class CurveRelaxer
 
             iteration++;
 
-            // The loop only stops when the float sums are exactly equal to the previous pass; no
-            // tolerance is applied.
-            if (sumX == previousX && sumY == previousY)
+            // The loop stops when the float sums are exactly equal to the previous pass, or when a
+            // pair of sums repeats, as sums that settle into oscillation do; no tolerance is applied.
+            if ((sumX == previousX && sumY == previousY) || !seenSums.Add(Tuple.Create(sumX, sumY)))
             {
                 break;
             }
@@ -88,7 +90,7 @@ internal sealed class CurveRelaxer
                     int firstRow = chart.Markers[band][segment].Index.GetIndex();
                     int lastRow = chart.Markers[band+1][segment].Index.GetIndex();
 
-                    float baseStep = 0;
+                    double baseStep = 0;
                     float exponent = curvature;
 
                     float direction = curvature;
@@ -110,7 +112,7 @@ internal sealed class CurveRelaxer
                     for (int column = 0; column < chart.LeftMargin; column++)
                     {
                         distance = (Math.Sqrt(Math.Pow(chart.EdgesByLayer[lastRow][column].X - chart.EdgesByLayer[firstRow][column].X, 2) + Math.Pow(chart.EdgesByLayer[lastRow][column].Y - chart.EdgesByLayer[firstRow][column].Y, 2)));
-                        angle = Math.Atan((chart.EdgesByLayer[lastRow][column].Y - chart.EdgesByLayer[firstRow][column].Y) / (chart.EdgesByLayer[lastRow][column].X - chart.EdgesByLayer[firstRow][column].X));
+                        angle = Math.Atan2(chart.EdgesByLayer[lastRow][column].Y - chart.EdgesByLayer[firstRow][column].Y, chart.EdgesByLayer[lastRow][column].X - chart.EdgesByLayer[firstRow][column].X);
                         baseStep = 0.0001f;
 
                         // When the span equals the previous column's, the steps from that column
@@ -208,7 +210,7 @@ internal sealed class CurveRelaxer
                     int firstColumn = chart.Markers[band][segment].Index.GetGroup();
                     int lastColumn = chart.Markers[band][segment + 1].Index.GetGroup();
 
-                    float baseStep = 0;
+                    double baseStep = 0;
                     float exponent = curvature;
 
                     float direction = curvature;
@@ -228,9 +230,9 @@ internal sealed class CurveRelaxer
                     for (int row = 0; row < chart.Height; row++)
                     {
                         distance = (Math.Sqrt(Math.Pow(chart.EdgesByLayer[row][lastColumn].X - chart.EdgesByLayer[row][firstColumn].X, 2) + Math.Pow(chart.EdgesByLayer[row][lastColumn].Y - chart.EdgesByLayer[row][firstColumn].Y, 2)));
-                        // The angle is measured from the last column to the first; when it is
-                        // negative the step is subtracted so nodes still move towards the last
-                        // column.
+                        // The angle is measured from the last column to the first; when the last
+                        // column lies to the left of the first the step is subtracted so nodes
+                        // still move towards the last column.
                         angle = Math.Atan((chart.EdgesByLayer[row][firstColumn].Y - chart.EdgesByLayer[row][lastColumn].Y) / (chart.EdgesByLayer[row][firstColumn].X - chart.EdgesByLayer[row][lastColumn].X));
                         baseStep = 0.0001f;
 
@@ -274,7 +276,7 @@ internal sealed class CurveRelaxer
                         {
                             for (int column = firstColumn + 1; column < lastColumn; column++)
                             {
-                                if (angle * 180 / System.Math.PI < 0)
+                                if (chart.EdgesByLayer[row][lastColumn].X < chart.EdgesByLayer[row][firstColumn].X)
                                 {
                                     chart.EdgesByLayer[row][column].X = chart.EdgesByLayer[row][column - 1].X - Convert.ToSingle(steps[stepIndex] * Math.Cos(angle));
                                     chart.EdgesByLayer[row][column].Y = chart.EdgesByLayer[row][column - 1].Y - Convert.ToSingle(steps[stepIndex] * Math.Sin(angle));
@@ -293,7 +295,7 @@ internal sealed class CurveRelaxer
                         {
                             for (int column = firstColumn + 1; column < lastColumn; column++)
                             {
-                                if (angle * 180 / System.Math.PI < 0)
+                                if (chart.EdgesByLayer[row][lastColumn].X < chart.EdgesByLayer[row][firstColumn].X)
                                 {
                                     chart.EdgesByLayer[row][column].X = chart.EdgesByLayer[row][column - 1].X - Convert.ToSingle(steps[steps.Count - stepIndex - 1] * Math.Cos(angle));
                                     chart.EdgesByLayer[row][column].Y = chart.EdgesByLayer[row][column - 1].Y - Convert.ToSingle(steps[steps.Count - stepIndex - 1] * Math.Sin(angle));
