@@ -162,7 +162,7 @@ public sealed class SettingsDialog2 : Form
 	/// Fills each section from the item's stored record. A main value of exactly 0 counts as unset:
 	/// it is replaced in the record itself by the default passed to the constructor, so the item
 	/// changes even if the dialog is cancelled. For the alternate third value, the fallback is
-	/// mek.lfy, not the constructor's default.
+	/// Parameter4.Minimum, not the constructor's default.
 	/// </summary>
 	private void LoadValues()
 	{
@@ -227,8 +227,8 @@ public sealed class SettingsDialog2 : Form
 
 	/// <summary>
 	/// Switching the third section refills its boxes. The value comes from the constructor
-	/// defaults, not from the stored record, and the range comes from mek or mej to match. The unit
-	/// label text changes with it.
+	/// defaults, not from the stored record, and the range comes from Parameter4 or Parameter3 to
+	/// match. The unit label text changes with it.
 	/// </summary>
 	private void ThirdAlternateCheck_CheckedChanged(object sender, EventArgs e)
 	{
@@ -266,8 +266,8 @@ public sealed class SettingsDialog2 : Form
 	}
 
 	/// <summary>
-	/// Runs when the box loses focus after validation. lgb gets the typed lower bound divided by 8,
-	/// e.g. "4" gives 0.5. If the text does not parse, lgb keeps its old value.
+	/// Runs when the box loses focus after validation. Parameter1.Offset gets the typed lower bound
+	/// divided by 8, e.g. "4" gives 0.5. If the text does not parse, Offset keeps its old value.
 	/// </summary>
 	private void FirstLowerBox_Validated(object sender, EventArgs e)
 	{
@@ -323,7 +323,7 @@ public sealed class SettingsDialog2 : Form
 
 	/// <summary>
 	/// The typed value divided by 8 goes to whichever record the alternate check currently selects,
-	/// mek or mej.
+	/// Parameter4 or Parameter3.
 	/// </summary>
 	private void ThirdLowerBox_Validated(object sender, EventArgs e)
 	{
@@ -415,9 +415,10 @@ public sealed class SettingsDialog2 : Form
 			SettingsDialog2.Instance.CurrentItem.Parameter2.LowerBound = System.Convert.ToSingle(this.SecondLowerBox.Text);
 			SettingsDialog2.Instance.CurrentItem.Parameter2.UpperBound = System.Convert.ToSingle(this.SecondUpperBox.Text);
 			SettingsDialog2.Instance.RatioSpin.Value = System.Convert.ToDecimal(this.SecondNumeric.Value);
-			// The alternate check picks which record, mek or mej, gets the third section's value
-			// and range, and which editor box shows it. The enable and alternate flags go to mej
-			// either way, so on the next load mej.lgf still says which record to read.
+			// The alternate check picks which record, Parameter4 or Parameter3, gets the third
+			// section's value and range, and which editor box shows it. The enable and alternate
+			// flags go to Parameter3 either way, so on the next load Parameter3.IsLogarithmic still
+			// says which record to read.
 			bool @checked = this.thirdAlternateCheck.Checked;
 			if (@checked)
 			{

@@ -123,8 +123,8 @@ public sealed class SettingsDialog3 : Form
         this.rangeLowBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter2.Scale).ToString("#.## ");
         this.rangeHighBox.Text = (SettingsDialog3.MainForm.CurrentItem.Parameter2.Maximum).ToString("#.## ");
         this.downwindAutoCheck.Checked = SettingsDialog3.MainForm.CurrentItem.Parameter3.Visible;
-        // The downwind group keeps two records: mej in tonnes and mek in speed units. The flag
-        // chooses which one fills the shared boxes.
+        // The downwind group keeps two records: Parameter3 in tonnes and Parameter4 in speed
+        // units. The flag chooses which one fills the shared boxes.
         this.speedModeCheck.Checked = SettingsDialog3.MainForm.CurrentItem.Parameter3.IsLogarithmic;
         if (!this.speedModeCheck.Checked)
         {
@@ -253,7 +253,7 @@ public sealed class SettingsDialog3 : Form
         {
             // The copy runs before the mode is cleared. If speed mode was on, clearing it fires
             // its handler, which then overwrites all three boxes with the tonne default and the
-            // mej values.
+            // Parameter3 values.
             this.splitLimitBox.Text = this.splitValueBox.Text;
             this.splitOffsetBox.Text = this.splitValueBox.Text;
             this.speedModeCheck.Checked = false;
