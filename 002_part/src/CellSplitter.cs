@@ -93,7 +93,8 @@ internal sealed class CellSplitter
                 }
 
                 // Starts from the angle check, then forces a skip when three consecutive corners
-                // are snapped and the middle corner's lel lies outside [bvw, bvx].
+                // are snapped and the middle corner's Angle lies outside
+                // [Paths.Value1, Paths.Value2].
                 pqt = QuadrilateralAngles.ComputeAngles(numo);
 
                 // q counts snapped corners. A fully snapped element (q == 4) is never split.
@@ -206,7 +207,7 @@ internal sealed class CellSplitter
                                 }
                             }
 
-                            // Both halves must reach the minimum offset bvy, otherwise the
+                            // Both halves must reach the minimum offset Paths.Value3, otherwise the
                             // original element is kept.
                             if (kwy.Offset >= Paths.Value3 && elj.Offset >= Paths.Value3)
                             {

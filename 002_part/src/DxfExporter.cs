@@ -8,9 +8,9 @@ class DxfExporter
     }
 
     /// <summary>
-    /// Writes six text lines for each selected entry in mgr, each one LabelGap lower than the last,
-    /// plus an extra gap between entries. LabelHeight is a static on DxfExporter2 and keeps growing
-    /// across calls.
+    /// Writes six text lines for each selected entry in Style.Enabled, each one LabelGap lower
+    /// than the last, plus an extra gap between entries. LabelHeight is a static on DxfExporter2
+    /// and keeps growing across calls.
     /// </summary>
     public static void WriteTextLabels(netDxf.DxfDocument doc, Catalog def)
     {
@@ -110,7 +110,7 @@ class DxfExporter
                     solid.Layer = column;
                     solid.Color.UseTrueColor = true;
                     solid.Color = new netDxf.AciColor(def.Style.FillColor);
-                    // The transparency is 100 minus mft. For example, mft 30 gives 70.
+                    // The transparency is 100 minus Samples. For example, Samples 30 gives 70.
                     solid.Transparency.Value = Convert.ToInt16(100 - def.Style.Samples);
                     // The vertices go in order 0,3,1,2. DXF solids take their third and fourth
                     // corners crosswise, so this ordering gives a filled quad rather than a

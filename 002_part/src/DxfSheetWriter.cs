@@ -75,8 +75,8 @@ internal sealed partial class DxfSheetWriter
 						line = new netDxf.Entities.Line(new netDxf.Vector2(System.Convert.ToDouble(takes[0]), System.Convert.ToDouble(takes[1])), new netDxf.Vector2(System.Convert.ToDouble(takes[4]), System.Convert.ToDouble(takes[5])));
 						line.Layer = layer;
 						line.Color = new netDxf.AciColor(catalog.Style.ColorStart);
-						// DXF transparency is the inverse of the layer's opacity value: an mft of
-						// 80 gives a transparency of 20. Convert.ToInt16 throws if the difference
+						// DXF transparency is the inverse of the layer's opacity value: Samples 80
+						// gives a transparency of 20. Convert.ToInt16 throws if the difference
 						// falls outside the Int16 range.
 						line.Transparency.Value = System.Convert.ToInt16(100 - catalog.Style.Samples);
 						document.Entities.Add(line);

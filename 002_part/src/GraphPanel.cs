@@ -30,9 +30,9 @@ public sealed partial class GraphPanel : UserControl
 	}
 
 	/// <summary>
-	/// Rebuilds the list of layer indices that pass mhi() and hooks the canvas mouse handler, so a
-	/// left click on the model view sets the profile position. The shear series is checked by
-	/// default, so the first click plots shear.
+	/// Rebuilds the list of layer indices that pass GetIsVisible() and hooks the canvas mouse
+	/// handler, so a left click on the model view sets the profile position. The shear series is
+	/// checked by default, so the first click plots shear.
 	/// </summary>
 	public void LoadCurves()
 	{

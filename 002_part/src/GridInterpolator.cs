@@ -37,9 +37,9 @@ internal sealed class GridInterpolator
                 {
                     for (int m = columnStart; m <= columnEnd; m++)
                     {
-                        // This clears lda even on nodes of a shared side that a neighbouring cell
-                        // has already set to true; the assignments that follow set the sides of
-                        // this cell back to true.
+                        // This clears IsFixed even on nodes of a shared side that a neighbouring
+                        // cell has already set to true; the assignments that follow set the sides
+                        // of this cell back to true.
                         data.EdgesByLayer[l][m].IsFixed = false;
                         // Spans of zero divide by zero and give NaN or infinity coordinates. For
                         // example, with columnSpan 4 the node at m = columnStart + 2 lands halfway

@@ -32,8 +32,8 @@ internal sealed partial class ParallelRowRunner
         // One lock object per row, so column tasks of the same row can serialise shared work
         // without blocking other rows.
         item.SyncLock = new object();
-        // The column count comes from axc() on layer i, so the row index must also be a valid
-        // layer index.
+        // The column count comes from GetMultiplier() on layer i, so the row index must also
+        // be a valid layer index.
         System.Threading.Tasks.Parallel.For(0, Model.Layers[item.RowIndex].GetMultiplier(), new Action<int>(item.ProcessColumn));
     }
     #endregion
@@ -94,7 +94,7 @@ internal sealed class LevelAdjuster
             z = float.MaxValue;
             last = 0;
 
-            // Walks from the end of the list, so z takes the lcu of the last entry and last ends
+            // Walks from the end of the list, so z takes the Y of the last entry and last ends
             // at index 0. div ends at Count - 1, the number of steps between entries.
             for (i = Model.ModelData.EdgesByLayer[n_patch].Count() - 1; i >= 0; i--)
             {

@@ -756,8 +756,9 @@ public sealed partial class MainForm2 : Form
             {
                 for (j = 0; j < mainForm.Layers[i].GetMultiplier(); j++)
                 {
-                    // Realization curves are added only where lpr is non-null, but they plot lps
-                    // and lpt, so those two are assumed to be present whenever lpr is.
+                    // Realization curves are added only where CurveName is non-null, but they plot
+                    // PrimaryPoints and SecondaryPoints, so those two are assumed to be present
+                    // whenever CurveName is.
                     if (mainForm.Layers[i].Flags[j] && mainForm.NestedResults[marker][i][j].CurveName != null)
                     {
                         LineItem firstRealization = pane.AddCurve(ResultKind.Realization.ToString(), mainForm.NestedResults[marker][i][j].PrimaryPoints, Color.Gray, SymbolType.None);

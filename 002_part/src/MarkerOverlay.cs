@@ -33,8 +33,8 @@ internal sealed class MarkerOverlay
 		if (ActiveSelection.Current != null)
 		{
 			PointF pointF = ActiveSelection.Current.GetPoint();
-			// The active point uses a fixed size of 10 through mlp. The selected point below uses
-			// 0.25 through GetScaledSize.
+			// The active point uses a fixed size of 10 through GeometryHelper.ToSize. The selected
+			// point below uses 0.25 through GetScaledSize.
 			e.Graphics.FillEllipse(pointF, GeometryHelper.ToSize(10f), ChartViewModes.AccentColor);
             e.Graphics.DrawEllipse(pointF, GeometryHelper.ToSize(10f), ChartViewModes.GreenColor);
 		}

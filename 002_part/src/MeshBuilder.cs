@@ -10,7 +10,7 @@ internal sealed class MeshBuilder {
 
     /// <summary>
     /// Emits 8 floats per placed element, corners 0..3 as x,y, with each displacement multiplied by
-    /// 1000 and by scale. With ldt 0.002 and scale 0.5 a corner moves by 1 unit in x.
+    /// 1000 and by scale. With ResXDisp 0.002 and scale 0.5 a corner moves by 1 unit in x.
     /// </summary>
     public static System.Collections.Generic.List<float> BuildScaledQuadCoords(float scale) {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
@@ -239,7 +239,7 @@ internal sealed class MeshBuilder {
             for (int j = System.Linq.Enumerable.Count<Element>(CurrentWorkspace.ModelData.NodesByLayer[i]) - 1; j >= 0; j--) {
                 Element element = CurrentWorkspace.ModelData.NodesByLayer[i][j];
                 if (element.IsPlaced) {
-                    // lcs is treated as one-based; subtracting 1 gives a zero-based index.
+                    // Number is treated as one-based; subtracting 1 gives a zero-based index.
                     list.Add(element.GetNodes()[2].Number - 1);
                     list.Add(element.GetNodes()[1].Number - 1);
                     list.Add(element.GetNodes()[0].Number - 1);
@@ -259,7 +259,7 @@ internal sealed class MeshBuilder {
     }
 
     /// <summary>
-    /// Only cells with ldc set are included. Every marked-point builder uses the same filter and
+    /// Only cells with IsActive set are included. Every marked-point builder uses the same filter and
     /// order, so their outputs line up.
     /// </summary>
     public static System.Collections.Generic.List<float> BuildMarkedPointCoords() {
@@ -288,7 +288,7 @@ internal sealed class MeshBuilder {
     }
 
     /// <summary>
-    /// A subset of the marked points: only those with lcz also set. Its output therefore does not
+    /// A subset of the marked points: only those with IsLocked also set. Its output therefore does not
     /// line up with BuildMarkedPointColorData.
     /// </summary>
     public static System.Collections.Generic.List<float> BuildSelectedPointCoords() {

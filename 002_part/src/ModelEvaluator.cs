@@ -384,8 +384,8 @@ internal sealed class ContourBuilder
         ColorMapper.ColorScale = data.Style.ColorScale;
         ColorMapper.ShowLegend = data.Style.ShowLegend;
 
-        // Evenly spaced levels: with min 0, max 10 and mge = 3, the step is 5 and the levels are
-        // 0, 5 and 10. An mge of 1 divides by zero.
+        // Evenly spaced levels: with min 0, max 10 and Precision = 3, the step is 5 and the
+        // levels are 0, 5 and 10. A Precision of 1 divides by zero.
         float step = (data.Style.MaxY - data.Style.MinY) / (data.Style.Precision - 1);
         List<float> coord = new List<float>();
         // A leading 0 is placed ahead of the computed levels, so the first band runs from 0 up to
@@ -416,7 +416,7 @@ internal sealed class ContourBuilder
                         var nodes = b.GetNodes();
 
                         int fstLoc = 0;
-                        // The lcs node numbers start at 1, hence the -1 when indexing mfm. Both
+                        // The Number values start at 1, hence the -1 when indexing Style.Values. Both
                         // ends are inclusive, so a value exactly on a level counts in both
                         // neighbouring bands.
                         if (data.Style.Values[nodes[0].Number - 1] >= coord[i] && data.Style.Values[nodes[0].Number - 1] <= coord[i + 1])

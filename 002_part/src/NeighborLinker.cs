@@ -8,7 +8,7 @@ internal sealed class NeighborLinker
 
 	/// <summary>
 	/// Links the four nodes as a ring, 0-1-2-3-0, each node getting its two ring neighbours. Shared
-	/// edges add duplicates unless lek skips them.
+	/// edges add duplicates unless LinkedCells skips them.
 	/// </summary>
 	public static void LinkNeighbors(Element element)
 	{

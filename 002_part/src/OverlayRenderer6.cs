@@ -67,8 +67,8 @@ internal sealed class OverlayRenderer6
                 for (int i = 0; i < selectedFlags.Count; i++)
                 {
                     Cell savedNode = chart.ModelData.PendingEdges[i];
-                    // lem and len index EdgesByLayer as outer then inner list; a marker appears only where
-                    // that entry's ldc is true.
+                    // Row and Column index EdgesByLayer as outer then inner list; a marker appears
+                    // only where that entry's IsActive is true.
                     if (selectedFlags[i] && chart.ModelData.EdgesByLayer[savedNode.Row][savedNode.Column].IsActive)
                     {
                         PointF center = new PointF(chart.ModelData.EdgesByLayer[savedNode.Row][savedNode.Column].X, chart.ModelData.EdgesByLayer[savedNode.Row][savedNode.Column].Y);

@@ -42,8 +42,8 @@ public sealed class PageDetailForm : Form
 
     private void OnFormLoad(object sender, EventArgs e)
     {
-        // The first node's gdd comes first, then every node's gde, so n nodes give n+1 points (for
-        // example 3 nodes give 4). Nodes[0] throws on a profile with no nodes.
+        // The first node's Start comes first, then every node's End, so n nodes give n+1 points
+        // (for example 3 nodes give 4). Nodes[0] throws on a profile with no nodes.
         System.Collections.Generic.List<PointF> list = new System.Collections.Generic.List<PointF>();
         list.Add(mainForm.ModelData.Regions[profileIndex].Nodes[0].Start);
         System.Collections.Generic.List<PointF> list2 = list;

@@ -129,7 +129,7 @@ internal sealed class PlotPainter
 
             // Only series targeted at Node or Default are dispatched. Series with any other target
             // are skipped here but can still get label rows from the Any checks below, because
-            // those checks ignore byq.
+            // those checks ignore Target.
             if (layer.Target == SelectionTarget.Node || layer.Target == SelectionTarget.Default)
             {
                 if (layer.Style.Mode == ToolKind.Boundary)
@@ -847,8 +847,8 @@ internal sealed class PlotPainter
         {
             try
             {
-                // lem and len are shown one-based and joined by a separator. For example, lem 0
-                // and len 4 show as 1 and 5.
+                // Row and Column are shown one-based and joined by a separator. For example, Row 0
+                // and Column 4 show as 1 and 5.
                 string inTitle = ResourceStringCache.GetString(123442053) + (PlotForm.ActivePane.Index + 1).ToString() + ResourceStringCache.GetString(123442025) + (PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Row + 1) + ResourceStringCache.GetString(123380128) + (PlotForm.ModelData.PendingEdges[PlotForm.ActivePane.Index].Column + 1) + ResourceStringCache.GetString(123378941);
                 string xVariableName = ResourceStringCache.GetString(123442043);
                 if (PlotForm.ActivePane.Template == ToolKind.zgOutputYPSsl)
@@ -1161,7 +1161,7 @@ internal sealed class PlotPainter
                 // FindIndex returns the first match in the list's stored order, so the same series
                 // is shown on every paint when several of this kind are present.
                 int index = PlotForm.ChartSeries.FindIndex(s => s.Style.Mode == ToolKind.ResXDisp);
-                // byr.Index is zero-based, so 0 is shown as 1.
+                // PaneState.Index is zero-based, so 0 is shown as 1.
                 int number = PlotForm.ChartSeries[index].PaneState.Index + 1;
                 e.Graphics.DrawString(entry.Name + ResourceStringCache.GetString(123385402) + number, new Font(ResourceStringCache.GetString(123400955), 8, FontStyle.Regular), ChartViewModes.BlackBrush, 0, PlotForm.PendingUpdates);
                 PlotForm.PendingUpdates = PlotForm.PendingUpdates + PlotForm.DefaultPointSize;

@@ -41,7 +41,7 @@ public sealed class PuzzleForm : System.Windows.Forms.Form
     /// </summary>
     private void ApplyButton_Click(object sender, System.EventArgs e)
     {
-        // Walks every member of every row in ModelData; lcv 0 members are never changed.
+        // Walks every member of every row in ModelData; BoundaryFlag 0 members are never changed.
         for(int i = 0; i < parentForm.ModelData.Height; i++)
             for(int j = 0; j < parentForm.ModelData.EdgesByLayer[i].Count(); j++)
             {
@@ -52,8 +52,8 @@ public sealed class PuzzleForm : System.Windows.Forms.Form
                     string mode = modeBox.Text;
                     if (mode == ResourceStringCache.GetString(123386150))
                     {
-                        // Each mode rewrites only members whose lcv matches its source value, so
-                        // members in other states keep their condition.
+                        // Each mode rewrites only members whose BoundaryFlag matches its source
+                        // value, so members in other states keep their condition.
                         if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 1)
                             parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 2;
                     }
@@ -69,8 +69,8 @@ public sealed class PuzzleForm : System.Windows.Forms.Form
                     }
                     else if (mode == ResourceStringCache.GetString(123386323))
                     {
-                        // The twelve modes cover every ordered pair of distinct lcv values from 1
-                        // to 4; no mode changes a value to itself.
+                        // The twelve modes cover every ordered pair of distinct BoundaryFlag values
+                        // from 1 to 4; no mode changes a value to itself.
                         if (parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag == 2)
                             parentForm.ModelData.EdgesByLayer[i][j].BoundaryFlag = 1;
                     }

@@ -43,8 +43,9 @@ class RenderOverlay
                 for (int j = 0; j < Owner.ModelData.NodesByLayer[i].Count(); j++)
                 {
                     Element sp = Owner.ModelData.NodesByLayer[i][j];
-                    // Only placed elements are labelled. The label shows the first four nodes' mmr
-                    // values, then Kind and Role. GetNodes must return at least four nodes.
+                    // Only placed elements are labelled. The label shows the first four nodes'
+                    // GetPoint() values, then Kind and Role. GetNodes must return at least four
+                    // nodes.
                     if (sp.IsPlaced)
                         e.Graphics.DrawRasterText(sp.Center, (sp.GetNodes()[0].GetPoint() + "," +
                             sp.GetNodes()[1].GetPoint() + "," + sp.GetNodes()[2].GetPoint() + "," + sp.GetNodes()[3].GetPoint() +

@@ -691,7 +691,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		public static System.Action<Cell> PartitionResetAction;
 
 		/// <summary>
-		/// Takes a cell out of the selection state it has while in fyn (see ToggleInRect).
+		/// Takes a cell out of the selection state it has while in PendingEdges (see ToggleInRect).
 		/// </summary>
 		public void bef(Cell cell)
 		{

@@ -105,7 +105,8 @@ internal class SessionIO
                     // appended, because UniquePoints is not cleared here.
                     asd.ModelData.UniquePoints.Add(new System.Drawing.PointF(asd.ModelData.EdgesByLayer[i][j].X, asd.ModelData.EdgesByLayer[i][j].Y));
 
-                    // Any peak with a positive lcw is marked with lcy and also kept in PendingEdges.
+                    // Any peak with a positive Marker is marked with IsSelected and also kept in
+                    // PendingEdges.
                     if (asd.ModelData.EdgesByLayer[i][j].Marker > 0)
                     {
                         asd.ModelData.EdgesByLayer[i][j].IsSelected = true;
@@ -125,7 +126,7 @@ internal class SessionIO
 
     /// <summary>
     /// The legacy layout has a single peak count LeftMargin shared by all chromatograms, plus plot bounds
-    /// in Info.txt. Each peak row has seven columns, starting with lcs, and its booleans are stored
+    /// in Info.txt. Each peak row has seven columns, starting with Number, and its booleans are stored
     /// as text for Convert.ToBoolean.
     /// </summary>
     private static void LoadLegacyProject(MainForm asd, string str)
@@ -186,8 +187,8 @@ internal class SessionIO
                     ch.BoundaryFlag = Convert.ToInt32(words[5]);
                     ch.Marker = Convert.ToInt32(words[6]);
                     ch.IsActive = true;
-                    // Unlike the indexed loader, only peaks with lcx set add a point to UniquePoints.
-                    // Nothing is added to Edges here.
+                    // Unlike the indexed loader, only peaks with ShowLabel set add a point to
+                    // UniquePoints. Nothing is added to Edges here.
                     if (ch.ShowLabel)
                         asd.ModelData.UniquePoints.Add(new System.Drawing.PointF(ch.X, ch.Y));
                     chromatogram.Add(ch);
