@@ -56,7 +56,7 @@ internal sealed partial class ArrowOverlay {
 				// work is finished before the drawing loop below runs.
 				System.Threading.Tasks.Parallel.For(0, Host.ModelData.Height, RowWorker.Body ?? (RowWorker.Body = new System.Action<int>(RowWorker.Instance.ProcessRow)));
 			for (row = 0; row < Host.ModelData.Height; row++) {
-				for (col = 0; col < System.Linq.Enumerable.Count<Cell>((System.Collections.Generic.IEnumerable<Cell>)Host.ModelData.EdgesByLayer[row]); col++) {
+				for (col = 0; col < System.Linq.Enumerable.Count<Cell>(Host.ModelData.EdgesByLayer[row]); col++) {
 					if (Host.ModelData.EdgesByLayer[row][col].IsActive) {
 							origin = new System.Drawing.PointF(Host.ModelData.EdgesByLayer[row][col].X, 
 							Host.ModelData.EdgesByLayer[row][col].Y);

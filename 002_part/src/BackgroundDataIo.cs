@@ -88,7 +88,7 @@ internal sealed partial class BackgroundDataIo {
 		int progressPercentage = ZipExtractor.ProgressDialog.ProgressBar.Value;
 		// The first tenth of half the total count is spread over the load phase, for example a
 		// total of 400 gives a span of 20.
-		int span = (int)(0.1 * (double)ZipExtractor.TotalCount / 2.0);
+		int span = (int)(0.1 * ZipExtractor.TotalCount / 2.0);
 		form.PendingSeriesCount = 0;
 		form.CurveGroups = new System.Collections.Generic.List<System.Collections.Generic.List<CellValue>>();
 		int step = 0;
@@ -136,7 +136,7 @@ internal sealed partial class BackgroundDataIo {
 		// The second phase starts where the bar now stands plus the first span and uses the
 		// remaining nine tenths.
 		progressPercentage = ZipExtractor.ProgressDialog.ProgressBar.Value + span;
-		span = (int)(0.9 * (double)ZipExtractor.TotalCount / 2.0);
+		span = (int)(0.9 * ZipExtractor.TotalCount / 2.0);
 		// Runs before the per-layer loop, which relies on the curve groups already being
 		// processed.
 		ParallelSweeper.ProcessAllLayers(form);

@@ -75,11 +75,11 @@ internal sealed class BackgroundJobs
 				}
 				if (argument == BackgroundJobs.WorkMode.Profile || argument == BackgroundJobs.WorkMode.Bedrock)
 				{
-					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
+					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
 				}
 				else
 				{
-					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
+					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
 				}
 			}
 			else
@@ -90,11 +90,11 @@ internal sealed class BackgroundJobs
 				}
 				if (argument == BackgroundJobs.WorkMode.Profile || argument == BackgroundJobs.WorkMode.Bedrock)
 				{
-					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
+					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
 				}
 				else
 				{
-					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + (float)BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
+					BackgroundJobs.TotalCount = BackgroundJobs.TotalCount + BackgroundJobs.Editor.ModelData.Nodes.Count<Element>();
 				}
 			}
 		}

@@ -12,10 +12,10 @@ sealed class ColorPalette
         List<Color> colors = new List<Color>(NumColor);
         // Hue step in degrees; 4 colours give 0, 90, 180 and 270. A count of zero returns an empty
         // list.
-        double num = 360.0 / ((double)NumColor);
+        double num = 360.0 / NumColor;
         for (int i = 0; i < NumColor; i++)
         {
-            colors.Add(HsvToColor(((double)i) * num, 1.0, 1.0));
+            colors.Add(HsvToColor(i * num, 1.0, 1.0));
         }
         return colors;
     }

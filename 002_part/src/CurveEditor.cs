@@ -33,7 +33,7 @@ internal sealed class CurveEditor
                 int groupIndex = ActiveSelection.CurrentElement.Kind;
                 // Every element of the group is visited once; each source is added to the new list
                 // before Detach so that Detach can act on it there.
-                for (int i = 0; i < Enumerable.Count<Element>((IEnumerable<Element>)CurveEditor.Document.ModelData.NodesByLayer[groupIndex]); i++)
+                for (int i = 0; i < Enumerable.Count<Element>(CurveEditor.Document.ModelData.NodesByLayer[groupIndex]); i++)
                 {
                     Element source = CurveEditor.Document.ModelData.NodesByLayer[groupIndex][i];
                     updated.Add(source);

@@ -40,7 +40,7 @@ internal sealed class CurveFormulas
         double corrected = 1.0221998777 * angle + -0.0067618395 * System.Math.Pow(angle, 2d) + 6.15194999999999E-05 * System.Math.Pow(angle, 3d);
         // Natural log of count. A count of 1 gives 0.6329, and a count of 0 or less gives an
         // infinite or NaN factor.
-        double countFactor = 0.6329 + -0.0057 * System.Math.Log((double)count);
+        double countFactor = 0.6329 + -0.0057 * System.Math.Log(count);
         response = System.Convert.ToSingle(baseline + corrected * countFactor * System.Math.Pow((double)ratio, 0.1));
     }
 
@@ -53,7 +53,7 @@ internal sealed class CurveFormulas
         ratio = System.Convert.ToSingle(1d / (1d + System.Math.Pow(value / threshold, 0.87)));
         double angle = 31.830988618379067 * (4d * (value - threshold * System.Math.Log((value + threshold) / threshold)) / (System.Math.Pow(value, 2d) / (value + threshold)) - 2d);
         double corrected = 1.0221998777 * angle + -0.0067618395 * System.Math.Pow(angle, 2d) + 6.15194999999999E-05 * System.Math.Pow(angle, 3d);
-        double countFactor = 0.6329 - 0.00566 * System.Math.Log((double)count);
+        double countFactor = 0.6329 - 0.00566 * System.Math.Log(count);
         response = System.Convert.ToSingle(0.8005 + corrected * countFactor * System.Math.Pow((double)ratio, 0.1));
     }
 
@@ -78,7 +78,7 @@ internal sealed class CurveFormulas
         // gives 0.76.
         exponent = 0.86 + 0.1 * System.Math.Log10(scale);
         ratio = System.Convert.ToSingle(1d / (1d + System.Math.Pow(value / threshold, exponent)));
-        double countFactor = 0.6329 + -0.0057 * System.Math.Log((double)count);
+        double countFactor = 0.6329 + -0.0057 * System.Math.Log(count);
         angle = 31.831015504887652 * (4d * (value - threshold * System.Math.Log((value + threshold) / threshold)) / (System.Math.Pow(value, 2d) / (value + threshold)) - 2d);
         // The cubic correction coefficients are quadratics in the same exponent used for ratio.
         double linearCoefficient = 0.2523 + 1.8618 * exponent - 1.1143 * System.Math.Pow(exponent, 2d);

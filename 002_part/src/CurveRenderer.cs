@@ -14,7 +14,7 @@ internal sealed class CurveRenderer
     {
         // Single throws unless exactly one label entry has this kind.
         Catalog.LayerEntry entry = Catalog.Labels.Single(x => x.Kind == kind);
-        e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8f, FontStyle.Bold), ChartViewModes.BlackBrush, 0f, (float)cqk.PendingUpdates);
+        e.Graphics.DrawString(entry.Name, new Font(ResourceStringCache.GetString(123400955), 8f, FontStyle.Bold), ChartViewModes.BlackBrush, 0f, cqk.PendingUpdates);
         cqk.PendingUpdates += cqk.DefaultPointSize;
         LegendPainter2.DrawLegend(e, cqk.ChartSeries.First(s => s.Style.Mode == kind));
     }

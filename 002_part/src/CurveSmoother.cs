@@ -159,7 +159,7 @@ internal sealed class CurveSmoother
                 {
                     // t takes the values 0, 1/steps, ..., (steps-1)/steps. t = 1 is left out so
                     // that a segment end is not duplicated as the next segment's start.
-                    t = 1.0 / (double)steps * (double)i;
+                    t = 1.0 / steps * i;
                     //Catmull-Rom spline point saved to sample
                     sample = 0.5 * (2 * listAG[k + 1] + (-1 * listAG[k] + listAG[k + 2]) * t + (2 * listAG[k] - 5 * listAG[k + 1] + 4 * listAG[k + 2] - listAG[k + 3]) * Math.Pow(t, 2.0) + (-1 * listAG[k] + 3 * listAG[k + 1] - 3 * listAG[k + 2] + listAG[k + 3]) * Math.Pow(t, 3.0));
 

@@ -145,7 +145,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 		this.preview.TextView.SelectionStart = 0;
 		// The sample count defaults to the file's line count, and ImportFile subtracts the header
 		// lines from it.
-		long lineTotal = (long)this.preview.TextView.Lines.Length;
+		long lineTotal = this.preview.TextView.Lines.Length;
 		if (lineTotal > 0L)
 		{
 			this.sampleCountBox.Value = System.Math.Min(lineTotal, this.sampleCountBox.Maximum);

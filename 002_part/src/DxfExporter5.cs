@@ -29,8 +29,8 @@ internal sealed class DxfExporter5
 			{
 				foreach (Line item in catalog.Style.Items)
 				{
-					Vector2 start = new Vector2((double)item.Start.X, (double)item.Start.Y);
-					Vector2 end = new Vector2((double)item.End.X, (double)item.End.Y);
+					Vector2 start = new Vector2(item.Start.X, item.Start.Y);
+					Vector2 end = new Vector2(item.End.X, item.End.Y);
 					netDxf.Entities.Line line = new netDxf.Entities.Line(start, end);
 					line.Layer = layer;
 					line.Color = new AciColor(item.Color);
@@ -47,10 +47,10 @@ internal sealed class DxfExporter5
 					element = DxfExporter5.Canvas.ModelData.NodesByLayer[i][j];
 					if (element.IsPlaced)
 					{
-						Vector2 first = new Vector2((double)element.GetNodes()[0].X, (double)element.GetNodes()[0].Y);
-						Vector2 second = new Vector2((double)element.GetNodes()[1].X, (double)element.GetNodes()[1].Y);
-						Vector2 third = new Vector2((double)element.GetNodes()[2].X, (double)element.GetNodes()[2].Y);
-						Vector2 fourth = new Vector2((double)element.GetNodes()[3].X, (double)element.GetNodes()[3].Y);
+						Vector2 first = new Vector2(element.GetNodes()[0].X, element.GetNodes()[0].Y);
+						Vector2 second = new Vector2(element.GetNodes()[1].X, element.GetNodes()[1].Y);
+						Vector2 third = new Vector2(element.GetNodes()[2].X, element.GetNodes()[2].Y);
+						Vector2 fourth = new Vector2(element.GetNodes()[3].X, element.GetNodes()[3].Y);
 						Solid solid = new Solid();
 						solid.Layer = layer;
 						solid.Color.UseTrueColor = true;

@@ -21,15 +21,15 @@ internal sealed partial class DxfSolidExporter
                 Element element = Host.ModelData.NodesByLayer[l][i];
                 if (element.IsPlaced)
                 {
-                    netDxf.Vector2 SOldStart = new netDxf.Vector2((double)element.GetNodes()[0].X, (double)element.GetNodes()[0].Y);
-                    netDxf.Vector2 secondVertex = new netDxf.Vector2((double)element.GetNodes()[1].X, (double)element.GetNodes()[1].Y);
-                    netDxf.Vector2 thirdVertex = new netDxf.Vector2((double)element.GetNodes()[2].X, (double)element.GetNodes()[2].Y);
-                    netDxf.Vector2 fourthVertex = new netDxf.Vector2((double)element.GetNodes()[3].X, (double)element.GetNodes()[3].Y);
+                    netDxf.Vector2 SOldStart = new netDxf.Vector2(element.GetNodes()[0].X, element.GetNodes()[0].Y);
+                    netDxf.Vector2 secondVertex = new netDxf.Vector2(element.GetNodes()[1].X, element.GetNodes()[1].Y);
+                    netDxf.Vector2 thirdVertex = new netDxf.Vector2(element.GetNodes()[2].X, element.GetNodes()[2].Y);
+                    netDxf.Vector2 fourthVertex = new netDxf.Vector2(element.GetNodes()[3].X, element.GetNodes()[3].Y);
 
                     netDxf.Entities.Solid dxfEntity = new netDxf.Entities.Solid();
                     dxfEntity.Layer = layer;
                     dxfEntity.Color.UseTrueColor = true;
-                    dxfEntity.Color = new netDxf.AciColor(ColorMapper.GetColor((float)element.GetLayer()));
+                    dxfEntity.Color = new netDxf.AciColor(ColorMapper.GetColor(element.GetLayer()));
                     dxfEntity.FirstVertex = SOldStart;
                     dxfEntity.SecondVertex = fourthVertex;
                     dxfEntity.ThirdVertex = secondVertex;

@@ -210,7 +210,7 @@ public sealed class GradientProgressBar : Control {
 		linearGradientBrush.Dispose();
 		// Block width is 0.67 of the height. For example, a height of 15 gives 10 pixels, so a
 		// 49-pixel fill gets 4 divider lines.
-		int segmentWidth = (int)((double)base.Height * 0.67);
+		int segmentWidth = (int)(base.Height * 0.67);
 		int segmentCount = fillWidth / segmentWidth;
 		Color lineColor = ControlPaint.LightLight(barColor);
 		switch (style) {

@@ -44,17 +44,17 @@ internal sealed class GridInterpolator
                         // Spans of zero divide by zero and give NaN or infinity coordinates. For
                         // example, with columnSpan 4 the node at m = columnStart + 2 lands halfway
                         // between the two corners.
-                        data.EdgesByLayer[rowStart][m].X = corners[0].X + (corners[1].X - corners[0].X) / (float)columnSpan * (float)(m - columnStart);
-                        data.EdgesByLayer[rowStart][m].Y = corners[0].Y + (corners[1].Y - corners[0].Y) / (float)columnSpan * (float)(m - columnStart);
+                        data.EdgesByLayer[rowStart][m].X = corners[0].X + (corners[1].X - corners[0].X) / columnSpan * (m - columnStart);
+                        data.EdgesByLayer[rowStart][m].Y = corners[0].Y + (corners[1].Y - corners[0].Y) / columnSpan * (m - columnStart);
                         data.EdgesByLayer[rowStart][m].IsFixed = true;
-                        data.EdgesByLayer[rowEnd][m].X = corners[3].X + (corners[2].X - corners[3].X) / (float)columnSpan * (float)(m - columnStart);
-                        data.EdgesByLayer[rowEnd][m].Y = corners[3].Y + (corners[2].Y - corners[3].Y) / (float)columnSpan * (float)(m - columnStart);
+                        data.EdgesByLayer[rowEnd][m].X = corners[3].X + (corners[2].X - corners[3].X) / columnSpan * (m - columnStart);
+                        data.EdgesByLayer[rowEnd][m].Y = corners[3].Y + (corners[2].Y - corners[3].Y) / columnSpan * (m - columnStart);
                         data.EdgesByLayer[rowEnd][m].IsFixed = true;
-                        data.EdgesByLayer[l][columnEnd].X = corners[1].X + (corners[2].X - corners[1].X) / (float)rowSpan * (float)(l - rowStart);
-                        data.EdgesByLayer[l][columnEnd].Y = corners[1].Y + (corners[2].Y - corners[1].Y) / (float)rowSpan * (float)(l - rowStart);
+                        data.EdgesByLayer[l][columnEnd].X = corners[1].X + (corners[2].X - corners[1].X) / rowSpan * (l - rowStart);
+                        data.EdgesByLayer[l][columnEnd].Y = corners[1].Y + (corners[2].Y - corners[1].Y) / rowSpan * (l - rowStart);
                         data.EdgesByLayer[l][columnEnd].IsFixed = true;
-                        data.EdgesByLayer[l][columnStart].X = corners[0].X + (corners[3].X - corners[0].X) / (float)rowSpan * (float)(l - rowStart);
-                        data.EdgesByLayer[l][columnStart].Y = corners[0].Y + (corners[3].Y - corners[0].Y) / (float)rowSpan * (float)(l - rowStart);
+                        data.EdgesByLayer[l][columnStart].X = corners[0].X + (corners[3].X - corners[0].X) / rowSpan * (l - rowStart);
+                        data.EdgesByLayer[l][columnStart].Y = corners[0].Y + (corners[3].Y - corners[0].Y) / rowSpan * (l - rowStart);
                         data.EdgesByLayer[l][columnStart].IsFixed = true;
                     }
                 }

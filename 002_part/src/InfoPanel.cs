@@ -51,23 +51,23 @@ internal sealed partial class InfoPanel
         var state = new InfoPanel.SelectionState();
             // Single throws unless exactly one entry matches the cached filter.
             state.Selected = Catalog.Labels.Single(InfoPanel.DisplayHandlers.SelectFilter ?? (InfoPanel.DisplayHandlers.SelectFilter = new Func<Catalog.LayerEntry, bool>(InfoPanel.DisplayHandlers.Shared.axw)));
-        paintEventArgs.Graphics.DrawString(state.Selected.Name, new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, (float)InfoPanel.Viewport.PendingUpdates);
+        paintEventArgs.Graphics.DrawString(state.Selected.Name, new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, InfoPanel.Viewport.PendingUpdates);
         InfoPanel.Viewport.PendingUpdates += InfoPanel.Viewport.DefaultPointSize;
-        paintEventArgs.Graphics.DrawString("Flow Direction:   " + state.Selected.Description, new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, (float)InfoPanel.Viewport.PendingUpdates);
+        paintEventArgs.Graphics.DrawString("Flow Direction:   " + state.Selected.Description, new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, InfoPanel.Viewport.PendingUpdates);
         InfoPanel.Viewport.PendingUpdates += InfoPanel.Viewport.DefaultPointSize;
-        paintEventArgs.Graphics.DrawString("Downstream End:", new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, (float)InfoPanel.Viewport.PendingUpdates);
+        paintEventArgs.Graphics.DrawString("Downstream End:", new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, InfoPanel.Viewport.PendingUpdates);
         InfoPanel.Viewport.PendingUpdates += InfoPanel.Viewport.DefaultPointSize;
         // If no series matches, FindIndex returns -1 and the indexing below throws.
         int index = InfoPanel.Viewport.ChartSeries.FindIndex(new Predicate<Catalog>(state.axy));
-        paintEventArgs.Graphics.DrawString("     Q(L): " + InfoPanel.Viewport.ChartSeries[index].Style.MinX.ToString("0.000"), new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 10f, (float)InfoPanel.Viewport.PendingUpdates);
+        paintEventArgs.Graphics.DrawString("     Q(L): " + InfoPanel.Viewport.ChartSeries[index].Style.MinX.ToString("0.000"), new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 10f, InfoPanel.Viewport.PendingUpdates);
         InfoPanel.Viewport.PendingUpdates += InfoPanel.Viewport.DefaultPointSize;
-        paintEventArgs.Graphics.DrawString("     Q\u00b0: " + InfoPanel.Viewport.ChartSeries[index].Style.MaxX.ToString("0.000"), new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 10f, (float)InfoPanel.Viewport.PendingUpdates);
+        paintEventArgs.Graphics.DrawString("     Q\u00b0: " + InfoPanel.Viewport.ChartSeries[index].Style.MaxX.ToString("0.000"), new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 10f, InfoPanel.Viewport.PendingUpdates);
         // A gap of one and a half lines separates this block from what follows.
         InfoPanel.Viewport.PendingUpdates += InfoPanel.Viewport.DefaultPointSize + InfoPanel.Viewport.DefaultPointSize / 2;
         // A value of exactly 1 is treated as no offset, and the line is skipped.
         if (InfoPanel.Viewport.ChartSeries[index].Style.Zoom != 1f)
         {
-            paintEventArgs.Graphics.DrawString("Bed Elevation Offset:   " + InfoPanel.Viewport.ChartSeries[index].Style.Zoom.ToString("0.000"), new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 0f, (float)InfoPanel.Viewport.PendingUpdates);
+            paintEventArgs.Graphics.DrawString("Bed Elevation Offset:   " + InfoPanel.Viewport.ChartSeries[index].Style.Zoom.ToString("0.000"), new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 0f, InfoPanel.Viewport.PendingUpdates);
             InfoPanel.Viewport.PendingUpdates += InfoPanel.Viewport.DefaultPointSize + InfoPanel.Viewport.DefaultPointSize / 2;
         }
     }

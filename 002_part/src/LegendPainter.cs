@@ -37,10 +37,10 @@ internal sealed partial class LegendPainter
             // Single throws if no entry or more than one entry matches. The filter delegate is
             // created once and cached in the static field.
             Catalog.LayerEntry entry = Catalog.Labels.Single(LegendPainter.LegendHandlers.MatchFilter ?? (LegendPainter.LegendHandlers.MatchFilter = new Func<Catalog.LayerEntry, bool>(LegendPainter.LegendHandlers.Instance.aug)));
-            paintEventArgs.Graphics.DrawString(entry.Name, new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, (float)LegendPainter.Layout.PendingUpdates);
+            paintEventArgs.Graphics.DrawString(entry.Name, new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, LegendPainter.Layout.PendingUpdates);
             LegendPainter.Layout.PendingUpdates += LegendPainter.Layout.DefaultPointSize;
             // The second line is indented by 10 pixels.
-            paintEventArgs.Graphics.DrawString(entry.Description, new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 10f, (float)LegendPainter.Layout.PendingUpdates);
+            paintEventArgs.Graphics.DrawString(entry.Description, new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 10f, LegendPainter.Layout.PendingUpdates);
             LegendPainter.Layout.PendingUpdates += LegendPainter.Layout.DefaultPointSize;
     }
 }

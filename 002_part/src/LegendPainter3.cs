@@ -18,7 +18,7 @@ internal sealed class LegendPainter3
         Catalog.LayerEntry sbw = Catalog.Labels.Single(p => p.Kind == ToolKind.Grid);
 
         pbf.Graphics.DrawString(sbw.Name, new Font("Tahoma", 8), ChartViewModes.BlackBrush, 0,
-                (float)Model.PendingUpdates);
+                Model.PendingUpdates);
         Model.PendingUpdates = Model.PendingUpdates + Model.DefaultPointSize;
 
         // FindIndex returns -1 when no series matches, and the next index would then throw.
@@ -27,7 +27,7 @@ internal sealed class LegendPainter3
         if (Model.ChartSeries[bft].Style.Zoom > 0)
         {
             pbf.Graphics.DrawString("Mesh Area / Total Area: " + Model.ChartSeries[bft].Style.Zoom.ToString("0.00"),
-            new Font("Tahoma", 8), System.Drawing.Brushes.Black, 10, (float)Model.PendingUpdates);
+            new Font("Tahoma", 8), System.Drawing.Brushes.Black, 10, Model.PendingUpdates);
             Model.PendingUpdates = Model.PendingUpdates + Model.DefaultPointSize;
         }
     }

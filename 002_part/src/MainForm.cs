@@ -1631,14 +1631,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
             try {
                 double x = 0d;
                 double y = 0d;
-                ChartControl.GraphPane.ReverseTransform(new System.Drawing.PointF((float)e.X, (float)e.Y), out x, out y);
+                ChartControl.GraphPane.ReverseTransform(new System.Drawing.PointF(e.X, e.Y), out x, out y);
                 StatusCursorLabel.Text = "" + x.ToString("0.0000000000") + "," + y.ToString("0.0000000000");
                 if (x > 1000d || y > 1000d) {
                     StatusCursorLabel.Text = "" + x.ToString("0.000000E+00") + "," + y.ToString("0.000000E+00");
                 }
                 ZedGraph.CurveItem nearestCurve = null;
                 int nearestIndex = 0;
-                ChartControl.GraphPane.FindNearestPoint(new System.Drawing.PointF((float)e.X, (float)e.Y), out nearestCurve, out nearestIndex);
+                ChartControl.GraphPane.FindNearestPoint(new System.Drawing.PointF(e.X, e.Y), out nearestCurve, out nearestIndex);
                 StatusFieldTwo.Text = "" + nearestCurve.Label.Text;
                 StatusFieldThree.Text = string.Concat(new object[]{"", nearestIndex + 1, "", nearestCurve.Points[nearestIndex].X.ToString("0.0000000000"), "", nearestCurve.Points[nearestIndex].Y.ToString("0.0000000000")});
                 if (nearestCurve.Points[nearestIndex].X > 1000d || nearestCurve.Points[nearestIndex].Y > 1000d) {

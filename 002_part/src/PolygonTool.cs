@@ -265,7 +265,7 @@ public sealed partial class PolygonTool
         // This keeps a reference to the list that is then appended to, not a copy, so both names
         // see the same growing list.
         previousPoints = Editor.SelectionPoints;
-        float step = (360f / ((float)(sides)));
+        float step = 360f / sides;
         float angle = startAngle;
         // The loop runs on a double copy of the angle so the end test is made in double precision;
         // the float angle is only used to place points.

@@ -84,7 +84,7 @@ internal class SessionIO
         using (StreamReader reader1 = new StreamReader(Paths.GetWorkFolder() + str + "\\Chromatograms.ch4m"))
         {
             asd.ModelData.Edges = new List<Cell>();
-            asd.ModelData.Coefficients = new float[(int)asd.ModelData.Width];
+            asd.ModelData.Coefficients = new float[asd.ModelData.Width];
             for (i = 0; i < asd.ModelData.Height; i++)
             {
                 List<Cell> ad = new List<Cell>();
@@ -170,7 +170,7 @@ internal class SessionIO
         {
             asd.ModelData.EdgesByLayer = new List<Cell>[asd.ModelData.Height];
             asd.ModelData.Edges = new List<Cell>();
-            asd.ModelData.Coefficients = new float[(int)asd.ModelData.Width];
+            asd.ModelData.Coefficients = new float[asd.ModelData.Width];
             for (int i = 0; i < asd.ModelData.Height; i++)
             {
                 List<Cell> chromatogram = new List<Cell>();

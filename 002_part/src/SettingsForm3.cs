@@ -366,7 +366,7 @@ public sealed class SettingsForm3 : Form
         // Setting this after the text box means a true value replaces AppDefaults.DefaultText with
         // the fixed folder text through CheckedChanged.
         this.defaultFolderCheck.Checked = AppDefaults.IsEnabled;
-        this.scaleNumeric.Value = (decimal)AppDefaults.MaxCount;
+        this.scaleNumeric.Value = AppDefaults.MaxCount;
         this.toleranceTextBox.Text = AppDefaults.Tolerance.ToString();
     }
 

@@ -154,19 +154,19 @@ internal sealed class SettingsLoader {
 
             // A zero, whether from the file or because the key was missing, is treated as unset
             // and replaced by its default.
-            if ((double)Paths.Value1 == 0.0) {
+            if (Paths.Value1 == 0.0) {
                 Paths.Value1 = (float)Defaults.Value1;
             }
 
-            if ((double)Paths.Value2 == 0.0) {
+            if (Paths.Value2 == 0.0) {
                 Paths.Value2 = (float)Defaults.Value2;
             }
 
-            if ((double)Paths.Value3 == 0.0) {
+            if (Paths.Value3 == 0.0) {
                 Paths.Value3 = (float)Defaults.Value3;
             }
 
-            if ((double)Paths.Value4 == 0.0) {
+            if (Paths.Value4 == 0.0) {
                 Paths.Value4 = (float)Defaults.Value4;
             }
         } else {

@@ -44,7 +44,7 @@ internal sealed partial class ViewFitter {
             System.Drawing.RectangleF view = System.Drawing.RectangleF.Inflate(rect, rect.Width / 20f, rect.Height / 20f);
             ActiveWorkspace.Canvas.SetView(view.X, view.Y, view.X + view.Width, view.Y + view.Height);
         }
-        ((System.Windows.Forms.Control) ActiveWorkspace.Canvas).Invalidate();
+        ActiveWorkspace.Canvas.Invalidate();
     }
 
     public static void FitViewToRect(float x1, float y1, float x2, float y2) {
