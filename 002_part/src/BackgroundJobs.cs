@@ -137,14 +137,13 @@ internal sealed class BackgroundJobs
 				zeroOrder.Add(shape);
 			}
 		}
-		// ordered and zeroOrder are the same list. Order-zero shapes run first in their list
+		// Positive orders are appended to zeroOrder. Order-zero shapes run first in their list
 		// order, then positive orders ascending. For example, orders 2, 0, 1 run as 0, 1, 2.
-		List<Shape> ordered = zeroOrder;
 		zeroOrder.AddRange(
 			from candidate in positiveOrder
 			orderby candidate.Order ascending
 			select candidate);
-		foreach (Shape shape in ordered)
+		foreach (Shape shape in zeroOrder)
 		{
 			// Each operation reads the current shape from the editor's SelectionPoints and from
 			// CellSplitter's statics. These are set per shape, then reset after it.

@@ -28,18 +28,14 @@ internal sealed class CentroidCalculator {
         result.X = num;
         float num2 = (element.GetNodes()[0].Y + element.GetNodes()[1].Y + element.GetNodes()[2].Y + element.GetNodes()[3].Y) / 4f;
         result.Y = num2;
-        List<System.Drawing.PointF> list2 = list;
         System.Drawing.PointF item = new System.Drawing.PointF(element.GetNodes()[0].X, element.GetNodes()[0].Y);
-        list2.Add(item);
-        List<System.Drawing.PointF> list3 = list;
+        list.Add(item);
         PointF pointF = new PointF(element.GetNodes()[1].X, element.GetNodes()[1].Y);
-        list3.Add(pointF);
-        List<System.Drawing.PointF> list4 = list;
+        list.Add(pointF);
         PointF pointF2 = new PointF(element.GetNodes()[2].X, element.GetNodes()[2].Y);
-        list4.Add(pointF2);
-        List<System.Drawing.PointF> list5 = list;
+        list.Add(pointF2);
         PointF pointF3 = new PointF(element.GetNodes()[3].X, element.GetNodes()[3].Y);
-        list5.Add(pointF3);
+        list.Add(pointF3);
         return Geometry.GetCentroid(list);
     }
 
@@ -53,18 +49,14 @@ internal sealed class CentroidCalculator {
         result.X = num;
         float num2 = (y1 + y2 + y3 + y4) / 4f;
         result.Y = num2;
-        List<System.Drawing.PointF> list2 = list;
         System.Drawing.PointF item = new System.Drawing.PointF(x1, y1);
-        list2.Add(item);
-        List<System.Drawing.PointF> list3 = list;
+        list.Add(item);
         PointF pointF = new PointF(x2, y2);
-        list3.Add(pointF);
-        List<System.Drawing.PointF> list4 = list;
+        list.Add(pointF);
         PointF pointF2 = new PointF(x3, y3);
-        list4.Add(pointF2);
-        List<System.Drawing.PointF> list5 = list;
+        list.Add(pointF2);
         PointF pointF3 = new PointF(x4, y4);
-        list5.Add(pointF3);
+        list.Add(pointF3);
         return Geometry.GetCentroid(list);
     }
 }

@@ -46,13 +46,12 @@ public sealed class PageDetailForm : Form
         // (for example 3 nodes give 4). Nodes[0] throws on a profile with no nodes.
         System.Collections.Generic.List<PointF> list = new System.Collections.Generic.List<PointF>();
         list.Add(mainForm.ModelData.Regions[profileIndex].Nodes[0].Start);
-        System.Collections.Generic.List<PointF> list2 = list;
         foreach (Line item in mainForm.ModelData.Regions[profileIndex].Nodes)
         {
-            list2.Add(item.End);
+            list.Add(item.End);
         }
 
-        dataPreview.fbs(list2);
+        dataPreview.fbs(list);
         dataPreview.Location = new Point(0, 24);
         dataPreview.Size = new Size(260, 343);
         dataPreview.Anchor = AnchorStyles.Top;

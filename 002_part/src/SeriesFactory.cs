@@ -481,17 +481,16 @@ internal sealed class SeriesFactory
     /// </summary>
     public static Catalog CreateZoneSeries(ToolKind kind, bool aisnode)
     {
-        // The summary is computed only once. Both names refer to the same result, so Values and
-        // Errors point to one array.
+        // The summary is computed only once. Values and Errors both take its Values, so they
+        // point to one array.
         StatisticsResult sort = StatisticsResult.ComputeSummary(kind);
-        StatisticsResult theother = sort;
         Catalog catalog = new Catalog();
         catalog.Style.Mode = kind;
         catalog.Style.Title = Catalog.Labels.Single(t => t.Kind == kind).Name;
         catalog.IsDraw = aisnode;
         catalog.Target = SelectionTarget.Zone;
         catalog.Style.Values = sort.Values;
-        catalog.Style.Errors = theother.Values;
+        catalog.Style.Errors = sort.Values;
         catalog.Style.ColorStart = Color.FromArgb(100, 100, 100);
         catalog.Style.ColorEnd = Color.Red;
         catalog.Style.LineColor = Color.Blue;
@@ -520,14 +519,13 @@ internal sealed class SeriesFactory
     public static Catalog CreateZoneLabelSeries(ToolKind kind, bool aisDraw)
     {
         StatisticsResult sort = StatisticsResult.ComputeSummary(kind);
-        StatisticsResult theother = sort;
         Catalog UDlayer = new Catalog();
         UDlayer.Style.Mode = kind;
         UDlayer.Style.Title = Catalog.Labels.Single(t => t.Kind == kind).Name;
         UDlayer.IsDraw = aisDraw;
         UDlayer.Target = SelectionTarget.Zone;
         UDlayer.Style.Values = sort.Values;
-        UDlayer.Style.Errors = theother.Values;
+        UDlayer.Style.Errors = sort.Values;
         UDlayer.Style.ColorStart = Color.FromArgb(100, 100, 100);
         UDlayer.Style.ColorEnd = Color.Red;
         UDlayer.Style.LineColor = Color.Blue;
@@ -554,17 +552,16 @@ internal sealed class SeriesFactory
     /// </summary>
     public static Catalog CreateNodeSeries(ToolKind kind, bool aisDraw)
     {
-        // The range is computed only once. Both names refer to the same summary, so Values and
-        // Errors point to the same data.
+        // The range is computed only once. Values and Errors both take its Values, so they
+        // point to the same data.
         SampleSummary sort = SampleSummary.ComputeRange(kind);
-        SampleSummary theother = sort;
         Catalog nodeLayer = new Catalog();
         nodeLayer.Style.Mode = kind;
         nodeLayer.Style.Title = Catalog.Labels.Single(t => t.Kind == kind).Name;
         nodeLayer.IsDraw = aisDraw;
         nodeLayer.Target = SelectionTarget.Node;
         nodeLayer.Style.Values = sort.Values;
-        nodeLayer.Style.Errors = theother.Values;
+        nodeLayer.Style.Errors = sort.Values;
         nodeLayer.Style.ColorStart = Color.FromArgb(100, 100, 100);
         nodeLayer.Style.ColorEnd = Color.Red;
         nodeLayer.Style.LineColor = Color.Blue;
