@@ -44,7 +44,7 @@ namespace GLView {
 				double horizontal = Math.Sqrt(((double)this.Position.Y - (double)this.Target.Y) * ((double)this.Position.Y - (double)this.Target.Y) + ((double)this.Position.X - (double)this.Target.X) * ((double)this.Position.X - (double)this.Target.X));
 				// Angle of the position above the XY plane around the target, in degrees from -90
 				// to 90.
-				return (float)((Math.Atan2((double)this.Position.Z - (double)this.Target.Z, horizontal) * 180) / 3.141592653589793);
+				return (float)((Math.Atan2((double)this.Position.Z - (double)this.Target.Z, horizontal) * 180) / Math.PI);
 			}
 			set {
 				// Setters recompute Position from the other two current values, so each setter
@@ -54,7 +54,7 @@ namespace GLView {
 		}
 		public float Yaw {
 			get {
-				return (float)(Math.Atan2((double)this.Position.Y - (double)this.Target.Y, (double)this.Position.X - (double)this.Target.X) * 180 / 3.141592653589793);
+				return (float)(Math.Atan2((double)this.Position.Y - (double)this.Target.Y, (double)this.Position.X - (double)this.Target.X) * 180 / Math.PI);
 			}
 			set {
 				UpdatePosition(Pitch, value, Distance);

@@ -130,9 +130,9 @@ internal sealed class DxfLoader {
           // Using <= adds segmentCount+1 points, so the last point lands back on the first and
           // closes the ring for the area.
           for(step = 0; step <= segmentCount; step++) {
-            pointX = centerX + radius * Math.Cos(step * angleStep * 3.141592653589793 / 180);
+            pointX = centerX + radius * Math.Cos(step * angleStep * Math.PI / 180);
             // Subtracting the sine makes the angle run clockwise as the step grows.
-            pointY = centerY - radius * Math.Sin(step * angleStep * 3.141592653589793 / 180);
+            pointY = centerY - radius * Math.Sin(step * angleStep * Math.PI / 180);
             shape.Points.Add(new PointF((float)pointX, (float)pointY));
             ExtendBounds((float)pointX, (float)pointY);
           }
@@ -161,19 +161,19 @@ internal sealed class DxfLoader {
           // The exact end-angle point is added first and the start-angle point last, so both arc
           // ends are present even when they fall between grid steps. These two end points are not
           // added to the bounds.
-          arcX = arcCenterX + arcRadius * Math.Cos((360 - endAngle) * 3.141592653589793 / 180);
-          arcY = arcCenterY - arcRadius * Math.Sin((360 - endAngle) * 3.141592653589793 / 180);
+          arcX = arcCenterX + arcRadius * Math.Cos((360 - endAngle) * Math.PI / 180);
+          arcY = arcCenterY - arcRadius * Math.Sin((360 - endAngle) * Math.PI / 180);
           shape.Points.Add(new PointF((float)arcX, (float)arcY));
           for(arcStep = 0; arcStep <= arcSegmentCount; arcStep++) {
             if((360 - arcStep * arcAngleStep) >= startAngle && (360 - arcStep * arcAngleStep) <= endAngle) {
-              arcX = arcCenterX + arcRadius * Math.Cos(arcStep * arcAngleStep * 3.141592653589793 / 180);
-              arcY = arcCenterY - arcRadius * Math.Sin(arcStep * arcAngleStep * 3.141592653589793 / 180);
+              arcX = arcCenterX + arcRadius * Math.Cos(arcStep * arcAngleStep * Math.PI / 180);
+              arcY = arcCenterY - arcRadius * Math.Sin(arcStep * arcAngleStep * Math.PI / 180);
               shape.Points.Add(new PointF((float)arcX, (float)arcY));
               ExtendBounds((float)arcX, (float)arcY);
             }
           }
-          arcX = arcCenterX + arcRadius * Math.Cos((360 - startAngle) * 3.141592653589793 / 180);
-          arcY = arcCenterY - arcRadius * Math.Sin((360 - startAngle) * 3.141592653589793 / 180);
+          arcX = arcCenterX + arcRadius * Math.Cos((360 - startAngle) * Math.PI / 180);
+          arcY = arcCenterY - arcRadius * Math.Sin((360 - startAngle) * Math.PI / 180);
           shape.Points.Add(new PointF((float)arcX, (float)arcY));
           shapes.Add(new Shape(ResourceStringCache.GetString(123385371), arc.Layer.Name, shape.Points, false, false, System.Drawing.Color.FromArgb(arc.Color.R, arc.Color.G, arc.Color.B), 0f, 2f, false));
         }
