@@ -81,7 +81,7 @@ public sealed class ModelPart
     }
 
     /// <summary>
-    /// Same as the int overload, but writes the value to mfn instead of mft.
+    /// Same as the int overload; the float value is cut to a whole number.
     /// </summary>
     public static void SetItemValue(int tabIndex, ToolKind layerType, bool state, float item)
     {
