@@ -204,7 +204,7 @@ public sealed class DrawToolPanel : UserControl
 
 	private void PointsButton_Click(object sender, EventArgs e)
 	{
-		abk dialog = new abk(this.mainForm);
+		PointListForm dialog = new PointListForm(this.mainForm);
 		dialog.ShowDialog(this);
 	}
 

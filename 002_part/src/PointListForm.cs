@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// Text editor for the polyline's points (mainForm.PointsBuffer), one "x y" pair per line. OK
 /// replaces the points with the lines that hold two numbers; other lines are dropped.
 /// </summary>
-public sealed class abk : Form
+public sealed class PointListForm : Form
 {
     private MainForm mainForm;
     private DataPreview preview;
@@ -15,13 +15,13 @@ public sealed class abk : Form
     private Button okButton;
     private Button cancelButton;
 
-    public abk(MainForm mainForm)
+    public PointListForm(MainForm mainForm)
     {
         InitializeComponent();
         this.mainForm = mainForm;
     }
 
-    private void Abk_Load(object sender, EventArgs e)
+    private void PointListForm_Load(object sender, EventArgs e)
     {
         this.preview.fbs(this.mainForm.PointsBuffer);
     }
@@ -69,7 +69,7 @@ public sealed class abk : Form
         this.MinimizeBox = false;
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterParent;
-        this.Load += new EventHandler(this.Abk_Load);
+        this.Load += new EventHandler(this.PointListForm_Load);
         this.ResumeLayout(false);
     }
 }
