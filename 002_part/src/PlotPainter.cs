@@ -36,7 +36,7 @@ internal sealed class PlotPainter
         jh.enq = PlotForm;
         LegendPainter3.Model = PlotForm;
         LabelPainter.Sheet = PlotForm;
-        aeg.lck = PlotForm;
+        ModelLegendPainter.Owner = PlotForm;
         LegendPainter3.Model = PlotForm;
         LegendRenderer.ActiveModel = PlotForm;
         LegendPainter.Layout = PlotForm;
@@ -140,7 +140,7 @@ internal sealed class PlotPainter
                     LegendPainter3.PaintLegend(e);
 
                 if (layer.Style.Mode == ToolKind.Model)
-                    aeg.lcl(e);
+                    ModelLegendPainter.DrawLegend(e);
                 if (layer.Style.Mode == ToolKind.Limits)
                     LabelPainter.DrawLabel(e);
                 if (layer.Style.Mode == ToolKind.Lithology)
