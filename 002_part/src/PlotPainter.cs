@@ -42,7 +42,7 @@ internal sealed class PlotPainter
         LegendPainter.Layout = PlotForm;
         SummaryPainter2.MainForm = PlotForm;
         nz.gce = PlotForm;
-        et.cru = PlotForm;
+        SimulationLegendPainter.Owner = PlotForm;
         SummaryPainter.CurrentModel = PlotForm;
         InfoPanel.Viewport = PlotForm;
         ze.jpm = PlotForm;
@@ -152,7 +152,7 @@ internal sealed class PlotPainter
                 if (layer.Style.Mode == ToolKind.UserDefinedData)
                     nz.gcf(e);
                 if (layer.Style.Mode == ToolKind.Simulate)
-                    et.crv(e);
+                    SimulationLegendPainter.DrawLegend(e);
                 if (layer.Style.Mode == ToolKind.VectorDis)
                     SummaryPainter.DrawSummary(e);
                 if (layer.Style.Mode == ToolKind.VectorVel)
