@@ -47,7 +47,7 @@ internal sealed class PlotPainter
         InfoPanel.Viewport = PlotForm;
         ze.jpm = PlotForm;
         LegendPainter4.Workspace = PlotForm;
-        fa.css = PlotForm;
+        WaterTableLegendPainter.Owner = PlotForm;
     }
     /// <summary>
     /// Redraws the whole legend from the top on every paint. PendingUpdates is the vertical text
@@ -162,7 +162,7 @@ internal sealed class PlotPainter
                 if (layer.Style.Mode == ToolKind.TensionCompression)
                     LegendPainter4.DrawLegend(e);
                 if (layer.Style.Mode == ToolKind.WaterTable)
-                    fa.cst(e);
+                    WaterTableLegendPainter.DrawLegend(e);
                 // All result-map kinds share one renderer, which receives the kind so it can pick
                 // the matching data.
                 if (layer.Style.Mode == ToolKind.PorePressure)
