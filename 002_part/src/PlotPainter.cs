@@ -33,7 +33,7 @@ internal sealed class PlotPainter
         PlotForm.PreviewBox.Paint += new PaintEventHandler(PreviewBox_Paint);
         CurveRenderer.cqk = PlotForm;
         PageRenderer.PageLayout = PlotForm;
-        jh.enq = PlotForm;
+        DistortionLegendPainter.Owner = PlotForm;
         LegendPainter3.Model = PlotForm;
         LabelPainter.Sheet = PlotForm;
         ModelLegendPainter.Owner = PlotForm;
@@ -135,7 +135,7 @@ internal sealed class PlotPainter
                 if (layer.Style.Mode == ToolKind.Boundary)
                     PageRenderer.DrawPageText(e);
                 if (layer.Style.Mode == ToolKind.Distortion)
-                    jh.enr(e);
+                    DistortionLegendPainter.DrawLegend(e);
                 if (layer.Style.Mode == ToolKind.Grid)
                     LegendPainter3.PaintLegend(e);
 
