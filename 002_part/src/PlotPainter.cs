@@ -41,7 +41,7 @@ internal sealed class PlotPainter
         LegendRenderer.ActiveModel = PlotForm;
         LegendPainter.Layout = PlotForm;
         SummaryPainter2.MainForm = PlotForm;
-        nz.gce = PlotForm;
+        UserDataLegendPainter.Owner = PlotForm;
         SimulationLegendPainter.Owner = PlotForm;
         SummaryPainter.CurrentModel = PlotForm;
         InfoPanel.Viewport = PlotForm;
@@ -150,7 +150,7 @@ internal sealed class PlotPainter
                 if (layer.Style.Mode == ToolKind.SliceLine)
                     SummaryPainter2.Paint(e);
                 if (layer.Style.Mode == ToolKind.UserDefinedData)
-                    nz.gcf(e);
+                    UserDataLegendPainter.DrawLegend(e);
                 if (layer.Style.Mode == ToolKind.Simulate)
                     SimulationLegendPainter.DrawLegend(e);
                 if (layer.Style.Mode == ToolKind.VectorDis)
