@@ -45,7 +45,7 @@ internal sealed class PlotPainter
         SimulationLegendPainter.Owner = PlotForm;
         SummaryPainter.CurrentModel = PlotForm;
         InfoPanel.Viewport = PlotForm;
-        ze.jpm = PlotForm;
+        AccelerationVectorLegendPainter.Owner = PlotForm;
         LegendPainter4.Workspace = PlotForm;
         WaterTableLegendPainter.Owner = PlotForm;
     }
@@ -158,7 +158,7 @@ internal sealed class PlotPainter
                 if (layer.Style.Mode == ToolKind.VectorVel)
                     InfoPanel.DrawInfoPanel(e);
                 if (layer.Style.Mode == ToolKind.VectorAcc)
-                    ze.jpn(e);
+                    AccelerationVectorLegendPainter.DrawLegend(e);
                 if (layer.Style.Mode == ToolKind.TensionCompression)
                     LegendPainter4.DrawLegend(e);
                 if (layer.Style.Mode == ToolKind.WaterTable)
