@@ -131,10 +131,10 @@ partial class EditorToolsPanel
 				}
 			}
 
-			dk.bxi(this.Project.ModelData, layer, this.Project.LineWidth);
+			NodeRowSelection.WidenSelection(this.Project.ModelData, layer, this.Project.LineWidth);
 			if (this.Project.ModelData.IsEnabled)
 			{
-				dk.cav(this.Project.ModelData, layer);
+				NodeRowSelection.UnlockInactive(this.Project.ModelData, layer);
 			}
 
 			this.Project.ModelData.EdgesByLayer[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
@@ -291,10 +291,10 @@ partial class EditorToolsPanel
 				}
 			}
 
-			dk.bxi(this.Project.ModelData, layer, this.Project.LineWidth);
+			NodeRowSelection.WidenSelection(this.Project.ModelData, layer, this.Project.LineWidth);
 			if (this.Project.ModelData.IsEnabled)
 			{
-				dk.cav(this.Project.ModelData, layer);
+				NodeRowSelection.UnlockInactive(this.Project.ModelData, layer);
 			}
 
 			this.Project.ModelData.EdgesByLayer[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
@@ -405,10 +405,10 @@ partial class EditorToolsPanel
 					}
 				}
 					
-				dk.bxi(this.Project.ModelData, layer, this.Project.LineWidth);
+				NodeRowSelection.WidenSelection(this.Project.ModelData, layer, this.Project.LineWidth);
 				if (this.Project.ModelData.IsEnabled)
 				{
-					dk.cav(this.Project.ModelData, layer);
+					NodeRowSelection.UnlockInactive(this.Project.ModelData, layer);
 				}
 
 				this.Project.ModelData.EdgesByLayer[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);

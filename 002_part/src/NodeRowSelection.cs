@@ -3,12 +3,12 @@ using System.Collections.Generic;
 /// <summary>
 /// Upkeep of a node row's selection (IsLocked) after the editor's select, region and measure tools.
 /// </summary>
-internal sealed class dk
+internal sealed class NodeRowSelection
 {
     /// <summary>
     /// Widens the row's selection: a node within width of a locked node of the row is locked too.
     /// </summary>
-    public static void bxi(ChartData model, int layer, float width)
+    public static void WidenSelection(ChartData model, int layer, float width)
     {
         List<Cell> locked = model.EdgesByLayer[layer].FindAll(cell => cell.IsLocked);
         foreach (Cell cell in model.EdgesByLayer[layer])
@@ -23,7 +23,7 @@ internal sealed class dk
     /// <summary>
     /// Nodes that no element uses (IsActive false) leave the row's selection.
     /// </summary>
-    public static void cav(ChartData model, int layer)
+    public static void UnlockInactive(ChartData model, int layer)
     {
         foreach (Cell cell in model.EdgesByLayer[layer])
         {
