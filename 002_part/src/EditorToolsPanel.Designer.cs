@@ -137,7 +137,7 @@ partial class EditorToolsPanel
 				NodeRowSelection.UnlockInactive(this.Project.ModelData, layer);
 			}
 
-			this.Project.ModelData.EdgesByLayer[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
+			this.Project.ModelData.EdgesByLayer[layer] = NodeRowOrder.SortAndRenumber(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
 		});
 
         GridPersistence.StartWriteWorker();
@@ -297,7 +297,7 @@ partial class EditorToolsPanel
 				NodeRowSelection.UnlockInactive(this.Project.ModelData, layer);
 			}
 
-			this.Project.ModelData.EdgesByLayer[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
+			this.Project.ModelData.EdgesByLayer[layer] = NodeRowOrder.SortAndRenumber(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
 		});
 
         GridPersistence.StartWriteWorker();
@@ -411,7 +411,7 @@ partial class EditorToolsPanel
 					NodeRowSelection.UnlockInactive(this.Project.ModelData, layer);
 				}
 
-				this.Project.ModelData.EdgesByLayer[layer] = ic.dko(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
+				this.Project.ModelData.EdgesByLayer[layer] = NodeRowOrder.SortAndRenumber(this.Project.ModelData, this.Project.ModelData.EdgesByLayer[layer], layer);
             });
         }
 
