@@ -44,7 +44,7 @@ sealed class ChartExporter
                 // converted points, not the raw ones.
                 if (child.useLogScale)
                 {
-                    pl_stat = pq.gpw(child.primaryPoints);
+                    pl_stat = CurveRealization.RealizeModulusReduction(child.primaryPoints);
                     Series.NestedResults[num5][smr][rsm].PrimaryPoints.Add(pl_stat);
                 }
 
@@ -94,7 +94,7 @@ sealed class ChartExporter
 
                 if (child.useLogScale)
                 {
-                    pl_stat1 = pq.gpx(child.secondaryPoints);
+                    pl_stat1 = CurveRealization.RealizeDamping(child.secondaryPoints);
                     Series.NestedResults[num5][smr][rsm].SecondaryPoints.Add(pl_stat1);
                 }
 

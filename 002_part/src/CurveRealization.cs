@@ -5,7 +5,7 @@ using ZedGraph;
 /// One random realization of a material curve for a solver run: every value is moved by the same
 /// standard normal draw times the curve's standard deviation at that point (Darendeli 2001 model).
 /// </summary>
-internal sealed class pq
+internal sealed class CurveRealization
 {
     static readonly Random random = new Random(Guid.NewGuid().GetHashCode());
 
@@ -20,7 +20,7 @@ internal sealed class pq
     /// <summary>
     /// Modulus reduction curve (G/Gmax from 1 down to 0); the realization stays within 0 and 1.
     /// </summary>
-    public static PointPairList gpw(PointPairList points)
+    public static PointPairList RealizeModulusReduction(PointPairList points)
     {
         double e = NextNormal();
         PointPairList result = new PointPairList();
@@ -35,7 +35,7 @@ internal sealed class pq
     /// <summary>
     /// Damping curve in percent; the realization stays at or above 0.
     /// </summary>
-    public static PointPairList gpx(PointPairList points)
+    public static PointPairList RealizeDamping(PointPairList points)
     {
         double e = NextNormal();
         PointPairList result = new PointPairList();
