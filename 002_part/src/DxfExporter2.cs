@@ -33,7 +33,7 @@ internal sealed partial class DxfExporter2
         //update references
         DxfLegendExporter.Host = context.Model;
         ResultsExporter.dor = context.Model;
-        GridExporter2.gsc = context.Model;
+        GridExporter2.Owner = context.Model;
         DistortionExporter.ist = context.Model;
         LimitsExporter.kon = context.Model;
         DxfExporter3.Chart = context.Model;
@@ -239,7 +239,7 @@ internal sealed partial class DxfExporter2
         {
             if (series.Style.Mode == ToolKind.Grid)
             {
-                GridExporter2.gsd(document);
+                GridExporter2.WriteLegend(document);
             }
             if (series.Style.Mode == ToolKind.Model)
             {
@@ -409,7 +409,7 @@ internal sealed partial class DxfExporter2
         {
             if (series.Style.Mode == ToolKind.Grid)
             {
-                GridExporter2.gsd(document, series);
+                GridExporter2.WriteGeometry(document, series);
             }
             if (series.Style.Mode == ToolKind.Distortion)
             {

@@ -8,22 +8,22 @@ using netDxf;
 /// </summary>
 internal sealed class GridExporter2
 {
-    public static MainForm gsc;
+    public static MainForm Owner;
 
     public GridExporter2()
     {
     }
 
-    public static void gsd(DxfDocument document)
+    public static void WriteLegend(DxfDocument document)
     {
-        ModelExporter.WriteTitle(document, gsc, ToolKind.Grid);
+        ModelExporter.WriteTitle(document, Owner, ToolKind.Grid);
     }
 
-    public static void gsd(DxfDocument document, Catalog series)
+    public static void WriteGeometry(DxfDocument document, Catalog series)
     {
         netDxf.Tables.Layer layer = ModelExporter.LayerOf(ToolKind.Grid);
         AciColor color = new AciColor(series.Style.ColorStart);
-        GridNode[][] markers = gsc.ModelData.Markers;
+        GridNode[][] markers = Owner.ModelData.Markers;
         foreach (GridNode[] row in markers)
         {
             ModelExporter.AddOutline(document, layer, color, row.Select(m => new PointF(m.X, m.Y)), false);
