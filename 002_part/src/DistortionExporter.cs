@@ -10,20 +10,20 @@ using netDxf;
 /// </summary>
 internal sealed class DistortionExporter
 {
-    public static MainForm ist;
+    public static MainForm Owner;
 
     public DistortionExporter()
     {
     }
 
-    public static void isu(DxfDocument document)
+    public static void WriteLegend(DxfDocument document)
     {
-        ModelExporter.WriteTitle(document, ist, ToolKind.Distortion);
+        ModelExporter.WriteTitle(document, Owner, ToolKind.Distortion);
     }
 
-    public static void isu(DxfDocument document, Catalog series)
+    public static void WriteGeometry(DxfDocument document, Catalog series)
     {
-        foreach (Element element in ist.ModelData.Nodes.Where(e => e.IsPlaced))
+        foreach (Element element in Owner.ModelData.Nodes.Where(e => e.IsPlaced))
         {
             PointF[] corners = element.GetNodes().Take(4).Select(n => new PointF(n.X, n.Y)).ToArray();
             if (CornerAngles(corners).Any(a => a < Paths.Value1 || a > Paths.Value2))

@@ -34,7 +34,7 @@ internal sealed partial class DxfExporter2
         DxfLegendExporter.Host = context.Model;
         ResultsExporter.dor = context.Model;
         GridExporter2.Owner = context.Model;
-        DistortionExporter.ist = context.Model;
+        DistortionExporter.Owner = context.Model;
         LimitsExporter.kon = context.Model;
         DxfExporter3.Chart = context.Model;
         ModelExporter.fjs = context.Model;
@@ -247,7 +247,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.Distortion)
             {
-                DistortionExporter.isu(document);
+                DistortionExporter.WriteLegend(document);
             }
             if (series.Style.Mode == ToolKind.Limits)
             {
@@ -413,7 +413,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.Distortion)
             {
-                DistortionExporter.isu(document, series);
+                DistortionExporter.WriteGeometry(document, series);
             }
             if (series.Style.Mode == ToolKind.Limits)
             {
