@@ -35,7 +35,7 @@ internal sealed partial class DxfExporter2
         ResultsExporter.dor = context.Model;
         GridExporter2.Owner = context.Model;
         DistortionExporter.Owner = context.Model;
-        LimitsExporter.kon = context.Model;
+        LimitsExporter.Owner = context.Model;
         DxfExporter3.Chart = context.Model;
         ModelExporter.fjs = context.Model;
         DxfSolidExporter.Host = context.Model;
@@ -251,7 +251,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.Limits)
             {
-                LimitsExporter.koo(document);
+                LimitsExporter.WriteLegend(document);
             }
             // Boundary layers get their text here, and their lines are added in the reverse pass
             // below.
@@ -417,7 +417,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.Limits)
             {
-                LimitsExporter.koo(document, series);
+                LimitsExporter.WriteGeometry(document, series);
             }
             if (series.Style.Mode == ToolKind.Boundary)
             {

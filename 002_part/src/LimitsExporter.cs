@@ -8,20 +8,20 @@ using netDxf;
 /// </summary>
 internal sealed class LimitsExporter
 {
-    public static MainForm kon;
+    public static MainForm Owner;
 
     public LimitsExporter()
     {
     }
 
-    public static void koo(DxfDocument document)
+    public static void WriteLegend(DxfDocument document)
     {
-        ModelExporter.WriteTitle(document, kon, ToolKind.Limits);
+        ModelExporter.WriteTitle(document, Owner, ToolKind.Limits);
     }
 
-    public static void koo(DxfDocument document, Catalog series)
+    public static void WriteGeometry(DxfDocument document, Catalog series)
     {
-        GridNode[][] markers = kon.ModelData.Markers;
+        GridNode[][] markers = Owner.ModelData.Markers;
         if (markers.Length == 0)
         {
             return;
