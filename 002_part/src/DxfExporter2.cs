@@ -41,7 +41,7 @@ internal sealed partial class DxfExporter2
         DxfSolidExporter.Host = context.Model;
         LithologyLegendWriter.Project = context.Model;
         DxfExporter.Owner = context.Model;
-        UserDataExporter.bwr = context.Model;
+        UserDataExporter.Owner = context.Model;
         LegendWriter.Context = context.Model;
         DxfSheetWriter.Sheet = context.Model;
         DxfExporter4.CurrentProject = context.Model;
@@ -269,7 +269,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.UserDefinedData)
             {
-                UserDataExporter.bws(document);
+                UserDataExporter.WriteLegend(document);
             }
             if (series.Style.Mode == ToolKind.ResXDisp)
             {
@@ -433,7 +433,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.UserDefinedData)
             {
-                UserDataExporter.bws(document, series);
+                UserDataExporter.WriteGeometry(document, series);
             }
             if (series.Style.Mode == ToolKind.Model)
             {

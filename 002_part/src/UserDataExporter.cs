@@ -6,20 +6,20 @@ using netDxf;
 /// </summary>
 internal sealed class UserDataExporter
 {
-    public static MainForm bwr;
+    public static MainForm Owner;
 
     public UserDataExporter()
     {
     }
 
-    public static void bws(DxfDocument document)
+    public static void WriteLegend(DxfDocument document)
     {
-        ModelExporter.WriteTitle(document, bwr, ToolKind.UserDefinedData);
+        ModelExporter.WriteTitle(document, Owner, ToolKind.UserDefinedData);
     }
 
-    public static void bws(DxfDocument document, Catalog series)
+    public static void WriteGeometry(DxfDocument document, Catalog series)
     {
-        foreach (Shape section in bwr.ExtraSections)
+        foreach (Shape section in Owner.ExtraSections)
         {
             bool closed = section.Points.Count > 2 && section.Points[0] == section.Points[section.Points.Count - 1];
             ModelExporter.AddOutline(document, ModelExporter.LayerOf(ToolKind.UserDefinedData), new AciColor(series.Style.ColorStart), section.Points, closed);
