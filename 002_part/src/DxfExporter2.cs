@@ -37,7 +37,7 @@ internal sealed partial class DxfExporter2
         DistortionExporter.Owner = context.Model;
         LimitsExporter.Owner = context.Model;
         DxfExporter3.Chart = context.Model;
-        ModelExporter.fjs = context.Model;
+        ModelExporter.Owner = context.Model;
         DxfSolidExporter.Host = context.Model;
         LithologyLegendWriter.Project = context.Model;
         DxfExporter.Owner = context.Model;
@@ -243,7 +243,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.Model)
             {
-                ModelExporter.fjt(document);
+                ModelExporter.WriteLegend(document);
             }
             if (series.Style.Mode == ToolKind.Distortion)
             {
@@ -437,7 +437,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.Model)
             {
-                ModelExporter.fju(document);
+                ModelExporter.WriteGeometry(document);
             }
             // Region appears only in this pass, so it gets geometry and no legend.
             if (series.Style.Mode == ToolKind.Region)

@@ -10,21 +10,21 @@ using netDxf.Tables;
 /// </summary>
 internal sealed class ModelExporter
 {
-    public static MainForm fjs;
+    public static MainForm Owner;
 
     public ModelExporter()
     {
     }
 
-    public static void fjt(DxfDocument document)
+    public static void WriteLegend(DxfDocument document)
     {
-        WriteTitle(document, fjs, ToolKind.Model);
+        WriteTitle(document, Owner, ToolKind.Model);
     }
 
-    public static void fju(DxfDocument document)
+    public static void WriteGeometry(DxfDocument document)
     {
         Layer layer = LayerOf(ToolKind.Model);
-        foreach (Element element in fjs.ModelData.Nodes.Where(e => e.IsPlaced))
+        foreach (Element element in Owner.ModelData.Nodes.Where(e => e.IsPlaced))
         {
             AddOutline(document, layer, DxfExporter2.FrameLayer.Color, element.GetNodes().Take(4).Select(n => new PointF(n.X, n.Y)), true);
         }
