@@ -45,7 +45,7 @@ internal sealed partial class DxfExporter2
         LegendWriter.Context = context.Model;
         DxfSheetWriter.Sheet = context.Model;
         DxfExporter4.CurrentProject = context.Model;
-        TensionExporter.lxj = context.Model;
+        TensionExporter.Owner = context.Model;
         WaterTableExporter.gxc = context.Model;
         DxfExporter5.Canvas = context.Model;
 
@@ -365,7 +365,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.TensionCompression)
             {
-                TensionExporter.lxk(document);
+                TensionExporter.WriteLegend(document);
             }
             if (series.Style.Mode == ToolKind.WaterTable)
             {
@@ -458,7 +458,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.TensionCompression)
             {
-                TensionExporter.lxl(document);
+                TensionExporter.WriteGeometry(document);
             }
             if (series.Style.Mode == ToolKind.WaterTable)
             {

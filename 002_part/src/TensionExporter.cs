@@ -12,20 +12,20 @@ using netDxf.Entities;
 /// </summary>
 internal sealed class TensionExporter
 {
-    public static MainForm lxj;
+    public static MainForm Owner;
 
     public TensionExporter()
     {
     }
 
-    public static void lxk(DxfDocument document)
+    public static void WriteLegend(DxfDocument document)
     {
-        ModelExporter.WriteTitle(document, lxj, ToolKind.TensionCompression);
+        ModelExporter.WriteTitle(document, Owner, ToolKind.TensionCompression);
     }
 
-    public static void lxl(DxfDocument document)
+    public static void WriteGeometry(DxfDocument document)
     {
-        var elements = lxj.ModelData.Nodes.Where(e => e.IsPlaced).ToList();
+        var elements = Owner.ModelData.Nodes.Where(e => e.IsPlaced).ToList();
         float largest = elements.Select(e => Math.Max(Math.Abs(e.PrincipalStressMax), Math.Abs(e.PrincipalStressMin))).DefaultIfEmpty(0f).Max();
         if (largest == 0f)
         {
