@@ -46,7 +46,7 @@ internal sealed partial class DxfExporter2
         DxfSheetWriter.Sheet = context.Model;
         DxfExporter4.CurrentProject = context.Model;
         TensionExporter.Owner = context.Model;
-        WaterTableExporter.gxc = context.Model;
+        WaterTableExporter.Owner = context.Model;
         DxfExporter5.Canvas = context.Model;
 
         //update references on cad-generate
@@ -369,7 +369,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.WaterTable)
             {
-                WaterTableExporter.gxd(document);
+                WaterTableExporter.WriteLegend(document);
             }
             if (series.Style.Mode == ToolKind.PorePressure)
             {
@@ -462,7 +462,7 @@ internal sealed partial class DxfExporter2
             }
             if (series.Style.Mode == ToolKind.WaterTable)
             {
-                WaterTableExporter.gxe(document);
+                WaterTableExporter.WriteGeometry(document);
             }
             if (series.Style.Mode == ToolKind.PorePressure)
             {

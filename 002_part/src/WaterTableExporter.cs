@@ -6,19 +6,19 @@ using netDxf;
 /// </summary>
 internal sealed class WaterTableExporter
 {
-    public static MainForm gxc;
+    public static MainForm Owner;
 
     public WaterTableExporter()
     {
     }
 
-    public static void gxd(DxfDocument document)
+    public static void WriteLegend(DxfDocument document)
     {
-        ModelExporter.WriteTitle(document, gxc, ToolKind.WaterTable);
+        ModelExporter.WriteTitle(document, Owner, ToolKind.WaterTable);
     }
 
-    public static void gxe(DxfDocument document)
+    public static void WriteGeometry(DxfDocument document)
     {
-        ModelExporter.AddOutline(document, ModelExporter.LayerOf(ToolKind.WaterTable), new AciColor(System.Drawing.Color.Blue), gxc.PointsBuffer, false);
+        ModelExporter.AddOutline(document, ModelExporter.LayerOf(ToolKind.WaterTable), new AciColor(System.Drawing.Color.Blue), Owner.PointsBuffer, false);
     }
 }
