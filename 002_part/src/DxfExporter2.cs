@@ -32,7 +32,7 @@ internal sealed partial class DxfExporter2
 
         //update references
         DxfLegendExporter.Host = context.Model;
-        ResultsExporter.dor = context.Model;
+        ResultsExporter.Owner = context.Model;
         GridExporter2.Owner = context.Model;
         DistortionExporter.Owner = context.Model;
         LimitsExporter.Owner = context.Model;
@@ -468,107 +468,107 @@ internal sealed partial class DxfExporter2
             {
                 DxfExporter5.ExportToDxf(document, series);
             }
-            // Every Res, Peak, Str and material kind adds its geometry through dos, which is told
+            // Every Res, Peak, Str and material kind adds its geometry through WriteGeometry, which is told
             // the kind explicitly.
             if (series.Style.Mode == ToolKind.ResXDisp)
             {
-                ResultsExporter.dos(document, ToolKind.ResXDisp, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.ResXDisp, series);
             }
             if (series.Style.Mode == ToolKind.ResYDisp)
             {
-                ResultsExporter.dos(document, ToolKind.ResYDisp, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.ResYDisp, series);
             }
             if (series.Style.Mode == ToolKind.ResXVel)
             {
-                ResultsExporter.dos(document, ToolKind.ResXVel, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.ResXVel, series);
             }
             if (series.Style.Mode == ToolKind.ResYVel)
             {
-                ResultsExporter.dos(document, ToolKind.ResYVel, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.ResYVel, series);
             }
             if (series.Style.Mode == ToolKind.ResXAcc)
             {
-                ResultsExporter.dos(document, ToolKind.ResXAcc, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.ResXAcc, series);
             }
             if (series.Style.Mode == ToolKind.ResYAcc)
             {
-                ResultsExporter.dos(document, ToolKind.ResYAcc, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.ResYAcc, series);
             }
             if (series.Style.Mode == ToolKind.PeakXAcc)
             {
-                ResultsExporter.dos(document, ToolKind.PeakXAcc, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.PeakXAcc, series);
             }
             if (series.Style.Mode == ToolKind.PeakXAccTime)
             {
-                ResultsExporter.dos(document, ToolKind.PeakXAccTime, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.PeakXAccTime, series);
             }
             if (series.Style.Mode == ToolKind.PeakYAcc)
             {
-                ResultsExporter.dos(document, ToolKind.PeakYAcc, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.PeakYAcc, series);
             }
             if (series.Style.Mode == ToolKind.PeakYAccTime)
             {
-                ResultsExporter.dos(document, ToolKind.PeakYAccTime, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.PeakYAccTime, series);
             }
             if (series.Style.Mode == ToolKind.AFx)
             {
-                ResultsExporter.dos(document, ToolKind.AFx, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.AFx, series);
             }
             if (series.Style.Mode == ToolKind.AFy)
             {
-                ResultsExporter.dos(document, ToolKind.AFy, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.AFy, series);
             }
             if (series.Style.Mode == ToolKind.StrXX)
             {
-                ResultsExporter.dos(document, ToolKind.StrXX, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.StrXX, series);
             }
             if (series.Style.Mode == ToolKind.StrYY)
             {
-                ResultsExporter.dos(document, ToolKind.StrYY, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.StrYY, series);
             }
             if (series.Style.Mode == ToolKind.StrXY)
             {
-                ResultsExporter.dos(document, ToolKind.StrXY, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.StrXY, series);
             }
             if (series.Style.Mode == ToolKind.EpsMax)
             {
-                ResultsExporter.dos(document, ToolKind.EpsMax, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.EpsMax, series);
             }
             if (series.Style.Mode == ToolKind.StrVM)
             {
-                ResultsExporter.dos(document, ToolKind.StrVM, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.StrVM, series);
             }
             if (series.Style.Mode == ToolKind.StrMax)
             {
-                ResultsExporter.dos(document, ToolKind.StrMax, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.StrMax, series);
             }
             if (series.Style.Mode == ToolKind.StrMin)
             {
-                ResultsExporter.dos(document, ToolKind.StrMin, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.StrMin, series);
             }
             if (series.Style.Mode == ToolKind.ThetaP)
             {
-                ResultsExporter.dos(document, ToolKind.ThetaP, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.ThetaP, series);
             }
             if (series.Style.Mode == ToolKind.Density)
             {
-                ResultsExporter.dos(document, ToolKind.Density, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.Density, series);
             }
             if (series.Style.Mode == ToolKind.Poisson)
             {
-                ResultsExporter.dos(document, ToolKind.Poisson, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.Poisson, series);
             }
             if (series.Style.Mode == ToolKind.Shear)
             {
-                ResultsExporter.dos(document, ToolKind.Shear, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.Shear, series);
             }
             if (series.Style.Mode == ToolKind.Vs)
             {
-                ResultsExporter.dos(document, ToolKind.Vs, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.Vs, series);
             }
             if (series.Style.Mode == ToolKind.Damping)
             {
-                ResultsExporter.dos(document, ToolKind.Damping, series);
+                ResultsExporter.WriteGeometry(document, ToolKind.Damping, series);
             }
         }
 

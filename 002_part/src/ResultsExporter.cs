@@ -10,13 +10,13 @@ using netDxf.Entities;
 /// </summary>
 internal sealed class ResultsExporter
 {
-    public static MainForm dor;
+    public static MainForm Owner;
 
     public ResultsExporter()
     {
     }
 
-    public static void dos(DxfDocument document, ToolKind kind, Catalog series)
+    public static void WriteGeometry(DxfDocument document, ToolKind kind, Catalog series)
     {
         netDxf.Tables.Layer layer = ModelExporter.LayerOf(kind);
         if (series.Style.FillStyle != SeriesStyle.FillKind.Solid)
@@ -30,7 +30,7 @@ internal sealed class ResultsExporter
             }
             return;
         }
-        var elements = dor.ModelData.Nodes.Where(e => e.IsPlaced).ToList();
+        var elements = Owner.ModelData.Nodes.Where(e => e.IsPlaced).ToList();
         var values = elements.Select(e => ValueOf(e, kind)).ToList();
         if (values.Count == 0)
         {
