@@ -31,7 +31,7 @@ internal sealed class PlotPainter
         // The handler is attached before the helpers receive the form. That is safe only because
         // no paint can fire until this method returns on the UI thread.
         PlotForm.PreviewBox.Paint += new PaintEventHandler(PreviewBox_Paint);
-        CurveRenderer.cqk = PlotForm;
+        CurveRenderer.Owner = PlotForm;
         PageRenderer.PageLayout = PlotForm;
         DistortionLegendPainter.Owner = PlotForm;
         LegendPainter3.Model = PlotForm;
@@ -166,75 +166,75 @@ internal sealed class PlotPainter
                 // All result-map kinds share one renderer, which receives the kind so it can pick
                 // the matching data.
                 if (layer.Style.Mode == ToolKind.PorePressure)
-                    CurveRenderer.cql(e, ToolKind.PorePressure);
+                    CurveRenderer.DrawLegend(e, ToolKind.PorePressure);
                 if (layer.Style.Mode == ToolKind.ResXDisp)
-                    CurveRenderer.cql(e, ToolKind.ResXDisp);
+                    CurveRenderer.DrawLegend(e, ToolKind.ResXDisp);
                 if (layer.Style.Mode == ToolKind.ResYDisp)
-                    CurveRenderer.cql(e, ToolKind.ResYDisp);
+                    CurveRenderer.DrawLegend(e, ToolKind.ResYDisp);
                 if (layer.Style.Mode == ToolKind.ResXVel)
-                    CurveRenderer.cql(e, ToolKind.ResXVel);
+                    CurveRenderer.DrawLegend(e, ToolKind.ResXVel);
                 if (layer.Style.Mode == ToolKind.ResYVel)
-                    CurveRenderer.cql(e, ToolKind.ResYVel);
+                    CurveRenderer.DrawLegend(e, ToolKind.ResYVel);
                 if (layer.Style.Mode == ToolKind.ResXAcc)
-                    CurveRenderer.cql(e, ToolKind.ResXAcc);
+                    CurveRenderer.DrawLegend(e, ToolKind.ResXAcc);
                 if (layer.Style.Mode == ToolKind.ResYAcc)
-                    CurveRenderer.cql(e, ToolKind.ResYAcc);
+                    CurveRenderer.DrawLegend(e, ToolKind.ResYAcc);
                 if (layer.Style.Mode == ToolKind.PeakXAcc)
-                    CurveRenderer.cql(e, ToolKind.PeakXAcc);
+                    CurveRenderer.DrawLegend(e, ToolKind.PeakXAcc);
                 if (layer.Style.Mode == ToolKind.PeakYAcc)
-                    CurveRenderer.cql(e, ToolKind.PeakYAcc);
+                    CurveRenderer.DrawLegend(e, ToolKind.PeakYAcc);
                 if (layer.Style.Mode == ToolKind.PeakXAccTime)
-                    CurveRenderer.cql(e, ToolKind.PeakXAccTime);
+                    CurveRenderer.DrawLegend(e, ToolKind.PeakXAccTime);
                 if (layer.Style.Mode == ToolKind.PeakYAccTime)
-                    CurveRenderer.cql(e, ToolKind.PeakYAccTime);
+                    CurveRenderer.DrawLegend(e, ToolKind.PeakYAccTime);
                 if (layer.Style.Mode == ToolKind.StrTime)
-                    CurveRenderer.cql(e, ToolKind.StrTime);
+                    CurveRenderer.DrawLegend(e, ToolKind.StrTime);
                 if (layer.Style.Mode == ToolKind.AFx)
-                    CurveRenderer.cql(e, ToolKind.AFx);
+                    CurveRenderer.DrawLegend(e, ToolKind.AFx);
                 if (layer.Style.Mode == ToolKind.AFy)
-                    CurveRenderer.cql(e, ToolKind.AFy);
+                    CurveRenderer.DrawLegend(e, ToolKind.AFy);
                 if (layer.Style.Mode == ToolKind.StrXX)
-                    CurveRenderer.cql(e, ToolKind.StrXX);
+                    CurveRenderer.DrawLegend(e, ToolKind.StrXX);
                 if (layer.Style.Mode == ToolKind.StrYY)
-                    CurveRenderer.cql(e, ToolKind.StrYY);
+                    CurveRenderer.DrawLegend(e, ToolKind.StrYY);
                 if (layer.Style.Mode == ToolKind.StrXY)
-                    CurveRenderer.cql(e, ToolKind.StrXY);
+                    CurveRenderer.DrawLegend(e, ToolKind.StrXY);
                 if (layer.Style.Mode == ToolKind.StrVM)
-                    CurveRenderer.cql(e, ToolKind.StrVM);
+                    CurveRenderer.DrawLegend(e, ToolKind.StrVM);
                 if (layer.Style.Mode == ToolKind.StrMax)
-                    CurveRenderer.cql(e, ToolKind.StrMax);
+                    CurveRenderer.DrawLegend(e, ToolKind.StrMax);
                 if (layer.Style.Mode == ToolKind.StrMin)
-                    CurveRenderer.cql(e, ToolKind.StrMin);
+                    CurveRenderer.DrawLegend(e, ToolKind.StrMin);
                 if (layer.Style.Mode == ToolKind.ThetaP)
-                    CurveRenderer.cql(e, ToolKind.ThetaP);
+                    CurveRenderer.DrawLegend(e, ToolKind.ThetaP);
                 if (layer.Style.Mode == ToolKind.EpsMax)
-                    CurveRenderer.cql(e, ToolKind.EpsMax);
+                    CurveRenderer.DrawLegend(e, ToolKind.EpsMax);
                 if (layer.Style.Mode == ToolKind.Density)
-                    CurveRenderer.cql(e, ToolKind.Density);
+                    CurveRenderer.DrawLegend(e, ToolKind.Density);
                 if (layer.Style.Mode == ToolKind.Poisson)
-                    CurveRenderer.cql(e, ToolKind.Poisson);
+                    CurveRenderer.DrawLegend(e, ToolKind.Poisson);
                 if (layer.Style.Mode == ToolKind.Shear)
-                    CurveRenderer.cql(e, ToolKind.Shear);
+                    CurveRenderer.DrawLegend(e, ToolKind.Shear);
                 if (layer.Style.Mode == ToolKind.Vs)
-                    CurveRenderer.cql(e, ToolKind.Vs);
+                    CurveRenderer.DrawLegend(e, ToolKind.Vs);
                 if (layer.Style.Mode == ToolKind.Damping)
-                    CurveRenderer.cql(e, ToolKind.Damping);
+                    CurveRenderer.DrawLegend(e, ToolKind.Damping);
                 if (layer.Style.Mode == ToolKind.CRR)
-                    CurveRenderer.cql(e, ToolKind.CRR);
+                    CurveRenderer.DrawLegend(e, ToolKind.CRR);
                 if (layer.Style.Mode == ToolKind.CSR)
-                    CurveRenderer.cql(e, ToolKind.CSR);
+                    CurveRenderer.DrawLegend(e, ToolKind.CSR);
                 if (layer.Style.Mode == ToolKind.FsL)
-                    CurveRenderer.cql(e, ToolKind.FsL);
+                    CurveRenderer.DrawLegend(e, ToolKind.FsL);
                 if (layer.Style.Mode == ToolKind.PrL)
-                    CurveRenderer.cql(e, ToolKind.PrL);
+                    CurveRenderer.DrawLegend(e, ToolKind.PrL);
                 if (layer.Style.Mode == ToolKind.StaticSxxTotal)
-                    CurveRenderer.cql(e, ToolKind.StaticSxxTotal);
+                    CurveRenderer.DrawLegend(e, ToolKind.StaticSxxTotal);
                 if (layer.Style.Mode == ToolKind.StaticSyyTotal)
-                    CurveRenderer.cql(e, ToolKind.StaticSyyTotal);
+                    CurveRenderer.DrawLegend(e, ToolKind.StaticSyyTotal);
                 if (layer.Style.Mode == ToolKind.StaticSxxEffective)
-                    CurveRenderer.cql(e, ToolKind.StaticSxxEffective);
+                    CurveRenderer.DrawLegend(e, ToolKind.StaticSxxEffective);
                 if (layer.Style.Mode == ToolKind.StaticSyyEffective)
-                    CurveRenderer.cql(e, ToolKind.StaticSyyEffective);
+                    CurveRenderer.DrawLegend(e, ToolKind.StaticSyyEffective);
             }
 
         }
