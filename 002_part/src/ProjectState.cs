@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// </summary>
 public sealed class ProjectState : Form
 {
-    public static MainForm isz;
+    public static MainForm Host;
 
     private NumericUpDown xBox;
     private NumericUpDown yBox;
@@ -22,17 +22,17 @@ public sealed class ProjectState : Form
 
     private void ProjectState_Load(object sender, EventArgs e)
     {
-        GridNode marker = isz.ModelData.Markers[isz.SelectedRow][isz.SelectedColumn];
+        GridNode marker = Host.ModelData.Markers[Host.SelectedRow][Host.SelectedColumn];
         xBox.Value = Convert.ToDecimal(marker.X);
         yBox.Value = Convert.ToDecimal(marker.Y);
     }
 
     private void okButton_Click(object sender, EventArgs e)
     {
-        GridNode marker = isz.ModelData.Markers[isz.SelectedRow][isz.SelectedColumn];
+        GridNode marker = Host.ModelData.Markers[Host.SelectedRow][Host.SelectedColumn];
         marker.X = (float)xBox.Value;
         marker.Y = (float)yBox.Value;
-        isz.Canvas.Invalidate();
+        Host.Canvas.Invalidate();
         Close();
     }
 

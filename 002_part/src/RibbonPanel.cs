@@ -27,7 +27,7 @@ public sealed partial class RibbonPanel : UserControl {
 		// before a RibbonPanel exists.
 		MeshEditor.Session = owner;
 		PointPropertiesDialog.Document = owner;
-		ProjectState.isz = owner;
+		ProjectState.Host = owner;
 		GridHistory.Host = owner;
 	}
 	/// <summary>
