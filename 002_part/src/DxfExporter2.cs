@@ -81,7 +81,7 @@ internal sealed partial class DxfExporter2
 
         // Fills MinX, MaxX, MinY and MaxY over Height items in parallel. The frame below depends on
         // those bounds, so this call has to finish first.
-        Parallel.For(0, context.Model.ModelData.Height, context.eds);
+        Parallel.For(0, context.Model.ModelData.Height, context.WidenBounds);
 
         // Writes the computed extent back to the model so it is stored with the model after the
         // export.
@@ -627,7 +627,7 @@ internal sealed partial class DxfExporter2
         /// Widens the bounds by the row's nodes: every node when the boundary layer is drawn, else
         /// the active ones only.
         /// </summary>
-        public void eds(int row)
+        public void WidenBounds(int row)
         {
             foreach (Cell cell in Model.ModelData.EdgesByLayer[row])
             {
