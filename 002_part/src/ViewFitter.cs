@@ -16,7 +16,7 @@ internal sealed partial class ViewFitter {
         bounds.MinY = float.MaxValue;
         bounds.MaxY = float.MinValue;
         if (ActiveWorkspace.ModelData.Width > 0) {
-            System.Threading.Tasks.Parallel.For(0, ActiveWorkspace.ModelData.Height, new System.Action<int>(bounds.cay));
+            System.Threading.Tasks.Parallel.For(0, ActiveWorkspace.ModelData.Height, new System.Action<int>(bounds.AddLayer));
             // Only the mesh extents are stored in the ModelData fields, before the other sources widen
             // the bounds.
             ActiveWorkspace.ModelData.Minimum = bounds.MinX;
@@ -25,7 +25,7 @@ internal sealed partial class ViewFitter {
             ActiveWorkspace.ModelData.YScale = bounds.MaxY;
         }
         if (ActiveWorkspace.PolylineModeItem.Checked) {
-            System.Threading.Tasks.Parallel.ForEach<Shape>(ActiveWorkspace.ExtraSections, new System.Action<Shape>(bounds.cay));
+            System.Threading.Tasks.Parallel.ForEach<Shape>(ActiveWorkspace.ExtraSections, new System.Action<Shape>(bounds.AddShape));
         }
         if (ActiveWorkspace.IsDragging) {
             bounds.MinX = System.Math.Min(bounds.MinX, ActiveWorkspace.DragStart.X);
@@ -71,13 +71,13 @@ internal sealed partial class ViewFitter {
         /// <summary>
         /// Widens the bounds by every node of one mesh layer; called in parallel, hence the lock.
         /// </summary>
-        public void cay(int layer) {
+        public void AddLayer(int layer) {
             foreach (Cell node in ActiveWorkspace.ModelData.EdgesByLayer[layer]) {
                 Add(node.X, node.Y);
             }
         }
 
-        public void cay(Shape shape) {
+        public void AddShape(Shape shape) {
             foreach (System.Drawing.PointF point in shape.Points) {
                 Add(point.X, point.Y);
             }
