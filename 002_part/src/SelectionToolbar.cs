@@ -19,12 +19,12 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 	{
 		InitializeComponent();
 		Document = owner;
-		BatchRunner.ele = owner;
+		BatchRunner.Owner = owner;
 		CurveEditorForm.Owner = owner;
 		ValueEditorForm.Store = owner;
 		FileState.State = owner;
 		ProjectLoader.CurrentProject = owner;
-		BatchRunner.elf = -1;
+		BatchRunner.MaterialIndex = -1;
 	}
 	
 
@@ -57,14 +57,14 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 	private void OnColorMenuItemClick(object sender, System.EventArgs e)
 	{
 		System.Windows.Forms.ToolStripMenuItem menuItem = sender as System.Windows.Forms.ToolStripMenuItem;
-		BatchRunner.elf = ColorMenu.Items.IndexOf(menuItem);
-		if (BatchRunner.elf == 0)
+		BatchRunner.MaterialIndex = ColorMenu.Items.IndexOf(menuItem);
+		if (BatchRunner.MaterialIndex == 0)
 		{
-			BatchRunner.elh = VariableKind.Null;
+			BatchRunner.MaterialKind = VariableKind.Null;
 		}
-		if (BatchRunner.elf > 0)
+		if (BatchRunner.MaterialIndex > 0)
 		{
-			BatchRunner.elh = VariableKind.Elastic;
+			BatchRunner.MaterialKind = VariableKind.Elastic;
 		}
 		bool hasResults = false;
 		if (Document.ModelData.PendingEdges.Count > 0)
@@ -79,7 +79,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		{
 			hasResults = true;
 		}
-		if (BatchRunner.elf == 0 && hasResults != false)
+		if (BatchRunner.MaterialIndex == 0 && hasResults != false)
 		{
 			System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450501), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			if (answer == System.Windows.Forms.DialogResult.Yes)
@@ -87,7 +87,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 				clearResultsOnApply = true;
 				try
 				{
-					selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name();
+					selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.MaterialIndex].Name();
 				}
 				catch (Exception)
 				{
@@ -102,7 +102,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			clearResultsOnApply = false;
 			try
 			{
-				selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.elf].Name();
+				selectionTabPage.Text = ResourceStringCache.GetString(123450747) + Document.ReportItems[BatchRunner.MaterialIndex].Name();
             }
 			catch (System.Exception)
 			{
@@ -117,8 +117,8 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		rectangleButton.Checked = false;
         gridModeButton.Checked = false;
 		selectionTabPage.Text = ResourceStringCache.GetString(123383811);
-		BatchRunner.elf = -1;
-		BatchRunner.elo();
+		BatchRunner.MaterialIndex = -1;
+		BatchRunner.StopPicking();
 	}
 	
 	public void SelectToolButton(System.Windows.Forms.ToolStripButton button)
@@ -137,9 +137,9 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			{
 				rectangleButton.Checked = false;
 			}
-			if (BatchRunner.eli != null)
+			if (BatchRunner.RunningJob != null)
 			{
-				BatchRunner.eli.CancelAsync();
+				BatchRunner.RunningJob.CancelAsync();
 				return;
 			}
 		}
@@ -147,7 +147,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		{
 			if (button == null)
 			{
-				BatchRunner.elo();
+				BatchRunner.StopPicking();
 				return;
 			}
 		}
@@ -164,7 +164,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		if (zoneButton.Checked)
 		{
 			SelectToolButton(zoneButton);
-			BatchRunner.elo(BatchRunner.jg.Zone);
+			BatchRunner.StartPicking(BatchRunner.PickKind.Zone);
 			return;
 		}
 		SelectToolButton(null);
@@ -175,7 +175,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		if (regionButton.Checked)
 		{
 			SelectToolButton(regionButton);
-			BatchRunner.elo(BatchRunner.jg.Region);
+			BatchRunner.StartPicking(BatchRunner.PickKind.Region);
 			return;
 		}
 		SelectToolButton(null);
@@ -186,7 +186,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		if (rectangleButton.Checked)
 		{
 			SelectToolButton(rectangleButton);
-			BatchRunner.elo(BatchRunner.jg.Rectangle);
+			BatchRunner.StartPicking(BatchRunner.PickKind.Rectangle);
 			return;
 		}
 		SelectToolButton(null);
@@ -194,21 +194,21 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 	
 	private void OnSelectAllClick(object sender, System.EventArgs e)
 	{
-		if (BatchRunner.elf != -1 && System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450741), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+		if (BatchRunner.MaterialIndex != -1 && System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450741), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 		{
 			SelectToolButton(selectAllButton);
-			BatchRunner.elo(BatchRunner.jg.All);
-			BatchRunner.elo();
+			BatchRunner.StartPicking(BatchRunner.PickKind.All);
+			BatchRunner.StopPicking();
 		}
 	}
 	
 	private void OnSelectNotNullClick(object sender, System.EventArgs e)
 	{
-		if (BatchRunner.elf != -1 && System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450667), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+		if (BatchRunner.MaterialIndex != -1 && System.Windows.Forms.MessageBox.Show(ResourceStringCache.GetString(123450667), Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 		{
 			SelectToolButton(selectNotNullButton);
-			BatchRunner.elo(BatchRunner.jg.NotNull);
-			BatchRunner.elo();
+			BatchRunner.StartPicking(BatchRunner.PickKind.NotNull);
+			BatchRunner.StopPicking();
 		}
 	}
 	
