@@ -35,8 +35,8 @@ public sealed partial class PreferencesDialog : Form
     // These static assignments let the import and settings forms reach the main window and this
     // dialog.
     DataImportForm.AppState = file;
-    SettingsDialog4.bjd = file;
-    SettingsDialog4.bje = this;
+    SettingsDialog4.Host = file;
+    SettingsDialog4.MomentsDialog = this;
   }
 
   #endregion Constructors
@@ -236,8 +236,8 @@ public sealed partial class PreferencesDialog : Form
     if (SessionState.lca())
     {
       // The settings dialog opens 2 px to the right of this dialog.
-      SettingsDialog4.bjf = new Point(this.Location.X + this.Width + 2, this.Location.Y);
-      new SettingsDialog4() { bjg = SessionState.lbz }.ShowDialog(this);
+      SettingsDialog4.StartLocation = new Point(this.Location.X + this.Width + 2, this.Location.Y);
+      new SettingsDialog4() { Settings = SessionState.lbz }.ShowDialog(this);
     }
   }
   // obnovení tabulky momentů

@@ -3,16 +3,16 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Import settings of the moments dialog: shows the settings object given in bjg in a property
-/// grid, opens at bjf and refreshes the moments table of bje when it closes. bjd is the main
-/// window.
+/// Import settings of the moments dialog: shows the settings object given in Settings in a
+/// property grid, opens at StartLocation and refreshes the moments table of MomentsDialog when it
+/// closes. Host is the main window.
 /// </summary>
 public sealed class SettingsDialog4 : Form
 {
-    public static MainForm bjd;
-    public static PreferencesDialog bje;
-    public static Point bjf;
-    public object bjg;
+    public static MainForm Host;
+    public static PreferencesDialog MomentsDialog;
+    public static Point StartLocation;
+    public object Settings;
     private PropertyGrid settingsGrid;
 
     public SettingsDialog4()
@@ -22,13 +22,13 @@ public sealed class SettingsDialog4 : Form
 
     private void SettingsDialog4_Load(object sender, EventArgs e)
     {
-        this.Location = bjf;
-        this.settingsGrid.SelectedObject = this.bjg;
+        this.Location = StartLocation;
+        this.settingsGrid.SelectedObject = this.Settings;
     }
 
     private void SettingsDialog4_FormClosed(object sender, FormClosedEventArgs e)
     {
-        bje.RefreshGrid();
+        MomentsDialog.RefreshGrid();
     }
 
     private void InitializeComponent()
