@@ -233,11 +233,11 @@ public sealed partial class PreferencesDialog : Form
   // nastavení importu momentů
   private void OnImportSettingsClick(object sender, EventArgs e)
   {
-    if (SessionState.lca())
+    if (SessionState.HasSamples())
     {
       // The settings dialog opens 2 px to the right of this dialog.
       SettingsDialog4.StartLocation = new Point(this.Location.X + this.Width + 2, this.Location.Y);
-      new SettingsDialog4() { Settings = SessionState.lbz }.ShowDialog(this);
+      new SettingsDialog4() { Settings = SessionState.LatestSample }.ShowDialog(this);
     }
   }
   // obnovení tabulky momentů

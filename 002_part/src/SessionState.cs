@@ -10,12 +10,12 @@ internal sealed class SessionState
     {
     }
 
-    public static SeriesSettings lbz
+    public static SeriesSettings LatestSample
     {
         get { return PreferencesDialog.samples.LastOrDefault(); }
     }
 
-    public static bool lca()
+    public static bool HasSamples()
     {
         return PreferencesDialog.samples != null && PreferencesDialog.samples.Count > 0;
     }
