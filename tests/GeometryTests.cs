@@ -13,8 +13,8 @@ public class GeometryTests
         Assert.False(Geometry.IsInPolygon(new PointF(1.5f, 1.5f), LShape));
         Assert.True(Geometry.Contains(new PointF(1, 1), new RectangleF(0, 0, 1, 1)));
         // A segment across the notch touches the polygon; one wholly in the notch does not.
-        Assert.True(Geometry.dnx(new PointF(1.5f, 1.5f), new PointF(0.5f, 1.5f), LShape));
-        Assert.False(Geometry.dnx(new PointF(1.2f, 1.2f), new PointF(1.8f, 1.8f), LShape));
+        Assert.True(Geometry.SegmentTouchesPolygon(new PointF(1.5f, 1.5f), new PointF(0.5f, 1.5f), LShape));
+        Assert.False(Geometry.SegmentTouchesPolygon(new PointF(1.2f, 1.2f), new PointF(1.8f, 1.8f), LShape));
         Assert.True(Geometry.IsIntersection(new PointF(0, 0), new PointF(1, 1), new PointF(1, 1), new PointF(2, 0)));
         Assert.False(Geometry.IsIntersection(new PointF(0, 0), new PointF(1, 0), new PointF(0, 1), new PointF(1, 1)));
     }

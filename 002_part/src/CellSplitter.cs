@@ -411,9 +411,9 @@ internal sealed class CellSplitter
     {
         foreach (PointF micorrope in miropolis)
         {
-            if (Geometry.miz(micorrope, ipunt))
+            if (Geometry.IsInElement(micorrope, ipunt))
             {
-                var manas = Geometry.miy(micorrope, ipunt);
+                var manas = Geometry.NodesByDistance(micorrope, ipunt);
 
                 foreach (Cell munas in manas)
                 {
@@ -431,13 +431,13 @@ internal sealed class CellSplitter
     }
 
     /// <summary>
-    /// Places ipuntf on the first unsnapped node that Geometry.miy returns, if any.
+    /// Places ipuntf on the first unsnapped node that Geometry.NodesByDistance returns, if any.
     /// </summary>
     private static void SnapNode(PointF ipuntf, Element ipunt)
     {
-        if (Geometry.miz(ipuntf, ipunt))
+        if (Geometry.IsInElement(ipuntf, ipunt))
         {
-            var manas = Geometry.miy(ipuntf, ipunt);
+            var manas = Geometry.NodesByDistance(ipuntf, ipunt);
 
             foreach (Cell munas in manas)
             {

@@ -419,7 +419,7 @@ public sealed class ExportDialog : Form
                 }
                 //Dirty smooth
                 double[] g = ArrayFactory.gcq(ArrayFactory.ElementType.Double, data.Count);
-                data = Geometry.dnx(data.ToArray(), g).ToList();
+                data = Geometry.ApplyWindow(data.ToArray(), g).ToList();
                 data = Smoother.csc(data, 5);
                 d1.Add(data.Select(value => value.ToString()).ToList());
             }
@@ -1145,7 +1145,7 @@ public sealed class ExportDialog : Form
                 }
                 //Dirty smooth
                 double[] g = ArrayFactory.gcq(ArrayFactory.ElementType.Double, data.Count);
-                data = Geometry.dnx(data.ToArray(), g).ToList();
+                data = Geometry.ApplyWindow(data.ToArray(), g).ToList();
                 data = Smoother.csc(data, 5);
                 d1.Add(data.Select(value => value.ToString()).ToList());
             }

@@ -82,7 +82,7 @@ internal sealed class Geometry {
         return new PointF(center.X + (float)(radius * Math.Cos(rad)), center.Y + (float)(radius * Math.Sin(rad)));
     }
 
-    public static PointF mit(PointF a, PointF b) {
+    public static PointF Midpoint(PointF a, PointF b) {
         return new PointF((a.X + b.X) / 2f, (a.Y + b.Y) / 2f);
     }
 
@@ -90,7 +90,7 @@ internal sealed class Geometry {
     /// Moves a reflex corner onto the midpoint of its two neighbours, which straightens it.
     /// </summary>
     public static PointF CorrectReflexVertex(PointF vertex, PointF previous, PointF next) {
-        return mit(previous, next);
+        return Midpoint(previous, next);
     }
 
     /// <summary>
@@ -126,7 +126,7 @@ internal sealed class Geometry {
     /// <summary>
     /// True when segment a-b crosses an edge of the closed polygon or lies inside it.
     /// </summary>
-    public static bool dnx(PointF a, PointF b, IList<PointF> polygon) {
+    public static bool SegmentTouchesPolygon(PointF a, PointF b, IList<PointF> polygon) {
         for (int i = 0, j = polygon.Count - 1; i < polygon.Count; j = i++) {
             if (IsIntersection(a, b, polygon[j], polygon[i])) {
                 return true;
@@ -138,7 +138,7 @@ internal sealed class Geometry {
     /// <summary>
     /// Multiplies the samples by the window, element by element.
     /// </summary>
-    public static double[] dnx(double[] data, double[] window) {
+    public static double[] ApplyWindow(double[] data, double[] window) {
         double[] result = new double[data.Length];
         for (int i = 0; i < data.Length; i++) {
             result[i] = data[i] * window[i];
@@ -175,15 +175,15 @@ internal sealed class Geometry {
     /// <summary>
     /// True when the point lies on or inside the element's outline.
     /// </summary>
-    public static bool miz(PointF point, Element element) {
+    public static bool IsInElement(PointF point, Element element) {
         List<PointF> outline = element.GetNodes().Take(4).Select(node => node.GetPoint()).ToList();
-        return IsInPolygon(point, outline) || dnx(point, point, outline);
+        return IsInPolygon(point, outline) || SegmentTouchesPolygon(point, point, outline);
     }
 
     /// <summary>
     /// The element's nodes, nearest to the point first.
     /// </summary>
-    public static List<Cell> miy(PointF point, Element element) {
+    public static List<Cell> NodesByDistance(PointF point, Element element) {
         return element.GetNodes().OrderBy(node => Distance(point, node.GetPoint())).ToList();
     }
 }

@@ -80,7 +80,7 @@ internal sealed partial class GraphDataBuilder
                 continue;
             }
             List<PointF> corners = new List<PointF>() { element.GetNodes()[0].GetPoint(), element.GetNodes()[1].GetPoint(), element.GetNodes()[2].GetPoint(), element.GetNodes()[3].GetPoint() };
-            if (!Geometry.dnx(lineStart, lineEnd, corners))
+            if (!Geometry.SegmentTouchesPolygon(lineStart, lineEnd, corners))
             {
                 continue;
             }

@@ -63,8 +63,8 @@ internal sealed class QuadAngleCalculator {
 		SideDA = Geometry.Distance(BottomLeft, TopLeft);
 		DiagonalAC = Geometry.Distance(TopLeft, BottomRight);
 		DiagonalBD = Geometry.Distance(TopRight, BottomLeft);
-		CrossingA = Geometry.mit(TopLeft, BottomRight);
-		CrossingB = Geometry.mit(TopRight, BottomLeft);
+		CrossingA = Geometry.Midpoint(TopLeft, BottomRight);
+		CrossingB = Geometry.Midpoint(TopRight, BottomLeft);
 		// Each corner angle is the sum of the two triangle angles on either side of a diagonal,
 		// found by the law of cosines and rounded to whole degrees. A zero-length side or diagonal
 		// divides by zero and yields NaN. A square gives 90 at each corner.

@@ -92,7 +92,7 @@ internal sealed class TransferRatioPlotter
             // The window is built to the length of the ratio list so that it covers the same
             // samples.
             double[] window = ArrayFactory.gcq(ArrayFactory.ElementType.Double, Ratios.Count);
-            Ratios = Geometry.dnx(Ratios.ToArray(), window).ToList();
+            Ratios = Geometry.ApplyWindow(Ratios.ToArray(), window).ToList();
             // The smoothing runs after the windowing, so the peak search in the plot method sees
             // the result of both steps.
             Ratios = Smoother.csc(Ratios, 5);
@@ -165,7 +165,7 @@ internal sealed class TransferRatioPlotter
                 if (s[0].GetBuffer3()[xp] > Cutoff) break;
             }
             double[] window = ArrayFactory.gcq(ArrayFactory.ElementType.Double, Ratios.Count);
-            Ratios = Geometry.dnx(Ratios.ToArray(), window).ToList();
+            Ratios = Geometry.ApplyWindow(Ratios.ToArray(), window).ToList();
             Ratios = Smoother.csc(Ratios, 5);
 
             curveList = CurveBuilder.CreateStatCurves(c, Periods.ToArray(), Ratios.ToArray(), null, null, null, null);

@@ -19,7 +19,7 @@ internal sealed class ViewResetter
                 PointF[] quad = new PointF[] { element.GetNodes()[0].GetPoint(), element.GetNodes()[1].GetPoint(), element.GetNodes()[2].GetPoint(), element.GetNodes()[3].GetPoint() };
                 for (int i = 0; i < line.Count - 1; i++)
                 {
-                    if (Geometry.dnx(line[i], line[i + 1], quad))
+                    if (Geometry.SegmentTouchesPolygon(line[i], line[i + 1], quad))
                     {
                         crossed.Add(element);
                         break;
