@@ -420,7 +420,7 @@ public sealed class ExportDialog : Form
                 //Dirty smooth
                 double[] g = ArrayFactory.gcq(ArrayFactory.ElementType.Double, data.Count);
                 data = Geometry.ApplyWindow(data.ToArray(), g).ToList();
-                data = Smoother.csc(data, 5);
+                data = Smoother.Smooth(data, 5);
                 d1.Add(data.Select(value => value.ToString()).ToList());
             }
             else if (quantityComboBox.SelectedIndex == 6)
@@ -1146,7 +1146,7 @@ public sealed class ExportDialog : Form
                 //Dirty smooth
                 double[] g = ArrayFactory.gcq(ArrayFactory.ElementType.Double, data.Count);
                 data = Geometry.ApplyWindow(data.ToArray(), g).ToList();
-                data = Smoother.csc(data, 5);
+                data = Smoother.Smooth(data, 5);
                 d1.Add(data.Select(value => value.ToString()).ToList());
             }
             else if (quantityComboBox.SelectedIndex == 6)

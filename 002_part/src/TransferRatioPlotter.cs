@@ -95,7 +95,7 @@ internal sealed class TransferRatioPlotter
             Ratios = Geometry.ApplyWindow(Ratios.ToArray(), window).ToList();
             // The smoothing runs after the windowing, so the peak search in the plot method sees
             // the result of both steps.
-            Ratios = Smoother.csc(Ratios, 5);
+            Ratios = Smoother.Smooth(Ratios, 5);
 
             curveList = CurveBuilder.CreateStatCurves(c, Periods.ToArray(), Ratios.ToArray(), null, null, null, null);
         }
@@ -166,7 +166,7 @@ internal sealed class TransferRatioPlotter
             }
             double[] window = ArrayFactory.gcq(ArrayFactory.ElementType.Double, Ratios.Count);
             Ratios = Geometry.ApplyWindow(Ratios.ToArray(), window).ToList();
-            Ratios = Smoother.csc(Ratios, 5);
+            Ratios = Smoother.Smooth(Ratios, 5);
 
             curveList = CurveBuilder.CreateStatCurves(c, Periods.ToArray(), Ratios.ToArray(), null, null, null, null);
         }
