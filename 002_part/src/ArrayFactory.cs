@@ -15,7 +15,7 @@ internal sealed class ArrayFactory
     /// <summary>
     /// A new array of the element type, every element 1, so a product keeps each sample.
     /// </summary>
-    public static double[] gcq(ElementType type, int length)
+    public static double[] CreateOnes(ElementType type, int length)
     {
         double[] window = new double[length];
         for (int i = 0; i < length; i++)

@@ -418,7 +418,7 @@ public sealed class ExportDialog : Form
                         break;
                 }
                 //Dirty smooth
-                double[] g = ArrayFactory.gcq(ArrayFactory.ElementType.Double, data.Count);
+                double[] g = ArrayFactory.CreateOnes(ArrayFactory.ElementType.Double, data.Count);
                 data = Geometry.ApplyWindow(data.ToArray(), g).ToList();
                 data = Smoother.Smooth(data, 5);
                 d1.Add(data.Select(value => value.ToString()).ToList());
@@ -1144,7 +1144,7 @@ public sealed class ExportDialog : Form
                         break;
                 }
                 //Dirty smooth
-                double[] g = ArrayFactory.gcq(ArrayFactory.ElementType.Double, data.Count);
+                double[] g = ArrayFactory.CreateOnes(ArrayFactory.ElementType.Double, data.Count);
                 data = Geometry.ApplyWindow(data.ToArray(), g).ToList();
                 data = Smoother.Smooth(data, 5);
                 d1.Add(data.Select(value => value.ToString()).ToList());

@@ -91,7 +91,7 @@ internal sealed class TransferRatioPlotter
 
             // The window is built to the length of the ratio list so that it covers the same
             // samples.
-            double[] window = ArrayFactory.gcq(ArrayFactory.ElementType.Double, Ratios.Count);
+            double[] window = ArrayFactory.CreateOnes(ArrayFactory.ElementType.Double, Ratios.Count);
             Ratios = Geometry.ApplyWindow(Ratios.ToArray(), window).ToList();
             // The smoothing runs after the windowing, so the peak search in the plot method sees
             // the result of both steps.
@@ -164,7 +164,7 @@ internal sealed class TransferRatioPlotter
                 if (Periods[xp] <= 0.05f) Ratios[xp] = 1;
                 if (s[0].GetBuffer3()[xp] > Cutoff) break;
             }
-            double[] window = ArrayFactory.gcq(ArrayFactory.ElementType.Double, Ratios.Count);
+            double[] window = ArrayFactory.CreateOnes(ArrayFactory.ElementType.Double, Ratios.Count);
             Ratios = Geometry.ApplyWindow(Ratios.ToArray(), window).ToList();
             Ratios = Smoother.Smooth(Ratios, 5);
 
