@@ -11,7 +11,7 @@ internal sealed class Interpolation {
     /// squares, constant term first: points on y = 1 + 2x give 1, 2, 0, ... Solves the normal
     /// equations by Gaussian elimination with partial pivoting.
     /// </summary>
-    public static List<double> lat(List<PointF> points, int degree) {
+    public static List<double> FitPolynomial(List<PointF> points, int degree) {
         int n = degree + 1;
         double[,] a = new double[n, n + 1];
         foreach (PointF p in points) {

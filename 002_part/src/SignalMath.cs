@@ -217,7 +217,7 @@ sealed class SignalMath
 		{
 			points.Add(new PointF(x[j], y[j]));
 		}
-		coefficients = Interpolation.lat(points, 3);
+		coefficients = Interpolation.FitPolynomial(points, 3);
 		for (i = 0; i < y.Count; i++)
 		{
 			// The coefficients are read in ascending power order, constant term first.
