@@ -30,7 +30,7 @@ public sealed class AnalysisRunner
         rebuildModel = rebuild;
         if (rebuildModel)
         {
-            ModelBuilder.cua(mainForm.ModelData);
+            ModelBuilder.BuildFineGrid(mainForm.ModelData);
             GridInterpolator.InterpolateGridVertices(mainForm.ModelData);
         }
         worker = new BackgroundWorker();

@@ -10,7 +10,7 @@ internal sealed class ModelBuilder {
     /// the cell's four corner markers, by its row and column within the cell; a cell one node wide
     /// puts its nodes on the first corner's side.
     /// </summary>
-    public static void cua(ChartData data) {
+    public static void BuildFineGrid(ChartData data) {
         for (int l = 0; l < data.Height; l++) {
             data.EdgesByLayer[l] = new System.Collections.Generic.List<Cell>();
             for (int m = 0; m < data.LeftMargin; m++) {
