@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 internal sealed class GraphInitializer
 {
-    public static void kcl(MainForm form)
+    public static void InitializeNestedResults(MainForm form)
     {
         for (int index = 0; index < form.Markers.Count; index++)
         {

@@ -56,7 +56,7 @@ internal sealed class JobGridForm : Form
         // fills them.
         if (this.mainForm.NestedResults.Count == 0)
         {
-            GraphInitializer.kcl(this.mainForm);
+            GraphInitializer.InitializeNestedResults(this.mainForm);
         }
         for (int row = 0; row < rows; row++)
         {

@@ -192,7 +192,7 @@ sealed class SeriesStorage
     {
         form.NestedResults = new List<List<List<CurveData>>>();
         //添加配件
-        GraphInitializer.kcl(form);
+        GraphInitializer.InitializeNestedResults(form);
         //赋值节点
         for (int index = 0; index < form.Markers.Count(); index++)
             if (form.Markers[index].useLogScale == true)
