@@ -28,7 +28,7 @@ internal sealed class DrawingExporter
     /// Adds the saved presets after those the form has, in file-number order, and rebuilds the
     /// menu.
     /// </summary>
-    public static void bxr(MainForm form)
+    public static void LoadViews(MainForm form)
     {
         if (Directory.Exists(Paths.GetWorkFolder() + StringTable.Text11))
         {

@@ -38,7 +38,7 @@ internal sealed class StartupSequence
         Project.StepIndices = MeshBuilder.BuildIndexAndCoords();
         Project.YValues = MeshBuilder.BuildMarkedPointCoords();
         ViewFitter.FitViewToData();
-        DrawingExporter.bxr(Project);
+        DrawingExporter.LoadViews(Project);
 
         // Redraw happens last so it shows the fully rebuilt state.
         Project.InfoPanel.Refresh();
