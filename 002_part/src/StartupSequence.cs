@@ -27,7 +27,7 @@ internal sealed class StartupSequence
         ZipExtractor.ProgressDialog.ProgressBar.Value = 80;
         ProjectStorage.LoadProject(Project);
         BackgroundDataIo.Start(Project, BackgroundDataIo.TransferMode.Read);
-        TabGroupStore.ebn(Project);
+        TabGroupStore.LoadTabGroups(Project);
         StatisticsCalculator.UpdateStatistics();
 
         // Pending edges are put in node-number order after everything is loaded and before

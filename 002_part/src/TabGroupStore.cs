@@ -33,7 +33,7 @@ internal sealed class TabGroupStore
     /// Reads the saved groups back in folder-number order, each as a new tab after those the form
     /// has, its text the part of the folder name after the first '_'.
     /// </summary>
-    public static void ebn(MainForm form)
+    public static void LoadTabGroups(MainForm form)
     {
         if (!Directory.Exists(Paths.GetWorkFolder() + StringTable.Text10))
         {
