@@ -147,7 +147,7 @@ public sealed class PageDetailForm : Form
             }
 
             // Reached only when every non-blank line parsed.
-            ViewResetter.gdk(mainForm, profileIndex);
+            ViewResetter.BuildSection(mainForm, profileIndex);
         }
         catch (Exception)
         {

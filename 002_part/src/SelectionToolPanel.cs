@@ -301,7 +301,7 @@ public sealed class SelectionToolPanel : UserControl
 				m = MessageBox.Show(ResourceStringCache.GetString(123452736), Messages.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				if(m==DialogResult.Yes)
 				{
-					ViewResetter.gdk(Editor,-1);
+					ViewResetter.BuildSection(Editor,-1);
 					CanvasOverlay.StopOverlay();
 					Editor.ModelData.Vertices = new List<PointF>();
 					PointTool.SetMode(Editor,ModeKind.Normal);

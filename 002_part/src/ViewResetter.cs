@@ -8,7 +8,7 @@ using System.Drawing;
 /// </summary>
 internal sealed class ViewResetter
 {
-    public static void gdk(MainForm form, int index)
+    public static void BuildSection(MainForm form, int index)
     {
         List<PointF> line = form.ModelData.Vertices;
         List<Element> crossed = new List<Element>();
