@@ -19,7 +19,7 @@ internal sealed class DataPreview : UserControl
         this.Controls.Add(this.TextView);
     }
 
-    public void fbs(List<PointF> points)
+    public void ShowPoints(List<PointF> points)
     {
         this.TextView.Clear();
         foreach (PointF point in points)

@@ -51,7 +51,7 @@ public sealed class PageDetailForm : Form
             list.Add(item.End);
         }
 
-        dataPreview.fbs(list);
+        dataPreview.ShowPoints(list);
         dataPreview.Location = new Point(0, 24);
         dataPreview.Size = new Size(260, 343);
         dataPreview.Anchor = AnchorStyles.Top;

@@ -23,7 +23,7 @@ public sealed class PointListForm : Form
 
     private void PointListForm_Load(object sender, EventArgs e)
     {
-        this.preview.fbs(this.mainForm.PointsBuffer);
+        this.preview.ShowPoints(this.mainForm.PointsBuffer);
     }
 
     private void OkButton_Click(object sender, EventArgs e)
