@@ -629,7 +629,7 @@ public sealed partial class CurveEditorForm : Form
 				if (Listener != null)
 				{
 					// The listener is notified only when the markers list has been changed.
-					Listener.ezb();
+					Listener.RefreshList();
 				}
 			}
 			Close();

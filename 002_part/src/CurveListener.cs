@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Lists the model's soil curves. New and Edit open the curve editor, which calls ezb when it has
+/// Lists the model's soil curves. New and Edit open the curve editor, which calls RefreshList when it has
 /// changed the list, so the list shown here follows it.
 /// </summary>
 public sealed class CurveListener : Form
@@ -29,13 +29,13 @@ public sealed class CurveListener : Form
         Button closeButton = new Button { Text = "OK", Bounds = new Rectangle(216, 228, 76, 24), DialogResult = DialogResult.OK };
         Controls.AddRange(new Control[] { curveList, newButton, editButton, closeButton });
         AcceptButton = closeButton;
-        ezb();
+        RefreshList();
     }
 
     /// <summary>
     /// Fills the list again from the model's curves.
     /// </summary>
-    public void ezb()
+    public void RefreshList()
     {
         curveList.Items.Clear();
         foreach (SoilCurve curve in owner.Markers)
