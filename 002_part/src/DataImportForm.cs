@@ -411,7 +411,7 @@ public sealed partial class DataImportForm : System.Windows.Forms.Form
 				this.importButton.Enabled = false;
 				this.seriesNameBox.Clear();
 				this.preview.TextView.Clear();
-				CurvePlotter2.cqw.Clear();
+				CurvePlotter2.Points.Clear();
 				this.graph.Invalidate();
 				base.Close();
 			}
