@@ -19,7 +19,7 @@ internal sealed class Paths
     /// <summary>
     /// Recent project files, newest first.
     /// </summary>
-    public static List<string> bwl = new List<string>();
+    public static List<string> RecentProjects = new List<string>();
 
     private static string projectFile;
 

@@ -11,15 +11,15 @@ class RecentFiles
     /// </summary>
     public static void SaveRecentFiles()
     {
-        if (Paths.bwl.Contains(Paths.GetProjectFile()))
-            Paths.bwl.Remove(Paths.GetProjectFile());
+        if (Paths.RecentProjects.Contains(Paths.GetProjectFile()))
+            Paths.RecentProjects.Remove(Paths.GetProjectFile());
 
-        Paths.bwl.Insert(0, Paths.GetProjectFile());
+        Paths.RecentProjects.Insert(0, Paths.GetProjectFile());
 
         // Only a count of exactly 7 is trimmed. The list grows by one per call, so it never goes
         // past seven.
-        if (Paths.bwl.Count == 7)
-            Paths.bwl.RemoveAt(6);
+        if (Paths.RecentProjects.Count == 7)
+            Paths.RecentProjects.RemoveAt(6);
 
         string url = Paths.GetApplicationFolder() + "\\LastAccess.txt";
         if (File.Exists(url)) File.Delete(url);
@@ -28,7 +28,7 @@ class RecentFiles
 
         using (StreamWriter tw = new StreamWriter(url))
         {
-            foreach (string s in Paths.bwl)
+            foreach (string s in Paths.RecentProjects)
                 tw.WriteLine(s);
             tw.Close();
         }
@@ -40,7 +40,7 @@ class RecentFiles
     {
         // The list is cleared before reading. If the file is missing or unreadable, the exception
         // is swallowed and the list and menu stay empty.
-        Paths.bwl.Clear();
+        Paths.RecentProjects.Clear();
         try
         {
             StreamReader tr = new StreamReader(Paths.GetApplicationFolder() + "\\LastAccess.txt");
@@ -50,7 +50,7 @@ class RecentFiles
             {
                 if (line != string.Empty)
                 {
-                    Paths.bwl.Add(line);
+                    Paths.RecentProjects.Add(line);
                     ToolStripMenuItem item = new ToolStripMenuItem(line, null, OnRecentFileClick);
                     Owner.SettingsMenuItem.DropDownItems.Add(item);
                 }
