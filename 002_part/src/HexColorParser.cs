@@ -10,21 +10,21 @@ public sealed partial class HexColorParser
     /// <summary>
     /// An optional '#' and three, six or eight hex digits, captured as one group.
     /// </summary>
-    private static readonly Regex hne = new Regex("^#?([0-9a-fA-F]{3}|[0-9a-fA-F]{6}|[0-9a-fA-F]{8})$");
+    private static readonly Regex HexPattern = new Regex("^#?([0-9a-fA-F]{3}|[0-9a-fA-F]{6}|[0-9a-fA-F]{8})$");
 
     private byte red;
     private byte green;
     private byte blue;
     private byte alpha = byte.MaxValue;
 
-    public byte hnj() { return red; }
-    public void hnj(byte value) { red = value; }
-    public byte hnk() { return green; }
-    public void hnk(byte value) { green = value; }
-    public byte hnl() { return blue; }
-    public void hnl(byte value) { blue = value; }
-    public byte hnm() { return alpha; }
-    public void hnm(byte value) { alpha = value; }
+    public byte Red() { return red; }
+    public void Red(byte value) { red = value; }
+    public byte Green() { return green; }
+    public void Green(byte value) { green = value; }
+    public byte Blue() { return blue; }
+    public void Blue(byte value) { blue = value; }
+    public byte Alpha() { return alpha; }
+    public void Alpha(byte value) { alpha = value; }
 
     /// <summary>
     /// Parses hexadecimal colour text into the four channels, in red, green, blue, alpha order.
@@ -36,7 +36,7 @@ public sealed partial class HexColorParser
             throw new ArgumentNullException("value");
         }
 
-        Match hexMatch = hne.Match(value);
+        Match hexMatch = HexPattern.Match(value);
 
         // The pattern must match and yield one capture group, the hex digits.
         if (!hexMatch.Success || hexMatch.Groups.Count != 2)
@@ -66,19 +66,19 @@ public sealed partial class HexColorParser
         // With four bytes the last is alpha; otherwise alpha is set to 255, fully opaque.
         if (byteList.Count == 4)
         {
-            hnj(byteList[0]);
-            hnk(byteList[1]);
-            hnl(byteList[2]);
-            hnm(byteList[3]);
+            Red(byteList[0]);
+            Green(byteList[1]);
+            Blue(byteList[2]);
+            Alpha(byteList[3]);
         }
         else
         {
-            hnj(byteList[0]);
-            hnk(byteList[1]);
-            hnl(byteList[2]);
-            hnm(byte.MaxValue);
+            Red(byteList[0]);
+            Green(byteList[1]);
+            Blue(byteList[2]);
+            Alpha(byte.MaxValue);
         }
 
-        Trace.WriteLine(string.Format("{0} {1} R:{2} G:{3} B:{4} A:{5}", ResourceStringCache.GetString(123381119), value, hnj(), hnk(), hnl(), hnm()));
+        Trace.WriteLine(string.Format("{0} {1} R:{2} G:{3} B:{4} A:{5}", ResourceStringCache.GetString(123381119), value, Red(), Green(), Blue(), Alpha()));
     }
 }
