@@ -97,7 +97,7 @@ public sealed class Cell
     /// <summary>
     /// Clears the node's links and flags before it is filled again, e.g. from a file.
     /// </summary>
-    public void ler()
+    public void Reset()
     {
         Elements = new List<Element>();
         LinkedCells = new HashSet<Cell>();

@@ -91,9 +91,9 @@ internal class SessionIO
                 for (j = 0; j < asd.ModelData.EdgesByLayer[i].Count(); j++)
                 {
                     words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                    // ler is called before the fields are assigned, so the values read from the
+                    // Reset is called before the fields are assigned, so the values read from the
                     // file are not overwritten.
-                    asd.ModelData.EdgesByLayer[i][j].ler();
+                    asd.ModelData.EdgesByLayer[i][j].Reset();
                     asd.ModelData.EdgesByLayer[i][j].X = Convert.ToSingle(words[0]);
                     asd.ModelData.EdgesByLayer[i][j].Y = Convert.ToSingle(words[1]);
                     asd.ModelData.EdgesByLayer[i][j].IsLocked = Convert.ToBoolean(Convert.ToInt32(words[2]));
@@ -178,7 +178,7 @@ internal class SessionIO
                 {
                     words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     ch = new Cell();
-                    ch.ler();
+                    ch.Reset();
                     ch.Number = Convert.ToInt32(words[0]);
                     ch.X = Convert.ToSingle(words[1]);
                     ch.Y = Convert.ToSingle(words[2]);

@@ -246,7 +246,7 @@ internal sealed partial class SessionManager
                     for (int i = 0; i < Convert.ToInt32(line); i++)
                     {
                         MainForm.ModelData.EdgesByLayer[count].Add(new Cell());
-                        MainForm.ModelData.EdgesByLayer[count][i].ler();
+                        MainForm.ModelData.EdgesByLayer[count][i].Reset();
                     }
                     count++;
                 }
