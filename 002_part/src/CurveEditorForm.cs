@@ -283,7 +283,7 @@ public sealed partial class CurveEditorForm : Form
     {
 		SearchContext context = new SearchContext();
 		context.SearchName = name;
-		int index = CurveCatalog.Curves.FindIndex(new Predicate<SoilCurve>(context.ics));
+		int index = CurveCatalog.Curves.FindIndex(new Predicate<SoilCurve>(context.Matches));
 		// When no catalog curve matches, the current curve and the grids are left unchanged.
 		if (index > -1)
 		{
@@ -1034,7 +1034,7 @@ public sealed partial class CurveEditorForm : Form
 		{
 		}
 
-		public bool ics(SoilCurve curve)
+		public bool Matches(SoilCurve curve)
 		{
 			return curve.name == SearchName;
 		}

@@ -12,7 +12,7 @@ internal sealed partial class DxfSheetWriter
 		netDxf.Tables.TextStyle textStyle = new netDxf.Tables.TextStyle(ResourceStringCache.GetString(123381948), ResourceStringCache.GetString(123382087));
 		legendFilter.Velocity = ToolKind.VectorVel;
 		// Single throws unless exactly one catalog label matches the filter.
-		Catalog.LayerEntry layerEntry = System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(legendFilter.jat));
+		Catalog.LayerEntry layerEntry = System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(legendFilter.Matches));
 		string layerName = layerEntry.Name;
 		netDxf.Tables.Layer layer = new netDxf.Tables.Layer(layerName);
 		netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2(Sheet.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth, Sheet.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight), DxfExporter2.TextHeight * 0.28, textStyle);
@@ -52,7 +52,7 @@ internal sealed partial class DxfSheetWriter
 	{
 		DxfSheetWriter.GeometryFilter geometryFilter = new DxfSheetWriter.GeometryFilter();
 		geometryFilter.Velocity = ToolKind.VectorVel;
-		netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(geometryFilter.jav)).Name);
+		netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(geometryFilter.Matches)).Name);
 		netDxf.Entities.Line line = new netDxf.Entities.Line();
 		System.Collections.Generic.List<Cell>[] cells = Sheet.ModelData.EdgesByLayer;
 		for (int i = 0; i < Sheet.ModelData.Height; i++)
@@ -105,7 +105,7 @@ internal sealed partial class DxfSheetWriter
 		{
 		}
 
-		public bool jat(Catalog.LayerEntry entry)
+		public bool Matches(Catalog.LayerEntry entry)
 		{
 			return entry.Kind == Velocity;
 		}
@@ -119,7 +119,7 @@ internal sealed partial class DxfSheetWriter
 		{
 		}
 
-		public bool jav(Catalog.LayerEntry entry)
+		public bool Matches(Catalog.LayerEntry entry)
 		{
 			return entry.Kind == Velocity;
 		}

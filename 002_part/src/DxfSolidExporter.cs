@@ -13,7 +13,7 @@ internal sealed partial class DxfSolidExporter
     {
         LayerFilter filter = new LayerFilter();
         filter.Region = ToolKind.Region;
-        netDxf.Tables.Layer layer = new netDxf.Tables.Layer(Catalog.Labels.Single(filter.gvf).Name);
+        netDxf.Tables.Layer layer = new netDxf.Tables.Layer(Catalog.Labels.Single(filter.Matches).Name);
         for (int l = 0; l < Host.ModelData.Width; l++)
         {
             for (int i = 0; i < Host.ModelData.NodesByLayer[l].Count(); i++)
@@ -45,7 +45,7 @@ internal sealed partial class DxfSolidExporter
     {
         public ToolKind Region;
 
-        public bool gvf(Catalog.LayerEntry entry)
+        public bool Matches(Catalog.LayerEntry entry)
         {
             return entry.Kind == Region;
         }

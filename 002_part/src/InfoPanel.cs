@@ -19,7 +19,7 @@ internal sealed partial class InfoPanel
         /// <summary>
         /// The entry of the velocity vector layer, the one PlotPainter draws this panel for.
         /// </summary>
-        public bool axw(Catalog.LayerEntry entry)
+        public bool Matches(Catalog.LayerEntry entry)
         {
             return entry.Kind == ToolKind.VectorVel;
         }
@@ -34,7 +34,7 @@ internal sealed partial class InfoPanel
         /// <summary>
         /// The series titled with the selected entry's name.
         /// </summary>
-        public bool axy(Catalog series)
+        public bool Matches(Catalog series)
         {
             return series.Style.Title == Selected.Name;
         }
@@ -50,7 +50,7 @@ internal sealed partial class InfoPanel
     {
         var state = new InfoPanel.SelectionState();
             // Single throws unless exactly one entry matches the cached filter.
-            state.Selected = Catalog.Labels.Single(InfoPanel.DisplayHandlers.SelectFilter ?? (InfoPanel.DisplayHandlers.SelectFilter = new Func<Catalog.LayerEntry, bool>(InfoPanel.DisplayHandlers.Shared.axw)));
+            state.Selected = Catalog.Labels.Single(InfoPanel.DisplayHandlers.SelectFilter ?? (InfoPanel.DisplayHandlers.SelectFilter = new Func<Catalog.LayerEntry, bool>(InfoPanel.DisplayHandlers.Shared.Matches)));
         paintEventArgs.Graphics.DrawString(state.Selected.Name, new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, InfoPanel.Viewport.PendingUpdates);
         InfoPanel.Viewport.PendingUpdates += InfoPanel.Viewport.DefaultPointSize;
         paintEventArgs.Graphics.DrawString("Flow Direction:   " + state.Selected.Description, new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, InfoPanel.Viewport.PendingUpdates);
@@ -58,7 +58,7 @@ internal sealed partial class InfoPanel
         paintEventArgs.Graphics.DrawString("Downstream End:", new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, InfoPanel.Viewport.PendingUpdates);
         InfoPanel.Viewport.PendingUpdates += InfoPanel.Viewport.DefaultPointSize;
         // If no series matches, FindIndex returns -1 and the indexing below throws.
-        int index = InfoPanel.Viewport.ChartSeries.FindIndex(new Predicate<Catalog>(state.axy));
+        int index = InfoPanel.Viewport.ChartSeries.FindIndex(new Predicate<Catalog>(state.Matches));
         paintEventArgs.Graphics.DrawString("     Q(L): " + InfoPanel.Viewport.ChartSeries[index].Style.MinX.ToString("0.000"), new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 10f, InfoPanel.Viewport.PendingUpdates);
         InfoPanel.Viewport.PendingUpdates += InfoPanel.Viewport.DefaultPointSize;
         paintEventArgs.Graphics.DrawString("     Q\u00b0: " + InfoPanel.Viewport.ChartSeries[index].Style.MaxX.ToString("0.000"), new Font("Times New Roman", 8f, FontStyle.Regular), Brushes.Black, 10f, InfoPanel.Viewport.PendingUpdates);

@@ -19,7 +19,7 @@ internal sealed partial class LegendPainter
         /// <summary>
         /// The entry of the output layer, the one PlotPainter draws this legend for.
         /// </summary>
-        public bool aug(Catalog.LayerEntry entry)
+        public bool Matches(Catalog.LayerEntry entry)
         {
             return entry.Kind == ToolKind.Output;
         }
@@ -36,7 +36,7 @@ internal sealed partial class LegendPainter
     {
             // Single throws if no entry or more than one entry matches. The filter delegate is
             // created once and cached in the static field.
-            Catalog.LayerEntry entry = Catalog.Labels.Single(LegendPainter.LegendHandlers.MatchFilter ?? (LegendPainter.LegendHandlers.MatchFilter = new Func<Catalog.LayerEntry, bool>(LegendPainter.LegendHandlers.Instance.aug)));
+            Catalog.LayerEntry entry = Catalog.Labels.Single(LegendPainter.LegendHandlers.MatchFilter ?? (LegendPainter.LegendHandlers.MatchFilter = new Func<Catalog.LayerEntry, bool>(LegendPainter.LegendHandlers.Instance.Matches)));
             paintEventArgs.Graphics.DrawString(entry.Name, new Font("Times New Roman", 8f, FontStyle.Regular), ChartViewModes.BlackBrush, 0f, LegendPainter.Layout.PendingUpdates);
             LegendPainter.Layout.PendingUpdates += LegendPainter.Layout.DefaultPointSize;
             // The second line is indented by 10 pixels.

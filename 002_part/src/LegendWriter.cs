@@ -17,7 +17,7 @@ internal sealed partial class LegendWriter
         LegendWriter.LegendState state = new LegendWriter.LegendState();
         netDxf.Tables.TextStyle textStyle = new netDxf.Tables.TextStyle(ResourceStringCache.GetString(123381948), ResourceStringCache.GetString(123382087));
         state.VectorKind = ToolKind.VectorAcc;
-        Catalog.LayerEntry entry = System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(state.ean));
+        Catalog.LayerEntry entry = System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(state.Matches));
         string layerName = entry.Name;
         netDxf.Tables.Layer layer = new netDxf.Tables.Layer(layerName);
         netDxf.Entities.Text text = new netDxf.Entities.Text(layerName, new netDxf.Vector2((double)(Context.ModelData.Minimum - DxfExporter2.MarginX - DxfExporter2.CharWidth * DxfExporter2.LabelWidth), (double)(Context.ModelData.YScale + DxfExporter2.MarginY - DxfExporter2.TextHeight * DxfExporter2.LabelHeight)), DxfExporter2.TextHeight * 0.28, textStyle);
@@ -55,7 +55,7 @@ internal sealed partial class LegendWriter
         int column;
         LegendWriter.GridState state = new LegendWriter.GridState();
         state.VectorKind = ToolKind.VectorAcc;
-        netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(state.eap)).Name);
+        netDxf.Tables.Layer layer = new netDxf.Tables.Layer(System.Linq.Enumerable.Single<Catalog.LayerEntry>(Catalog.Labels, new System.Func<Catalog.LayerEntry, bool>(state.Matches)).Name);
         line = new netDxf.Entities.Line();
         List<Cell>[] cells = Context.ModelData.EdgesByLayer;
         for (row = 0; row < Context.ModelData.Height; row++)
@@ -92,7 +92,7 @@ internal sealed partial class LegendWriter
         public LegendState()
         {
         }
-        public bool ean(Catalog.LayerEntry entry)
+        public bool Matches(Catalog.LayerEntry entry)
         {
             return entry.Kind == VectorKind;
         }
@@ -103,7 +103,7 @@ internal sealed partial class LegendWriter
         public GridState()
         {
         }
-        public bool eap(Catalog.LayerEntry entry)
+        public bool Matches(Catalog.LayerEntry entry)
         {
             return entry.Kind == VectorKind;
         }

@@ -79,7 +79,7 @@ public sealed partial class SampleGridForm : Form
 			{
 				// FindIndex returns -1 when no marker name matches the chosen text, and that -1 is
 				// stored as the Id.
-				int mapping = this.mainForm.Markers.FindIndex(new Predicate<SoilCurve>(matcher.lpk));
+				int mapping = this.mainForm.Markers.FindIndex(new Predicate<SoilCurve>(matcher.Matches));
 				this.mainForm.ReportItems[i + 1].Id(mapping);
 			}
 		}
@@ -260,7 +260,7 @@ public sealed partial class SampleGridForm : Form
 		// Fields
 		public string CategoryName;
 
-		public bool lpk(SoilCurve marker)
+		public bool Matches(SoilCurve marker)
 		{
 			return marker.name == CategoryName;
 		}
