@@ -17,7 +17,7 @@ internal sealed partial class CurveProcessor
         /// <summary>
         /// Values are sorted by themselves.
         /// </summary>
-        public double ayd(double value)
+        public double SelectValue(double value)
         {
             return value;
         }
@@ -44,7 +44,7 @@ internal sealed partial class CurveProcessor
         }
         // If the curve's highest value is negative, the whole curve lies below zero, so the level
         // is mirrored to the negative side.
-        if (values.OrderByDescending(CurveProcessor.CurveHandlers.DescendingKey ?? (CurveProcessor.CurveHandlers.DescendingKey = new Func<double, double>(CurveProcessor.CurveHandlers.Default.ayd))).FirstOrDefault<double>() < 0.0)
+        if (values.OrderByDescending(CurveProcessor.CurveHandlers.DescendingKey ?? (CurveProcessor.CurveHandlers.DescendingKey = new Func<double, double>(CurveProcessor.CurveHandlers.Default.SelectValue))).FirstOrDefault<double>() < 0.0)
         {
             threshold = -threshold;
         }
