@@ -227,7 +227,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 			{
 				if (Document.ModelData.PendingEdges.Count > 0)
 				{
-					System.Threading.Tasks.Parallel.ForEach(Document.ModelData.Edges, SelectionToolbar.DelegateCache.PartitionResetAction ?? (SelectionToolbar.DelegateCache.PartitionResetAction = new Action<Cell>(SelectionToolbar.DelegateCache.Instance.bef)));
+					System.Threading.Tasks.Parallel.ForEach(Document.ModelData.Edges, SelectionToolbar.DelegateCache.PartitionResetAction ?? (SelectionToolbar.DelegateCache.PartitionResetAction = new Action<Cell>(SelectionToolbar.DelegateCache.Instance.ClearSelection)));
 				}
 				Document.ModelData.PendingEdges = new System.Collections.Generic.List<Cell>();
 				Document.ModelData.Regions = new System.Collections.Generic.List<AnalysisResult>();
@@ -693,7 +693,7 @@ public sealed partial class SelectionToolbar : System.Windows.Forms.UserControl
 		/// <summary>
 		/// Takes a cell out of the selection state it has while in PendingEdges (see ToggleInRect).
 		/// </summary>
-		public void bef(Cell cell)
+		public void ClearSelection(Cell cell)
 		{
 			cell.Marker = 0;
 			cell.IsSelected = false;
