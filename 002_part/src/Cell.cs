@@ -127,15 +127,15 @@ public sealed class Cell
         get { return Y + ResYDisp * 1000f; }
     }
 
-    // Measure tool (EditorToolsPanel): the node's displacement (1), velocity (2) and acceleration
-    // (3) as length (md) and as X and Y parts (mf, mg), compared with those of a probe shape's node.
-    public float md1 { get { return (float)System.Math.Sqrt(ResXDisp * ResXDisp + ResYDisp * ResYDisp); } }
-    public float md2 { get { return (float)System.Math.Sqrt(ResXVel * ResXVel + ResYVel * ResYVel); } }
-    public float md3 { get { return (float)System.Math.Sqrt(ResXAcc * ResXAcc + ResYAcc * ResYAcc); } }
-    public float mf1(MainForm project) { return ResXDisp; }
-    public float mg1(MainForm project) { return ResYDisp; }
-    public float mf2(MainForm project) { return ResXVel; }
-    public float mg2(MainForm project) { return ResYVel; }
-    public float mf3(MainForm project) { return ResXAcc; }
-    public float mg3(MainForm project) { return ResYAcc; }
+    // Measure tool (EditorToolsPanel): the node's displacement, velocity and acceleration as length
+    // and as X and Y parts, compared with those of a probe shape's node.
+    public float DisplacementLength { get { return (float)System.Math.Sqrt(ResXDisp * ResXDisp + ResYDisp * ResYDisp); } }
+    public float VelocityLength { get { return (float)System.Math.Sqrt(ResXVel * ResXVel + ResYVel * ResYVel); } }
+    public float AccelerationLength { get { return (float)System.Math.Sqrt(ResXAcc * ResXAcc + ResYAcc * ResYAcc); } }
+    public float DisplacementX(MainForm project) { return ResXDisp; }
+    public float DisplacementY(MainForm project) { return ResYDisp; }
+    public float VelocityX(MainForm project) { return ResXVel; }
+    public float VelocityY(MainForm project) { return ResYVel; }
+    public float AccelerationX(MainForm project) { return ResXAcc; }
+    public float AccelerationY(MainForm project) { return ResYAcc; }
 }

@@ -379,15 +379,15 @@ partial class EditorToolsPanel
 					{
 						for (int item = 0; item < items.Count; item++)
 						{
-							if (this.Project.ModelData.EdgesByLayer[layer][index].BoundaryFlag >= items[item].lcv)
+							if (this.Project.ModelData.EdgesByLayer[layer][index].BoundaryFlag >= items[item].ProbeBoundaryFlag)
 							{
-								if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].md1, 3) == Math.Round(items[item].mt1, 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].md2, 3) == Math.Round(items[item].mt2, 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].md3, 3) == Math.Round(items[item].mt3, 3))
+								if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].DisplacementLength, 3) == Math.Round(items[item].ProbeDisplacementLength, 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].VelocityLength, 3) == Math.Round(items[item].ProbeVelocityLength, 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].AccelerationLength, 3) == Math.Round(items[item].ProbeAccelerationLength, 3))
 								{
-									if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mf1(this.Project), 3) == Math.Round(items[item].ml1(this.Project), 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mg1(this.Project), 3) == Math.Round(items[item].mm1(this.Project), 3))
+									if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].DisplacementX(this.Project), 3) == Math.Round(items[item].ProbeDisplacementX(this.Project), 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].DisplacementY(this.Project), 3) == Math.Round(items[item].ProbeDisplacementY(this.Project), 3))
 									{
-										if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mf2(this.Project), 3) == Math.Round(items[item].ml2(this.Project), 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mg2(this.Project), 3) == Math.Round(items[item].mm2(this.Project), 3))
+										if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].VelocityX(this.Project), 3) == Math.Round(items[item].ProbeVelocityX(this.Project), 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].VelocityY(this.Project), 3) == Math.Round(items[item].ProbeVelocityY(this.Project), 3))
 										{
-											if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mf3(this.Project), 3) == Math.Round(items[item].ml3(this.Project), 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].mg3(this.Project), 3) == Math.Round(items[item].mm3(this.Project), 3))
+											if (Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].AccelerationX(this.Project), 3) == Math.Round(items[item].ProbeAccelerationX(this.Project), 3) && Math.Round(this.Project.ModelData.EdgesByLayer[layer][index].AccelerationY(this.Project), 3) == Math.Round(items[item].ProbeAccelerationY(this.Project), 3))
 											{
 												this.Project.ModelData.EdgesByLayer[layer][index].IsLocked = true;
 

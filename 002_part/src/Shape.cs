@@ -111,14 +111,14 @@ public sealed class Shape
         return project.ModelData.Edges.Aggregate((near, cell) => Geometry.Distance(cell.GetPoint(), Points[0]) < Geometry.Distance(near.GetPoint(), Points[0]) ? cell : near);
     }
 
-    public int lcv { get { return Probe(Cell.Owner).BoundaryFlag; } }
-    public float mt1 { get { return Probe(Cell.Owner).md1; } }
-    public float mt2 { get { return Probe(Cell.Owner).md2; } }
-    public float mt3 { get { return Probe(Cell.Owner).md3; } }
-    public float ml1(MainForm project) { return Probe(project).mf1(project); }
-    public float mm1(MainForm project) { return Probe(project).mg1(project); }
-    public float ml2(MainForm project) { return Probe(project).mf2(project); }
-    public float mm2(MainForm project) { return Probe(project).mg2(project); }
-    public float ml3(MainForm project) { return Probe(project).mf3(project); }
-    public float mm3(MainForm project) { return Probe(project).mg3(project); }
+    public int ProbeBoundaryFlag { get { return Probe(Cell.Owner).BoundaryFlag; } }
+    public float ProbeDisplacementLength { get { return Probe(Cell.Owner).DisplacementLength; } }
+    public float ProbeVelocityLength { get { return Probe(Cell.Owner).VelocityLength; } }
+    public float ProbeAccelerationLength { get { return Probe(Cell.Owner).AccelerationLength; } }
+    public float ProbeDisplacementX(MainForm project) { return Probe(project).DisplacementX(project); }
+    public float ProbeDisplacementY(MainForm project) { return Probe(project).DisplacementY(project); }
+    public float ProbeVelocityX(MainForm project) { return Probe(project).VelocityX(project); }
+    public float ProbeVelocityY(MainForm project) { return Probe(project).VelocityY(project); }
+    public float ProbeAccelerationX(MainForm project) { return Probe(project).AccelerationX(project); }
+    public float ProbeAccelerationY(MainForm project) { return Probe(project).AccelerationY(project); }
 }
