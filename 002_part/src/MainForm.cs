@@ -1088,13 +1088,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form {
                 return;
             }
         }
-        // An available update shows the notice dialog modally. Otherwise the update form opens
+        // An up-to-date copy shows the About box modally. Otherwise the update form opens
         // modelessly.
         if (UpdateChecker.HasInternetConnection()) {
             UpdateChecker.CheckForUpdate(this);
-            if (UpdateChecker.IsUpdateAvailable) {
-                AboutDialog2 notice = new AboutDialog2(this);
-                notice.ShowDialog(this);
+            if (UpdateChecker.IsUpToDate) {
+                AboutDialog2 about = new AboutDialog2(this);
+                about.ShowDialog(this);
                 return;
             }
             UpdateForm updateForm = new UpdateForm(this);

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 internal sealed class UpdateChecker
 {
-    public static bool IsUpdateAvailable;
+    public static bool IsUpToDate;
 
     public static string[] VersionLines;
 
@@ -44,17 +44,17 @@ internal sealed class UpdateChecker
                     UpdateMessage = ResourceStringCache.GetString(123462233) + version.Major + ResourceStringCache.GetString(123385334) + version.Minor + ResourceStringCache.GetString(123385334) + version.Build + ResourceStringCache.GetString(123462255);
                     int num = entryAssembly.CompareTo(version);
                     // Version.CompareTo only returns -1, 0 or 1 here, so the branch that sets only
-                    // result, without IsUpdateAvailable, is not reached by these values.
+                    // result, without IsUpToDate, is not reached by these values.
                     if (num == 1)
                     {
-                        IsUpdateAvailable = true;
+                        IsUpToDate = true;
                         result = true;
                     }
                     else if (num != 0)
                     {
                         if (num == -1)
                         {
-                            IsUpdateAvailable = false;
+                            IsUpToDate = false;
                             result = false;
                         }
                         else
@@ -64,7 +64,7 @@ internal sealed class UpdateChecker
                     }
                     else
                     {
-                        IsUpdateAvailable = true;
+                        IsUpToDate = true;
                         result = true;
                     }
                 }
