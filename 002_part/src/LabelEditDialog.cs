@@ -63,8 +63,8 @@ public sealed class LabelEditDialog : System.Windows.Forms.Form
         this.TextInput = new System.Windows.Forms.TextBox();
         this.SizeInput = new System.Windows.Forms.NumericUpDown();
         this.textCaption = new System.Windows.Forms.Label();
-        this.box1 = new System.Windows.Forms.Button();
-        this.box2 = new System.Windows.Forms.Button();
+        this.okButton = new System.Windows.Forms.Button();
+        this.cancelButton = new System.Windows.Forms.Button();
         ((System.ComponentModel.ISupportInitialize)(this.SizeInput)).BeginInit();
         this.SuspendLayout();
         // 
@@ -107,34 +107,34 @@ public sealed class LabelEditDialog : System.Windows.Forms.Form
         // 
         // Button3
         // 
-        this.box1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.box1.Location = new System.Drawing.Point(290, 49);
-        this.box1.Name = "Button3";
-        this.box1.Size = new System.Drawing.Size(75, 23);
-        this.box1.TabIndex = 140;
-        this.box1.Text = "OK";
-        this.box1.UseVisualStyleBackColor = true;
-        this.box1.Click += new System.EventHandler(this.OnOkClick);
+        this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+        this.okButton.Location = new System.Drawing.Point(290, 49);
+        this.okButton.Name = "Button3";
+        this.okButton.Size = new System.Drawing.Size(75, 23);
+        this.okButton.TabIndex = 140;
+        this.okButton.Text = "OK";
+        this.okButton.UseVisualStyleBackColor = true;
+        this.okButton.Click += new System.EventHandler(this.OnOkClick);
         // 
         // Button5
         // 
-        this.box2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-        this.box2.Location = new System.Drawing.Point(209, 49);
-        this.box2.Name = "Button5";
-        this.box2.Size = new System.Drawing.Size(75, 23);
-        this.box2.TabIndex = 141;
-        this.box2.Text = "Cancel";
-        this.box2.UseVisualStyleBackColor = true;
+        this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.cancelButton.Location = new System.Drawing.Point(209, 49);
+        this.cancelButton.Name = "Button5";
+        this.cancelButton.Size = new System.Drawing.Size(75, 23);
+        this.cancelButton.TabIndex = 141;
+        this.cancelButton.Text = "Cancel";
+        this.cancelButton.UseVisualStyleBackColor = true;
         // 
         // Label_Edit
         // 
-        this.AcceptButton = this.box1;
+        this.AcceptButton = this.okButton;
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        this.CancelButton = this.box2;
+        this.CancelButton = this.cancelButton;
         this.ClientSize = new System.Drawing.Size(384, 86);
-        this.Controls.Add(this.box1);
-        this.Controls.Add(this.box2);
+        this.Controls.Add(this.okButton);
+        this.Controls.Add(this.cancelButton);
         this.Controls.Add(this.textCaption);
         this.Controls.Add(this.TextInput);
         this.Controls.Add(this.SizeInput);
@@ -159,9 +159,9 @@ public sealed class LabelEditDialog : System.Windows.Forms.Form
 
     internal System.Windows.Forms.NumericUpDown SizeInput;
 
-    private System.Windows.Forms.Button box1;
+    private System.Windows.Forms.Button okButton;
 
-    private System.Windows.Forms.Button box2;
+    private System.Windows.Forms.Button cancelButton;
 
     #endregion
 }
