@@ -8,18 +8,18 @@ using ZedGraph;
 // The chart options form
 public sealed class DetailDialog : System.Windows.Forms.Form
 {
-	MainForm grp;
-	GraphPaneState ctc; // temporary chart
+	MainForm mainForm;
+	GraphPaneState paneState; // temporary chart
 	int ictid; // index of the original chart
 	
 	/// <summary>
-	/// ichartid indexes both grp.TabGroups and grp.TabControl.TabPages, and -1 means a new chart.
+	/// ichartid indexes both mainForm.TabGroups and mainForm.TabControl.TabPages, and -1 means a new chart.
 	/// </summary>
 	public DetailDialog(MainForm window1, GraphPaneState ctx, int ichartid = -1)
 	{
 		InitializeComponent();
-		grp = window1;
-		ctc=ctx;
+		mainForm = window1;
+		paneState=ctx;
 		ictid = ichartid;
 	}
 
@@ -28,46 +28,46 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		// ictid -1 means a new chart. Its default name counts the existing groups, so with 3
 		// groups it becomes "Chart 3".
 		if (ictid == -1)
-			nameBox.Text = "Chart " + grp.TabGroups.Count();
+			nameBox.Text = "Chart " + mainForm.TabGroups.Count();
 		else 
-			nameBox.Text = grp.TabControl.TabPages[ictid].Text;
+			nameBox.Text = mainForm.TabControl.TabPages[ictid].Text;
 		
 		// These two templates label the input series as interaction.
-		if (ctc.Template == ToolKind.VertShear || ctc.Template == ToolKind.VertDamping)
+		if (paneState.Template == ToolKind.VertShear || paneState.Template == ToolKind.VertDamping)
 			showInputCheck.Text="Interaction";
 		
 		// New charts start with auto-scale off.
 		if (ictid == -1)
-			ctc.AutoScale = false;
+			paneState.AutoScale = false;
 		
 		showAverageCheck.Text = Paths.Position + "  down";
 		ChartStyler.ApplyChartStyle(graphControl, 0, false);
 		// The pane gets a clone of the stored curves. The visibility checks below find indexes in
-		// this clone but read IsVisible from ctc.Curves, so both lists must keep the same order.
-		this.graphControl.GraphPane.CurveList = ctc.Curves.Clone();
-		this.graphControl.GraphPane.Tag = ctc.Template;
-		this.graphControl.GraphPane.Title.Text=ctc.Title;
-		this.graphControl.GraphPane.XAxis.Title.Text=ctc.XAxisTitle;
-		this.graphControl.GraphPane.YAxis.Title.Text=ctc.YAxisTitle;
-		this.graphControl.GraphPane.Y2Axis.Title.Text=ctc.Y2AxisTitle;
-		this.graphControl.GraphPane.Title.IsVisible=ctc.TitleVisible;
-		this.graphControl.GraphPane.XAxis.Title.IsVisible=ctc.XAxisTitleVisible;
-		this.graphControl.GraphPane.YAxis.Title.IsVisible=ctc.YAxisTitleVisible;
-		this.graphControl.GraphPane.Y2Axis.IsVisible=ctc.Y2AxisTitleVisible;
-		this.graphControl.GraphPane.Title.FontSpec.Size=ctc.TitleFontSize;
-		this.graphControl.GraphPane.XAxis.Title.FontSpec.Size=ctc.XAxisTitleFontSize;
-		this.graphControl.GraphPane.YAxis.Title.FontSpec.Size=ctc.YAxisTitleFontSize;
-		this.graphControl.GraphPane.Y2Axis.Title.FontSpec.Size=ctc.Y2AxisTitleFontSize;
-		this.graphControl.GraphPane.Y2Axis.IsVisible=ctc.Y2AxisVisible;
-		this.graphControl.GraphPane.XAxis.Scale.FontSpec.Size=ctc.XScaleFontSize;
-		this.graphControl.GraphPane.YAxis.Scale.FontSpec.Size=ctc.YScaleFontSize;
-		this.graphControl.GraphPane.Y2Axis.Scale.FontSpec.Size=ctc.YScaleFontSize;
-		this.graphControl.GraphPane.XAxis.Type=ctc.XAxisType;
-		this.graphControl.GraphPane.YAxis.Type=ctc.YAxisType;
-		this.graphControl.GraphPane.XAxis.Scale.Min=(double)ctc.XMin;
-		this.graphControl.GraphPane.XAxis.Scale.Max=(double)ctc.XMax;
-		this.graphControl.GraphPane.YAxis.Scale.Min=(double)ctc.YMin;
-		this.graphControl.GraphPane.YAxis.Scale.Max=(double)ctc.YMax;
+		// this clone but read IsVisible from paneState.Curves, so both lists must keep the same order.
+		this.graphControl.GraphPane.CurveList = paneState.Curves.Clone();
+		this.graphControl.GraphPane.Tag = paneState.Template;
+		this.graphControl.GraphPane.Title.Text=paneState.Title;
+		this.graphControl.GraphPane.XAxis.Title.Text=paneState.XAxisTitle;
+		this.graphControl.GraphPane.YAxis.Title.Text=paneState.YAxisTitle;
+		this.graphControl.GraphPane.Y2Axis.Title.Text=paneState.Y2AxisTitle;
+		this.graphControl.GraphPane.Title.IsVisible=paneState.TitleVisible;
+		this.graphControl.GraphPane.XAxis.Title.IsVisible=paneState.XAxisTitleVisible;
+		this.graphControl.GraphPane.YAxis.Title.IsVisible=paneState.YAxisTitleVisible;
+		this.graphControl.GraphPane.Y2Axis.IsVisible=paneState.Y2AxisTitleVisible;
+		this.graphControl.GraphPane.Title.FontSpec.Size=paneState.TitleFontSize;
+		this.graphControl.GraphPane.XAxis.Title.FontSpec.Size=paneState.XAxisTitleFontSize;
+		this.graphControl.GraphPane.YAxis.Title.FontSpec.Size=paneState.YAxisTitleFontSize;
+		this.graphControl.GraphPane.Y2Axis.Title.FontSpec.Size=paneState.Y2AxisTitleFontSize;
+		this.graphControl.GraphPane.Y2Axis.IsVisible=paneState.Y2AxisVisible;
+		this.graphControl.GraphPane.XAxis.Scale.FontSpec.Size=paneState.XScaleFontSize;
+		this.graphControl.GraphPane.YAxis.Scale.FontSpec.Size=paneState.YScaleFontSize;
+		this.graphControl.GraphPane.Y2Axis.Scale.FontSpec.Size=paneState.YScaleFontSize;
+		this.graphControl.GraphPane.XAxis.Type=paneState.XAxisType;
+		this.graphControl.GraphPane.YAxis.Type=paneState.YAxisType;
+		this.graphControl.GraphPane.XAxis.Scale.Min=(double)paneState.XMin;
+		this.graphControl.GraphPane.XAxis.Scale.Max=(double)paneState.XMax;
+		this.graphControl.GraphPane.YAxis.Scale.Min=(double)paneState.YMin;
+		this.graphControl.GraphPane.YAxis.Scale.Max=(double)paneState.YMax;
 		// Normalises the axis type: anything that is not a log scale becomes Linear.
 		if (!this.graphControl.GraphPane.XAxis.Scale.IsLog)
 			this.graphControl.GraphPane.XAxis.Type = AxisType.Linear;
@@ -82,73 +82,73 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		// differs is treated as absent, and its checkbox is disabled.
 		int avg_index = this.graphControl.GraphPane.CurveList.FindIndex(x => x.Label.Text == ResultKind.Average.ToString());
 		if (avg_index > -1)
-			showAverageCheck.Checked=(ctc.Curves[avg_index].IsVisible);
+			showAverageCheck.Checked=(paneState.Curves[avg_index].IsVisible);
 		else
 			showAverageCheck.Enabled = false;
 		
 		int inp_index = this.graphControl.GraphPane.CurveList.FindIndex(x => x.Label.Text == ResultKind.Input.ToString());
 		if (inp_index > -1)
-			showInputCheck.Checked=(ctc.Curves[inp_index].IsVisible);
+			showInputCheck.Checked=(paneState.Curves[inp_index].IsVisible);
 		else
 			showInputCheck.Enabled = false;
 		
 		int rel_index = this.graphControl.GraphPane.CurveList.FindIndex(x => x.Label.Text == ResultKind.Realization.ToString());
 		if (rel_index > -1)
-			showRealizationCheck.Checked=(ctc.Curves[rel_index].IsVisible);
+			showRealizationCheck.Checked=(paneState.Curves[rel_index].IsVisible);
 		else
 			showRealizationCheck.Enabled = false;
 		
 		int ext_index = this.graphControl.GraphPane.CurveList.FindIndex(x => x.Label.Text == ResultKind.External.ToString());
 		if (ext_index > -1)
-			showExternalCheck.Checked=(ctc.Curves[ext_index].IsVisible);
+			showExternalCheck.Checked=(paneState.Curves[ext_index].IsVisible);
 		else
 			showExternalCheck.Enabled = false;
 		
 		int sded_index = this.graphControl.GraphPane.CurveList.FindIndex(x => x.Label.Text == ResultKind.StdDev.ToString());
 		if (sded_index > -1)
-			showStdDevCheck.Checked=(ctc.Curves[sded_index].IsVisible);
+			showStdDevCheck.Checked=(paneState.Curves[sded_index].IsVisible);
 		else
 			showStdDevCheck.Enabled = false;
 		
 		int envd_index = this.graphControl.GraphPane.CurveList.FindIndex(x => x.Label.Text == ResultKind.EnvDw.ToString());
 		if (envd_index > -1)
-			showEnvDownCheck.Checked=(ctc.Curves[envd_index].IsVisible);
+			showEnvDownCheck.Checked=(paneState.Curves[envd_index].IsVisible);
 		else
 			showEnvDownCheck.Enabled = false;
 		
 		int envu_index = this.graphControl.GraphPane.CurveList.FindIndex(x => x.Label.Text == ResultKind.EnvUp.ToString());
 		if (envu_index > -1)
-			showEnvUpCheck.Checked=(ctc.Curves[envu_index].IsVisible);
+			showEnvUpCheck.Checked=(paneState.Curves[envu_index].IsVisible);
 		else
 			showEnvUpCheck.Enabled = false;
 		
-		showTitleCheck.Checked=ctc.TitleVisible;
-		editTitle.Enabled=ctc.TitleVisible;
+		showTitleCheck.Checked=paneState.TitleVisible;
+		editTitle.Enabled=paneState.TitleVisible;
 		
-		showXAxisCheck.Checked=ctc.XAxisTitleVisible;
-		editXLabel.Enabled=ctc.XAxisTitleVisible; 
+		showXAxisCheck.Checked=paneState.XAxisTitleVisible;
+		editXLabel.Enabled=paneState.XAxisTitleVisible; 
 		
-		showYAxisCheck.Checked = ctc.YAxisTitleVisible;
-		editYLabel.Enabled = ctc.YAxisTitleVisible;
+		showYAxisCheck.Checked = paneState.YAxisTitleVisible;
+		editYLabel.Enabled = paneState.YAxisTitleVisible;
 		
-		showY2AxisCheck.Checked = ctc.Y2AxisVisible;
+		showY2AxisCheck.Checked = paneState.Y2AxisVisible;
 		// The Y2 box can only be used when the stored chart already shows a Y2 axis.
-		showY2AxisCheck.Enabled = ctc.Y2AxisVisible;
-		editY2.Enabled = ctc.Y2AxisVisible;
+		showY2AxisCheck.Enabled = paneState.Y2AxisVisible;
+		editY2.Enabled = paneState.Y2AxisVisible;
 		
 		// Setting Checked fires the log handler, which restores the full scale, forces auto-scale
 		// on and locks the range button. Doing this only for Log axes keeps linear charts from
 		// going through it.
-		if (ctc.XAxisType == AxisType.Log) 
+		if (paneState.XAxisType == AxisType.Log) 
 			xLogCheck.Checked=this.graphControl.GraphPane.XAxis.Scale.IsLog;
-		if (ctc.YAxisType == AxisType.Log) 
+		if (paneState.YAxisType == AxisType.Log) 
 			yLogCheck.Checked=this.graphControl.GraphPane.YAxis.Scale.IsLog;
 
 		// Runs after the log boxes, so the stored AutoScale value is what this box ends with.
 		// Setting it fires KeepVisibilityState_cbCheckedChanged.
-		autoScaleCheck.Checked = ctc.AutoScale;
-		xFontSize.Value = (decimal)ctc.XScaleFontSize;
-		yFontSize.Value = (decimal)ctc.YScaleFontSize;
+		autoScaleCheck.Checked = paneState.AutoScale;
+		xFontSize.Value = (decimal)paneState.XScaleFontSize;
+		yFontSize.Value = (decimal)paneState.YScaleFontSize;
 		
 		// Recalculates the scales so the YAxis MajorStep read below is current.
 		graphControl.AxisChange();
@@ -308,12 +308,12 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		}
 		else
 		{
-			// Turning auto-scale off goes back to the ranges stored in ctc, not to ranges set
+			// Turning auto-scale off goes back to the ranges stored in paneState, not to ranges set
 			// through the range dialog.
-			graphControl.GraphPane.XAxis.Scale.Min=(double)ctc.XMin;
-			graphControl.GraphPane.XAxis.Scale.Max=(double)ctc.XMax;
-			graphControl.GraphPane.YAxis.Scale.Min=(double)ctc.YMin;
-			graphControl.GraphPane.YAxis.Scale.Max=(double)ctc.YMax;
+			graphControl.GraphPane.XAxis.Scale.Min=(double)paneState.XMin;
+			graphControl.GraphPane.XAxis.Scale.Max=(double)paneState.XMax;
+			graphControl.GraphPane.YAxis.Scale.Min=(double)paneState.YMin;
+			graphControl.GraphPane.YAxis.Scale.Max=(double)paneState.YMax;
 			graphControl.Invalidate();	
 		}
 	}
@@ -450,7 +450,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 	{
 		// The edit form reads the main window through a static field, so it is set before each
 		// construction.
-		CurveEditForm.mainForm = grp;
+		CurveEditForm.mainForm = mainForm;
 		CurveEditForm myDialog= new CurveEditForm(graphControl, ResultKind.Average, true);
 		myDialog.Text=ResultKind.Average.ToString();
 		myDialog.Text=ResultKind.Average.ToString();
@@ -460,7 +460,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 	
 	void InputCurveButtonClick(object sender, EventArgs e)
 	{
-		CurveEditForm.mainForm = grp;
+		CurveEditForm.mainForm = mainForm;
 		CurveEditForm myDialog= new CurveEditForm(graphControl, ResultKind.Input, true);
 		myDialog.Text=ResultKind.Input.ToString();
 		myDialog.Text=ResultKind.Input.ToString();
@@ -470,7 +470,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 	
 	void RealizationCurveButtonClick(object sender, EventArgs e)
 	{
-		CurveEditForm.mainForm = grp;
+		CurveEditForm.mainForm = mainForm;
 		CurveEditForm myDialog= new CurveEditForm(graphControl, ResultKind.Realization, true);
 		myDialog.Text=ResultKind.Realization.ToString();
 		myDialog.Text=ResultKind.Realization.ToString();
@@ -480,7 +480,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 	
 	void ExternalCurveClick(object sender, EventArgs e)
 	{
-		CurveEditForm.mainForm = grp;
+		CurveEditForm.mainForm = mainForm;
 		CurveEditForm myDialog= new CurveEditForm(graphControl, ResultKind.External, true);
 		myDialog.Text=ResultKind.External.ToString();
 		myDialog.ShowDialog(this);
@@ -503,7 +503,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 
 	void StdDevCurveButtonClick(object sender, EventArgs e)
 	{
-		CurveEditForm.mainForm = grp;
+		CurveEditForm.mainForm = mainForm;
 		CurveEditForm myDialog= new CurveEditForm(graphControl, ResultKind.StdDev, true);
 		myDialog.Text=ResultKind.StdDev.ToString();
 		myDialog.ShowDialog(this);
@@ -513,7 +513,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 	
 	void EnvelopeCurveButtonClick(object sender, EventArgs e)
 	{
-		CurveEditForm.mainForm = grp;
+		CurveEditForm.mainForm = mainForm;
 		CurveEditForm myDialog= new CurveEditForm(graphControl, ResultKind.EnvDw, true);
 		myDialog.Text=ResultKind.EnvDw.ToString();
 		myDialog.ShowDialog(this);
@@ -522,7 +522,7 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 	
 	void EnvelopeButton2Click(object sender, EventArgs e)
 	{
-		CurveEditForm.mainForm = grp;
+		CurveEditForm.mainForm = mainForm;
 		CurveEditForm myDialog= new CurveEditForm(graphControl, ResultKind.EnvUp, true);
 		myDialog.Text=ResultKind.EnvUp.ToString();
 		myDialog.ShowDialog(this);
@@ -538,18 +538,18 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		PointPairList downp = new PointPairList();
 		
 		// For each point index j, takes the lowest Y among all Realization curves, with X taken
-		// from ctc.Curves[0]. Example: realization Y values 3, 7 and 5 at one index give 3 here
+		// from paneState.Curves[0]. Example: realization Y values 3, 7 and 5 at one index give 3 here
 		// and 7 in AddEnvUpCurve. Every realization needs at least NPts points of Curves[0] at
 		// matching X. With no Realization curve the list is empty and Min throws.
-		for (int j = 0; j < ctc.Curves[0].NPts; j++)
+		for (int j = 0; j < paneState.Curves[0].NPts; j++)
 		{ 
 			List<double> listx = new List<double>();
-			foreach (CurveItem lineItem in ctc.Curves)
+			foreach (CurveItem lineItem in paneState.Curves)
 			{
 				if (lineItem.Label.Text == ResultKind.Realization.ToString())
 				listx.Add(lineItem.Points[j].Y);	
 			}
-			downp.Add(ctc.Curves[0].Points[j].X, listx.Min());
+			downp.Add(paneState.Curves[0].Points[j].X, listx.Min());
 		}
 		
 		LineItem cc = graphControl.GraphPane.AddCurve(ResultKind.EnvDw.ToString(), downp, Color.Green, SymbolType.None);
@@ -562,15 +562,15 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		PointPairList upp = new PointPairList();
 		// Same walk as AddEnvDownCurve but keeps the highest Y. Max throws when no Realization
 		// curve exists.
-		for (int j = 0; j < ctc.Curves[0].NPts; j++)
+		for (int j = 0; j < paneState.Curves[0].NPts; j++)
 		{ 
 			List<double> listy = new List<double>();
-			foreach (CurveItem lineItem in ctc.Curves)
+			foreach (CurveItem lineItem in paneState.Curves)
 			{
 				if (lineItem.Label.Text == ResultKind.Realization.ToString())
 				listy.Add(lineItem.Points[j].Y);	
 			}
-			upp.Add(ctc.Curves[0].Points[j].X, listy.Max());
+			upp.Add(paneState.Curves[0].Points[j].X, listy.Max());
 		}
 		
 		LineItem cc = graphControl.GraphPane.AddCurve(ResultKind.EnvUp.ToString(), upp, Color.Green, SymbolType.None);
@@ -595,8 +595,8 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		// carried over explicitly.
 		GraphPaneState chi = GraphPaneState.Capture(graphControl, null, -1, float.NaN);
 		
-		chi.Index=ctc.Index;
-		chi.Selection=ctc.Selection;
+		chi.Index=paneState.Index;
+		chi.Selection=paneState.Selection;
 		chi.AutoScale= autoScaleCheck.Checked;
 
 		List<Catalog> c = new List<Catalog>();
@@ -605,25 +605,25 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		
 		// An empty name gets the "Chart N" default for the tab text, where N is the current group
 		// count.
-		if (nameBox.Text == string.Empty) nameBox.Text = "Chart "+(grp.TabGroups.Count());
+		if (nameBox.Text == string.Empty) nameBox.Text = "Chart "+(mainForm.TabGroups.Count());
 		
 		// TabGroups and TabPages stay parallel: a new chart appends to both and selects the last
 		// tab.
 		if (ictid == -1) 
 		{
-			grp.TabGroups.Add(c);
-			grp.TabControl.TabPages.Add(nameBox.Text);
-			grp.TabControl.SelectedIndex=grp.TabGroups.Count-1;
+			mainForm.TabGroups.Add(c);
+			mainForm.TabControl.TabPages.Add(nameBox.Text);
+			mainForm.TabControl.SelectedIndex=mainForm.TabGroups.Count-1;
 		}
 		else if (ictid > -1) 
 		{
 			// An existing chart is replaced in place, keeping its tab index.
-			grp.TabGroups[ictid] = c;
-			grp.TabControl.TabPages[ictid].Text=nameBox.Text;
-			grp.UpdateTabMenus(ictid);
+			mainForm.TabGroups[ictid] = c;
+			mainForm.TabControl.TabPages[ictid].Text=nameBox.Text;
+			mainForm.UpdateTabMenus(ictid);
 		}
 		
-		grp.ActivePane=chi;
+		mainForm.ActivePane=chi;
 		
 		this.Close();
 	}
