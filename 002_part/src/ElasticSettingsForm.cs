@@ -16,15 +16,15 @@ internal sealed class Y2AxisController
 {
     public static MainForm Chart;
 
-    public static void ShowY2Axis(Catalog asp)
+    public static void ShowY2Axis(Catalog series)
     {
         Chart.ChartControl.Visible = true;
-        Chart.ActivePane = asp.PaneState;
+        Chart.ActivePane = series.PaneState;
         ChartStyler.ApplyChartStyle(Chart.ChartControl, 0, false);
-        Chart.ChartControl.GraphPane.Y2Axis.IsVisible = asp.PaneState.Y2AxisTitleVisible;
-        GraphPaneState.Restore(asp.PaneState, Chart.ChartControl);
-        new PlotOptions2(asp.PaneState.Template, 0, 0, SeriesStyle.FillKind.Solid, 1, null, false, 10);
-        Chart.ChartSeries.Add((asp));
+        Chart.ChartControl.GraphPane.Y2Axis.IsVisible = series.PaneState.Y2AxisTitleVisible;
+        GraphPaneState.Restore(series.PaneState, Chart.ChartControl);
+        new PlotOptions2(series.PaneState.Template, 0, 0, SeriesStyle.FillKind.Solid, 1, null, false, 10);
+        Chart.ChartSeries.Add((series));
         Chart.ChartControl.AxisChange();
         Chart.ChartControl.Invalidate();
     }
@@ -42,16 +42,16 @@ internal sealed class OverlayRenderer3
     public static float LabelFontSize;
     public static List<bool> VisibleFlags;
 
-    public static void LoadSettings(Catalog asp)
+    public static void LoadSettings(Catalog series)
     {
-        LineColor = asp.Style.ColorStart;
-        FillColor = asp.Style.FillColor;
-        FillAlpha = asp.Style.Samples;
-        IsOverlayEnabled = asp.IsDraw;
-        UseDashedLines = asp.Style.IsLogarithmic;
-        ShowLabels = asp.Style.ShowZero;
-        LabelFontSize = asp.Style.Zoom;
-        VisibleFlags = asp.Style.Enabled;
+        LineColor = series.Style.ColorStart;
+        FillColor = series.Style.FillColor;
+        FillAlpha = series.Style.Samples;
+        IsOverlayEnabled = series.IsDraw;
+        UseDashedLines = series.Style.IsLogarithmic;
+        ShowLabels = series.Style.ShowZero;
+        LabelFontSize = series.Style.Zoom;
+        VisibleFlags = series.Style.Enabled;
         // A stored flag list whose length does not match the result count would misalign with the
         // results, so it is replaced by one flag per result, all visible.
         if (VisibleFlags.Count != Chart.ModelData.Regions.Count)
@@ -63,7 +63,7 @@ internal sealed class OverlayRenderer3
             }
         }
         if (IsOverlayEnabled)
-            Chart.ChartSeries.Add((asp));
+            Chart.ChartSeries.Add((series));
         // The handler is attached on every call whether or not the overlay is enabled;
         // RenderOverlay checks IsOverlayEnabled itself.
         Chart.Canvas.Render += new GLCanvas2D.RenderHandler(RenderOverlay);
@@ -86,7 +86,7 @@ internal sealed class OverlayRenderer3
         Chart.Canvas.Render -= new GLCanvas2D.RenderHandler(RenderOverlay);
     }
 
-    public static void RenderOverlay(object tz, Canvas2DRenderEventArgs boa)
+    public static void RenderOverlay(object sender, Canvas2DRenderEventArgs e)
     {
         #region Skinbilde
 
@@ -105,7 +105,7 @@ internal sealed class OverlayRenderer3
                             pt.GetNodes()[2].GetPoint(),
                             pt.GetNodes()[3].GetPoint()
                         };
-                        boa.Graphics.FillPolygon(temp_point,
+                        e.Graphics.FillPolygon(temp_point,
                             Color.FromArgb(FillAlpha, FillColor));
                     }
             }
@@ -119,14 +119,14 @@ internal sealed class OverlayRenderer3
                     if (VisibleFlags[f++])
                     {
                         foreach (Line jb in j.Nodes)
-                            boa.Graphics.DrawLine(jb.Start, jb.End, 2, LineColor, UseDashedLines);
+                            e.Graphics.DrawLine(jb.Start, jb.End, 2, LineColor, UseDashedLines);
 
                         if (ShowLabels)
                         {
                             var en = Chart.ModelData.Regions.IndexOf(j);
                             // The label height is 1.5 times the scaled font height; the number
                             // shown is one-based, so the first result reads "Slab: 1".
-                            boa.Graphics.DrawVectorText(j.Position, ScaleHelper.GetScaledSize(LabelFontSize).Height*1.5f,
+                            e.Graphics.DrawVectorText(j.Position, ScaleHelper.GetScaledSize(LabelFontSize).Height*1.5f,
                                 "Slab: " + (en + 1), Color.Black);
                         }
                     }
@@ -142,7 +142,7 @@ internal sealed class GridCellGeometry
 {
     public static MainForm Chart;
 
-    public static PointF[] GetDeformedCellCorners(int abz, int ft)
+    public static PointF[] GetDeformedCellCorners(int row, int column)
     {
 
         var a = new PointF();
@@ -154,10 +154,10 @@ internal sealed class GridCellGeometry
         {
             // A corner whose index falls outside DeformedNodes throws here; the catch leaves it
             // and every later corner at (0,0) rather than failing the caller.
-            a = new PointF(Chart.ModelData.EdgesByLayer[abz][ft].DeformedX, Chart.ModelData.EdgesByLayer[abz][ft].DeformedY);
-            b = new PointF(Chart.ModelData.EdgesByLayer[abz][ft + 1].DeformedX, Chart.ModelData.EdgesByLayer[abz][ft + 1].DeformedY);
-            c = new PointF(Chart.ModelData.EdgesByLayer[abz + 1][ft + 1].DeformedX, Chart.ModelData.EdgesByLayer[abz + 1][ft + 1].DeformedY);
-            d = new PointF(Chart.ModelData.EdgesByLayer[abz + 1][ft].DeformedX, Chart.ModelData.EdgesByLayer[abz + 1][ft].DeformedY);
+            a = new PointF(Chart.ModelData.EdgesByLayer[row][column].DeformedX, Chart.ModelData.EdgesByLayer[row][column].DeformedY);
+            b = new PointF(Chart.ModelData.EdgesByLayer[row][column + 1].DeformedX, Chart.ModelData.EdgesByLayer[row][column + 1].DeformedY);
+            c = new PointF(Chart.ModelData.EdgesByLayer[row + 1][column + 1].DeformedX, Chart.ModelData.EdgesByLayer[row + 1][column + 1].DeformedY);
+            d = new PointF(Chart.ModelData.EdgesByLayer[row + 1][column].DeformedX, Chart.ModelData.EdgesByLayer[row + 1][column].DeformedY);
         }
         catch (Exception)
         {
@@ -169,16 +169,16 @@ internal sealed class GridCellGeometry
     }
 
     /// <summary>
-    /// Unlike the deformed variant, an index at the last row or column throws here, since abz + 1
-    /// and ft + 1 must both be valid.
+    /// Unlike the deformed variant, an index at the last row or column throws here, since row + 1
+    /// and column + 1 must both be valid.
     /// </summary>
-    public static PointF[] GetUndeformedCellCorners(int abz, int ft)
+    public static PointF[] GetUndeformedCellCorners(int row, int column)
     {
 
-        var a = new PointF(Chart.ModelData.Markers[abz][ft].X, Chart.ModelData.Markers[abz][ft].Y);
-        var b = new PointF(Chart.ModelData.Markers[abz][ft + 1].X, Chart.ModelData.Markers[abz][ft + 1].Y);
-        var c = new PointF(Chart.ModelData.Markers[abz + 1][ft + 1].X, Chart.ModelData.Markers[abz + 1][ft + 1].Y);
-        var d = new PointF(Chart.ModelData.Markers[abz + 1][ft].X, Chart.ModelData.Markers[abz + 1][ft].Y);
+        var a = new PointF(Chart.ModelData.Markers[row][column].X, Chart.ModelData.Markers[row][column].Y);
+        var b = new PointF(Chart.ModelData.Markers[row][column + 1].X, Chart.ModelData.Markers[row][column + 1].Y);
+        var c = new PointF(Chart.ModelData.Markers[row + 1][column + 1].X, Chart.ModelData.Markers[row + 1][column + 1].Y);
+        var d = new PointF(Chart.ModelData.Markers[row + 1][column].X, Chart.ModelData.Markers[row + 1][column].Y);
 
         return new[] {a, b, c, d};
     }
@@ -189,7 +189,7 @@ internal sealed class DxfExporter3
 {
     public static MainForm Chart;
 
-    public static void AddTitleText(DxfDocument aq)
+    public static void AddTitleText(DxfDocument document)
     {
         var a = Labels.Single(x => x.Kind == ToolKind.Boundary).Name;
         var b = new TextStyle("Arial", "Arial");
@@ -197,32 +197,32 @@ internal sealed class DxfExporter3
             DxfExporter2.TextHeight*0.3, b);
         c.Layer = new Layer(a);
         c.Color = DxfExporter2.FrameLayer.Color;
-        aq.Entities.Add(c);
+        document.Entities.Add(c);
         // Each title pushes the next label down by LabelGap, so the order of calls fixes the
         // vertical stacking.
         DxfExporter2.LabelHeight += DxfExporter2.LabelGap;
     }
 
-    public static void AddGridLines(DxfDocument aq, Catalog asp)
+    public static void AddGridLines(DxfDocument document, Catalog series)
     {
         DxfLine l;
         var o = new Layer(Labels.Single(x => x.Kind == ToolKind.Boundary).Name);
         // A black start colour becomes ACI (255, 255, 255) on the layer only; each line still gets
         // the original colour.
-        if (asp.Style.ColorStart == SysColor.Black)
+        if (series.Style.ColorStart == SysColor.Black)
             o.Color = new AciColor(255, 255, 255);
         else
-            o.Color = new AciColor(asp.Style.ColorStart);
+            o.Color = new AciColor(series.Style.ColorStart);
         l = new DxfLine();
         foreach (Line t in Chart.ModelData.Annotations)
         {
             l = new DxfLine(new Vector2(t.Start.X, t.Start.Y), new Vector2(t.End.X, t.End.Y));
             l.Layer = o;
-            l.Color = new AciColor(asp.Style.ColorStart);
+            l.Color = new AciColor(series.Style.ColorStart);
             // Samples acts as opacity here, so 100 - Samples gives transparency; Samples 30 gives
             // 70.
-            l.Transparency.Value = Convert.ToInt16(100 - asp.Style.Samples);
-            aq.Entities.Add(l);
+            l.Transparency.Value = Convert.ToInt16(100 - series.Style.Samples);
+            document.Entities.Add(l);
         }
     }
 }
@@ -243,14 +243,14 @@ public sealed class ElasticSettingsForm : Form
 
     List<MeshNode> selectedNodes = new List<MeshNode>();
 
-    public ElasticSettingsForm(MainForm asp, List<MeshNode> v)
+    public ElasticSettingsForm(MainForm mainForm, List<MeshNode> nodes)
     {
         InitializeComponent();
-        Chart = asp;
-        selectedNodes = v;
+        Chart = mainForm;
+        selectedNodes = nodes;
     }
 
-    void ElasticSettingsForm_Load(object tz, EventArgs lh)
+    void ElasticSettingsForm_Load(object sender, EventArgs e)
     {
         if ((selectedNodes != null) && selectedNodes.Count > 0)
         {
@@ -274,24 +274,24 @@ public sealed class ElasticSettingsForm : Form
     }
 
 
-    void numX_Enter(object tz, EventArgs lh)
+    void numX_Enter(object sender, EventArgs e)
     {
         // Selecting a long span selects the whole entry, so typing replaces the value.
         numX.Select(0, 100);
     }
 
-    void numY_Enter(object tz, EventArgs lh)
+    void numY_Enter(object sender, EventArgs e)
     {
         numY.Select(0, 100);
     }
 
 
-    void chkNull_CheckedChanged(object tz, EventArgs lh)
+    void chkNull_CheckedChanged(object sender, EventArgs e)
     {
         ElasticGroup.Enabled = !chkNull.Checked;
     }
 
-    void btnOk_Click(object tz, EventArgs lh)
+    void btnOk_Click(object sender, EventArgs e)
     {
         foreach (MeshNode jo in selectedNodes)
         {
@@ -346,17 +346,17 @@ public sealed class ElasticSettingsForm : Form
         Close();
     }
 
-    void chkX_CheckedChanged(object tz, EventArgs lh)
+    void chkX_CheckedChanged(object sender, EventArgs e)
     {
         numX.Enabled = chkX.Checked;
     }
 
-    void chkY_CheckedChanged(object tz, EventArgs lh)
+    void chkY_CheckedChanged(object sender, EventArgs e)
     {
         numY.Enabled = chkY.Checked;
     }
 
-    void ElasticSettingsForm_FormClosed(object tz, FormClosedEventArgs ji)
+    void ElasticSettingsForm_FormClosed(object sender, FormClosedEventArgs e)
     {
         Chart.Canvas.SelectionMode = GLCanvas2D.SelectMode.Rectangle;
     }
