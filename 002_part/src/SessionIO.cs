@@ -14,25 +14,25 @@ internal class SessionIO
     /// "ID|index|peakCount" row per chromatogram, and Chromatograms.ch4m holds one pipe-separated
     /// row per peak in chromatogram order. LoadIndexedProject reads them back in this order.
     /// </summary>
-    public static void SaveProject(MainForm asd)
+    public static void SaveProject(MainForm form)
     {
         int i;
         int j;
 
         using (StreamWriter writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text01 + "\\Info.txt"))
         {
-            writer.WriteLine("Chromatograms|" + asd.ModelData.Height);
+            writer.WriteLine("Chromatograms|" + form.ModelData.Height);
             writer.WriteLine("ChromatogramNumber|Peaks");
-            for (i = 0; i < asd.ModelData.Height; i++)
-                writer.WriteLine("ID|" + i + "|" + asd.ModelData.EdgesByLayer[i].Count());
+            for (i = 0; i < form.ModelData.Height; i++)
+                writer.WriteLine("ID|" + i + "|" + form.ModelData.EdgesByLayer[i].Count());
             writer.Close();
         }
 
         using (StreamWriter writer1 = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text01 + "\\Chromatograms.ch4m"))
         {
-            for (i = 0; i < asd.ModelData.Height; i++)
-                for (j = 0; j < asd.ModelData.EdgesByLayer[i].Count(); j++)
-                    writer1.WriteLine(asd.ModelData.EdgesByLayer[i][j].X + "|" + asd.ModelData.EdgesByLayer[i][j].Y + "|" + Convert.ToInt32(asd.ModelData.EdgesByLayer[i][j].IsLocked) + "|" + Convert.ToInt32(asd.ModelData.EdgesByLayer[i][j].IsFixed) + "|" + asd.ModelData.EdgesByLayer[i][j].BoundaryFlag + "|" + asd.ModelData.EdgesByLayer[i][j].Marker);
+            for (i = 0; i < form.ModelData.Height; i++)
+                for (j = 0; j < form.ModelData.EdgesByLayer[i].Count(); j++)
+                    writer1.WriteLine(form.ModelData.EdgesByLayer[i][j].X + "|" + form.ModelData.EdgesByLayer[i][j].Y + "|" + Convert.ToInt32(form.ModelData.EdgesByLayer[i][j].IsLocked) + "|" + Convert.ToInt32(form.ModelData.EdgesByLayer[i][j].IsFixed) + "|" + form.ModelData.EdgesByLayer[i][j].BoundaryFlag + "|" + form.ModelData.EdgesByLayer[i][j].Marker);
             writer1.Close();
         }
     }
@@ -41,12 +41,12 @@ internal class SessionIO
     /// The presence of Info.txt decides the format. A folder with Info.txt goes to the indexed
     /// loader, and a folder without it goes to LoadLegacyProject.
     /// </summary>
-    public static void LoadProject(MainForm asd, string str)
+    public static void LoadProject(MainForm form, string str)
     {
         if (Directory.GetFiles(Paths.GetWorkFolder() + str).Select(s => Path.GetFileName(s)).ToList().Contains("Info.txt"))
-            LoadIndexedProject(asd, str);
+            LoadIndexedProject(form, str);
         else
-            LoadLegacyProject(asd, str);
+            LoadLegacyProject(form, str);
     }
 
     /// <summary>
@@ -54,7 +54,7 @@ internal class SessionIO
     /// rows from Chromatograms.ch4m. If the two files disagree on the count, ReadLine returns null
     /// and the Split throws.
     /// </summary>
-    private static void LoadIndexedProject(MainForm asd, string str)
+    private static void LoadIndexedProject(MainForm form, string str)
     {
         int i; int j;
         string[] words;
@@ -67,15 +67,15 @@ internal class SessionIO
                 {
                     // A "Chromatograms" row must come before any "ID" row, because the ID branch
                     // indexes into the array allocated here.
-                    asd.ModelData.Height = Convert.ToInt32(words[1]);
-                    asd.ModelData.EdgesByLayer = new List<Cell>[asd.ModelData.Height];
+                    form.ModelData.Height = Convert.ToInt32(words[1]);
+                    form.ModelData.EdgesByLayer = new List<Cell>[form.ModelData.Height];
                 }
 
                 if (words[0] == "ID")
                 {
-                    asd.ModelData.EdgesByLayer[Convert.ToInt32(words[1])] = new List<Cell>();
+                    form.ModelData.EdgesByLayer[Convert.ToInt32(words[1])] = new List<Cell>();
                     for (int k = 0; k < Convert.ToInt32(words[2]); k++)
-                        asd.ModelData.EdgesByLayer[Convert.ToInt32(words[1])].Add(new Cell());
+                        form.ModelData.EdgesByLayer[Convert.ToInt32(words[1])].Add(new Cell());
                 }
             }
             reader.Close();
@@ -83,42 +83,42 @@ internal class SessionIO
 
         using (StreamReader reader1 = new StreamReader(Paths.GetWorkFolder() + str + "\\Chromatograms.ch4m"))
         {
-            asd.ModelData.Edges = new List<Cell>();
-            asd.ModelData.Coefficients = new float[asd.ModelData.Width];
-            for (i = 0; i < asd.ModelData.Height; i++)
+            form.ModelData.Edges = new List<Cell>();
+            form.ModelData.Coefficients = new float[form.ModelData.Width];
+            for (i = 0; i < form.ModelData.Height; i++)
             {
-                List<Cell> ad = new List<Cell>();
-                for (j = 0; j < asd.ModelData.EdgesByLayer[i].Count(); j++)
+                List<Cell> row = new List<Cell>();
+                for (j = 0; j < form.ModelData.EdgesByLayer[i].Count(); j++)
                 {
                     words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     // Reset is called before the fields are assigned, so the values read from the
                     // file are not overwritten.
-                    asd.ModelData.EdgesByLayer[i][j].Reset();
-                    asd.ModelData.EdgesByLayer[i][j].X = Convert.ToSingle(words[0]);
-                    asd.ModelData.EdgesByLayer[i][j].Y = Convert.ToSingle(words[1]);
-                    asd.ModelData.EdgesByLayer[i][j].IsLocked = Convert.ToBoolean(Convert.ToInt32(words[2]));
-                    asd.ModelData.EdgesByLayer[i][j].IsFixed = Convert.ToBoolean(Convert.ToInt32(words[3]));
-                    asd.ModelData.EdgesByLayer[i][j].BoundaryFlag = Convert.ToInt32(words[4]);
-                    asd.ModelData.EdgesByLayer[i][j].Marker = Convert.ToInt32(words[5]);
-                    asd.ModelData.EdgesByLayer[i][j].IsActive = true;
+                    form.ModelData.EdgesByLayer[i][j].Reset();
+                    form.ModelData.EdgesByLayer[i][j].X = Convert.ToSingle(words[0]);
+                    form.ModelData.EdgesByLayer[i][j].Y = Convert.ToSingle(words[1]);
+                    form.ModelData.EdgesByLayer[i][j].IsLocked = Convert.ToBoolean(Convert.ToInt32(words[2]));
+                    form.ModelData.EdgesByLayer[i][j].IsFixed = Convert.ToBoolean(Convert.ToInt32(words[3]));
+                    form.ModelData.EdgesByLayer[i][j].BoundaryFlag = Convert.ToInt32(words[4]);
+                    form.ModelData.EdgesByLayer[i][j].Marker = Convert.ToInt32(words[5]);
+                    form.ModelData.EdgesByLayer[i][j].IsActive = true;
                     // Every loaded peak adds a point to UniquePoints, whatever its flags. Points are
                     // appended, because UniquePoints is not cleared here.
-                    asd.ModelData.UniquePoints.Add(new System.Drawing.PointF(asd.ModelData.EdgesByLayer[i][j].X, asd.ModelData.EdgesByLayer[i][j].Y));
+                    form.ModelData.UniquePoints.Add(new System.Drawing.PointF(form.ModelData.EdgesByLayer[i][j].X, form.ModelData.EdgesByLayer[i][j].Y));
 
                     // Any peak with a positive Marker is marked with IsSelected and also kept in
                     // PendingEdges.
-                    if (asd.ModelData.EdgesByLayer[i][j].Marker > 0)
+                    if (form.ModelData.EdgesByLayer[i][j].Marker > 0)
                     {
-                        asd.ModelData.EdgesByLayer[i][j].IsSelected = true;
-                        asd.ModelData.PendingEdges.Add(asd.ModelData.EdgesByLayer[i][j]);
+                        form.ModelData.EdgesByLayer[i][j].IsSelected = true;
+                        form.ModelData.PendingEdges.Add(form.ModelData.EdgesByLayer[i][j]);
                     }
-                    ad.Add(asd.ModelData.EdgesByLayer[i][j]);
+                    row.Add(form.ModelData.EdgesByLayer[i][j]);
 
                 }
                 // Each chromatogram's peaks go into Edges in reverse file order. For example, rows
                 // a,b,c then d,e give Edges = c,b,a,e,d.
-                ad.Reverse();
-                asd.ModelData.Edges.AddRange(ad);
+                row.Reverse();
+                form.ModelData.Edges.AddRange(row);
             }
             reader1.Close();
         }
@@ -129,10 +129,10 @@ internal class SessionIO
     /// in Info.txt. Each peak row has seven columns, starting with Number, and its booleans are stored
     /// as text for Convert.ToBoolean.
     /// </summary>
-    private static void LoadLegacyProject(MainForm asd, string str)
+    private static void LoadLegacyProject(MainForm form, string str)
     {
         string[] words;
-        Cell ch;
+        Cell node;
         using (StreamReader reader = new StreamReader(Paths.GetWorkFolder() + str + "\\Info.txt"))
         {
             while (reader.Peek() > -1)
@@ -140,27 +140,27 @@ internal class SessionIO
                 words = reader.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 if (words[0] == "Chromatograms")
                 {
-                    asd.ModelData.Height = Convert.ToInt32(words[1]);
+                    form.ModelData.Height = Convert.ToInt32(words[1]);
                 }
                 if (words[0] == "Peaks")
                 {
-                    asd.ModelData.LeftMargin = Convert.ToInt32(words[1]);
+                    form.ModelData.LeftMargin = Convert.ToInt32(words[1]);
                 }
                 if (words[0] == "xLeft")
                 {
-                    asd.ModelData.Minimum = Convert.ToSingle(words[1]);
+                    form.ModelData.Minimum = Convert.ToSingle(words[1]);
                 }
                 if (words[0] == "yBottom")
                 {
-                    asd.ModelData.XScale = Convert.ToSingle(words[1]);
+                    form.ModelData.XScale = Convert.ToSingle(words[1]);
                 }
                 if (words[0] == "xRight")
                 {
-                    asd.ModelData.Maximum = Convert.ToSingle(words[1]);
+                    form.ModelData.Maximum = Convert.ToSingle(words[1]);
                 }
                 if (words[0] == "yTop")
                 {
-                    asd.ModelData.YScale = Convert.ToSingle(words[1]);
+                    form.ModelData.YScale = Convert.ToSingle(words[1]);
                 }
             }
             reader.Close();
@@ -168,38 +168,38 @@ internal class SessionIO
 
         using (StreamReader reader1 = new StreamReader(Paths.GetWorkFolder() + str + "\\Chromatograms.ch4m"))
         {
-            asd.ModelData.EdgesByLayer = new List<Cell>[asd.ModelData.Height];
-            asd.ModelData.Edges = new List<Cell>();
-            asd.ModelData.Coefficients = new float[asd.ModelData.Width];
-            for (int i = 0; i < asd.ModelData.Height; i++)
+            form.ModelData.EdgesByLayer = new List<Cell>[form.ModelData.Height];
+            form.ModelData.Edges = new List<Cell>();
+            form.ModelData.Coefficients = new float[form.ModelData.Width];
+            for (int i = 0; i < form.ModelData.Height; i++)
             {
                 List<Cell> chromatogram = new List<Cell>();
-                for (int j = 0; j < asd.ModelData.LeftMargin; j++)
+                for (int j = 0; j < form.ModelData.LeftMargin; j++)
                 {
                     words = reader1.ReadLine().Split(new Char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                    ch = new Cell();
-                    ch.Reset();
-                    ch.Number = Convert.ToInt32(words[0]);
-                    ch.X = Convert.ToSingle(words[1]);
-                    ch.Y = Convert.ToSingle(words[2]);
-                    ch.ShowLabel = Convert.ToBoolean(words[3]);
-                    ch.IsLocked = Convert.ToBoolean(words[4]);
-                    ch.BoundaryFlag = Convert.ToInt32(words[5]);
-                    ch.Marker = Convert.ToInt32(words[6]);
-                    ch.IsActive = true;
+                    node = new Cell();
+                    node.Reset();
+                    node.Number = Convert.ToInt32(words[0]);
+                    node.X = Convert.ToSingle(words[1]);
+                    node.Y = Convert.ToSingle(words[2]);
+                    node.ShowLabel = Convert.ToBoolean(words[3]);
+                    node.IsLocked = Convert.ToBoolean(words[4]);
+                    node.BoundaryFlag = Convert.ToInt32(words[5]);
+                    node.Marker = Convert.ToInt32(words[6]);
+                    node.IsActive = true;
                     // Unlike the indexed loader, only peaks with ShowLabel set add a point to
                     // UniquePoints. Nothing is added to Edges here.
-                    if (ch.ShowLabel)
-                        asd.ModelData.UniquePoints.Add(new System.Drawing.PointF(ch.X, ch.Y));
-                    chromatogram.Add(ch);
+                    if (node.ShowLabel)
+                        form.ModelData.UniquePoints.Add(new System.Drawing.PointF(node.X, node.Y));
+                    chromatogram.Add(node);
 
-                    if (ch.Marker > 0)
+                    if (node.Marker > 0)
                     {
-                        ch.IsSelected = true;
-                        asd.ModelData.PendingEdges.Add(ch);
+                        node.IsSelected = true;
+                        form.ModelData.PendingEdges.Add(node);
                     }
                 }
-                asd.ModelData.EdgesByLayer[i] = chromatogram;
+                form.ModelData.EdgesByLayer[i] = chromatogram;
             }
             reader1.Close();
         }
