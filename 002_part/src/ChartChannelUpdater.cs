@@ -8,56 +8,56 @@ internal sealed class ChartChannelUpdater
     /// Tab 0 is skipped; every later tab's catalogs get their stored ranges or chart settings
     /// recomputed, and then the selected tab is refreshed.
     /// </summary>
-    public static void ApplyAllSettings(MainForm xma1)
+    public static void ApplyAllSettings(MainForm form)
     {
-        for (int k = 1; k < xma1.TabControl.TabPages.Count; k++)
+        for (int k = 1; k < form.TabControl.TabPages.Count; k++)
         {
-            foreach (Catalog io in xma1.TabGroups[k])
+            foreach (Catalog series in form.TabGroups[k])
             {
-                switch (io.Target)
+                switch (series.Target)
                 {
                     case SelectionTarget.Node:
                         // The same summary is written to both value fields and both min/max pairs,
                         // which resets any narrower range that was set before.
-                        SampleSummary xox = SampleSummary.ComputeRange(io.Style.Mode);
-                        io.Style.Errors = xox.Values;
-                        io.Style.Values = xox.Values;
-                        io.Style.MinX = xox.Minimum;
-                        io.Style.MaxX = xox.Maximum;
-                        io.Style.MinY = xox.Minimum;
-                        io.Style.MaxY = xox.Maximum;
+                        SampleSummary summary = SampleSummary.ComputeRange(series.Style.Mode);
+                        series.Style.Errors = summary.Values;
+                        series.Style.Values = summary.Values;
+                        series.Style.MinX = summary.Minimum;
+                        series.Style.MaxX = summary.Maximum;
+                        series.Style.MinY = summary.Minimum;
+                        series.Style.MaxY = summary.Maximum;
                         break;
                     case SelectionTarget.Zone:
-                        StatisticsResult zs = StatisticsResult.ComputeSummary(io.Style.Mode);
-                        io.Style.Errors = zs.Values;
-                        io.Style.Values = zs.Values;
-                        io.Style.MinX = zs.Minimum;
-                        io.Style.MaxX = zs.Maximum;
-                        io.Style.MinY = zs.Minimum;
-                        io.Style.MaxY = zs.Maximum;
+                        StatisticsResult statistics = StatisticsResult.ComputeSummary(series.Style.Mode);
+                        series.Style.Errors = statistics.Values;
+                        series.Style.Values = statistics.Values;
+                        series.Style.MinX = statistics.Minimum;
+                        series.Style.MaxX = statistics.Maximum;
+                        series.Style.MinY = statistics.Minimum;
+                        series.Style.MaxY = statistics.Maximum;
                         break;
                     case SelectionTarget.Chart:
                         // One flag list per layer, sized by that layer's multiplier; Flags must
                         // hold at least that many entries.
-                        List<List<bool>> ax = new List<List<bool>>();
-                        int axa = 0;
-                        for (int k1 = 0; k1 < xma1.Layers.Count; k1++)
+                        List<List<bool>> flags = new List<List<bool>>();
+                        int index = 0;
+                        for (int k1 = 0; k1 < form.Layers.Count; k1++)
                         {
-                            ax.Add(new List<bool>());
-                            for (int k2 = 0; k2 < xma1.Layers[k1].GetMultiplier(); k2++)
+                            flags.Add(new List<bool>());
+                            for (int k2 = 0; k2 < form.Layers[k1].GetMultiplier(); k2++)
                             {
-                                ax[axa].Add(xma1.Layers[k1].Flags[k2]);
+                                flags[index].Add(form.Layers[k1].Flags[k2]);
                             }
-                            axa += 1;
+                            index += 1;
                         }
 
                         // Input and output charts reload their data with the layer flags; vertical
                         // and surface charts only reapply their curve settings.
-                        if (InputCharts.Contains(io.PaneState.Template)) UpdateChart(xma1, io, ax);
-                        if (OutputCharts.Contains(io.PaneState.Template)) UpdateChart(xma1, io, ax);
+                        if (InputCharts.Contains(series.PaneState.Template)) UpdateChart(form, series, flags);
+                        if (OutputCharts.Contains(series.PaneState.Template)) UpdateChart(form, series, flags);
 
-                        if (VerticalCharts.Contains(io.PaneState.Template)) UpdateChart(xma1, io);
-                        if (SurfaceCharts.Contains(io.PaneState.Template)) UpdateChart(xma1, io);
+                        if (VerticalCharts.Contains(series.PaneState.Template)) UpdateChart(form, series);
+                        if (SurfaceCharts.Contains(series.PaneState.Template)) UpdateChart(form, series);
 
                         break;
                     default:
@@ -66,46 +66,46 @@ internal sealed class ChartChannelUpdater
 
             }
         }
-        xma1.UpdateTabMenus(xma1.TabControl.SelectedIndex);
+        form.UpdateTabMenus(form.TabControl.SelectedIndex);
     }
 
-    private static void UpdateChart(MainForm xma1, Catalog xoo, List<List<bool>> xb)
+    private static void UpdateChart(MainForm form, Catalog series, List<List<bool>> flags)
     {
         try
         {
             // The index is used before the -1 check on the next line, so an Index of -1 throws here
             // and ends up in the catch below.
-            var selected = xma1.ModelData.PendingEdges[Convert.ToInt32(xoo.PaneState.Index)].Number;
+            var selected = form.ModelData.PendingEdges[Convert.ToInt32(series.PaneState.Index)].Number;
             // Only a non-negative Index triggers a full data load.
-            if (xoo.PaneState.Index > -1) DataImporter.StartFullLoad(xoo.PaneState.Index, xb, ResourceStringCache.GetString(123441509), true);
-            CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);
+            if (series.PaneState.Index > -1) DataImporter.StartFullLoad(series.PaneState.Index, flags, ResourceStringCache.GetString(123441509), true);
+            CurveSettingsBuilder.ApplyCurveSettings(form, series.PaneState);
             // The chart is marked done only when loading and the settings both succeeded.
-            xoo.PaneState.AutoScale = true;
+            series.PaneState.AutoScale = true;
         }
         catch (Exception ex)
         {
             // On any failure the chart's entries and text fields are cleared instead of leaving
             // them half-applied.
-            xoo.PaneState.Curves.Clear();
-            xoo.PaneState.Title = string.Empty;
-            xoo.PaneState.XAxisTitle = string.Empty;
-            xoo.PaneState.YAxisTitle = string.Empty;
+            series.PaneState.Curves.Clear();
+            series.PaneState.Title = string.Empty;
+            series.PaneState.XAxisTitle = string.Empty;
+            series.PaneState.YAxisTitle = string.Empty;
         }
     }
 
-    private static void UpdateChart(MainForm xma1, Catalog xoo)
+    private static void UpdateChart(MainForm form, Catalog series)
     {
         try
         {
-            CurveSettingsBuilder.ApplyCurveSettings(xma1, xoo.PaneState);
-            xoo.PaneState.AutoScale = true;
+            CurveSettingsBuilder.ApplyCurveSettings(form, series.PaneState);
+            series.PaneState.AutoScale = true;
         }
         catch (Exception ex)
         {
             // Unlike the overload that loads data, this one leaves Title untouched on failure.
-            xoo.PaneState.Curves.Clear();
-            xoo.PaneState.XAxisTitle = string.Empty;
-            xoo.PaneState.YAxisTitle = string.Empty;
+            series.PaneState.Curves.Clear();
+            series.PaneState.XAxisTitle = string.Empty;
+            series.PaneState.YAxisTitle = string.Empty;
         }
     }
 
