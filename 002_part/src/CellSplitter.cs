@@ -19,292 +19,292 @@ internal sealed class CellSplitter
     /// </summary>
     public static void SplitCells()
     {
-        Cell nujoju;
+        Cell midNode;
 
-        List<Element> mueope;
+        List<Element> rebuilt;
 
 
-        int pqz;
-        bool pqb = false;
-        bool pqc = false;
-        PointF pqq, pqr;
-        System.Drawing.Color pqs = new System.Drawing.Color();
-        bool pqt = false;
-        int pqu, pqv;
-        var randomanu = new Random();
+        int segment;
+        bool firstInside = false;
+        bool secondInside = false;
+        PointF corner0, corner1;
+        System.Drawing.Color newColor = new System.Drawing.Color();
+        bool badAngle = false;
+        int bucket, index;
+        var random = new Random();
 
 
         //RANDOM NEW MEM
         if (RandomizeColors)
         {
             Workspace.ActiveTabIndex = Workspace.ActiveTabIndex + 1;
-            pqs = System.Drawing.Color.FromArgb(randomanu.Next(256), randomanu.Next(256), randomanu.Next(256));
+            newColor = System.Drawing.Color.FromArgb(random.Next(256), random.Next(256), random.Next(256));
         }
 
 
-        for (pqu=0; pqu<Workspace.ModelData.Width; pqu++)
+        for (bucket=0; bucket<Workspace.ModelData.Width; bucket++)
         {
             // The rebuilt bucket. Each element is added first and may later be swapped for its two
             // halves through Detach and Attach.
-            mueope = new System.Collections.Generic.List<Element>();
-            for (pqv = 0; pqv < Workspace.ModelData.NodesByLayer[pqu].Count(); pqv++)
+            rebuilt = new System.Collections.Generic.List<Element>();
+            for (index = 0; index < Workspace.ModelData.NodesByLayer[bucket].Count(); index++)
             {
-                Element numo = Workspace.ModelData.NodesByLayer[pqu][pqv];
+                Element element = Workspace.ModelData.NodesByLayer[bucket][index];
                 // Flags are reset per element so results from the previous element do not leak
                 // into this split decision.
-                nujoju = null;
-                pqb = false;
-                pqc = false;
-                mueope.Add(numo);
+                midNode = null;
+                firstInside = false;
+                secondInside = false;
+                rebuilt.Add(element);
 
-                pqq = numo.GetNodes()[0].GetPoint();
-                pqr = numo.GetNodes()[1].GetPoint();
-                PointF nucle = numo.GetNodes()[2].GetPoint();
-                PointF nuclo = numo.GetNodes()[3].GetPoint();
+                corner0 = element.GetNodes()[0].GetPoint();
+                corner1 = element.GetNodes()[1].GetPoint();
+                PointF corner2 = element.GetNodes()[2].GetPoint();
+                PointF corner3 = element.GetNodes()[3].GetPoint();
 
                 
                 // Each polyline segment is tested against all four edges in node order 0-1, 1-2,
                 // 2-3, 3-0. A polyline with fewer than two points snaps nothing.
-                for (pqz = 0; pqz < Workspace.SelectionPoints.Count - 1; pqz++)
+                for (segment = 0; segment < Workspace.SelectionPoints.Count - 1; segment++)
                 {
-                    PointF nuclu = Workspace.SelectionPoints[pqz];
-                    PointF nuna = Workspace.SelectionPoints[pqz + 1];
+                    PointF segmentStart = Workspace.SelectionPoints[segment];
+                    PointF segmentEnd = Workspace.SelectionPoints[segment + 1];
 
-                    if (Geometry.IsIntersection(nuclu, nuna, pqq, pqr))
+                    if (Geometry.IsIntersection(segmentStart, segmentEnd, corner0, corner1))
                     {
-                        PointF nune = Geometry.Intersect(nuclu, nuna, pqq, pqr);
-                        SnapNode(nune, numo.GetNodes()[0], numo.GetNodes()[1]);
+                        PointF crossing = Geometry.Intersect(segmentStart, segmentEnd, corner0, corner1);
+                        SnapNode(crossing, element.GetNodes()[0], element.GetNodes()[1]);
                     }
-                    if (Geometry.IsIntersection(nuclu, nuna, pqr, nucle))
+                    if (Geometry.IsIntersection(segmentStart, segmentEnd, corner1, corner2))
                     {
-                        PointF nunu = Geometry.Intersect(nuclu, nuna, pqr, nucle);
-                        SnapNode(nunu, numo.GetNodes()[1], numo.GetNodes()[2]);
+                        PointF crossing = Geometry.Intersect(segmentStart, segmentEnd, corner1, corner2);
+                        SnapNode(crossing, element.GetNodes()[1], element.GetNodes()[2]);
                     }
-                    if (Geometry.IsIntersection(nuclu, nuna, nucle, nuclo))
+                    if (Geometry.IsIntersection(segmentStart, segmentEnd, corner2, corner3))
                     {
-                        PointF nuna2 = Geometry.Intersect(nuclu, nuna, nucle, nuclo);
-                        SnapNode(nuna2, numo.GetNodes()[2], numo.GetNodes()[3]);
+                        PointF crossing = Geometry.Intersect(segmentStart, segmentEnd, corner2, corner3);
+                        SnapNode(crossing, element.GetNodes()[2], element.GetNodes()[3]);
                     }
-                    if (Geometry.IsIntersection(nuclu, nuna, nuclo, pqq))
+                    if (Geometry.IsIntersection(segmentStart, segmentEnd, corner3, corner0))
                     {
-                        PointF nune2 = Geometry.Intersect(nuclu, nuna, nuclo, pqq);
-                        SnapNode(nune2, numo.GetNodes()[3], numo.GetNodes()[0]);
+                        PointF crossing = Geometry.Intersect(segmentStart, segmentEnd, corner3, corner0);
+                        SnapNode(crossing, element.GetNodes()[3], element.GetNodes()[0]);
                     }
                 }
 
                 // Starts from the angle check, then forces a skip when three consecutive corners
                 // are snapped and the middle corner's Angle lies outside
                 // [Paths.Value1, Paths.Value2].
-                pqt = QuadrilateralAngles.ComputeAngles(numo);
+                badAngle = QuadrilateralAngles.ComputeAngles(element);
 
                 // q counts snapped corners. A fully snapped element (q == 4) is never split.
                 int q = 0;
                 for (int p = 0; p < 4; p++)
                 {
-                    if (numo.GetNodes()[p].IsLocked)
+                    if (element.GetNodes()[p].IsLocked)
                     {
                         q++;
                     }
                 }
-                if (numo.GetNodes()[0].IsLocked && numo.GetNodes()[1].IsLocked & numo.GetNodes()[2].IsLocked)
+                if (element.GetNodes()[0].IsLocked && element.GetNodes()[1].IsLocked & element.GetNodes()[2].IsLocked)
                 {
-                    if (numo.GetNodes()[1].Angle < Paths.Value1 || numo.GetNodes()[1].Angle > Paths.Value2)
+                    if (element.GetNodes()[1].Angle < Paths.Value1 || element.GetNodes()[1].Angle > Paths.Value2)
                     {
-                        pqt = true;
+                        badAngle = true;
                     }
                 }
-                else if (numo.GetNodes()[1].IsLocked && numo.GetNodes()[2].IsLocked & numo.GetNodes()[3].IsLocked)
+                else if (element.GetNodes()[1].IsLocked && element.GetNodes()[2].IsLocked & element.GetNodes()[3].IsLocked)
                 {
-                    if (numo.GetNodes()[2].Angle < Paths.Value1 || numo.GetNodes()[2].Angle > Paths.Value2)
+                    if (element.GetNodes()[2].Angle < Paths.Value1 || element.GetNodes()[2].Angle > Paths.Value2)
                     {
-                        pqt = true;
+                        badAngle = true;
                     }
                 }
-                else if (numo.GetNodes()[2].IsLocked && numo.GetNodes()[3].IsLocked & numo.GetNodes()[0].IsLocked)
+                else if (element.GetNodes()[2].IsLocked && element.GetNodes()[3].IsLocked & element.GetNodes()[0].IsLocked)
                 {
-                    if (numo.GetNodes()[3].Angle < Paths.Value1 || numo.GetNodes()[3].Angle > Paths.Value2)
+                    if (element.GetNodes()[3].Angle < Paths.Value1 || element.GetNodes()[3].Angle > Paths.Value2)
                     {
-                        pqt = true;
+                        badAngle = true;
                     }
                 }
-                else if (numo.GetNodes()[3].IsLocked && numo.GetNodes()[0].IsLocked & numo.GetNodes()[1].IsLocked)
+                else if (element.GetNodes()[3].IsLocked && element.GetNodes()[0].IsLocked & element.GetNodes()[1].IsLocked)
                 {
-                    if (numo.GetNodes()[0].Angle < Paths.Value1 || numo.GetNodes()[0].Angle > Paths.Value2)
+                    if (element.GetNodes()[0].Angle < Paths.Value1 || element.GetNodes()[0].Angle > Paths.Value2)
                     {
-                        pqt = true;
+                        badAngle = true;
                     }
                 }
-                if (!pqt)
+                if (!badAngle)
                 {
                     if (q != 4)
                     {
-                        numo.Center = CentroidCalculator.ComputeCentroid(numo);
+                        element.Center = CentroidCalculator.ComputeCentroid(element);
 
                         // Corners 0 and 2 are snapped, so the cut runs along diagonal 0-2. The new
                         // node sits at its midpoint, for example (0,0) and (2,4) give (1,2).
-                        if (numo.GetNodes()[0].IsLocked && numo.GetNodes()[2].IsLocked)
+                        if (element.GetNodes()[0].IsLocked && element.GetNodes()[2].IsLocked)
                         {
-                            pqb = false;
-                            pqc = false;
-                            nujoju = new Cell();
-                            nujoju.IsActive = true;
-                            nujoju.IsLocked = true;
-                            nujoju.X = (numo.GetNodes()[0].X + numo.GetNodes()[2].X) / 2;
-                            nujoju.Y = (numo.GetNodes()[0].Y + numo.GetNodes()[2].Y) / 2;
+                            firstInside = false;
+                            secondInside = false;
+                            midNode = new Cell();
+                            midNode.IsActive = true;
+                            midNode.IsLocked = true;
+                            midNode.X = (element.GetNodes()[0].X + element.GetNodes()[2].X) / 2;
+                            midNode.Y = (element.GetNodes()[0].Y + element.GetNodes()[2].Y) / 2;
 
                             // The first half repeats corner 0-2 on both sides of the new node. It
                             // inherits layer, colour and material from the original.
-                            Element kwy = new Element();
-                            kwy.IsPlaced = numo.IsPlaced;
-                            kwy.SetLayer(numo.GetLayer());
-                            kwy.SetFillColor(numo.GetFillColor());
-                            kwy.MaterialIndex = numo.MaterialIndex;
-                            kwy.Owner = SegmentKind.FirstHalf;
+                            Element firstHalf = new Element();
+                            firstHalf.IsPlaced = element.IsPlaced;
+                            firstHalf.SetLayer(element.GetLayer());
+                            firstHalf.SetFillColor(element.GetFillColor());
+                            firstHalf.MaterialIndex = element.MaterialIndex;
+                            firstHalf.Owner = SegmentKind.FirstHalf;
 
 
-                            kwy.GetNodes()[0] = numo.GetNodes()[0];
-                            kwy.GetNodes()[1] = nujoju;
-                            kwy.GetNodes()[2] = numo.GetNodes()[2];
-                            kwy.GetNodes()[3] = numo.GetNodes()[3];
-                            kwy.Center = CentroidCalculator.ComputeCentroid(kwy);
+                            firstHalf.GetNodes()[0] = element.GetNodes()[0];
+                            firstHalf.GetNodes()[1] = midNode;
+                            firstHalf.GetNodes()[2] = element.GetNodes()[2];
+                            firstHalf.GetNodes()[3] = element.GetNodes()[3];
+                            firstHalf.Center = CentroidCalculator.ComputeCentroid(firstHalf);
 
-                            kwy.Offset = LayoutUpdater.Evaluate(kwy);
+                            firstHalf.Offset = LayoutUpdater.Evaluate(firstHalf);
                             if (RandomizeColors)
                             {
                                 // Only halves whose centre lies inside the selection polygon take
-                                // the new layer and colour. pqb records whether this happened.
-                                pqb = Geometry.IsInPolygon(kwy.Center, Workspace.SelectionPoints.ToArray());
+                                // the new layer and colour. firstInside records whether this happened.
+                                firstInside = Geometry.IsInPolygon(firstHalf.Center, Workspace.SelectionPoints.ToArray());
 
-                                if (pqb)
+                                if (firstInside)
                                 {
-                                    kwy.SetLayer(Workspace.ActiveTabIndex);
-                                    kwy.SetFillColor(pqs);
+                                    firstHalf.SetLayer(Workspace.ActiveTabIndex);
+                                    firstHalf.SetFillColor(newColor);
                                 }
                             }
 
-                            Element elj = new Element();
-                            elj.IsPlaced = numo.IsPlaced;
-                            elj.SetLayer(numo.GetLayer());
-                            elj.SetFillColor(numo.GetFillColor());
-                            elj.MaterialIndex = numo.MaterialIndex;
-                            elj.Owner = SegmentKind.SecondHalf;
+                            Element secondHalf = new Element();
+                            secondHalf.IsPlaced = element.IsPlaced;
+                            secondHalf.SetLayer(element.GetLayer());
+                            secondHalf.SetFillColor(element.GetFillColor());
+                            secondHalf.MaterialIndex = element.MaterialIndex;
+                            secondHalf.Owner = SegmentKind.SecondHalf;
 
-                            elj.GetNodes()[0] = numo.GetNodes()[0];
-                            elj.GetNodes()[1] = numo.GetNodes()[1];
-                            elj.GetNodes()[2] = numo.GetNodes()[2];
-                            elj.GetNodes()[3] = nujoju;
-                            elj.Center = CentroidCalculator.ComputeCentroid(elj);
-                            elj.Offset = LayoutUpdater.Evaluate(elj);
+                            secondHalf.GetNodes()[0] = element.GetNodes()[0];
+                            secondHalf.GetNodes()[1] = element.GetNodes()[1];
+                            secondHalf.GetNodes()[2] = element.GetNodes()[2];
+                            secondHalf.GetNodes()[3] = midNode;
+                            secondHalf.Center = CentroidCalculator.ComputeCentroid(secondHalf);
+                            secondHalf.Offset = LayoutUpdater.Evaluate(secondHalf);
 
                             if (RandomizeColors)
                             {
-                                pqc = Geometry.IsInPolygon(elj.Center, Workspace.SelectionPoints.ToArray());
+                                secondInside = Geometry.IsInPolygon(secondHalf.Center, Workspace.SelectionPoints.ToArray());
 
-                                if (pqc)
+                                if (secondInside)
                                 {
-                                    elj.SetLayer(Workspace.ActiveTabIndex);
-                                    elj.SetFillColor(pqs);
+                                    secondHalf.SetLayer(Workspace.ActiveTabIndex);
+                                    secondHalf.SetFillColor(newColor);
                                 }
                             }
 
                             // Both halves must reach the minimum offset Paths.Value3, otherwise the
                             // original element is kept.
-                            if (kwy.Offset >= Paths.Value3 && elj.Offset >= Paths.Value3)
+                            if (firstHalf.Offset >= Paths.Value3 && secondHalf.Offset >= Paths.Value3)
                             {
                                 // With colouring on, the split is kept only when exactly one half
                                 // falls inside the selection, so the cut actually separates
                                 // regions.
-                                if ((RandomizeColors && pqb != pqc))
+                                if ((RandomizeColors && firstInside != secondInside))
                                 {
-                                    Workspace.ModelData.EdgesByLayer[pqu].Add(nujoju);
-                                    numo.Detach(mueope);
-                                    kwy.Attach(mueope);
-                                    elj.Attach(mueope);
+                                    Workspace.ModelData.EdgesByLayer[bucket].Add(midNode);
+                                    element.Detach(rebuilt);
+                                    firstHalf.Attach(rebuilt);
+                                    secondHalf.Attach(rebuilt);
                                 }
                                 else if (!RandomizeColors)
                                 {
-                                    Workspace.ModelData.EdgesByLayer[pqu].Add(nujoju);
-                                    numo.Detach(mueope);
-                                    kwy.Attach(mueope);
-                                    elj.Attach(mueope);
+                                    Workspace.ModelData.EdgesByLayer[bucket].Add(midNode);
+                                    element.Detach(rebuilt);
+                                    firstHalf.Attach(rebuilt);
+                                    secondHalf.Attach(rebuilt);
                                 }
                             }
                         }
-                        else if (numo.GetNodes()[1].IsLocked && numo.GetNodes()[3].IsLocked)
+                        else if (element.GetNodes()[1].IsLocked && element.GetNodes()[3].IsLocked)
                         {
-                            pqb = false;
-                            pqc = false;
-                            nujoju = new Cell();
-                            nujoju.IsActive = true;
-                            nujoju.IsLocked = true;
-                            nujoju.X = (numo.GetNodes()[1].X + numo.GetNodes()[3].X) / 2;
-                            nujoju.Y = (numo.GetNodes()[1].Y + numo.GetNodes()[3].Y) / 2;
+                            firstInside = false;
+                            secondInside = false;
+                            midNode = new Cell();
+                            midNode.IsActive = true;
+                            midNode.IsLocked = true;
+                            midNode.X = (element.GetNodes()[1].X + element.GetNodes()[3].X) / 2;
+                            midNode.Y = (element.GetNodes()[1].Y + element.GetNodes()[3].Y) / 2;
 
-                            Element nujouo = new Element();
-                            nujouo.IsPlaced = numo.IsPlaced;
-                            nujouo.SetLayer(numo.GetLayer());
-                            nujouo.SetFillColor(numo.GetFillColor());
-                            nujouo.MaterialIndex = numo.MaterialIndex;
-                            nujouo.Owner = SegmentKind.lew;
+                            Element firstHalf = new Element();
+                            firstHalf.IsPlaced = element.IsPlaced;
+                            firstHalf.SetLayer(element.GetLayer());
+                            firstHalf.SetFillColor(element.GetFillColor());
+                            firstHalf.MaterialIndex = element.MaterialIndex;
+                            firstHalf.Owner = SegmentKind.lew;
 
-                            nujouo.GetNodes()[0] = numo.GetNodes()[0];
-                            nujouo.GetNodes()[1] = numo.GetNodes()[1];
-                            nujouo.GetNodes()[2] = nujoju;
-                            nujouo.GetNodes()[3] = numo.GetNodes()[3];
-                            nujouo.Center = CentroidCalculator.ComputeCentroid(nujouo);
-                            nujouo.Offset = LayoutUpdater.Evaluate(nujouo);
-
-                            if (RandomizeColors)
-                            {
-                                pqb = Geometry.IsInPolygon(nujouo.Center, Workspace.SelectionPoints.ToArray());
-
-                                if (pqb)
-                                {
-                                    nujouo.SetLayer(Workspace.ActiveTabIndex);
-                                    nujouo.SetFillColor(pqs);
-                                }
-                            }
-
-                            Element nujop = new Element();
-                            nujop.IsPlaced = numo.IsPlaced;
-                            nujop.SetLayer(numo.GetLayer());
-                            nujop.SetFillColor(numo.GetFillColor());
-                            nujop.MaterialIndex = numo.MaterialIndex;
-                            nujop.Owner = SegmentKind.lex;
-
-                            nujop.GetNodes()[0] = nujoju;
-                            nujop.GetNodes()[1] = numo.GetNodes()[1];
-                            nujop.GetNodes()[2] = numo.GetNodes()[2];
-                            nujop.GetNodes()[3] = numo.GetNodes()[3];
-                            nujop.Center = CentroidCalculator.ComputeCentroid(nujop);
-                            nujop.Offset = LayoutUpdater.Evaluate(nujop);
+                            firstHalf.GetNodes()[0] = element.GetNodes()[0];
+                            firstHalf.GetNodes()[1] = element.GetNodes()[1];
+                            firstHalf.GetNodes()[2] = midNode;
+                            firstHalf.GetNodes()[3] = element.GetNodes()[3];
+                            firstHalf.Center = CentroidCalculator.ComputeCentroid(firstHalf);
+                            firstHalf.Offset = LayoutUpdater.Evaluate(firstHalf);
 
                             if (RandomizeColors)
                             {
-                                pqc = Geometry.IsInPolygon(nujop.Center, Workspace.SelectionPoints.ToArray());
+                                firstInside = Geometry.IsInPolygon(firstHalf.Center, Workspace.SelectionPoints.ToArray());
 
-                                if (pqc)
+                                if (firstInside)
                                 {
-                                    nujop.SetLayer(Workspace.ActiveTabIndex);
-                                    nujop.SetFillColor(pqs);
+                                    firstHalf.SetLayer(Workspace.ActiveTabIndex);
+                                    firstHalf.SetFillColor(newColor);
                                 }
                             }
 
-                            if (nujouo.Offset >= Paths.Value3 && nujop.Offset >= Paths.Value3)
+                            Element secondHalf = new Element();
+                            secondHalf.IsPlaced = element.IsPlaced;
+                            secondHalf.SetLayer(element.GetLayer());
+                            secondHalf.SetFillColor(element.GetFillColor());
+                            secondHalf.MaterialIndex = element.MaterialIndex;
+                            secondHalf.Owner = SegmentKind.lex;
+
+                            secondHalf.GetNodes()[0] = midNode;
+                            secondHalf.GetNodes()[1] = element.GetNodes()[1];
+                            secondHalf.GetNodes()[2] = element.GetNodes()[2];
+                            secondHalf.GetNodes()[3] = element.GetNodes()[3];
+                            secondHalf.Center = CentroidCalculator.ComputeCentroid(secondHalf);
+                            secondHalf.Offset = LayoutUpdater.Evaluate(secondHalf);
+
+                            if (RandomizeColors)
                             {
-                                if ((RandomizeColors && pqb != pqc))
+                                secondInside = Geometry.IsInPolygon(secondHalf.Center, Workspace.SelectionPoints.ToArray());
+
+                                if (secondInside)
                                 {
-                                    Workspace.ModelData.EdgesByLayer[pqu].Add(nujoju);
-                                    numo.Detach(mueope);
-                                    nujouo.Attach(mueope);
-                                    nujop.Attach(mueope);
+                                    secondHalf.SetLayer(Workspace.ActiveTabIndex);
+                                    secondHalf.SetFillColor(newColor);
+                                }
+                            }
+
+                            if (firstHalf.Offset >= Paths.Value3 && secondHalf.Offset >= Paths.Value3)
+                            {
+                                if ((RandomizeColors && firstInside != secondInside))
+                                {
+                                    Workspace.ModelData.EdgesByLayer[bucket].Add(midNode);
+                                    element.Detach(rebuilt);
+                                    firstHalf.Attach(rebuilt);
+                                    secondHalf.Attach(rebuilt);
                                 }
                                 else if (!RandomizeColors)
                                 {
-                                    Workspace.ModelData.EdgesByLayer[pqu].Add(nujoju);
-                                    numo.Detach(mueope);
-                                    nujouo.Attach(mueope);
-                                    nujop.Attach(mueope);
+                                    Workspace.ModelData.EdgesByLayer[bucket].Add(midNode);
+                                    element.Detach(rebuilt);
+                                    firstHalf.Attach(rebuilt);
+                                    secondHalf.Attach(rebuilt);
                                 }
                             }
                         }
@@ -313,18 +313,18 @@ internal sealed class CellSplitter
 
                 // The centre and offset are recomputed even when the element was detached, because
                 // snapping may have moved its nodes.
-                numo.Center = CentroidCalculator.ComputeCentroid(numo);
-                numo.Offset = LayoutUpdater.Evaluate(numo);
+                element.Center = CentroidCalculator.ComputeCentroid(element);
+                element.Offset = LayoutUpdater.Evaluate(element);
 
                 // An element whose centre lies inside the selection also takes DefaultRegion as
                 // its material.
                 if (RandomizeColors)
                 {
-                    if (Geometry.IsInPolygon(numo.Center, Workspace.SelectionPoints.ToArray()))
+                    if (Geometry.IsInPolygon(element.Center, Workspace.SelectionPoints.ToArray()))
                     {
-                        numo.SetLayer(Workspace.ActiveTabIndex);
-                        numo.SetFillColor(pqs);
-                        numo.MaterialIndex = DefaultRegion;
+                        element.SetLayer(Workspace.ActiveTabIndex);
+                        element.SetFillColor(newColor);
+                        element.MaterialIndex = DefaultRegion;
                     }
                 }
                 // TotalCount must be positive to avoid dividing by zero. Progress is reported once
@@ -332,15 +332,15 @@ internal sealed class CellSplitter
                 if (BackgroundJobs.TotalCount > 0)
                 {
                     BackgroundJobs.ProcessedCount = BackgroundJobs.ProcessedCount + 1;
-                    double nunu = (BackgroundJobs.ProcessedCount / BackgroundJobs.TotalCount) * 100;
-                    BackgroundJobs.Worker.ReportProgress(Convert.ToInt32(nunu));
+                    double percent = (BackgroundJobs.ProcessedCount / BackgroundJobs.TotalCount) * 100;
+                    BackgroundJobs.Worker.ReportProgress(Convert.ToInt32(percent));
                 }
             }
 
             // Swaps in the rebuilt bucket only after the inner loop, so the loop never iterates a
             // list it is changing. The bucket's new nodes are then sorted by X.
-            Workspace.ModelData.NodesByLayer[pqu] = mueope;
-            Workspace.ModelData.EdgesByLayer[pqu] = Workspace.ModelData.EdgesByLayer[pqu].OrderBy(p => p.X).ToList();
+            Workspace.ModelData.NodesByLayer[bucket] = rebuilt;
+            Workspace.ModelData.EdgesByLayer[bucket] = Workspace.ModelData.EdgesByLayer[bucket].OrderBy(p => p.X).ToList();
 
         }
 
@@ -349,57 +349,57 @@ internal sealed class CellSplitter
         return;
     }
     /// <summary>
-    /// Moves whichever of the two edge end nodes is nearer to malo onto it, unless that node is
-    /// already snapped. A tie picks nulo.
+    /// Moves whichever of the two edge end nodes is nearer to point onto it, unless that node is
+    /// already snapped. A tie picks first.
     /// </summary>
-    private static void SnapNode(PointF malo, Cell nulo, Cell nuna)
+    private static void SnapNode(PointF point, Cell first, Cell second)
     {
-        Cell nute = new Cell();
-        float cwr = Geometry.Distance(malo, new PointF(nulo.X, nulo.Y));
-        float nuti = Geometry.Distance(malo, new PointF(nuna.X, nuna.Y));
+        Cell unused = new Cell();
+        float firstDistance = Geometry.Distance(point, new PointF(first.X, first.Y));
+        float secondDistance = Geometry.Distance(point, new PointF(second.X, second.Y));
 
-        if (cwr <= nuti)
+        if (firstDistance <= secondDistance)
         {
-            if (!nulo.IsLocked)
+            if (!first.IsLocked)
             {
-                nulo.MoveTo(malo);
-                nulo.IsLocked = true;
+                first.MoveTo(point);
+                first.IsLocked = true;
             }
         }
 
-        if (cwr > nuti)
+        if (firstDistance > secondDistance)
         {
-            if (!nuna.IsLocked)
+            if (!second.IsLocked)
             {
-                nuna.MoveTo(malo);
-                nuna.IsLocked = true;
+                second.MoveTo(point);
+                second.IsLocked = true;
             }
         }
     }
     /// <summary>
-    /// Moves maria onto the nearer of nulo or nuna, and only if maria is not yet snapped. A tie
-    /// picks nulo.
+    /// Moves node onto the nearer of first or second, and only if node is not yet snapped. A tie
+    /// picks first.
     /// </summary>
-    private static void SnapNode(Cell maria, Cell nulo, Cell nuna)
+    private static void SnapNode(Cell node, Cell first, Cell second)
     {
-        float cwr = Geometry.Distance(maria.GetPoint(), nulo.GetPoint());
-        float nuti = Geometry.Distance(maria.GetPoint(), nuna.GetPoint());
+        float firstDistance = Geometry.Distance(node.GetPoint(), first.GetPoint());
+        float secondDistance = Geometry.Distance(node.GetPoint(), second.GetPoint());
 
-        if (cwr <= nuti)
+        if (firstDistance <= secondDistance)
         {
-            if (!maria.IsLocked)
+            if (!node.IsLocked)
             {
-                maria.MoveTo(nulo);
-                maria.IsLocked = true;
+                node.MoveTo(first);
+                node.IsLocked = true;
             }
         }
 
-        if (cwr > nuti)
+        if (firstDistance > secondDistance)
         {
-            if (!maria.IsLocked)
+            if (!node.IsLocked)
             {
-                maria.MoveTo(nuna);
-                maria.IsLocked = true;
+                node.MoveTo(second);
+                node.IsLocked = true;
             }
         }
     }
@@ -407,21 +407,21 @@ internal sealed class CellSplitter
     /// Uses the first point that hits the element. Only the first unsnapped returned node takes it,
     /// and later points are ignored.
     /// </summary>
-    private static void SnapNode(List<PointF> miropolis, Element ipunt)
+    private static void SnapNode(List<PointF> points, Element element)
     {
-        foreach (PointF micorrope in miropolis)
+        foreach (PointF point in points)
         {
-            if (Geometry.IsInElement(micorrope, ipunt))
+            if (Geometry.IsInElement(point, element))
             {
-                var manas = Geometry.NodesByDistance(micorrope, ipunt);
+                var nodes = Geometry.NodesByDistance(point, element);
 
-                foreach (Cell munas in manas)
+                foreach (Cell node in nodes)
                 {
-                    if (!munas.IsLocked)
+                    if (!node.IsLocked)
                     {
-                        munas.X = micorrope.X;
-                        munas.Y = micorrope.Y;
-                        munas.IsLocked = true;
+                        node.X = point.X;
+                        node.Y = point.Y;
+                        node.IsLocked = true;
                         return;
                     }
                 }
@@ -431,21 +431,21 @@ internal sealed class CellSplitter
     }
 
     /// <summary>
-    /// Places ipuntf on the first unsnapped node that Geometry.NodesByDistance returns, if any.
+    /// Places point on the first unsnapped node that Geometry.NodesByDistance returns, if any.
     /// </summary>
-    private static void SnapNode(PointF ipuntf, Element ipunt)
+    private static void SnapNode(PointF point, Element element)
     {
-        if (Geometry.IsInElement(ipuntf, ipunt))
+        if (Geometry.IsInElement(point, element))
         {
-            var manas = Geometry.NodesByDistance(ipuntf, ipunt);
+            var nodes = Geometry.NodesByDistance(point, element);
 
-            foreach (Cell munas in manas)
+            foreach (Cell node in nodes)
             {
-                if (!munas.IsLocked)
+                if (!node.IsLocked)
                 {
-                    munas.X = ipuntf.X;
-                    munas.Y = ipuntf.Y;
-                    munas.IsLocked = true;
+                    node.X = point.X;
+                    node.Y = point.Y;
+                    node.IsLocked = true;
                     return;
                 }
             }
@@ -458,52 +458,52 @@ internal sealed class CellSplitter
     /// </summary>
     internal static void ClipUpperRegion()
     {
-        int pqu;
-        List<PointF> micorrope = new List<PointF>();
-        micorrope.AddRange(Workspace.SelectionPoints);
-        PointF malnumi = Workspace.SelectionPoints[0];
+        int bucket;
+        List<PointF> polygon = new List<PointF>();
+        polygon.AddRange(Workspace.SelectionPoints);
+        PointF polylineEnd = Workspace.SelectionPoints[0];
         // The vertical extension takes the first point's X.
-        PointF malnumo = new PointF(malnumi.X, float.MaxValue);
+        PointF startExtension = new PointF(polylineEnd.X, float.MaxValue);
 
-        malnumi = Workspace.SelectionPoints[Workspace.SelectionPoints.Count - 1];
-        PointF nuna = new PointF(malnumi.X, float.MaxValue);
+        polylineEnd = Workspace.SelectionPoints[Workspace.SelectionPoints.Count - 1];
+        PointF endExtension = new PointF(polylineEnd.X, float.MaxValue);
 
 
 
         // The closing order is last polyline point, then the start extension, then the end
         // extension. The point ordering shapes the polygon.
-        micorrope.Add(malnumo);
-        micorrope.Add(nuna);
+        polygon.Add(startExtension);
+        polygon.Add(endExtension);
 
 
-        int pqv;
-        Element numo;
-        List<Element> mueope;
+        int index;
+        Element element;
+        List<Element> kept;
 
-        for (pqu = 0; pqu < Workspace.ModelData.Width; pqu++)
+        for (bucket = 0; bucket < Workspace.ModelData.Width; bucket++)
         {
-            mueope = new List<Element>();
-            for (pqv = 0; pqv < Workspace.ModelData.NodesByLayer[pqu].Count(); pqv++)
+            kept = new List<Element>();
+            for (index = 0; index < Workspace.ModelData.NodesByLayer[bucket].Count(); index++)
             {
-                numo = Workspace.ModelData.NodesByLayer[pqu][pqv];
+                element = Workspace.ModelData.NodesByLayer[bucket][index];
 
                 // Back-references are added for every element before the inside test, whether or
                 // not the element is moved.
-                NeighborLinker.AddBackReferences(numo);
+                NeighborLinker.AddBackReferences(element);
 
-                if (Geometry.IsInPolygon(numo.Center, micorrope.ToArray()))
+                if (Geometry.IsInPolygon(element.Center, polygon.ToArray()))
                 {
-                    numo.MoveToBucket(pqu);
+                    element.MoveToBucket(bucket);
                 }
                 else
                 {
-                    mueope.Add(numo);
+                    kept.Add(element);
                 }
 
             }
-            Workspace.ModelData.NodesByLayer[pqu] = mueope;
+            Workspace.ModelData.NodesByLayer[bucket] = kept;
             // After the bucket changes, NodesByGroup is kept sorted by Offset.
-            Workspace.ModelData.NodesByGroup[pqu] = Workspace.ModelData.NodesByGroup[pqu].OrderBy(p => p.Offset).ToList();
+            Workspace.ModelData.NodesByGroup[bucket] = Workspace.ModelData.NodesByGroup[bucket].OrderBy(p => p.Offset).ToList();
         }
 
     }
@@ -514,45 +514,45 @@ internal sealed class CellSplitter
     /// </summary>
     internal static void ClipLowerRegion()
     {
-        int pqu;
-        List<PointF> micorrope = new List<PointF>();
+        int bucket;
+        List<PointF> polygon = new List<PointF>();
 
 
-        PointF malnumi = Workspace.SelectionPoints[0];
-        PointF malnumo = new PointF(malnumi.X, float.MinValue);
+        PointF polylineEnd = Workspace.SelectionPoints[0];
+        PointF startExtension = new PointF(polylineEnd.X, float.MinValue);
 
-        malnumi = Workspace.SelectionPoints[Workspace.SelectionPoints.Count - 1];
-        PointF nuna = new PointF(malnumi.X, float.MinValue);
+        polylineEnd = Workspace.SelectionPoints[Workspace.SelectionPoints.Count - 1];
+        PointF endExtension = new PointF(polylineEnd.X, float.MinValue);
 
 
-        micorrope.Add(malnumo);
-        micorrope.AddRange(Workspace.SelectionPoints);
-        micorrope.Add(nuna);
+        polygon.Add(startExtension);
+        polygon.AddRange(Workspace.SelectionPoints);
+        polygon.Add(endExtension);
 
-        int pqv;
-        Element numo;
-        List<Element> mueope;
+        int index;
+        Element element;
+        List<Element> kept;
 
-        for (pqu = 0; pqu < Workspace.ModelData.Width; pqu++)
+        for (bucket = 0; bucket < Workspace.ModelData.Width; bucket++)
         {
-            mueope = new List<Element>();
-            for (pqv = 0; pqv < Workspace.ModelData.NodesByLayer[pqu].Count(); pqv++)
+            kept = new List<Element>();
+            for (index = 0; index < Workspace.ModelData.NodesByLayer[bucket].Count(); index++)
             {
-                numo = Workspace.ModelData.NodesByLayer[pqu][pqv];
+                element = Workspace.ModelData.NodesByLayer[bucket][index];
 
-                NeighborLinker.AddBackReferences(numo);
+                NeighborLinker.AddBackReferences(element);
 
-                if (Geometry.IsInPolygon(numo.Center, micorrope.ToArray()))
+                if (Geometry.IsInPolygon(element.Center, polygon.ToArray()))
                 {
-                    numo.MoveToBucket(pqu);
+                    element.MoveToBucket(bucket);
                 }
                 else
                 {
-                    mueope.Add(numo);
+                    kept.Add(element);
                 }
             }
-            Workspace.ModelData.NodesByLayer[pqu] = mueope;
-            Workspace.ModelData.NodesByGroup[pqu] = Workspace.ModelData.NodesByGroup[pqu].OrderBy(p => p.Offset).ToList();
+            Workspace.ModelData.NodesByLayer[bucket] = kept;
+            Workspace.ModelData.NodesByGroup[bucket] = Workspace.ModelData.NodesByGroup[bucket].OrderBy(p => p.Offset).ToList();
         }
 
     }
