@@ -141,7 +141,7 @@ internal sealed class DataImporter
                                 // Drops the three header lines so only numeric rows remain.
                                 lines.RemoveRange(0, 3);
 
-                                SeriesSettings ajt = new SeriesSettings();
+                                SeriesSettings settings = new SeriesSettings();
                                 // Each row holds a frequency column plus a value and deviation
                                 // pair per series, every column exactly 10 characters; with 3
                                 // series that is 7 columns, 70 characters. A shorter row makes
@@ -175,22 +175,22 @@ internal sealed class DataImporter
                                         break;
                                     }
 
-                                    ajt.GetBuffer1().Add(f);
-                                    ajt.GetBuffer4().Add(m);
-                                    ajt.GetBuffer13().Add(n);
+                                    settings.GetBuffer1().Add(f);
+                                    settings.GetBuffer4().Add(m);
+                                    settings.GetBuffer13().Add(n);
                                 }
 
-                                ajt.SetThreshold(Document.Layers[i].GetThreshold());
-                                ajt.Mode = Document.Layers[i].Mode;
+                                settings.SetThreshold(Document.Layers[i].GetThreshold());
+                                settings.Mode = Document.Layers[i].Mode;
                                 // A threshold below 0.001 makes the series take the parent layer's
                                 // buffer instead of the frequencies read from the file.
-                                if (ajt.GetThreshold() < 0.001) { ajt.SetBuffer1(Document.Layers[i].GetBuffer1()); }
+                                if (settings.GetThreshold() < 0.001) { settings.SetBuffer1(Document.Layers[i].GetBuffer1()); }
 
-                                ajt.SetLabel(i + @"_" + l);
+                                settings.SetLabel(i + @"_" + l);
 
-                                SignalMath.ProcessSignal(ajt);
+                                SignalMath.ProcessSignal(settings);
 
-                                createdSegments.Add(ajt);
+                                createdSegments.Add(settings);
                             }
                         }
                     }
@@ -370,25 +370,25 @@ internal sealed class DataImporter
 
                                 var dcs = new List<string>();
 
-                                SeriesSettings ajt = new SeriesSettings();
+                                SeriesSettings settings = new SeriesSettings();
                                 foreach (string line in lines)
                                 {
                                     // Tokens are split on spaces, so a value column must never
                                     // contain an inner space or later columns shift.
                                     dcs = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList();
-                                    ajt.GetBuffer4().Add(System.Convert.ToSingle(dcs[selectedCol]));
-                                    ajt.GetBuffer13().Add(System.Convert.ToSingle(dcs[selectedCol + 1]));
+                                    settings.GetBuffer4().Add(System.Convert.ToSingle(dcs[selectedCol]));
+                                    settings.GetBuffer13().Add(System.Convert.ToSingle(dcs[selectedCol + 1]));
                                 }
 
-                                ajt.SetBuffer1(Document.Layers[k].GetBuffer1());
-                                ajt.SetThreshold(Document.Layers[k].GetThreshold());
-                                ajt.Mode = Document.Layers[k].Mode;
+                                settings.SetBuffer1(Document.Layers[k].GetBuffer1());
+                                settings.SetThreshold(Document.Layers[k].GetThreshold());
+                                settings.Mode = Document.Layers[k].Mode;
 
-                                ajt.SetLabel(k + @"_" + ac);
+                                settings.SetLabel(k + @"_" + ac);
 
-                                SignalMath.ProcessSignal(ajt);
+                                SignalMath.ProcessSignal(settings);
 
-                                createdSegments.Add(ajt);
+                                createdSegments.Add(settings);
                             }
                         }
                     }
