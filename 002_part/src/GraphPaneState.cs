@@ -63,136 +63,136 @@ public sealed class GraphPaneState
     /// </summary>
     public static GraphPaneState Capture(ZedGraphControl zgc, List<int> zone_indices, int lineStyle, float lineWidth) 
     {
-        GraphPaneState gpp = new GraphPaneState();
+        GraphPaneState state = new GraphPaneState();
 
-        gpp.Template = Geometry.ParseEnum<ToolKind>((zgc.GraphPane.Tag).ToString());
+        state.Template = Geometry.ParseEnum<ToolKind>((zgc.GraphPane.Tag).ToString());
         // Kind is left at its default when the pane has no curves; when the first curve is both
         // line and bar, Bar wins because it is tested last.
         if (zgc.GraphPane.CurveList.Count > 0)
         {
             if (zgc.GraphPane.CurveList[0].IsLine)
-                gpp.Kind = ChartKind.line;
+                state.Kind = ChartKind.line;
             if (zgc.GraphPane.CurveList[0].IsBar)
-                gpp.Kind = ChartKind.Bar;
+                state.Kind = ChartKind.Bar;
         }
-        gpp.Index = lineStyle;
-        gpp.Ratio = lineWidth;
-        gpp.Selection = zone_indices;
+        state.Index = lineStyle;
+        state.Ratio = lineWidth;
+        state.Selection = zone_indices;
 
         #region <Labels>
 
-        gpp.Title = zgc.GraphPane.Title.Text;
-        gpp.XAxisTitle = zgc.GraphPane.XAxis.Title.Text;
-        gpp.YAxisTitle = zgc.GraphPane.YAxis.Title.Text;
-        gpp.Y2AxisTitle = zgc.GraphPane.Y2Axis.Title.Text;
+        state.Title = zgc.GraphPane.Title.Text;
+        state.XAxisTitle = zgc.GraphPane.XAxis.Title.Text;
+        state.YAxisTitle = zgc.GraphPane.YAxis.Title.Text;
+        state.Y2AxisTitle = zgc.GraphPane.Y2Axis.Title.Text;
 
-        gpp.TitleVisible = zgc.GraphPane.Title.IsVisible;
-        gpp.XAxisTitleVisible = zgc.GraphPane.XAxis.Title.IsVisible;
-        gpp.YAxisTitleVisible = zgc.GraphPane.YAxis.Title.IsVisible;
-        gpp.Y2AxisTitleVisible = zgc.GraphPane.Y2Axis.Title.IsVisible;
+        state.TitleVisible = zgc.GraphPane.Title.IsVisible;
+        state.XAxisTitleVisible = zgc.GraphPane.XAxis.Title.IsVisible;
+        state.YAxisTitleVisible = zgc.GraphPane.YAxis.Title.IsVisible;
+        state.Y2AxisTitleVisible = zgc.GraphPane.Y2Axis.Title.IsVisible;
 
-        gpp.TitleFontSize = zgc.GraphPane.Title.FontSpec.Size;
-        gpp.XAxisTitleFontSize = zgc.GraphPane.XAxis.Title.FontSpec.Size;
-        gpp.YAxisTitleFontSize = zgc.GraphPane.YAxis.Title.FontSpec.Size;
-        gpp.Y2AxisTitleFontSize = zgc.GraphPane.Y2Axis.Title.FontSpec.Size;
+        state.TitleFontSize = zgc.GraphPane.Title.FontSpec.Size;
+        state.XAxisTitleFontSize = zgc.GraphPane.XAxis.Title.FontSpec.Size;
+        state.YAxisTitleFontSize = zgc.GraphPane.YAxis.Title.FontSpec.Size;
+        state.Y2AxisTitleFontSize = zgc.GraphPane.Y2Axis.Title.FontSpec.Size;
 
         #endregion
 
         #region <Axises>
 
-        gpp.Y2AxisVisible = zgc.GraphPane.Y2Axis.IsVisible;
+        state.Y2AxisVisible = zgc.GraphPane.Y2Axis.IsVisible;
 
-        gpp.XScaleFontSize = zgc.GraphPane.XAxis.Scale.FontSpec.Size;
-        gpp.YScaleFontSize = zgc.GraphPane.YAxis.Scale.FontSpec.Size;
+        state.XScaleFontSize = zgc.GraphPane.XAxis.Scale.FontSpec.Size;
+        state.YScaleFontSize = zgc.GraphPane.YAxis.Scale.FontSpec.Size;
 
-        gpp.XAxisType = zgc.GraphPane.XAxis.Scale.Type;
-        gpp.YAxisType = zgc.GraphPane.YAxis.Scale.Type;
-        gpp.Y2AxisType = zgc.GraphPane.Y2Axis.Scale.Type;
+        state.XAxisType = zgc.GraphPane.XAxis.Scale.Type;
+        state.YAxisType = zgc.GraphPane.YAxis.Scale.Type;
+        state.Y2AxisType = zgc.GraphPane.Y2Axis.Scale.Type;
 
-        gpp.XMin = (float)zgc.GraphPane.XAxis.Scale.Min;
-        gpp.XMax = (float)zgc.GraphPane.XAxis.Scale.Max;
-        gpp.YMin = (float)zgc.GraphPane.YAxis.Scale.Min;
-        gpp.YMax = (float)zgc.GraphPane.YAxis.Scale.Max;
-        gpp.Y2Min = (float)zgc.GraphPane.Y2Axis.Scale.Min;
-        gpp.Y2Max = (float)zgc.GraphPane.Y2Axis.Scale.Max;
+        state.XMin = (float)zgc.GraphPane.XAxis.Scale.Min;
+        state.XMax = (float)zgc.GraphPane.XAxis.Scale.Max;
+        state.YMin = (float)zgc.GraphPane.YAxis.Scale.Min;
+        state.YMax = (float)zgc.GraphPane.YAxis.Scale.Max;
+        state.Y2Min = (float)zgc.GraphPane.Y2Axis.Scale.Min;
+        state.Y2Max = (float)zgc.GraphPane.Y2Axis.Scale.Max;
 
         #endregion
 
         // Cloned so later edits to the live pane's curve list do not change the saved state.
-        gpp.Curves = (CurveList)zgc.GraphPane.CurveList.Clone();
+        state.Curves = (CurveList)zgc.GraphPane.CurveList.Clone();
 
         #region <Min-Max-Points> 
         // Seeded with the opposite extremes so the first point replaces them; with no points MinX
         // stays Single.MaxValue and MaxX stays Single.MinValue, meaning MinX > MaxX.
-        gpp.MinX = Single.MaxValue;
-        gpp.MaxX = Single.MinValue;
-        gpp.MinY = Single.MaxValue;
-        gpp.MaxY = Single.MinValue;
+        state.MinX = Single.MaxValue;
+        state.MaxX = Single.MinValue;
+        state.MinY = Single.MaxValue;
+        state.MaxY = Single.MinValue;
         
-        foreach (CurveItem curve in gpp.Curves)
+        foreach (CurveItem curve in state.Curves)
         {
             for (int idx = 0; idx < curve.NPts; idx++)
             {
                 // Point values are doubles narrowed to float, so very large or very precise
                 // coordinates lose precision here.
-                gpp.MinX = (float)Math.Min(gpp.MinX, curve.Points[idx].X);
-                gpp.MaxX = (float)Math.Max(gpp.MaxX, curve.Points[idx].X);
-                gpp.MinY = (float)Math.Min(gpp.MinY, curve.Points[idx].Y);
-                gpp.MaxY = (float)Math.Max(gpp.MaxY, curve.Points[idx].Y);
+                state.MinX = (float)Math.Min(state.MinX, curve.Points[idx].X);
+                state.MaxX = (float)Math.Max(state.MaxX, curve.Points[idx].X);
+                state.MinY = (float)Math.Min(state.MinY, curve.Points[idx].Y);
+                state.MaxY = (float)Math.Max(state.MaxY, curve.Points[idx].Y);
             }   
         }            
         #endregion
 
-        return gpp;
+        return state;
     }
 
     /// <summary>
     /// AutoScale is never set by Capture, so it stays false unless the caller sets it, and the
     /// saved Min/Max values are applied.
     /// </summary>
-    public static void Restore(GraphPaneState gpp, ZedGraphControl zgc)
+    public static void Restore(GraphPaneState state, ZedGraphControl zgc)
     {
         #region <Labels>
 
-        zgc.GraphPane.Title.Text = gpp.Title;
-        zgc.GraphPane.XAxis.Title.Text = gpp.XAxisTitle;
-        zgc.GraphPane.YAxis.Title.Text = gpp.YAxisTitle;
-        zgc.GraphPane.Y2Axis.Title.Text = gpp.Y2AxisTitle;
+        zgc.GraphPane.Title.Text = state.Title;
+        zgc.GraphPane.XAxis.Title.Text = state.XAxisTitle;
+        zgc.GraphPane.YAxis.Title.Text = state.YAxisTitle;
+        zgc.GraphPane.Y2Axis.Title.Text = state.Y2AxisTitle;
 
-        zgc.GraphPane.Title.IsVisible = gpp.TitleVisible;
-        zgc.GraphPane.XAxis.Title.IsVisible = gpp.XAxisTitleVisible;
-        zgc.GraphPane.YAxis.Title.IsVisible = gpp.YAxisTitleVisible;
-        zgc.GraphPane.Y2Axis.Title.IsVisible = gpp.Y2AxisTitleVisible;
+        zgc.GraphPane.Title.IsVisible = state.TitleVisible;
+        zgc.GraphPane.XAxis.Title.IsVisible = state.XAxisTitleVisible;
+        zgc.GraphPane.YAxis.Title.IsVisible = state.YAxisTitleVisible;
+        zgc.GraphPane.Y2Axis.Title.IsVisible = state.Y2AxisTitleVisible;
 
-        zgc.GraphPane.Title.FontSpec.Size = gpp.TitleFontSize;
-        zgc.GraphPane.XAxis.Title.FontSpec.Size = gpp.XAxisTitleFontSize;
-        zgc.GraphPane.YAxis.Title.FontSpec.Size = gpp.YAxisTitleFontSize;
-        zgc.GraphPane.Y2Axis.Title.FontSpec.Size = gpp.Y2AxisTitleFontSize;
+        zgc.GraphPane.Title.FontSpec.Size = state.TitleFontSize;
+        zgc.GraphPane.XAxis.Title.FontSpec.Size = state.XAxisTitleFontSize;
+        zgc.GraphPane.YAxis.Title.FontSpec.Size = state.YAxisTitleFontSize;
+        zgc.GraphPane.Y2Axis.Title.FontSpec.Size = state.Y2AxisTitleFontSize;
         #endregion
 
         #region <Axis-Labels>
-        zgc.GraphPane.XAxis.Scale.FontSpec.Size = gpp.XScaleFontSize;
-        zgc.GraphPane.YAxis.Scale.FontSpec.Size = gpp.YScaleFontSize;
+        zgc.GraphPane.XAxis.Scale.FontSpec.Size = state.XScaleFontSize;
+        zgc.GraphPane.YAxis.Scale.FontSpec.Size = state.YScaleFontSize;
         // Y2 scale font reuses the Y scale size; no separate Y2 size is captured.
-        zgc.GraphPane.Y2Axis.Scale.FontSpec.Size = gpp.YScaleFontSize;
+        zgc.GraphPane.Y2Axis.Scale.FontSpec.Size = state.YScaleFontSize;
         #endregion
 
         #region <Axises>
 
-        zgc.GraphPane.Y2Axis.IsVisible = gpp.Y2AxisVisible;
+        zgc.GraphPane.Y2Axis.IsVisible = state.Y2AxisVisible;
 
-        zgc.GraphPane.XAxis.Type = gpp.XAxisType;
-        zgc.GraphPane.YAxis.Type = gpp.YAxisType;
-        zgc.GraphPane.Y2Axis.Type = gpp.Y2AxisType;
+        zgc.GraphPane.XAxis.Type = state.XAxisType;
+        zgc.GraphPane.YAxis.Type = state.YAxisType;
+        zgc.GraphPane.Y2Axis.Type = state.Y2AxisType;
 
-        if (!gpp.AutoScale)
+        if (!state.AutoScale)
         {
-            zgc.GraphPane.XAxis.Scale.Min = gpp.XMin;
-            zgc.GraphPane.XAxis.Scale.Max = gpp.XMax;
-            zgc.GraphPane.YAxis.Scale.Min = gpp.YMin;
-            zgc.GraphPane.YAxis.Scale.Max = gpp.YMax;
-            zgc.GraphPane.Y2Axis.Scale.Min = gpp.Y2Min;
-            zgc.GraphPane.Y2Axis.Scale.Max = gpp.Y2Max;
+            zgc.GraphPane.XAxis.Scale.Min = state.XMin;
+            zgc.GraphPane.XAxis.Scale.Max = state.XMax;
+            zgc.GraphPane.YAxis.Scale.Min = state.YMin;
+            zgc.GraphPane.YAxis.Scale.Max = state.YMax;
+            zgc.GraphPane.Y2Axis.Scale.Min = state.Y2Min;
+            zgc.GraphPane.Y2Axis.Scale.Max = state.Y2Max;
         }
         else
             zgc.RestoreScale(zgc.GraphPane);
@@ -209,7 +209,7 @@ public sealed class GraphPaneState
 
         // Assigns the snapshot's own list, so edits to the pane after this also change the
         // snapshot; restoring the same state twice shares one list.
-        zgc.GraphPane.CurveList = gpp.Curves;
+        zgc.GraphPane.CurveList = state.Curves;
 
         // Must run after the curves and scales are set so the Y axis MajorStep read below is up to
         // date.
