@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Lists the model's soil curves. New and Edit open the curve editor, which calls RefreshList when it has
-/// changed the list, so the list shown here follows it.
+/// Lists the model's soil curves. New and Edit open the curve editor, which calls RefreshList when
+/// it has changed the list, so the list shown here follows it.
 /// </summary>
 public sealed class CurveListener : Form
 {

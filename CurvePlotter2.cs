@@ -3,8 +3,8 @@ using System.Drawing;
 using ZedGraph;
 
 /// <summary>
-/// Plots one record as a single line in place of whatever the graph showed. Points holds the plotted
-/// points, so the caller can empty them when the record is dropped.
+/// Plots one record as a single line in place of whatever the graph showed. Points holds the
+/// plotted points, so the caller can empty them when the record is dropped.
 /// </summary>
 internal sealed class CurvePlotter2
 {

@@ -13,7 +13,8 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 	int ictid; // index of the original chart
 	
 	/// <summary>
-	/// ichartid indexes both mainForm.TabGroups and mainForm.TabControl.TabPages, and -1 means a new chart.
+	/// ichartid indexes both mainForm.TabGroups and mainForm.TabControl.TabPages, and -1 means a
+	/// new chart.
 	/// </summary>
 	public DetailDialog(MainForm window1, GraphPaneState ctx, int ichartid = -1)
 	{
@@ -43,7 +44,8 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		showAverageCheck.Text = Paths.Position + "  down";
 		ChartStyler.ApplyChartStyle(graphControl, 0, false);
 		// The pane gets a clone of the stored curves. The visibility checks below find indexes in
-		// this clone but read IsVisible from paneState.Curves, so both lists must keep the same order.
+		// this clone but read IsVisible from paneState.Curves, so both lists must keep the same
+		// order.
 		this.graphControl.GraphPane.CurveList = paneState.Curves.Clone();
 		this.graphControl.GraphPane.Tag = paneState.Template;
 		this.graphControl.GraphPane.Title.Text=paneState.Title;
@@ -538,8 +540,8 @@ public sealed class DetailDialog : System.Windows.Forms.Form
 		PointPairList downp = new PointPairList();
 		
 		// For each point index j, takes the lowest Y among all Realization curves, with X taken
-		// from paneState.Curves[0]. Example: realization Y values 3, 7 and 5 at one index give 3 here
-		// and 7 in AddEnvUpCurve. Every realization needs at least NPts points of Curves[0] at
+		// from paneState.Curves[0]. Example: realization Y values 3, 7 and 5 at one index give 3
+		// here and 7 in AddEnvUpCurve. Every realization needs at least NPts points of Curves[0] at
 		// matching X. With no Realization curve the list is empty and Min throws.
 		for (int j = 0; j < paneState.Curves[0].NPts; j++)
 		{ 

@@ -468,8 +468,8 @@ internal sealed partial class DxfExporter2
             {
                 DxfExporter5.ExportToDxf(document, series);
             }
-            // Every Res, Peak, Str and material kind adds its geometry through WriteGeometry, which is told
-            // the kind explicitly.
+            // Every Res, Peak, Str and material kind adds its geometry through WriteGeometry, which
+            // is told the kind explicitly.
             if (series.Style.Mode == ToolKind.ResXDisp)
             {
                 ResultsExporter.WriteGeometry(document, ToolKind.ResXDisp, series);

@@ -259,8 +259,8 @@ internal sealed class MeshBuilder {
     }
 
     /// <summary>
-    /// Only cells with IsActive set are included. Every marked-point builder uses the same filter and
-    /// order, so their outputs line up.
+    /// Only cells with IsActive set are included. Every marked-point builder uses the same filter
+    /// and order, so their outputs line up.
     /// </summary>
     public static System.Collections.Generic.List<float> BuildMarkedPointCoords() {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
@@ -288,8 +288,8 @@ internal sealed class MeshBuilder {
     }
 
     /// <summary>
-    /// A subset of the marked points: only those with IsLocked also set. Its output therefore does not
-    /// line up with BuildMarkedPointColorData.
+    /// A subset of the marked points: only those with IsLocked also set. Its output therefore does
+    /// not line up with BuildMarkedPointColorData.
     /// </summary>
     public static System.Collections.Generic.List<float> BuildSelectedPointCoords() {
         System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();

@@ -416,8 +416,8 @@ internal sealed class ContourBuilder
                         var nodes = b.GetNodes();
 
                         int fstLoc = 0;
-                        // The Number values start at 1, hence the -1 when indexing Style.Values. Both
-                        // ends are inclusive, so a value exactly on a level counts in both
+                        // The Number values start at 1, hence the -1 when indexing Style.Values.
+                        // Both ends are inclusive, so a value exactly on a level counts in both
                         // neighbouring bands.
                         if (data.Style.Values[nodes[0].Number - 1] >= coord[i] && data.Style.Values[nodes[0].Number - 1] <= coord[i + 1])
                         {

@@ -31,8 +31,8 @@ public sealed class ReportExporter
 
             writer.WriteLine(ResourceStringCache.GetString(123382267));
             // A zero Offset is replaced before it is written, and the new value stays on the layer.
-            // With Scale 7.5 it becomes (7.5 - 1) / 10 = 0.65; when Scale is zero or negative it falls
-            // back to 0.65.
+            // With Scale 7.5 it becomes (7.5 - 1) / 10 = 0.65; when Scale is zero or negative it
+            // falls back to 0.65.
             if (State.Layers[layerIndex].Offset == 0)
             {
                 if (State.Layers[layerIndex].Scale > 0)
@@ -109,9 +109,9 @@ public sealed class ReportExporter
                 HashSet<int> nodeIds = new HashSet<int>();
 
 
-                // Only loads whose cell in EdgesByLayer has BoundaryFlag equal to zero are listed. The
-                // HashSet drops repeated Number ids but does not sort them, so they come out in the
-                // order they were first added.
+                // Only loads whose cell in EdgesByLayer has BoundaryFlag equal to zero are listed.
+                // The HashSet drops repeated Number ids but does not sort them, so they come out in
+                // the order they were first added.
                 foreach (Cell load in result.Loads)
                     if (State.ModelData.EdgesByLayer[load.Row][load.Column].BoundaryFlag == 0)
                     {
@@ -195,8 +195,8 @@ public sealed class ReportExporter
             }
 
             writer.WriteLine(ResourceStringCache.GetString(123357340));
-            // Nodes are written in list order, using their own Number ids, and the six result values
-            // are each padded to 13 characters.
+            // Nodes are written in list order, using their own Number ids, and the six result
+            // values are each padded to 13 characters.
             foreach (Cell node in State.ModelData.Edges)
             {
                 writer.WriteLine(node.Number.ToString().PadLeft(5, ' ') + node.X.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.Y.ToString(ResourceStringCache.GetString(123381830)).PadLeft(10, ' ') + node.BoundaryFlag.ToString().PadLeft(5, ' ') + node.Marker.ToString().PadLeft(5, ' ') + node.led.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lee.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lef.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leg.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.leh.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' ') + node.lei.ToString(ResourceStringCache.GetString(123357463)).PadLeft(13, ' '));
