@@ -354,7 +354,6 @@ internal sealed class CellSplitter
     /// </summary>
     private static void SnapNode(PointF point, Cell first, Cell second)
     {
-        Cell unused = new Cell();
         float firstDistance = Geometry.Distance(point, new PointF(first.X, first.Y));
         float secondDistance = Geometry.Distance(point, new PointF(second.X, second.Y));
 
