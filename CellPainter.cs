@@ -43,13 +43,13 @@ internal sealed class CellPainter
     }
 
     /// <summary>
-    /// Clears the row first, then reads the element's MaterialIndex. If that cell sits in the
-    /// cleared row, it now reads -1.
+    /// Reads the element's MaterialIndex before clearing the row, so a cell in the cleared row
+    /// still finds its material.
     /// </summary>
     public static void HighlightCell(int index, int column, int row)
     {
-        PaintRow(index);
         StochasticVariable kca = Model.ReportItems[Model.ModelData.NodesByLayer[column][row].MaterialIndex];
+        PaintRow(index);
         // Forces alpha to 255 and keeps the colour's RGB.
         kca.Color(Color.FromArgb(255, kca.Color()));
         Model.Canvas.Invalidate();
