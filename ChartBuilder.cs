@@ -72,9 +72,9 @@ class ChartBuilder
             // Uses the first index of the largest statistic. If values tie, the lowest index wins.
             int index = PositionStats.IndexOf(PositionStats.Max());
 
-            // The second title line is the reciprocal of the wavenumber. For example, 0.5 gives
-            // 2.00.
-            graph.GraphPane.Title.Text = Paths.Position + ": " + measured[0].GetBuffer2()[index].ToString("F2") + " (1/cm)\nlambda mid: " + (1f / measured[0].GetBuffer2()[index]).ToString("F2") + " (nm)";
+            // The second title line is the wavelength in nm, 1e7 over the wavenumber in 1/cm. For
+            // example, 5000 gives 2000.00.
+            graph.GraphPane.Title.Text = Paths.Position + ": " + measured[0].GetBuffer2()[index].ToString("F2") + " (1/cm)\nlambda mid: " + (1e7f / measured[0].GetBuffer2()[index]).ToString("F2") + " (nm)";
             graph.GraphPane.XAxis.Title.Text = "Wavenumber (1/cm)";
             graph.GraphPane.YAxis.Title.Text = "Recover Factor";
 
@@ -135,7 +135,7 @@ class ChartBuilder
 
             int index = PositionStats.IndexOf(PositionStats.Max());
 
-            graph.GraphPane.Title.Text = Paths.Position + ": " + measured[0].GetBuffer2()[index].ToString("F2") + " (1/cm)\nlambda mid: " + (1f / measured[0].GetBuffer2()[index]).ToString("F2") + " (nm)";
+            graph.GraphPane.Title.Text = Paths.Position + ": " + measured[0].GetBuffer2()[index].ToString("F2") + " (1/cm)\nlambda mid: " + (1e7f / measured[0].GetBuffer2()[index]).ToString("F2") + " (nm)";
             graph.GraphPane.XAxis.Title.Text = "Wavenumber (1/cm)";
             graph.GraphPane.YAxis.Title.Text = "Recover Factor";
 
