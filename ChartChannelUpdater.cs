@@ -73,9 +73,9 @@ internal sealed class ChartChannelUpdater
     {
         try
         {
-            // The index is used before the -1 check on the next line, so an Index of -1 throws here
-            // and ends up in the catch below.
-            var selected = form.ModelData.PendingEdges[Convert.ToInt32(series.PaneState.Index)].Number;
+            // An Index of -1 means no data source is set: nothing is looked up or loaded, and only
+            // the curve settings are applied.
+            var selected = series.PaneState.Index > -1 ? form.ModelData.PendingEdges[Convert.ToInt32(series.PaneState.Index)].Number : -1;
             // Only a non-negative Index triggers a full data load.
             if (series.PaneState.Index > -1) DataImporter.StartFullLoad(series.PaneState.Index, flags, ResourceStringCache.GetString(123441509), true);
             CurveSettingsBuilder.ApplyCurveSettings(form, series.PaneState);
