@@ -33,11 +33,14 @@ internal sealed class CurveChartBuilder
 		chart.GraphPane.CurveList = new CurveList();
 		chart.GraphPane.CurveList.Add(lineItem);
 		// Peak is the largest y value; an empty ys list gives 0 here and the IndexOf below returns
-		// -1, which fails on indexing.
+		// -1, so the title is only set when a peak is found.
 		double peak = Enumerable.FirstOrDefault<double>(Enumerable.OrderByDescending<double, double>(CurveChartBuilder.yValues, (double x) => x));
 		// With repeated maxima, IndexOf picks the first occurrence.
 		int peakIndex = Enumerable.ToList<double>(CurveChartBuilder.yValues).IndexOf(peak);
-		chart.GraphPane.Title.Text = string.Concat(ResourceStringCache.GetString(123442720), CurveChartBuilder.yValues[peakIndex].ToString(ResourceStringCache.GetString(123381830)), ResourceStringCache.GetString(123352386));
+		if (peakIndex >= 0)
+		{
+			chart.GraphPane.Title.Text = string.Concat(ResourceStringCache.GetString(123442720), CurveChartBuilder.yValues[peakIndex].ToString(ResourceStringCache.GetString(123381830)), ResourceStringCache.GetString(123352386));
+		}
 		chart.GraphPane.XAxis.Title.Text = ResourceStringCache.GetString(123386673);
 		chart.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123392273);
 		// AxisChange rescales the axes to the new data before Invalidate repaints.
