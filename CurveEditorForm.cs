@@ -392,6 +392,7 @@ public sealed partial class CurveEditorForm : Form
 		{
 			MessageBox.Show(ResourceStringCache.GetString(123341786) + ex.Message, ResourceStringCache.GetString(123341822), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			PrimaryGrid.Rows.Clear();
+			CurrentCurve.primaryPoints.Clear();
 		}
 	}
 
@@ -412,6 +413,7 @@ public sealed partial class CurveEditorForm : Form
 		{
 			MessageBox.Show(ResourceStringCache.GetString(123341786) + ex.Message, ResourceStringCache.GetString(123341822), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			PrimaryGrid.Rows.Clear();
+			CurrentCurve.primaryPoints.Clear();
 		}
 	}
 
@@ -430,6 +432,7 @@ public sealed partial class CurveEditorForm : Form
 		{
 			MessageBox.Show(ResourceStringCache.GetString(123341786) + ex.Message, ResourceStringCache.GetString(123341822), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			SecondaryGrid.Rows.Clear();
+			CurrentCurve.secondaryPoints.Clear();
 		}
 	}
 
@@ -450,6 +453,7 @@ public sealed partial class CurveEditorForm : Form
 		{
 			MessageBox.Show(ResourceStringCache.GetString(123341786) + ex.Message, ResourceStringCache.GetString(123341822), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			SecondaryGrid.Rows.Clear();
+			CurrentCurve.secondaryPoints.Clear();
 		}
 	}
 
@@ -491,8 +495,8 @@ public sealed partial class CurveEditorForm : Form
 				rowIndex++;
 			}
 			// Numbers are converted only after every row is in the grid. A value that fails
-			// conversion throws partway, leaving the points added so far in the curve list while
-			// the handler clears the grid.
+			// conversion throws partway, and the handler clears the grid and the points added so
+			// far.
 			for (int i = 0; i < grid.Rows.Count; i++)
 			{
 				double x = Convert.ToDouble(grid.Rows[i].Cells[0].Value);
