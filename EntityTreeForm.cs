@@ -404,6 +404,11 @@ public sealed class EntityTreeForm : Form
     /// </summary>
     private void UpdateSelectedShapes()
     {
+        // Nothing is written while entityTree_AfterSelect only shows the selected node's values.
+        if (flag)
+        {
+            return;
+        }
         // Find the selected node
         TreeNode selchild = null;
         foreach (TreeNode node in this.entityTree.Nodes[0].Nodes)
@@ -469,6 +474,10 @@ public sealed class EntityTreeForm : Form
 
         // Primitive parameter setup
         int temp = 0;
+        // The spinners below raise ValueChanged; flag keeps that from writing the shown values
+        // into the shapes, and is put back as it was, since PopulateTree may be running.
+        bool building = this.flag;
+        this.flag = true;
 
         // If the parents are selected
         if (e.Node.Level == 1)
@@ -516,8 +525,8 @@ public sealed class EntityTreeForm : Form
                 }
                 if (temp_17)
                 {
-                    // Setting Value raises ValueChanged when it differs, which writes the shown
-                    // values back through UpdateSelectedShapes.
+                    // Setting Value raises ValueChanged when it differs; UpdateSelectedShapes
+                    // writes nothing back while flag is set.
                     numericUpDown2.Value = Convert.ToDecimal(temp_16);
                 }
                 if (!temp_17)
@@ -559,6 +568,7 @@ public sealed class EntityTreeForm : Form
             numericUpDown2.Value = Convert.ToDecimal(this.Project.Style.Entries[temp].Width);
             numericUpDown1.Value = this.Project.Style.Entries[temp].Opacity;
         }
+        this.flag = building;
     }
     private void entityTree_AfterCheck(object sender, TreeViewEventArgs e)
     {
