@@ -98,6 +98,12 @@ internal sealed class GridHistory
         GridNode[][] tmZ64;
         Cell2[][] tmOxZ64;  
 
+        // A capture after undos drops the undone states, so the new one follows the current state.
+        historyZones64.RemoveRange(currentIndex + 1, lastIndex - currentIndex);
+        historyOxideZones64.RemoveRange(currentIndex + 1, lastIndex - currentIndex);
+        countPointsOxide.RemoveRange(currentIndex + 1, lastIndex - currentIndex);
+        lastIndex = currentIndex;
+
         int i, j;
         tmZ64 = new GridNode[Host.ModelData.BottomMargin][];
         for (i = 0; i < Host.ModelData.BottomMargin; i++)
@@ -127,8 +133,6 @@ internal sealed class GridHistory
         }
         historyOxideZones64.Add(tmOxZ64);
         countPointsOxide.Add(plusProgressBar); //запись прогресса проигрывания состояния зон
-        // Appends without cutting redo states, so indices past currentIndex are kept after a new
-        // capture.
         lastIndex++;
         currentIndex++;
     }
