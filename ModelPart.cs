@@ -38,10 +38,9 @@ public sealed class ModelPart
         Height = height;
         Names = new List<string>();
         IsResized = false;
-        // IsResized becomes true only when all four values differ from the full extent; if any
-        // single one matches, the part still counts as not resized.
-        if ((x != ActiveModel.ModelData.Gap) && (y != ActiveModel.ModelData.Thickness) && 
-            (width != ActiveModel.ModelData.Radius - ActiveModel.ModelData.Gap) && (height != ActiveModel.ModelData.Bias - ActiveModel.ModelData.Thickness))
+        // IsResized becomes true when any of the four values differs from the full extent.
+        if ((x != ActiveModel.ModelData.Gap) || (y != ActiveModel.ModelData.Thickness) || 
+            (width != ActiveModel.ModelData.Radius - ActiveModel.ModelData.Gap) || (height != ActiveModel.ModelData.Bias - ActiveModel.ModelData.Thickness))
         {
             IsResized = true;
         }
@@ -60,8 +59,8 @@ public sealed class ModelPart
         Height = height;
         Names = names;
         IsResized = false;
-        if ((x != ActiveModel.ModelData.Gap) && (y != ActiveModel.ModelData.Thickness) &&
-            (width != ActiveModel.ModelData.Radius - ActiveModel.ModelData.Gap) && (height != ActiveModel.ModelData.Bias - ActiveModel.ModelData.Thickness))
+        if ((x != ActiveModel.ModelData.Gap) || (y != ActiveModel.ModelData.Thickness) ||
+            (width != ActiveModel.ModelData.Radius - ActiveModel.ModelData.Gap) || (height != ActiveModel.ModelData.Bias - ActiveModel.ModelData.Thickness))
         {
             IsResized = true;
         }
