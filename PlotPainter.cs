@@ -240,10 +240,10 @@ internal sealed class PlotPainter
         }
 
 
-        // Every title block from here to line 904 uses the same condition. Once any
-        // UserDefinedData or Simulate series is shown, all of those blocks draw. Each block's
-        // Template test changes only the second row's wording, never whether the block appears.
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        // Each title block from here to the summary rows draws only while a UserDefinedData or
+        // Simulate series is shown and the current template is the block's X or Y chart. The
+        // Template test inside a block picks the second row's wording.
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgInputXACC || PlotForm.ActivePane.Template == ToolKind.zgInputYACC))
         {
             // Each block draws two rows and then calls DrawXAxisLegend, which adds at least one
             // more row. That makes at least three rows per block.
@@ -270,7 +270,7 @@ internal sealed class PlotPainter
 
 
         //Velocity
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgInputXVEL || PlotForm.ActivePane.Template == ToolKind.zgInputYVEL))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123442671);
@@ -290,7 +290,7 @@ internal sealed class PlotPainter
 
 
         //Displacement
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgInputXDIS || PlotForm.ActivePane.Template == ToolKind.zgInputYDIS))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123442587);
@@ -309,7 +309,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgInputXSA || PlotForm.ActivePane.Template == ToolKind.zgInputYSA))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441737);
@@ -328,7 +328,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgInputXSV || PlotForm.ActivePane.Template == ToolKind.zgInputYSV))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441677);
@@ -347,7 +347,7 @@ internal sealed class PlotPainter
         }
 
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgInputXSD || PlotForm.ActivePane.Template == ToolKind.zgInputYSD))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441869);
@@ -367,7 +367,7 @@ internal sealed class PlotPainter
 
 
         //FFT
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgInputXFFT || PlotForm.ActivePane.Template == ToolKind.zgInputYFFT))
         {
             string inTitle = ResourceStringCache.GetString(123442451);
             string xVariableName = ResourceStringCache.GetString(123441793);
@@ -386,7 +386,7 @@ internal sealed class PlotPainter
         }
 
 
-        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && PlotForm.ActivePane.Index < PlotForm.ModelData.PendingEdges.Count)
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && PlotForm.ActivePane.Index < PlotForm.ModelData.PendingEdges.Count && (PlotForm.ActivePane.Template == ToolKind.zgInputXPS || PlotForm.ActivePane.Template == ToolKind.zgInputYPS))
         {
             // The title is built from a one-based record number and the name of the selected
             // record. With Index 0 the title shows 1. Having no catch, the block is skipped while Index is
@@ -407,7 +407,7 @@ internal sealed class PlotPainter
             DrawXAxisLegend(e);
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXACC || PlotForm.ActivePane.Template == ToolKind.zgOutputYACC))
         {
             // The try/catch lets a failed lookup into PendingEdges skip only this block. Any rows drawn
             // before the failure have already moved the cursor, so a partial block leaves its
@@ -438,7 +438,7 @@ internal sealed class PlotPainter
 
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXVEL || PlotForm.ActivePane.Template == ToolKind.zgOutputYVEL))
         {
             try
             {
@@ -463,7 +463,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXDIS || PlotForm.ActivePane.Template == ToolKind.zgOutputYDIS))
         {
             try
             {
@@ -488,7 +488,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXSA || PlotForm.ActivePane.Template == ToolKind.zgOutputYSA))
         {
             try
             {
@@ -513,7 +513,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXSV || PlotForm.ActivePane.Template == ToolKind.zgOutputYSV))
         {
             try
             {
@@ -538,7 +538,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXSD || PlotForm.ActivePane.Template == ToolKind.zgOutputYSD))
         {
             try
             {
@@ -563,7 +563,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXFFT || PlotForm.ActivePane.Template == ToolKind.zgOutputYFFT))
         {
             try
             {
@@ -588,7 +588,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXPS || PlotForm.ActivePane.Template == ToolKind.zgOutputYPS))
         {
             try
             {
@@ -616,7 +616,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXTF || PlotForm.ActivePane.Template == ToolKind.zgOutputYTF))
         {
             try
             {
@@ -641,7 +641,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXSR || PlotForm.ActivePane.Template == ToolKind.zgOutputYSR))
         {
             try
             {
@@ -666,7 +666,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXACCsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYACCsl))
         {
             try
             {
@@ -693,7 +693,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXVELsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYVELsl))
         {
             try
             {
@@ -718,7 +718,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXDISsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYDISsl))
         {
             try
             {
@@ -743,7 +743,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXSAsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYSAsl))
         {
             try
             {
@@ -768,7 +768,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXSVsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYSVsl))
         {
             try
             {
@@ -793,7 +793,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXSDsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYSDsl))
         {
             try
             {
@@ -818,7 +818,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXFFTsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYFFTsl))
         {
             try
             {
@@ -843,7 +843,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXPSsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYPSsl))
         {
             try
             {
@@ -870,7 +870,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXTFsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYTFsl))
         {
             try
             {
@@ -895,7 +895,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXSRsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYSRsl))
         {
             try
             {
@@ -920,7 +920,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXRelACCsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYRelACCsl))
         {
             try
             {
@@ -945,7 +945,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXRelVELsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYRelVELsl))
         {
             try
             {
@@ -970,7 +970,7 @@ internal sealed class PlotPainter
             }
         }
 
-        if (PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate))
+        if ((PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.UserDefinedData) || PlotForm.ChartSeries.Any(s => s.Style.Mode == ToolKind.Simulate)) && (PlotForm.ActivePane.Template == ToolKind.zgOutputXRelDISsl || PlotForm.ActivePane.Template == ToolKind.zgOutputYRelDISsl))
         {
             try
             {
