@@ -70,19 +70,26 @@ public sealed class PointEditDialog : Form
 
 	private void OkButton_Click(object sender, EventArgs e)
 	{
+		// A shown box that holds no number leaves the dialog open and changes nothing; the radius
+		// mode hides the x box.
+		float x = 0f, y;
+		if (!float.TryParse(this.yTextBox.Text, out y) || (this.xTextBox.Visible && !float.TryParse(this.xTextBox.Text, out x)))
+		{
+			return;
+		}
 		if (this.modeLabel.Text == ResourceStringCache.GetString(123342179))
 		{
-			PointTool.AnchorPoint = new PointF(Convert.ToSingle(this.xTextBox.Text), Convert.ToSingle(this.yTextBox.Text));
+			PointTool.AnchorPoint = new PointF(x, y);
 			CirclePreview.Update(PointTool.AnchorPoint, PointTool.radius * 2f, false);
 		}
 		else if (this.modeLabel.Text == ResourceStringCache.GetString(123342206))
 		{
-			PointTool.radius = Convert.ToSingle(this.yTextBox.Text);
+			PointTool.radius = y;
 			CirclePreview.Update(PointTool.AnchorPoint, PointTool.radius * 2f, false);
 		}
 		else if (this.modeLabel.Text == ResourceStringCache.GetString(123342089))
 		{
-			this.mainForm.ModelData.Vertices[this.pointIndex] = new PointF(Convert.ToSingle(this.xTextBox.Text), Convert.ToSingle(this.yTextBox.Text));
+			this.mainForm.ModelData.Vertices[this.pointIndex] = new PointF(x, y);
 		}
 		this.mainForm.Canvas.Invalidate();
 		this.Close();
