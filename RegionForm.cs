@@ -198,6 +198,8 @@ public sealed class RegionForm : System.Windows.Forms.Form
                 RegionMenu.DropDownItems.RemoveAt(SelectedIndex);
                 SecondaryRegionMenu.DropDownItems.RemoveAt(SelectedIndex);
                 Regions.RemoveAt(SelectedIndex);
+                // The form shows the first region again, so that is the selected one now.
+                SelectedIndex = 0;
 
                 if (Regions.Count > 0)
                 {
@@ -230,6 +232,7 @@ public sealed class RegionForm : System.Windows.Forms.Form
                 SecondaryRegionMenu.DropDownItems.RemoveAt(i);
                 Regions.RemoveAt(i);
             }
+            SelectedIndex = 0;
 
             if (Regions.Count > 0)
             {
