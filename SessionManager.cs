@@ -41,7 +41,7 @@ internal sealed partial class SessionManager
     public static void ResetCounters()
     {
         // Returns to the state before any snapshot: the next export writes number 0 again and
-        // appends to files already there.
+        // replaces the files already there.
         linesOfMaterials = new List<int>();
         totalNumOfFiles = -1;
         ver = -1;
@@ -84,17 +84,17 @@ internal sealed partial class SessionManager
             // The first file holds one point count per point set and the second holds one
             // "group|index|x|y|shifted" line per point; the loader reads the counts first to size
             // the lists.
-            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463400), append: true,
+            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463400), append: false,
                           encoding: Encoding.UTF8, bufferSize: 65536))
             {
-                // Both files open in append mode, so writing the same snapshot number again adds
-                // to the old contents instead of replacing it.
+                // Both files are overwritten, so writing the same snapshot number again replaces
+                // the old contents, as the mesh files are.
                 for (int i = 0; i < MainForm.ModelData.Height; i++)
                 {
                     writer.WriteLine(MainForm.ModelData.EdgesByLayer[i].Count());
                 }
             }
-            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463417), append: true,
+            using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463417), append: false,
                           encoding: Encoding.UTF8, bufferSize: 65536))
             {
                 for (int i = 0; i < MainForm.ModelData.Height; i++)
@@ -117,7 +117,7 @@ internal sealed partial class SessionManager
         if (ExportRegions == true)
         {
             using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463413),
-                            append: true, encoding: Encoding.UTF8, bufferSize: 65536))
+                            append: false, encoding: Encoding.UTF8, bufferSize: 65536))
             {
                 for (int i = 0; i < MainForm.ModelData.Width; i++)
                 {
@@ -125,7 +125,7 @@ internal sealed partial class SessionManager
                 }
             }
             using (var writer = new StreamWriter(Paths.GetWorkFolder() + StringTable.Text12 + ResourceStringCache.GetString(123386426) + ver + ResourceStringCache.GetString(123463302),
-                            append: true, encoding: Encoding.UTF8, bufferSize: 65536))
+                            append: false, encoding: Encoding.UTF8, bufferSize: 65536))
             {
                 for (int i = 0; i < MainForm.ModelData.Width; i++)
                 {
