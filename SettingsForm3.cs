@@ -346,10 +346,9 @@ public sealed class SettingsForm3 : Form
 
     public void LoadZoomDefaults()
     {
-        this.firstValueNumeric.Value = Constants.DefaultMinimum;
-        this.secondValueNumeric.Value = Constants.DefaultMaximum;
-        this.thirdValueNumeric.Value = Constants.DefaultCount;
-        this.fourthValueNumeric.Value = Constants.DefaultStep;
+        this.firstSubNumeric.Value = Constants.DefaultLimit1;
+        this.secondSubNumeric.Value = Constants.DefaultLimit2;
+        this.thirdSubNumeric.Value = Constants.DefaultCount3;
     }
 
     public void LoadValueDefaults()
