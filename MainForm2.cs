@@ -94,8 +94,7 @@ public sealed partial class MainForm2 : Form
         profileGraph.GraphPane.YAxis.Title.Text = ResourceStringCache.GetString(123353046);
         profileGraph.GraphPane.XAxis.Scale.Format = ResourceStringCache.GetString(123353086);
         SetupComparisonAxes(1);
-        // Max() throws on an empty Labels before the Count check below can replace the text, so this
-        // relies on Labels holding at least one entry.
+        // Max() gives null on an empty Labels, and the Count check below then replaces the text.
         infoLabel.Text = ResourceStringCache.GetString(123353077) + mainForm.ModelData.Labels.Max();
         if (mainForm.ModelData.Labels.Count == 0) { infoLabel.Text = ResourceStringCache.GetString(123352967); }
         FillTrees();
