@@ -256,20 +256,19 @@ public sealed class ElasticSettingsForm : Form
         {
             int y = selectedNodes[0].GetIndex();
             int r = selectedNodes[0].GetGroup();
-            // The check uses | rather than ||, so both sides are evaluated; the divisions are
-            // copied unless both the index and the group equal 1000000. The Kind checks below run
-            // even when that guard fails, so they index Cells with those values.
-            if ((y != 1000000) | (r != 1000000))
+            // A node whose index or group is the sentinel 1000000 has no cell, so nothing is read
+            // for it.
+            if ((y != 1000000) && (r != 1000000))
             {
                 numX.Value = Convert.ToDecimal(Chart.ModelData.Cells[y][r].col);
                 numY.Value = Convert.ToDecimal(Chart.ModelData.Cells[y][r].rol);
+
+                if (Chart.ModelData.Cells[y][r].Variable == VariableKind.Null)
+                    chkNull.Checked = true;
+
+                if (Chart.ModelData.Cells[y][r].Variable == VariableKind.Elastic)
+                    chkNull.Checked = false;
             }
-
-            if (Chart.ModelData.Cells[y][r].Variable == VariableKind.Null)
-                chkNull.Checked = true;
-
-            if (Chart.ModelData.Cells[y][r].Variable == VariableKind.Elastic)
-                chkNull.Checked = false;
         }
     }
 
