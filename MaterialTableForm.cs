@@ -361,10 +361,10 @@ internal sealed class StatisticsResult
             }
             switch (kind)
             {
-                case ToolKind.StrXX: value = element.SigmaYSeries[step].Average(); break;
-                case ToolKind.StrYY: value = element.TauSeries[step].Average(); break;
-                case ToolKind.StrXY: value = element.SeriesX[step].Average(); break;
-                case ToolKind.EpsMax: value = element.SeriesZ[step].Average(); break;
+                case ToolKind.StrXX: value = element.SigmaXSeries[step].Average(); break;
+                case ToolKind.StrYY: value = element.SigmaYSeries[step].Average(); break;
+                case ToolKind.StrXY: value = element.TauSeries[step].Average(); break;
+                case ToolKind.EpsMax: value = element.SeriesX[step].Average(); break;
             }
             // Unlike ComputeSummary, values stay per element and are not averaged onto nodes; for
             // kinds without a case, the previous element's value is reused.
