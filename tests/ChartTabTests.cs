@@ -77,4 +77,43 @@ public class ChartTabTests
         Assert.Contains(state.Curves, curve => (string)curve.Tag == "NearField");
         Assert.Single(state.Curves, curve => (string)curve.Tag == "FarField");
     }
+
+    [Fact]
+    public void RecoveryChartTitleGivesThePeaksWavelengthInNanometres()
+    {
+        SeriesSettings measured = new SeriesSettings(), reference = new SeriesSettings();
+        measured.SetBuffer2(new List<float> { 2500f, 5000f });
+        measured.SetBuffer16(new List<float> { 1f, 4f });
+        reference.SetBuffer7(new List<float> { 0f, 0f });
+        reference.SetBuffer16(new List<float> { 1f, 1f });
+        ZedGraphControl graph = new ZedGraphControl();
+        ChartBuilder.PlotChart(new List<SeriesSettings> { measured }, new List<SeriesSettings> { reference }, graph, Color.Blue, ToolKind.XSR);
+        Assert.EndsWith("lambda mid: " + 2000f.ToString("F2") + " (nm)", graph.GraphPane.Title.Text);
+    }
+
+    [Fact]
+    public void AnAverageCurveWithoutValuesIsStillDrawn()
+    {
+        ZedGraphControl chart = new ZedGraphControl();
+        CurveChartBuilder.PlotAverageCurve(new List<float>(), new List<float>(), chart, Color.Red, ToolKind.XRelVELsl);
+        Assert.Single(chart.GraphPane.CurveList);
+    }
+
+    [Fact]
+    public void AnInputChartWithoutADataSourceKeepsItsCurvesWhenTheSettingsAreApplied()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        Catalog chart = new Catalog { Target = SelectionTarget.Chart };
+        chart.PaneState = new GraphPaneState { Template = ToolKind.zgInputXPHASE, Index = -1, Title = "phase", Curves = new CurveList { new LineItem("x") } };
+        form.TabControl.TabPages.Add(new TabPage("chart"));
+        while (form.TabGroups.Count < form.TabControl.TabCount - 1)
+            form.TabGroups.Add(new List<Catalog>());
+        form.TabGroups.Add(new List<Catalog> { chart });
+        ChartChannelUpdater.ApplyAllSettings(form);
+        Assert.Equal("phase", chart.PaneState.Title);
+        Assert.Single(chart.PaneState.Curves);
+        Assert.True(chart.PaneState.AutoScale);
+        MainWindow.Close(form);
+    }
 }

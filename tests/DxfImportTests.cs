@@ -52,4 +52,26 @@ public class DxfImportTests
             File.Delete(plain);
         }
     }
+
+    [Fact]
+    public void SelectingALayerInTheEntityTreeChangesNoShapeInIt()
+    {
+        Catalog drawing = new Catalog();
+        drawing.Style.Mode = ToolKind.DXF;
+        drawing.Style.Entries = new List<Shape2>
+        {
+            new Shape2("a", ShapeKind.Line, "EDGES", new List<PointF> { new PointF(0, 0), new PointF(1, 0) }, Color.Red, true, 2f, 50) { Id = 1 },
+            new Shape2("b", ShapeKind.Line, "EDGES", new List<PointF> { new PointF(0, 1), new PointF(1, 1) }, Color.Blue, true, 2f, 60) { Id = 2 },
+        };
+        MainForm form = MainWindow.New();
+        using (EntityTreeForm tree = new EntityTreeForm(form, drawing, 0))
+        {
+            tree.Show();
+            tree.entityTree.SelectedNode = tree.entityTree.Nodes[0].Nodes[0];
+            Assert.Equal(new[] { Color.Red, Color.Blue }, drawing.Style.Entries.Select(shape => shape.Color));
+            Assert.Equal(new[] { 2f, 2f }, drawing.Style.Entries.Select(shape => shape.Width));
+            Assert.Equal(new[] { 50, 60 }, drawing.Style.Entries.Select(shape => shape.Opacity));
+        }
+        MainWindow.Close(form);
+    }
 }
