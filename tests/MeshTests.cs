@@ -114,6 +114,14 @@ public class MeshTests
         Assert.Equal(form.ModelData.Edges.Count, summary.Values.Count);
         Assert.Equal(5f, summary.Minimum);
         Assert.Equal(5f, summary.Maximum);
+        // A time step's summary takes each stress kind from its own series.
+        form.ModelData.Nodes.ForEach(element =>
+        {
+            element.SigmaXSeries = new List<List<float>> { new List<float> { 1f } };
+            element.SigmaYSeries = new List<List<float>> { new List<float> { 2f } };
+        });
+        Assert.Equal(1f, StatisticsResult.ComputeSummaryAt(ToolKind.StrXX, 0).Maximum);
+        Assert.Equal(2f, StatisticsResult.ComputeSummaryAt(ToolKind.StrYY, 0).Maximum);
         MainWindow.Close(form);
     }
 
@@ -127,6 +135,55 @@ public class MeshTests
         form.PreviewBox.Refresh();
         Assert.Equal(1, paints);
         Assert.Equal(before, form.ChartSeries);
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void TheLegendShowsTheTitleBlockOfTheCurrentChartOnly()
+    {
+        MainForm form = NewModel(out _, out _);
+        form.ChartSeries.Add(new Catalog { Style = { Mode = ToolKind.UserDefinedData } });
+        form.ActivePane = new GraphPaneState { Template = ToolKind.VertShear };
+        form.PreviewBox.Refresh();
+        float withoutBlock = form.PendingUpdates;
+        form.ActivePane.Template = ToolKind.zgInputXACC;
+        form.PreviewBox.Refresh();
+        Assert.True(form.PendingUpdates > withoutBlock);
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void HighlightingACellInTheClearedRowKeepsItsMaterial()
+    {
+        MainForm form = NewModel(out _, out _);
+        CellPainter.HighlightCell(0, 0, 0);
+        Assert.All(form.ModelData.NodesByLayer, layer => Assert.Equal(-1, layer[0].MaterialIndex));
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void AGridEditAfterAnUndoIsWhatRedoBringsBack()
+    {
+        MainForm form = NewModel(out _, out _);
+        new GridHistory();
+        System.ComponentModel.BackgroundWorker saver = (System.ComponentModel.BackgroundWorker)typeof(GridHistory).GetField("backgroundSaveWorker", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        void Edit(float x)
+        {
+            form.ModelData.Markers[1][1] = new GridNode { X = x };
+            GridHistory.StartCaptureWorker();
+            while (saver.IsBusy)
+                Application.DoEvents();
+        }
+        Edit(1f);
+        Edit(2f);
+        Edit(3f);
+        GridHistory.Undo();
+        Assert.Equal(2f, form.ModelData.Markers[1][1].X);
+        Edit(4f);
+        GridHistory.Undo();
+        Assert.Equal(2f, form.ModelData.Markers[1][1].X);
+        GridHistory.Redo();
+        Assert.Equal(4f, form.ModelData.Markers[1][1].X);
         MainWindow.Close(form);
     }
 }
