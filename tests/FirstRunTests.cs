@@ -59,4 +59,24 @@ public class FirstRunTests
                 Directory.Delete(home, true);
         }
     }
+
+    [Fact]
+    public void ResetInTheSettingsGivesTheSubPageItsDefaults()
+    {
+        MainForm form = MainWindow.New();
+        var hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        Timer yes = new Timer { Interval = 200 };
+        yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+        using (SettingsForm3 settings = new SettingsForm3(form))
+        {
+            settings.Show();
+            NumericUpDown limit = (NumericUpDown)typeof(SettingsForm3).GetField("firstSubNumeric", hidden).GetValue(settings);
+            limit.Value = Constants.DefaultLimit1 * 2;
+            yes.Start();
+            ((Button)typeof(SettingsForm3).GetField("resetButton", hidden).GetValue(settings)).PerformClick();
+            yes.Stop();
+            Assert.Equal(Constants.DefaultLimit1, limit.Value);
+        }
+        MainWindow.Close(form);
+    }
 }

@@ -65,6 +65,28 @@ public class MeshTests
     }
 
     [Fact]
+    public void DeletingTheLastRegionLeavesTheFirstSelectedSoASecondDeleteKeepsIt()
+    {
+        MainForm form = NewModel(out _, out _);
+        Timer yes = new Timer { Interval = 200 };
+        yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+        using (RegionForm regions = new RegionForm(form, form.ModelData.Nodes.Count))
+        {
+            regions.Show();
+            regions.AddRegion("a");
+            regions.AddRegion("b");
+            regions.RegionMenu.DropDownItems[2].PerformClick();
+            ToolStripItem delete = (ToolStripItem)typeof(RegionForm).GetField("DeleteRegionItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(regions);
+            yes.Start();
+            delete.PerformClick();
+            delete.PerformClick();
+            yes.Stop();
+            Assert.Equal(new[] { form.ViewPresets[0].Label, "a" }, regions.Regions.Select(region => region.Label));
+        }
+        MainWindow.Close(form);
+    }
+
+    [Fact]
     public void TheItemUnderTheCursorIsTheNearestNodeAndTheElementHoldingIt()
     {
         MainForm form = NewModel(out _, out _);

@@ -150,4 +150,21 @@ public class ShapeAndBoundaryTests
             MainWindow.Close(form);
         }
     }
+
+    [Fact]
+    public void ThePointDialogsOkWithAWordForACoordinateChangesNothing()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        PointTool.AnchorPoint = new PointF(1, 2);
+        using (PointEditDialog dialog = new PointEditDialog(form, ResourceStringCache.GetString(123342179), PointTool.AnchorPoint, 3f))
+        {
+            dialog.Show();
+            ((TextBox)typeof(PointEditDialog).GetField("xTextBox", Private).GetValue(dialog)).Text = "one";
+            ((Button)typeof(PointEditDialog).GetField("okButton", Private).GetValue(dialog)).PerformClick();
+            Assert.Equal(new PointF(1, 2), PointTool.AnchorPoint);
+            Assert.True(dialog.Visible);
+        }
+        MainWindow.Close(form);
+    }
 }
