@@ -404,7 +404,8 @@ public sealed class EntityTreeForm : Form
     /// </summary>
     private void UpdateSelectedShapes()
     {
-        // Nothing is written while entityTree_AfterSelect only shows the selected node's values.
+        // Nothing is written while flag is set: PopulateTree is building the tree or
+        // entityTree_AfterSelect is only showing the selected node's values.
         if (flag)
         {
             return;
