@@ -25,7 +25,8 @@ internal sealed class ArrowOverlay2
         Alpha = catalog.Style.Samples;
         toolKind = catalog.Style.Mode;
         arrowColor = catalog.Style.ColorStart;
-        // Each call adds another subscription to the canvas Render event.
+        // Any earlier subscription is removed first, so the arrows are drawn once per frame.
+        Project.Canvas.Render -= new GLCanvas2D.RenderHandler(cnvsPlatten_RenderPlatten);
         Project.Canvas.Render += new GLCanvas2D.RenderHandler(cnvsPlatten_RenderPlatten);
         if (isRendering)
         {
@@ -36,6 +37,7 @@ internal sealed class ArrowOverlay2
     public static void EnableRendering()
     {
         isRendering = true;
+        Project.Canvas.Render -= new GLCanvas2D.RenderHandler(cnvsPlatten_RenderPlatten);
         Project.Canvas.Render += new GLCanvas2D.RenderHandler(cnvsPlatten_RenderPlatten);
     }
 
@@ -43,7 +45,7 @@ internal sealed class ArrowOverlay2
     {
         isRendering = false;
         // Removing a new delegate still works because delegates to the same static method compare
-        // equal, and one subscription is removed per call.
+        // equal, and the one subscription left by EnqueueArrow or EnableRendering is removed.
         Project.Canvas.Render -= new GLCanvas2D.RenderHandler(cnvsPlatten_RenderPlatten);
     }
 
