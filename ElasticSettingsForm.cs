@@ -65,15 +65,16 @@ internal sealed class OverlayRenderer3
         if (IsOverlayEnabled)
             Chart.ChartSeries.Add((series));
         // The handler is attached on every call whether or not the overlay is enabled;
-        // RenderOverlay checks IsOverlayEnabled itself.
+        // RenderOverlay checks IsOverlayEnabled itself. Any earlier one is removed first.
+        Chart.Canvas.Render -= new GLCanvas2D.RenderHandler(RenderOverlay);
         Chart.Canvas.Render += new GLCanvas2D.RenderHandler(RenderOverlay);
     }
 
     public static void EnableOverlay()
     {
         IsOverlayEnabled = true;
-        // Each call adds another subscription, so calling this twice draws the overlay twice per
-        // frame until DisableOverlay removes one.
+        // Any earlier subscription is removed first, so the overlay is drawn once per frame.
+        Chart.Canvas.Render -= new GLCanvas2D.RenderHandler(RenderOverlay);
         Chart.Canvas.Render += new GLCanvas2D.RenderHandler(RenderOverlay);
     }
 
@@ -82,7 +83,7 @@ internal sealed class OverlayRenderer3
     {
         IsOverlayEnabled = false;
         // Removing a new delegate works because delegates to the same static method compare equal;
-        // one subscription is removed per call.
+        // the one subscription left by LoadSettings or EnableOverlay is removed.
         Chart.Canvas.Render -= new GLCanvas2D.RenderHandler(RenderOverlay);
     }
 
