@@ -808,7 +808,7 @@ partial class EditorToolsPanel
         this.measureButton.Size = new System.Drawing.Size(55, 50);
         this.measureButton.Text = ResourceStringCache.GetString(123342089);
         this.measureButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-        this.measureButton.Click += new System.EventHandler(this.OnMeasureClicked);
+        this.measureButton.CheckedChanged += new System.EventHandler(this.OnMeasureClicked);
         
         this.deleteCacheButton.AutoSize = false;
         this.deleteCacheButton.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStringCache.GetString(123452976))));
