@@ -14,9 +14,9 @@ internal sealed class BoundaryMarker
         {
             line.Mark(true);
         });
-        // Only interior rows, 1 through RowCount-2; nodes shared between rows are written from
-        // several threads, but each write stores a fixed value.
-        Parallel.For(1, form.ModelData.Width - 1, delegate (int row)
+        // Only interior rows, 1 through RowCount-2, in order: a node shared between two rows may be
+        // cleared by one and set by the other, so the later row decides.
+        for (int row = 1; row < form.ModelData.Width - 1; row++)
         {
             foreach (Element item in form.ModelData.NodesByLayer[row])
             {
@@ -50,7 +50,7 @@ internal sealed class BoundaryMarker
                     }
                 }
             }
-        });
+        }
         // The first element of every non-empty row gets flag 3 on nodes 0 and 3, overriding the
         // interior pass.
         for (int row = 0; row < form.ModelData.Width; row++)
