@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -125,9 +126,9 @@ public sealed partial class ColorPicker : UserControl
             for (int j = 1; j < 8; j++)
             {
                 System.Windows.Forms.Panel panel = new Panel();
-                // The name is the dictionary key used on click, so a clicked panel whose name is
-                // not a key throws KeyNotFoundException.
-                panel.Name = "clear_W" + i + j;
+                // The name is the dictionary key used on click: the keys hold six theme rows a
+                // column, column by column, then the ten colours of the standard row.
+                panel.Name = this.standardColors.Keys.ElementAt(j < 7 ? i * 6 + j - 1 : 60 + i);
                 panel.Size = new Size(13, 13);
                 // prevColumn holds the previous column's panel for each row, starting with the
                 // designer column, so columns must be created left to right.
