@@ -378,9 +378,6 @@ public sealed partial class CurveEditorForm : Form
 	
 	private void PrimaryPasteMenuItem_Click(object sender, EventArgs e)
     {
-		// The empty list is assigned before the visibility check, so a menu paste on the locked
-		// curve still empties the primary points.
-		CurrentCurve.primaryPoints = new PointPairList();
 		try
 		{
 			if (curveMenu.Visible)
@@ -403,9 +400,6 @@ public sealed partial class CurveEditorForm : Form
 		{
 			if (e.Modifiers == Keys.Control && e.KeyCode == Keys.V)
 			{
-				// A new list is assigned rather than clearing the old one, which keeps
-				// OriginalCurve's shared list intact for Cancel.
-				CurrentCurve.primaryPoints = new PointPairList();
 				PasteIntoGrid(PrimaryGrid);
 			}
 		}
@@ -420,7 +414,6 @@ public sealed partial class CurveEditorForm : Form
 
 	private void SecondaryPasteMenuItem_Click(object sender, EventArgs e)
     {
-		CurrentCurve.secondaryPoints = new PointPairList();
 		try
 		{
 			if (curveMenu.Visible)
@@ -443,9 +436,6 @@ public sealed partial class CurveEditorForm : Form
 		{
 			if (e.Modifiers == Keys.Control && e.KeyCode == Keys.V)
 			{
-				// A new list is assigned, not a cleared one, for the same reason as the primary
-				// grid.
-				CurrentCurve.secondaryPoints = new PointPairList();
 				PasteIntoGrid(SecondaryGrid);
 			}
 		}
@@ -463,6 +453,13 @@ public sealed partial class CurveEditorForm : Form
 		DataObject data = (DataObject)Clipboard.GetDataObject();
 		if (data.GetDataPresent(DataFormats.Text))
 		{
+			// The pasted grid's curve list is replaced only now that there is text to paste. A
+			// new list is assigned rather than clearing the old one, which keeps OriginalCurve's
+			// shared list intact for Cancel.
+			if (grid == PrimaryGrid)
+				CurrentCurve.primaryPoints = new PointPairList();
+			if (grid == SecondaryGrid)
+				CurrentCurve.secondaryPoints = new PointPairList();
 			if (grid.RowCount > 0)
 			{
 				grid.Rows.Clear();
@@ -511,9 +508,8 @@ public sealed partial class CurveEditorForm : Form
 				}
 			}
 		}
-		// Runs even when the clipboard has no text. The caller has already replaced the curve's
-		// list with an empty one, so the chart keeps the old grid rows but the curve loses its
-		// points.
+		// Runs even when the clipboard has no text; the curve then keeps its points and the grid
+		// its rows.
 		RedrawGraph();
 	}
 
