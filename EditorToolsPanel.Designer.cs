@@ -434,7 +434,8 @@ partial class EditorToolsPanel
     {
         SelectTool(null);
 
-        Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
+        if (Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
+            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 
         ChartViewModes.ResetView();
     }
@@ -447,7 +448,8 @@ partial class EditorToolsPanel
 
             GridPersistence.BeginRead();
 
-            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
+            if (Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
+                Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 
             ChartViewModes.ResetView();
         }

@@ -436,9 +436,9 @@ public sealed partial class RibbonPanel : UserControl {
 	/// <param name="sender">Beinhaltet Verweise auf die Instanz der Steuerelementklasse, die den Event ausgelöst hat.</param>
 	/// <param name="e">Ereignisdaten</param>
 	private void Btn_clearMem(object sender, EventArgs e) {
-		// The whole folder is deleted recursively. Directory.Delete throws if the folder does not
-		// exist.
-		System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
+		// The whole folder is deleted recursively, if it exists.
+		if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
+			System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 		ChartViewModes.ResetView();
 	}
 	/// <summary>
@@ -472,7 +472,8 @@ public sealed partial class RibbonPanel : UserControl {
 			// deleted from disk.
 			SessionManager.BeginNewSession();
 			GridHistory.BeginRestore();
-			System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
+			if (System.IO.Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
+				System.IO.Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 			ChartViewModes.ResetView();
 		}
 	}

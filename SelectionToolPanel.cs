@@ -273,8 +273,10 @@ public sealed class SelectionToolPanel : UserControl
 	void OnClearWorkClicked(object sender, EventArgs e)
 	{
 		UncheckOtherTools(null);
-		// Deletes the working folder and everything in it; this button asks for no confirmation.
-		Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
+		// Deletes the working folder and everything in it, if there is one; this button asks for no
+		// confirmation.
+		if(Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
+			Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 		ChartViewModes.ResetView();
 	}
 
@@ -286,7 +288,8 @@ public sealed class SelectionToolPanel : UserControl
 			// Loading starts before the folder is deleted; swapping these would change what the
 			// load finds.
 			GridPersistence.BeginRead();
-			Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
+			if(Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
+				Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
 			ChartViewModes.ResetView();
 		}
 	}
