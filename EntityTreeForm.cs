@@ -574,7 +574,7 @@ public sealed class EntityTreeForm : Form
     private void entityTree_AfterCheck(object sender, TreeViewEventArgs e)
     {
         // Only layer-level checks cascade. The child Checked changes below raise AfterCheck again
-        // for level-2 nodes, and this condition skips them.
+        // for level-2 nodes, which set their shape's flag as a shape node's own check does.
         if (!flag && e.Node.Level == 1)
         {
             // BeginUpdate/EndUpdate batch the redraw while all children of the layer are toggled.
@@ -586,6 +586,11 @@ public sealed class EntityTreeForm : Form
                 this.Project.Style.Entries[temp].Visible = node.Checked;
             }
             this.entityTree.EndUpdate();
+        }
+        else if (!flag && e.Node.Level == 2)
+        {
+            int temp = this.Project.Style.Entries.FindIndex(x => x.Id == Convert.ToInt32(e.Node.Name));
+            this.Project.Style.Entries[temp].Visible = e.Node.Checked;
         }
     }
     private void button2_Click(object sender, EventArgs e)
