@@ -223,9 +223,10 @@ public sealed class GraphPaneState
             zgc.GraphPane.Y2Axis.MinorTic.IsAllTics = false;
 
             // Scales the Y2 step so its ticks line up with the Y ticks: Y max 100 with step 20 and
-            // Y2 max 50 give a Y2 step of 10. A Y max of 0 makes this divide by zero, giving
-            // infinity or NaN.
-            zgc.GraphPane.Y2Axis.Scale.MajorStep = (zgc.GraphPane.Y2Axis.Scale.Max * zgc.GraphPane.YAxis.Scale.MajorStep) / zgc.GraphPane.YAxis.Scale.Max;
+            // Y2 max 50 give a Y2 step of 10. A Y max of 0 gives no ratio, so Y2 keeps its own
+            // step.
+            if (zgc.GraphPane.YAxis.Scale.Max != 0)
+                zgc.GraphPane.Y2Axis.Scale.MajorStep = (zgc.GraphPane.Y2Axis.Scale.Max * zgc.GraphPane.YAxis.Scale.MajorStep) / zgc.GraphPane.YAxis.Scale.Max;
         }
         #endregion
 
