@@ -1358,9 +1358,9 @@ public sealed partial class GraphViewControl : UserControl {
                     comparisonCurve.Line.Width = 1;
                 }
 
-                // The lookup by label returns null when no curve has that label, so the primary
-                // graph must hold a curve labelled Average.
-                if (PrimaryGraph.GraphPane.CurveList.Count > 0) {
+                // The lookup by label returns null when no curve has that label, so the overlay
+                // is added only when the primary graph holds a curve labelled Average.
+                if (PrimaryGraph.GraphPane.CurveList[ResultKind.Average.ToString()] != null) {
                     for (Int32 j = 0; j < PrimaryGraph.GraphPane.CurveList[ResultKind.Average.ToString()].NPts; j++) {
                         comparisonCurve.AddPoint(PrimaryGraph.GraphPane.CurveList[ResultKind.Average.ToString()].Points[j]);
                     }
