@@ -157,9 +157,9 @@ internal sealed class GridHistory
                 // Reports once per cell; e.g. a total of 201 points at cell 100 reports 50
                 // percent.
                 backgroundLoadWorker.ReportProgress(Convert.ToInt32(plusProgressBar++ / countPointsOxide[currentIndex] * 100d));
-                // Snapshot objects are assigned, not cloned, so editing the model after a restore
-                // also edits the history entry.
-                Host.ModelData.Markers[i][j] = historyZones64[currentIndex][i][j];
+                // Snapshot objects are cloned, as on capture, so editing the model after a restore
+                // leaves the history entry as it was.
+                Host.ModelData.Markers[i][j] = (GridNode)historyZones64[currentIndex][i][j].Clone();
             }
         }
 
@@ -173,7 +173,7 @@ internal sealed class GridHistory
             for (l = 0; l < Host.ModelData.TopMargin; l++)
             {
                 backgroundLoadWorker.ReportProgress(Convert.ToInt32(plusProgressBar++ / countPointsOxide[currentIndex] * 100d));
-                Host.ModelData.Cells[k][l] = historyOxideZones64[currentIndex][k][l];
+                Host.ModelData.Cells[k][l] = (Cell2)historyOxideZones64[currentIndex][k][l].Clone();
             }
         }
 
