@@ -360,8 +360,8 @@ public static class RandomExtensions
         return (double)result;
     }
     /// <summary>
-    /// Takes a Box–Muller z and returns mean + stdDev*ln(z), retrying until the result is positive.
-    /// Since z is negative about half the time, ln(z) is NaN there, and those draws are rejected.
+    /// Takes a Box–Muller z and returns exp(mu + sigma*z), the lognormal draw whose own mean and
+    /// deviation are mean and stdDev: sigma² = ln(1 + stdDev²/mean²), mu = ln(mean) - sigma²/2.
     /// </summary>
     public static double NextLogNormal(this Random random, double mean, double stdDev)
     {
@@ -369,13 +369,14 @@ public static class RandomExtensions
         double u1;
         double u2;
         double z;
+        double sigma = Math.Sqrt(Math.Log(1 + stdDev * stdDev / (mean * mean)));
 
         do
         {
             u1 = random.NextDouble();
             u2 = random.NextDouble();
             z = Math.Sqrt(-2.0 * Math.Log(u1)) * Math.Sin(2.0 * Math.PI * u2);
-            result = mean + (stdDev * Math.Log(z));
+            result = Math.Exp(Math.Log(mean) - sigma * sigma / 2 + sigma * z);
         }
         while (!(result > 0));
         return (double)result;
