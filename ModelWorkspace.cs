@@ -646,6 +646,7 @@ public sealed class ModelWorkspace : UserControl
             return;
         }
         this.IsChartTabOpen = false;
+        Context.TabControl.Enabled = true;
         this.dataButton.Enabled = true;
         this.detailButton.Enabled = true;
         this.historyButton.Enabled = true;
