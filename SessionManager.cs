@@ -254,8 +254,10 @@ internal sealed partial class SessionManager
                 foreach (var line in lines_)
                 {
                     // Progress is the running line number over the total stored for this snapshot;
-                    // for example, line 50 of 200 reports 25.
-                    backgroundWorker2.ReportProgress(Convert.ToInt32(avgProgress++ / linesOfMaterials[ver] * 100d));
+                    // for example, line 50 of 200 reports 25. A snapshot written before the
+                    // counters were last reset has no stored total and reports none.
+                    if (ver < linesOfMaterials.Count)
+                        backgroundWorker2.ReportProgress(Convert.ToInt32(avgProgress++ / linesOfMaterials[ver] * 100d));
                     strArr = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     a = new int[2] { Convert.ToInt32(strArr[0]), Convert.ToInt32(strArr[1]) };
                     MainForm.ModelData.EdgesByLayer[a[0]][a[1]].X = Convert.ToSingle(strArr[2]);
@@ -288,7 +290,8 @@ internal sealed partial class SessionManager
                 lines_ = File.ReadLines(filePrefix + ResourceStringCache.GetString(123463302));
                 foreach (var line in lines_)
                 {
-                    backgroundWorker2.ReportProgress(Convert.ToInt32(avgProgress++ / linesOfMaterials[ver] * 100d));
+                    if (ver < linesOfMaterials.Count)
+                        backgroundWorker2.ReportProgress(Convert.ToInt32(avgProgress++ / linesOfMaterials[ver] * 100d));
                     strArr = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     a = new int[2] { Convert.ToInt32(strArr[0]), Convert.ToInt32(strArr[1]) };
                     Element surface = MainForm.ModelData.NodesByLayer[a[0]][a[1]];
