@@ -251,12 +251,12 @@ public sealed class SettingsDialog3 : Form
         this.speedModeCheck.Enabled = this.downwindAutoCheck.Checked;
         if (!this.downwindAutoCheck.Checked)
         {
-            // The copy runs before the mode is cleared. If speed mode was on, clearing it fires
-            // its handler, which then overwrites all three boxes with the tonne default and the
-            // Parameter3 values.
+            // The mode is cleared before the copy. If speed mode was on, clearing it fires its
+            // handler, which puts the tonne default and the Parameter3 values in the boxes; the
+            // limits then follow the value, as for the other Auto boxes.
+            this.speedModeCheck.Checked = false;
             this.splitLimitBox.Text = this.splitValueBox.Text;
             this.splitOffsetBox.Text = this.splitValueBox.Text;
-            this.speedModeCheck.Checked = false;
         }
     }
 
