@@ -296,8 +296,9 @@ public sealed partial class MainForm2 : Form
                 curveNode.Text = ResourceStringCache.GetString(123387268) + (j + 1);
                 curveNode.ForeColor = groupNode.ForeColor;
                 // Curve nodes are added only for curves that exist and hold data, so node Index
-                // can differ from curve index if an earlier curve is empty. ShowCurve uses
-                // node.Index directly.
+                // can differ from curve index if an earlier curve is empty. ShowCurve reads the
+                // curve index from the node's Tag.
+                curveNode.Tag = j;
                 if (j < mainForm.CurveGroups[i].Count && mainForm.CurveGroups[i][j].Values.Count > 0) { groupNode.Nodes.Add(curveNode); }
             }
         }
@@ -340,7 +341,7 @@ public sealed partial class MainForm2 : Form
 
     void ShowCurve(TreeNode node)
     {
-        curveGroupIndex = node.Parent.Index; curveIndex = node.Index;
+        curveGroupIndex = node.Parent.Index; curveIndex = (int)node.Tag;
         int position = 1;
         PointPairList points = new PointPairList();
         GraphPane pane;
