@@ -123,9 +123,8 @@ public sealed class PageDetailForm : Form
 
     private void OkClicked(object sender, EventArgs e)
     {
-        // Replaced before parsing, so a failure part way keeps only the points read before the
-        // failing line.
-        mainForm.ModelData.Vertices = new System.Collections.Generic.List<PointF>();
+        // Read into a new list that replaces the points only once every line has parsed.
+        System.Collections.Generic.List<PointF> vertices = new System.Collections.Generic.List<PointF>();
         try
         {
             string[] array;
@@ -142,18 +141,21 @@ public sealed class PageDetailForm : Form
                     // Tabs also separate fields here. A line with a single field throws on
                     // array[1] and ends parsing. Convert.ToSingle uses the current culture.
                     array = text.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-                    mainForm.ModelData.Vertices.Add(new PointF(Convert.ToSingle(array[0]), Convert.ToSingle(array[1])));
+                    vertices.Add(new PointF(Convert.ToSingle(array[0]), Convert.ToSingle(array[1])));
                 }
             }
 
             // Reached only when every non-blank line parsed.
+            mainForm.ModelData.Vertices = vertices;
             ViewResetter.BuildSection(mainForm, profileIndex);
         }
         catch (Exception)
         {
+            // A line that does not parse is reported and the form stays open.
+            MessageBox.Show(Messages.InvalidNumber, Messages.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return;
         }
 
-        // Redraw and close happen even when parsing failed.
         mainForm.Canvas.Invalidate();
         Close();
     }
