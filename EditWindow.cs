@@ -306,9 +306,12 @@ public sealed class EditWindow : Form
             MarkerOverlay.selectedTarget = selectedCell;
             InfoBox.Text = ResourceStringCache.GetString(123346242) + selectedCell.Number;
             // If the coordinate is outside the field's Minimum..Maximum, the NumericUpDown.Value
-            // setter throws.
-            XOffset.Value = Convert.ToDecimal(selectedCell.X);
-            YOffset.Value = Convert.ToDecimal(selectedCell.Y);
+            // setter throws. In relative mode the fields hold offsets and keep them.
+            if (coordinateModeCombo.SelectedIndex != 2)
+            {
+                XOffset.Value = Convert.ToDecimal(selectedCell.X);
+                YOffset.Value = Convert.ToDecimal(selectedCell.Y);
+            }
 
             if (dragMoveCheck.Checked)
             {
