@@ -667,9 +667,9 @@ public sealed partial class PolygonEditForm : Form
                 if (typeCombo.SelectedIndex == 1)
                 {
                     CurrentShape.Points[SelectedPointIndex] = new PointF((float) XValueBox.Value, (float) YValueBox.Value);
-                    // The same closing-point rule applies as during a drag: editing the first
-                    // vertex also rewrites the last one.
-                    if (SelectedPointIndex == 0 || SelectedPointIndex == CurrentShape.Points.Count - 1)
+                    // The same closing-point rule applies as during a drag: on a closed shape,
+                    // editing the first vertex also rewrites the last one.
+                    if (CurrentShape.IsClosed && (SelectedPointIndex == 0 || SelectedPointIndex == CurrentShape.Points.Count - 1))
                     {
                         CurrentShape.Points[CurrentShape.Points.Count - 1] = CurrentShape.Points[SelectedPointIndex];
                     }
@@ -679,7 +679,7 @@ public sealed partial class PolygonEditForm : Form
                     // In delta mode, the box values are added to the vertex. For example, a vertex
                     // at (10, 5) with deltas (2, -1) moves to (12, 4).
                     CurrentShape.Points[SelectedPointIndex] = new PointF(CurrentShape.Points[SelectedPointIndex].X + (float) XValueBox.Value, CurrentShape.Points[SelectedPointIndex].Y + (float) YValueBox.Value);
-                    if (SelectedPointIndex == 0 || SelectedPointIndex == CurrentShape.Points.Count - 1)
+                    if (CurrentShape.IsClosed && (SelectedPointIndex == 0 || SelectedPointIndex == CurrentShape.Points.Count - 1))
                     {
                         CurrentShape.Points[CurrentShape.Points.Count - 1] = CurrentShape.Points[SelectedPointIndex];
                     }
