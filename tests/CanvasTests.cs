@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GLView;
 using Xunit;
@@ -40,5 +44,28 @@ public class CanvasTests
                 Assert.Equal(canvas.BackColor.ToArgb(), bitmap.GetPixel(190, 190).ToArgb());
             }
         }
+    }
+
+    [Fact]
+    public void OverlaysEnabledAgainDrawOnceAFrameAndOneDisableStopsThem()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        FieldInfo render = typeof(GLCanvas2D).GetField("Render", BindingFlags.NonPublic | BindingFlags.Instance);
+        int Hooked(Type overlay) => (((Delegate)render.GetValue(form.Canvas))?.GetInvocationList() ?? new Delegate[0]).Count(d => d.Method.DeclaringType == overlay);
+        Catalog series = new Catalog();
+        series.Style.Enabled = new List<bool>();
+        ArrowOverlay2.EnqueueArrow(series);
+        ArrowOverlay2.EnqueueArrow(series);
+        ArrowOverlay2.EnableRendering();
+        OverlayRenderer3.LoadSettings(series);
+        OverlayRenderer3.LoadSettings(series);
+        OverlayRenderer3.EnableOverlay();
+        Assert.Equal(1, Hooked(typeof(ArrowOverlay2)));
+        Assert.Equal(1, Hooked(typeof(OverlayRenderer3)));
+        ArrowOverlay2.DisableRendering();
+        OverlayRenderer3.DisableOverlay();
+        Assert.Equal(0, Hooked(typeof(ArrowOverlay2)) + Hooked(typeof(OverlayRenderer3)));
+        MainWindow.Close(form);
     }
 }

@@ -116,4 +116,68 @@ public class ChartTabTests
         Assert.True(chart.PaneState.AutoScale);
         MainWindow.Close(form);
     }
+
+    [Fact]
+    public void AChartWhoseYAxisEndsAtZeroKeepsAFiniteY2Step()
+    {
+        ZedGraphControl chart = new ZedGraphControl();
+        chart.GraphPane.Tag = ToolKind.Model;
+        GraphPaneState state = GraphPaneState.Capture(chart, new List<int>(), 0, 1f);
+        state.Y2AxisVisible = true;
+        state.XMax = 1;
+        state.YMin = -10;
+        state.YMax = 0;
+        state.Y2Max = 5;
+        state.Curves = new CurveList { new LineItem("y", new double[] { 0, 1 }, new double[] { -10, -5 }, Color.Red, SymbolType.None) };
+        GraphPaneState.Restore(state, chart);
+        Assert.False(double.IsNaN(chart.GraphPane.Y2Axis.Scale.MajorStep) || double.IsInfinity(chart.GraphPane.Y2Axis.Scale.MajorStep));
+    }
+
+    [Fact]
+    public void TheComparisonOverlayOfAPrimaryGraphWithoutAnAverageAddsNothing()
+    {
+        MainForm form = MainWindow.New();
+        using (GraphViewControl view = new GraphViewControl(form))
+        {
+            view.primaryCurveToggleItem.Checked = true;
+            view.PrimaryGraph.GraphPane.CurveList.Add(new LineItem(ResultKind.Realization.ToString()));
+            typeof(GraphViewControl).GetMethod("AddComparisonCurveToolStripMenuItem_Click", Flags).Invoke(view, new object[] { null, null });
+            Assert.Empty(view.SecondaryGraph.GraphPane.CurveList);
+        }
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void ClosingTheChartTabEnablesTheTabsAgain()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        form.Toolbar.ToggleChartTab(null, null);
+        Assert.False(form.TabControl.Enabled);
+        form.Toolbar.ToggleChartTab(null, null);
+        Assert.True(form.TabControl.Enabled);
+        Application.OpenForms.OfType<AnalysisForm>().ToList().ForEach(f => f.Dispose());
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void ACurveNodeShowsItsOwnCurveWhenAnEarlierCurveIsEmpty()
+    {
+        MainForm form = MainWindow.New();
+        SeriesSettings layer = new SeriesSettings();
+        layer.SetMultiplier(2);
+        layer.SetIsEnabled(true);
+        layer.SetIsVisible(true);
+        form.Layers.Add(layer);
+        CellValue second = new CellValue();
+        second.Values.AddRange(new[] { 1f, 2f, 3f });
+        form.CurveGroups.Add(new List<CellValue> { new CellValue(), second });
+        using (MainForm2 results = new MainForm2(form))
+        {
+            // Loading selects the layer's first curve node, which is the second curve's.
+            results.Show();
+            Assert.Equal(3, results.profileGraph.GraphPane.CurveList[0].Points.Count);
+        }
+        MainWindow.Close(form);
+    }
 }

@@ -38,4 +38,16 @@ public class DrawingTests
         Assert.False(Geometry.IsInPolygon(form.Canvas.ScreenToWorld(600, 250), shape.Points));
         MainWindow.Close(form);
     }
+
+    [Fact]
+    public void ClickingAColourPanelOfThePickerSelectsItsColour()
+    {
+        using (ColorPicker picker = new ColorPicker())
+        {
+            // The last panel made is the last one of the standard row.
+            Control panel = picker.Controls.OfType<Panel>().Last();
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Assert.Equal(Color.FromArgb(112, 48, 160), picker.GetSelectedColor());
+        }
+    }
 }

@@ -59,4 +59,14 @@ public class StatisticsTests
         double deviation = System.Math.Sqrt(draws.Sum(d => d * d) / draws.Count - System.Math.Pow(draws.Average(), 2));
         Assert.InRange(deviation, 0.95, 1.05);
     }
+
+    [Fact]
+    public void LogNormalDrawsHaveTheAskedMeanAndDeviation()
+    {
+        System.Random random = new System.Random(1);
+        var draws = Enumerable.Range(0, 20000).Select(i => random.NextLogNormal(10, 2)).ToList();
+        double deviation = System.Math.Sqrt(draws.Sum(d => d * d) / draws.Count - System.Math.Pow(draws.Average(), 2));
+        Assert.InRange(draws.Average(), 9.9, 10.1);
+        Assert.InRange(deviation, 1.9, 2.1);
+    }
 }
