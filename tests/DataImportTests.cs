@@ -130,6 +130,25 @@ public class DataImportTests
     }
 
     [Fact]
+    public void APasteFromTheHiddenCurveMenuKeepsTheCurvesPoints()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        CurveEditorForm.Owner = form;
+        // The second curve's editor has no curve menu.
+        using (CurveEditorForm editor = new CurveEditorForm(1))
+        {
+            editor.Show();
+            editor.SetCurvePoints(new ZedGraph.PointPairList(new double[] { 1, 2 }, new double[] { 3, 4 }), new ZedGraph.PointPairList(new double[] { 1, 2 }, new double[] { 5, 6 }));
+            foreach (string paste in new[] { "PrimaryPasteMenuItem_Click", "SecondaryPasteMenuItem_Click" })
+                typeof(CurveEditorForm).GetMethod(paste, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, null });
+            Assert.Equal(2, editor.CurrentCurve.primaryPoints.Count);
+            Assert.Equal(2, editor.CurrentCurve.secondaryPoints.Count);
+        }
+        MainWindow.Close(form);
+    }
+
+    [Fact]
     public void TheModelSheetOfAnImportedDrawingWithoutAMeshIsWritten()
     {
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dxf");

@@ -54,7 +54,7 @@ public class DxfImportTests
     }
 
     [Fact]
-    public void SelectingALayerInTheEntityTreeChangesNoShapeInIt()
+    public void SelectingALayerInTheEntityTreeChangesNoShapeInItAndUncheckingAShapeHidesIt()
     {
         Catalog drawing = new Catalog();
         drawing.Style.Mode = ToolKind.DXF;
@@ -71,6 +71,9 @@ public class DxfImportTests
             Assert.Equal(new[] { Color.Red, Color.Blue }, drawing.Style.Entries.Select(shape => shape.Color));
             Assert.Equal(new[] { 2f, 2f }, drawing.Style.Entries.Select(shape => shape.Width));
             Assert.Equal(new[] { 50, 60 }, drawing.Style.Entries.Select(shape => shape.Opacity));
+            // Unchecking one shape's node hides that shape alone.
+            tree.entityTree.Nodes[0].Nodes[0].Nodes[1].Checked = false;
+            Assert.Equal(new[] { true, false }, drawing.Style.Entries.Select(shape => shape.Visible));
         }
         MainWindow.Close(form);
     }

@@ -79,4 +79,27 @@ public class FirstRunTests
         }
         MainWindow.Close(form);
     }
+
+    [Fact]
+    public void UncheckingDownwindAutoInSpeedModeGivesTheLimitsTheValueShown()
+    {
+        MainForm form = MainWindow.New();
+        var hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        StochasticVariable item = new StochasticVariable();
+        item.Parameter3.Visible = true;
+        item.Parameter3.IsLogarithmic = true;
+        item.Parameter4.Minimum = 3f;
+        item.Parameter4.Scale = 2f;
+        item.Parameter4.Maximum = 4f;
+        ItemEditorForm2.CurrentProject = form;
+        SettingsDialog3.MainForm = new ItemEditorForm2 { CurrentItem = item };
+        using (SettingsDialog3 dialog = new SettingsDialog3(form, "1", "0.3", "7", "5", "1"))
+        {
+            dialog.Show();
+            ((CheckBox)typeof(SettingsDialog3).GetField("downwindAutoCheck", hidden).GetValue(dialog)).Checked = false;
+            Assert.Equal(dialog.splitValueBox.Text, dialog.splitLimitBox.Text);
+            Assert.Equal(dialog.splitValueBox.Text, dialog.splitOffsetBox.Text);
+        }
+        MainWindow.Close(form);
+    }
 }

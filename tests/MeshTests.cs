@@ -206,6 +206,31 @@ public class MeshTests
         Assert.Equal(2f, form.ModelData.Markers[1][1].X);
         GridHistory.Redo();
         Assert.Equal(4f, form.ModelData.Markers[1][1].X);
+        // An edit made in place after a restore leaves the restored state as it was stored.
+        form.ModelData.Markers[1][1].X = 5f;
+        GridHistory.Undo();
+        GridHistory.Redo();
+        Assert.Equal(4f, form.ModelData.Markers[1][1].X);
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void APickInRelativeModeKeepsTheOffsetsSoOkLeavesTheCellWhereItIs()
+    {
+        MainForm form = NewModel(out _, out _);
+        Cell node = form.ModelData.Edges[form.ModelData.Edges.Count / 2];
+        PointF at = new PointF(node.X, node.Y);
+        form.CursorWorldPoint = at;
+        ActiveSelection.Reset();
+        using (EditWindow edit = new EditWindow(0) { Document = form })
+        {
+            // Typed input instead of drag, then relative offsets.
+            ((CheckBox)typeof(EditWindow).GetField("dragMoveCheck", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit)).Checked = false;
+            ((ComboBox)typeof(EditWindow).GetField("coordinateModeCombo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit)).SelectedIndex = 2;
+            foreach (string step in new[] { "Canvas_MouseDownPick", "OkButton_Click" })
+                typeof(EditWindow).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Assert.Equal(at, new PointF(node.X, node.Y));
+        }
         MainWindow.Close(form);
     }
 }

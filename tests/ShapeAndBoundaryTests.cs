@@ -167,4 +167,72 @@ public class ShapeAndBoundaryTests
         }
         MainWindow.Close(form);
     }
+
+    [Fact]
+    public void BoundaryStopsTheMeasureToolAndAClearWithoutAWorkFolderResetsTheView()
+    {
+        Timer answer = new Timer { Interval = 200 };
+        MainForm form = NewModel(answer);
+        answer.Stop();
+        form.Toolbar.OnGridEditClick(null, null);
+        try
+        {
+            form.PointToolState.measureButton.PerformClick();
+            Assert.True(form.PolylineModeItem.Checked);
+            typeof(EditorToolsPanel).GetMethod("OnBoundaryClicked", Private).Invoke(form.PointToolState, new object[] { null, null });
+            Assert.False(form.PolylineModeItem.Checked);
+            MethodInfo clear = typeof(EditorToolsPanel).GetMethod("OnClearClicked", Private);
+            clear.Invoke(form.PointToolState, new object[] { null, null });
+            form.SelectionPoints.Add(PointF.Empty);
+            clear.Invoke(form.PointToolState, new object[] { null, null });
+            Assert.Empty(form.SelectionPoints);
+        }
+        finally
+        {
+            System.IO.Directory.CreateDirectory(Paths.GetWorkFolder());
+            MainWindow.Close(form);
+        }
+    }
+
+    [Fact]
+    public void TheProfilePointsOkWithALineThatDoesNotParseKeepsThePointsAndStaysOpen()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        form.ModelData.Vertices = new List<PointF> { new PointF(1, 1) };
+        form.ModelData.Regions.Add(new AnalysisResult { Label = "profile", Nodes = { new Line(new PointF(0, 0), new PointF(1, 1), Color.Black) } });
+        Timer answer = new Timer { Interval = 200 };
+        answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+        using (PageDetailForm page = new PageDetailForm(form, 0))
+        {
+            page.Show();
+            ((DataPreview)typeof(PageDetailForm).GetField("dataPreview", Private).GetValue(page)).TextView.Text = "2 3\n4";
+            answer.Start();
+            ((Button)typeof(PageDetailForm).GetField("okButton", Private).GetValue(page)).PerformClick();
+            answer.Stop();
+            Assert.Equal(new[] { new PointF(1, 1) }, form.ModelData.Vertices);
+            Assert.True(page.Visible);
+        }
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void TypedCoordinatesForTheFirstVertexOfAnOpenPolylineLeaveItsLastVertex()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        using (PolygonEditForm edit = new PolygonEditForm { Document = form })
+        {
+            edit.Show();
+            edit.ModeTabs.SelectedIndex = 3;
+            ((CheckBox)typeof(PolygonEditForm).GetField("readOnlyCheck", Private).GetValue(edit)).Checked = false;
+            edit.CurrentShape = new Shape("line", "g", new List<PointF> { new PointF(0, 0), new PointF(1, 0), new PointF(2, 0) }, false, false, Color.Black, 0f, 1f, false);
+            edit.SelectedPointIndex = 0;
+            edit.XValueBox.Value = 5;
+            edit.YValueBox.Value = 5;
+            typeof(PolygonEditForm).GetMethod("OnDoneClick", Private).Invoke(edit, new object[] { null, null });
+            Assert.Equal(new PointF(2, 0), edit.CurrentShape.Points[2]);
+        }
+        MainWindow.Close(form);
+    }
 }
