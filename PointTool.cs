@@ -362,6 +362,7 @@ public static class RandomExtensions
     /// <summary>
     /// Takes a Box–Muller z and returns exp(mu + sigma*z), the lognormal draw whose own mean and
     /// deviation are mean and stdDev: sigma² = ln(1 + stdDev²/mean²), mu = ln(mean) - sigma²/2.
+    /// mean must be above 0: otherwise no draw is positive and the retry loop never ends.
     /// </summary>
     public static double NextLogNormal(this Random random, double mean, double stdDev)
     {
