@@ -1022,7 +1022,8 @@ public sealed partial class ShapeToolbar : UserControl
                 PostProcessor.ApplyElementStates(mainForm);
             }
             SessionManager.BeginNewSession();
-            Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
+            if (Directory.Exists(Paths.GetWorkFolder() + StringTable.Text12))
+                Directory.Delete(Paths.GetWorkFolder() + StringTable.Text12, true);
             ChartViewModes.ResetView();
             mainForm.MeasureModeItem.Checked = false;
             mainForm.ShowSelectionItem.Checked = false;
