@@ -151,11 +151,16 @@ public sealed class PageDetailForm : Form
         }
         catch (Exception)
         {
-            // A line that does not parse is reported and the form stays open.
-            MessageBox.Show(Messages.InvalidNumber, Messages.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            return;
+            // A line that does not parse is reported and the form stays open, with the points
+            // as they were.
+            if (mainForm.ModelData.Vertices != vertices)
+            {
+                MessageBox.Show(Messages.InvalidNumber, Messages.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
         }
 
+        // Redraw and close happen even when the section could not be built.
         mainForm.Canvas.Invalidate();
         Close();
     }
