@@ -343,15 +343,15 @@ public sealed partial class PreferencesDialog : Form
     for (int i = 0; i < gridView.Rows.Count; i++)
     {
       // Every row gets the same CornerB. Each sample counts as 1000 when its max.X is above 100
-      // and as 10000 otherwise, and the values are averaged. With two samples, one above 100 and
-      // one not, the result is 5500 for both X and Y.
+      // and as 10000 otherwise, and the values are averaged; Y does the same with max.Y. With two
+      // samples, one above 100 and one not, the result is 5500.
       samples[i].CornerB.X = samples.Average(m =>
       {
         if (m.CornerA.X > 100) return (float)(Math.Pow(10, 3)); else return (float)(Math.Pow(10, 4));
       });
       samples[i].CornerB.Y = samples.Average(m =>
       {
-        if (m.CornerA.X > 100) return (float)(Math.Pow(10, 3)); else return (float)(Math.Pow(10, 4));
+        if (m.CornerA.Y > 100) return (float)(Math.Pow(10, 3)); else return (float)(Math.Pow(10, 4));
       });
       // Grid rows and samples are matched by index.
       samples[i].SetLabel(gridView.Rows[i].Cells[1].Value.ToString()); // aktualizace názvu
