@@ -355,10 +355,16 @@ public sealed class SettingsDialog3 : Form
     }
     /// <summary>
     /// OK is enabled only when the height value parses to a number above 0. A height text that does
-    /// not parse throws here.
+    /// not parse disables it too.
     /// </summary>
     private void UpdateOkButton()
     {
+        float height;
+        if (!float.TryParse(this.startValueBox.Text, out height))
+        {
+            this.okButton.Enabled = false;
+            return;
+        }
         if (Convert.ToSingle(this.startValueBox.Text) <= 0f)
         {
             this.okButton.Enabled = false;
