@@ -50,7 +50,7 @@ public sealed class ExportDialog : Form
     /// <summary>
     /// Rebuilds both lists each time the form loads. A top-level tree node is added for every
     /// layer, in layer order, so a node's Index equals its layer index. The exports rely on this
-    /// when they read groupTree.Nodes[i] alongside mainForm.Layers[i] and pd[f].
+    /// when they read groupTree.Nodes[i] alongside mainForm.Layers[i].
     /// </summary>
     private void ExportDialog_Load(object sender, EventArgs e)
     {
@@ -758,9 +758,9 @@ public sealed class ExportDialog : Form
             string ext = Path.GetExtension(tmpFilePath);
             string path = Path.GetDirectoryName(tmpFilePath);
             string filename = Path.GetFileNameWithoutExtension(tmpFilePath);
-            // pd here holds the segments of the last strip loaded in the loop above. Each checked
-            // top-level node f selects pd[f], so pd must have an entry for every checked node
-            // index.
+            // pd here holds the segments of the last strip loaded in the loop above: the layers
+            // with a checked joint, in layer order. Each checked top-level node f whose layer is
+            // among them gives a column with that layer's own values.
             StreamWriter writer = new StreamWriter(path + @"\" + filename + "_" + "allstrips" + ext);
             writer.WriteLine(label);
             string columns = string.Empty;
@@ -782,7 +782,7 @@ public sealed class ExportDialog : Form
             // plus one.
             for (int i = 0; i < groupTree.Nodes.Count; i++)
             {
-                if (groupTree.Nodes[i].Checked)
+                if (groupTree.Nodes[i].Checked && pd.Contains(mainForm.Layers[i]))
                 {
                     if (filterIndex == 1)
                     {
@@ -808,39 +808,39 @@ public sealed class ExportDialog : Form
 
                     for (int f = 0; f < groupTree.Nodes.Count; f++)
                     {
-                        if (groupTree.Nodes[f].Checked)
+                        if (groupTree.Nodes[f].Checked && pd.Contains(mainForm.Layers[f]))
                         {
                             if (quantityComboBox.SelectedIndex == 0)
                             {
                                 if (filterIndex == 1)
                                 {
-                                    strRow = strRow + "," + pd[f].GetBuffer7()[d].ToString("F5");
+                                    strRow = strRow + "," + mainForm.Layers[f].GetBuffer7()[d].ToString("F5");
                                 }
                                 else
                                 {
-                                    strRow = strRow.PadLeft(10, ' ') + pd[f].GetBuffer7()[d].ToString("F5").PadLeft(10, ' ');
+                                    strRow = strRow.PadLeft(10, ' ') + mainForm.Layers[f].GetBuffer7()[d].ToString("F5").PadLeft(10, ' ');
                                 }
                             }
                             else if (quantityComboBox.SelectedIndex == 1)
                             {
                                 if (filterIndex == 1)
                                 {
-                                    strRow = strRow + "," + pd[f].GetBuffer8()[d].ToString("F5");
+                                    strRow = strRow + "," + mainForm.Layers[f].GetBuffer8()[d].ToString("F5");
                                 }
                                 else
                                 {
-                                    strRow = strRow.PadLeft(10, ' ') + pd[f].GetBuffer8()[d].ToString("F5").PadLeft(10, ' ');
+                                    strRow = strRow.PadLeft(10, ' ') + mainForm.Layers[f].GetBuffer8()[d].ToString("F5").PadLeft(10, ' ');
                                 }
                             }
                             else if (quantityComboBox.SelectedIndex == 2)
                             {
                                 if (filterIndex == 1)
                                 {
-                                    strRow = strRow + "," + pd[f].GetBuffer9()[d].ToString("F5");
+                                    strRow = strRow + "," + mainForm.Layers[f].GetBuffer9()[d].ToString("F5");
                                 }
                                 else
                                 {
-                                    strRow = strRow.PadLeft(10, ' ') + pd[f].GetBuffer9()[d].ToString("F5").PadLeft(10, ' ');
+                                    strRow = strRow.PadLeft(10, ' ') + mainForm.Layers[f].GetBuffer9()[d].ToString("F5").PadLeft(10, ' ');
                                 }
                             }
                         }
@@ -856,15 +856,15 @@ public sealed class ExportDialog : Form
                     string strRow = di.ToString("F4");
                     for (int f = 0; f < groupTree.Nodes.Count; f++)
                     {
-                        if (groupTree.Nodes[f].Checked)
+                        if (groupTree.Nodes[f].Checked && pd.Contains(mainForm.Layers[f]))
                         {
                             if (filterIndex == 1)
                             {
-                                strRow = strRow + "," + pd[f].GetBuffer10()[d].ToString("F5");
+                                strRow = strRow + "," + mainForm.Layers[f].GetBuffer10()[d].ToString("F5");
                             }
                             else
                             {
-                                strRow = strRow.PadLeft(10, ' ') + pd[f].GetBuffer10()[d].ToString("F5").PadLeft(10, ' ');
+                                strRow = strRow.PadLeft(10, ' ') + mainForm.Layers[f].GetBuffer10()[d].ToString("F5").PadLeft(10, ' ');
                             }
                         }
                     }
@@ -1487,7 +1487,7 @@ public sealed class ExportDialog : Form
             }
             for (int i = 0; i < groupTree.Nodes.Count; i++)
             {
-                if (groupTree.Nodes[i].Checked)
+                if (groupTree.Nodes[i].Checked && pd1.Contains(mainForm.Layers[i]))
                 {
                     if (filterIndex == 1)
                     {
@@ -1505,7 +1505,7 @@ public sealed class ExportDialog : Form
             if (quantityComboBox.SelectedIndex == 0 || quantityComboBox.SelectedIndex == 1 || quantityComboBox.SelectedIndex == 2)
             {
                 // Row axis from pd1[0], the first loaded segment of the last strip loaded. Each
-                // checked node f selects pd1[f].
+                // checked node f whose layer is in pd1 gives that layer's column.
                 for (int d = 0; d < pd1[0].GetBuffer2().Count; d++)
                 {
                     float di = pd1[0].GetBuffer2()[d];
@@ -1513,39 +1513,39 @@ public sealed class ExportDialog : Form
 
                     for (int f = 0; f < groupTree.Nodes.Count; f++)
                     {
-                        if (groupTree.Nodes[f].Checked)
+                        if (groupTree.Nodes[f].Checked && pd1.Contains(mainForm.Layers[f]))
                         {
                             if (quantityComboBox.SelectedIndex == 0)
                             {
                                 if (filterIndex == 1)
                                 {
-                                    strRow = strRow + "," + pd1[f].GetBuffer16()[d].ToString("F5");
+                                    strRow = strRow + "," + mainForm.Layers[f].GetBuffer16()[d].ToString("F5");
                                 }
                                 else
                                 {
-                                    strRow = strRow.PadLeft(10, ' ') + pd1[f].GetBuffer16()[d].ToString("F5").PadLeft(10, ' ');
+                                    strRow = strRow.PadLeft(10, ' ') + mainForm.Layers[f].GetBuffer16()[d].ToString("F5").PadLeft(10, ' ');
                                 }
                             }
                             else if (quantityComboBox.SelectedIndex == 1)
                             {
                                 if (filterIndex == 1)
                                 {
-                                    strRow = strRow + "," + pd1[f].GetBuffer17()[d].ToString("F5");
+                                    strRow = strRow + "," + mainForm.Layers[f].GetBuffer17()[d].ToString("F5");
                                 }
                                 else
                                 {
-                                    strRow = strRow.PadLeft(10, ' ') + pd1[f].GetBuffer17()[d].ToString("F5").PadLeft(10, ' ');
+                                    strRow = strRow.PadLeft(10, ' ') + mainForm.Layers[f].GetBuffer17()[d].ToString("F5").PadLeft(10, ' ');
                                 }
                             }
                             else if (quantityComboBox.SelectedIndex == 2)
                             {
                                 if (filterIndex == 1)
                                 {
-                                    strRow = strRow + "," + pd1[f].GetBuffer18()[d].ToString("F5");
+                                    strRow = strRow + "," + mainForm.Layers[f].GetBuffer18()[d].ToString("F5");
                                 }
                                 else
                                 {
-                                    strRow = strRow.PadLeft(10, ' ') + pd1[f].GetBuffer18()[d].ToString("F5").PadLeft(10, ' ');
+                                    strRow = strRow.PadLeft(10, ' ') + mainForm.Layers[f].GetBuffer18()[d].ToString("F5").PadLeft(10, ' ');
                                 }
                             }
                         }
@@ -1561,15 +1561,15 @@ public sealed class ExportDialog : Form
                     string strRow = di.ToString("F4");
                     for (int f = 0; f < groupTree.Nodes.Count; f++)
                     {
-                        if (groupTree.Nodes[f].Checked)
+                        if (groupTree.Nodes[f].Checked && pd1.Contains(mainForm.Layers[f]))
                         {
                             if (filterIndex == 1)
                             {
-                                strRow = strRow + "," + pd1[f].GetBuffer19()[d].ToString("F5");
+                                strRow = strRow + "," + mainForm.Layers[f].GetBuffer19()[d].ToString("F5");
                             }
                             else
                             {
-                                strRow = strRow.PadLeft(10, ' ') + pd1[f].GetBuffer19()[d].ToString("F5").PadLeft(10, ' ');
+                                strRow = strRow.PadLeft(10, ' ') + mainForm.Layers[f].GetBuffer19()[d].ToString("F5").PadLeft(10, ' ');
                             }
                         }
                     }
