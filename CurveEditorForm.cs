@@ -632,7 +632,17 @@ public sealed partial class CurveEditorForm : Form
 					Listener.RefreshList();
 				}
 			}
+			DialogResult = DialogResult.OK;
 			Close();
+		}
+	}
+
+	private void CurveEditorForm_FormClosing(object sender, FormClosingEventArgs e)
+    {
+		// Closing other than through OK, by the title-bar button too, drops the edits as Cancel does.
+		if (DialogResult != DialogResult.OK)
+		{
+			RestoreOriginalCurve();
 		}
 	}
 
@@ -1013,6 +1023,7 @@ public sealed partial class CurveEditorForm : Form
 		StartPosition = FormStartPosition.CenterParent;
 		Text = ResourceStringCache.GetString(123341211);
 		Load += CurveEditorForm_Load;
+		FormClosing += CurveEditorForm_FormClosing;
 		((ISupportInitialize)PrimaryGrid).EndInit();
 		primaryContextMenu.ResumeLayout(false);
 		((ISupportInitialize)SecondaryGrid).EndInit();
