@@ -388,10 +388,10 @@ public sealed class CurveSelectionForm : Form
 
                 if (meanPoints != null && meanPoints.Count > 0)
                 {
-                    // In Mean mode the half-range is taken from the spread of counts (Y) and then
-                    // widened by 5%, yet it is applied along X. In Mode mode it comes from the X
-                    // spread. Example: Y from 100 to 300 gives 100, then 105.
-                    rangeSpin.Value = Convert.ToDecimal((meanPoints.Max(fMax => fMax.Y) - meanPoints.Min(fMin => fMin.Y)) / 2);
+                    // The half-range is taken from the X spread, the axis it is applied along; in
+                    // Mean mode it is then widened by 5%. Example: X from 10 to 30 gives 10, then
+                    // 10.5.
+                    rangeSpin.Value = Convert.ToDecimal((meanPoints.Max(fMax => fMax.X) - meanPoints.Min(fMin => fMin.X)) / 2);
                     rangeSpin.Value = rangeSpin.Value * (decimal)(1.05);
 
                     // The center is the midpoint of the X extremes. Setting either spin fires
@@ -506,7 +506,7 @@ public sealed class CurveSelectionForm : Form
 
                 if (meanPoints != null && meanPoints.Count > 0)
                 {
-                    rangeSpin.Value = Convert.ToDecimal((meanPoints.Max(fMax => fMax.Y) - meanPoints.Min(fMin => fMin.Y)) / 2);
+                    rangeSpin.Value = Convert.ToDecimal((meanPoints.Max(fMax => fMax.X) - meanPoints.Min(fMin => fMin.X)) / 2);
                     rangeSpin.Value = rangeSpin.Value * (decimal)(1.05);
 
                     centerSpin.Value = Convert.ToDecimal((meanPoints.Max(fMax => fMax.X) + meanPoints.Min(fMin => fMin.X)) / 2);
@@ -560,6 +560,12 @@ public sealed class CurveSelectionForm : Form
 
     private void Refreash_Plot(System.Object sender, System.EventArgs e)
     {
+        // Before a plot has found peaks in the chosen mode there is no band to draw.
+        PointPairList peaks = cmb_XAxis.SelectedIndex == 0 ? meanPoints : modePoints;
+        if (peaks == null || peaks.Count == 0)
+        {
+            return;
+        }
         fncSetBaundary();
         chart.GraphPane.AxisChange();
         fncPlotBoundary();
@@ -575,8 +581,8 @@ public sealed class CurveSelectionForm : Form
         double fMax = 0;
         if (cmb_XAxis.SelectedIndex == 0)
         {
-            // Requires meanPoints to have been built by a plot in Mean mode; before any plot it is
-            // null, and with no points Min throws.
+            // Requires meanPoints to have been built by a plot in Mean mode, with points;
+            // Refreash_Plot checks this.
             fMin = meanPoints.Min(fMin2 => fMin2.Y);
             fMax = meanPoints.Max(fMax2 => fMax2.Y);
 
