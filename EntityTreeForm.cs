@@ -324,11 +324,17 @@ public sealed class EntityTreeForm : Form
                 // mirrored angle 360 − loop·Sec lies in [start, finish], then the point at 360 −
                 // start. Example: start 0, finish 90, Sec 10 gives 270°, then 270°…360° in 10°
                 // steps, then 360°.
+                // An arc across 0° (start above finish) ends a turn later, and the loop also
+                // samples that next turn. Example: start 350, finish 10 runs 350°…370°.
+                if (finish < start)
+                {
+                    finish += 360;
+                }
                 X1 = X + radius * Math.Cos((360 - finish) * Math.PI / 180d);
                 Y1 = Y - radius * Math.Sin((360 - finish) * Math.PI / 180d);
                 Points.Add(new PointF((float)X1, (float)(Y1)));
 
-                for (int loop = 0; loop <= SecForm; loop++)
+                for (int loop = -SecForm; loop <= SecForm; loop++)
                 {
                     // Sample points are filtered by the mirrored angle, while cos/sin below use
                     // loop·Sec directly. With the subtracted Y, both describe the same positions.
