@@ -176,9 +176,6 @@ internal sealed class GridHistory
                 Host.ModelData.Cells[k][l] = (Cell2)historyOxideZones64[currentIndex][k][l].Clone();
             }
         }
-
-        GridOverlay.ShowNodes = true;
-        Host.Canvas.Invalidate();
     }
 
 
@@ -193,6 +190,9 @@ internal sealed class GridHistory
     private static void RestoreZone_RunWorkerCompleted
         (object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
+        // The canvas is touched here, on the UI thread, not from the worker.
+        GridOverlay.ShowNodes = true;
+        Host.Canvas.Invalidate();
         Host.Renderer.ShowPage(0);
         busyForm.Close(); //при конце закрывается окно прогресса
     }
