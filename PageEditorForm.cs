@@ -10,9 +10,10 @@ public sealed class PageEditorForm : Form
     private MainForm mainForm;
     /// <summary>
     /// A new list that holds the same result objects as the project. Deletions stay local until OK,
-    /// but label edits change the shared objects.
+    /// but label edits change the shared objects; a confirmed Cancel puts the loaded labels back.
     /// </summary>
     public List<AnalysisResult> Entries;
+    private List<string> loadedLabels;
     private IContainer components;
     internal DataGridView entryGrid;
     private Button btnOK;
@@ -36,6 +37,7 @@ public sealed class PageEditorForm : Form
         {
             this.Entries.Add(result);
         }
+        this.loadedLabels = this.Entries.Select(result => result.Label).ToList();
         this.entryGrid.Rows.Clear();
         for (int i = 0; i < this.Entries.Count<AnalysisResult>(); ++i)
         {
@@ -119,6 +121,11 @@ public sealed class PageEditorForm : Form
         if (MessageBox.Show(Messages.ConfirmDiscard, Messages.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
         {
             return;
+        }
+        // The project list is untouched until OK, so it still holds the loaded entries in order.
+        for (int i = 0; i < this.loadedLabels.Count; ++i)
+        {
+            this.mainForm.ModelData.Regions[i].Label = this.loadedLabels[i];
         }
         this.Close();
     }
