@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -44,9 +45,9 @@ internal sealed partial class PolylineEditor
                     });
                     if (fields.Length == 2)
                     {
-                        // Convert.ToSingle uses the current culture, so a decimal comma in the
-                        // file splits a value into extra fields and the line is dropped.
-                        ActiveDocument.PointsBuffer.Add(new PointF(Convert.ToSingle(fields[0]), Convert.ToSingle(fields[1])));
+                        // The values are read with a decimal point whatever the culture; a decimal
+                        // comma in the file splits a value into extra fields and the line is dropped.
+                        ActiveDocument.PointsBuffer.Add(new PointF(Convert.ToSingle(fields[0], CultureInfo.InvariantCulture), Convert.ToSingle(fields[1], CultureInfo.InvariantCulture)));
                     }
                 }
             }
