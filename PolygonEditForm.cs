@@ -537,10 +537,8 @@ public sealed partial class PolygonEditForm : Form
             CurrentShape.Points[SelectedPointIndex] = Document.CursorWorldPoint;
             CurrentShape.Markers[SelectedPointIndex].IsSelected = false;
             CurrentShape.Update();
-            // Closure is tested against the SelectionPoints count rather than the shape's own
-            // point count. The two lists must have the same length, or this index may point at a
-            // different vertex or go out of range.
-            if (CurrentShape.Points[0] == CurrentShape.Points[Document.SelectionPoints.Count - 1])
+            // Closure is tested against the shape's own last point.
+            if (CurrentShape.Points[0] == CurrentShape.Points[CurrentShape.Points.Count - 1])
             {
                 CurrentShape.IsClosed = true;
                 CurrentShape.Triangles = new PathSegmenter(CurrentShape.Points.ToArray()).Build();
