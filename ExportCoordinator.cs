@@ -175,15 +175,16 @@ internal sealed class ExportCoordinator
         {
             System.IO.Directory.Delete(path, true);
         }
-        try
+        // A result that cannot be written is skipped; the others are still written.
+        foreach (AnalysisResult analysisResult in ExportCoordinator.CurrentProject.ModelData.Regions)
         {
-            foreach (AnalysisResult analysisResult in ExportCoordinator.CurrentProject.ModelData.Regions)
+            try
             {
                 ResultFileIO.WriteSnapshot(analysisResult, ExportCoordinator.CurrentProject.ModelData.Regions.IndexOf(analysisResult));
             }
-        }
-        catch (Exception)
-        {
+            catch (Exception)
+            {
+            }
         }
     }
 
