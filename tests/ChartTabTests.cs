@@ -180,4 +180,31 @@ public class ChartTabTests
         }
         MainWindow.Close(form);
     }
+
+    [Fact]
+    public void TheSelectionBandWaitsForPeaksAndSpansTheirAngles()
+    {
+        MainForm form = MainWindow.New();
+        using (CurveSelectionForm selection = new CurveSelectionForm(form))
+        {
+            selection.Show();
+            // No data loaded yet: moving the band does nothing.
+            selection.rangeSpin.Value = 5;
+            // Two detectors whose peaks lie at 10 and 20 degrees, with 100 and 300 counts.
+            List<SeriesSettings> series = new List<SeriesSettings>();
+            foreach (float[] peak in new[] { new[] { 0.1f, 100f }, new[] { 0.05f, 300f } })
+            {
+                SeriesSettings detector = new SeriesSettings();
+                detector.SetLabel("0|" + series.Count);
+                detector.SetBuffer2(new List<float> { peak[0] });
+                detector.SetBuffer7(new List<float> { peak[1] });
+                series.Add(detector);
+            }
+            typeof(CurveSelectionForm).GetField("seriesList", Flags).SetValue(selection, series);
+            typeof(CurveSelectionForm).GetMethod("RefreshGraph", Flags).Invoke(selection, null);
+            Assert.Equal(15m, selection.centerSpin.Value);
+            Assert.Equal(5.25m, selection.rangeSpin.Value);
+        }
+        MainWindow.Close(form);
+    }
 }

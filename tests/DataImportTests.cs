@@ -149,6 +149,47 @@ public class DataImportTests
     }
 
     [Fact]
+    public void ClosingTheCurveEditorOtherThanByOkDropsTheEdits()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        CurveEditorForm.Owner = form;
+        ZedGraph.PointPairList stored = form.Markers[1].primaryPoints;
+        using (CurveEditorForm editor = new CurveEditorForm(1))
+        {
+            editor.Show();
+            editor.SetCurvePoints(new ZedGraph.PointPairList(new double[] { 1, 2 }, new double[] { 3, 4 }), new ZedGraph.PointPairList(new double[] { 1, 2 }, new double[] { 5, 6 }));
+            // What the title bar's close button runs.
+            editor.Close();
+        }
+        Assert.Same(stored, form.Markers[1].primaryPoints);
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void SavingTheMomentsScalesEachAxisByItsOwnPeak()
+    {
+        MainForm form = MainWindow.New();
+        try
+        {
+            form.Show();
+            SeriesSettings layer = new SeriesSettings { CornerA = new System.Drawing.PointF(200, 50) };
+            layer.SetLabel("a");
+            layer.SetBuffer1(new List<float> { 0, 0.01f });
+            form.Layers = new List<SeriesSettings> { layer };
+            PreferencesDialog dialog = new PreferencesDialog(form);
+            dialog.Show();
+            Field<Button>(dialog, "cancelButton").PerformClick();
+            Assert.Equal(1000f, form.Layers[0].CornerB.X);
+            Assert.Equal(10000f, form.Layers[0].CornerB.Y);
+        }
+        finally
+        {
+            MainWindow.Close(form);
+        }
+    }
+
+    [Fact]
     public void TheModelSheetOfAnImportedDrawingWithoutAMeshIsWritten()
     {
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dxf");

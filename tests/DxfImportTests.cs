@@ -77,4 +77,29 @@ public class DxfImportTests
         }
         MainWindow.Close(form);
     }
+
+    [Fact]
+    public void AnArcAcrossZeroDegreesIsImportedAlongItsCurve()
+    {
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dxf");
+        netDxf.DxfDocument drawing = new netDxf.DxfDocument();
+        drawing.Entities.Add(new netDxf.Entities.Arc { Center = new netDxf.Vector2(0, 0), Radius = 10, StartAngle = 350, EndAngle = 10 });
+        drawing.Save(file);
+        MainForm form = MainWindow.New();
+        try
+        {
+            using (EntityTreeForm tree = new EntityTreeForm(form, new Catalog(), 0))
+            {
+                List<PointF> points = tree.LoadEntitiesFromFile(file).Single().Points;
+                Assert.True(points.Count > 2);
+                Assert.All(points, point => Assert.InRange(point.X, 9.8f, 10.01f));
+                Assert.Contains(points, point => Math.Abs(point.Y) < 1);
+            }
+        }
+        finally
+        {
+            MainWindow.Close(form);
+            File.Delete(file);
+        }
+    }
 }

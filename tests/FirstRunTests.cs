@@ -102,4 +102,23 @@ public class FirstRunTests
         }
         MainWindow.Close(form);
     }
+
+    [Fact]
+    public void LeavingACrosswindBoxWhileTheHeightDoesNotParseDisablesOk()
+    {
+        MainForm form = MainWindow.New();
+        var hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        ItemEditorForm2.CurrentProject = form;
+        SettingsDialog3.MainForm = new ItemEditorForm2 { CurrentItem = new StochasticVariable() };
+        using (SettingsDialog3 dialog = new SettingsDialog3(form, "1", "0.3", "7", "5", "1"))
+        {
+            dialog.Show();
+            dialog.rangeLowBox.Text = "1";
+            dialog.rangeHighBox.Text = "2";
+            dialog.startValueBox.Text = "high";
+            typeof(SettingsDialog3).GetMethod("rangeLowBox_Validated", hidden).Invoke(dialog, new object[] { dialog.rangeLowBox, EventArgs.Empty });
+            Assert.False(((Button)typeof(SettingsDialog3).GetField("okButton", hidden).GetValue(dialog)).Enabled);
+        }
+        MainWindow.Close(form);
+    }
 }

@@ -235,4 +235,68 @@ public class ShapeAndBoundaryTests
         }
         MainWindow.Close(form);
     }
+
+    [Fact]
+    public void ADragOfAVertexTestsClosureAgainstTheShapesOwnLastPoint()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        using (PolygonEditForm edit = new PolygonEditForm { Document = form })
+        {
+            edit.Show();
+            edit.ModeTabs.SelectedIndex = 3;
+            edit.CurrentShape = new Shape("line", "g", new List<PointF> { new PointF(0, 0), new PointF(1, 0), new PointF(2, 0) }, false, false, Color.Black, 0f, 1f, false);
+            // Another tool has started a selection of its own.
+            form.SelectionPoints = new List<PointF>();
+            edit.SelectedPointIndex = 0;
+            form.CursorWorldPoint = new PointF(0, 1);
+            typeof(PolygonEditForm).GetMethod("OnMoveMouseUp", Private).Invoke(edit, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Assert.Equal(new PointF(0, 1), edit.CurrentShape.Points[0]);
+            Assert.False(edit.CurrentShape.IsClosed);
+        }
+        MainWindow.Close(form);
+    }
+
+    [Fact]
+    public void APointFileIsReadWithADecimalPointWhateverTheCulture()
+    {
+        string file = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllLines(file, new[] { "1.5,2.25" });
+        System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        MainForm form = MainWindow.New();
+        try
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            PolylineEditor.ActiveDocument = form;
+            PolylineEditor.LoadPoints(file);
+            Assert.Equal(new[] { new PointF(1.5f, 2.25f) }, form.PointsBuffer);
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            MainWindow.Close(form);
+            System.IO.File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void CancellingTheResultListPutsBackTheLabelsEditedInIt()
+    {
+        MainForm form = MainWindow.New();
+        form.Show();
+        form.ModelData.Regions.Add(new AnalysisResult { Label = "profile" });
+        Timer answer = new Timer { Interval = 200 };
+        answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+        using (PageEditorForm list = new PageEditorForm(form))
+        {
+            list.Show();
+            list.entryGrid.Rows[0].Cells[1].Value = "edited";
+            typeof(PageEditorForm).GetMethod("entryGrid_CellValidated", Private).Invoke(list, new object[] { null, new DataGridViewCellEventArgs(1, 0) });
+            answer.Start();
+            ((Button)typeof(PageEditorForm).GetField("btnCancel", Private).GetValue(list)).PerformClick();
+            answer.Stop();
+        }
+        Assert.Equal("profile", form.ModelData.Regions.Single().Label);
+        MainWindow.Close(form);
+    }
 }
