@@ -130,11 +130,12 @@ public class DataImportTests
     }
 
     [Fact]
-    public void APasteFromTheHiddenCurveMenuKeepsTheCurvesPoints()
+    public void APasteFromTheHiddenCurveMenuKeepsTheCurvesPointsAndClosingOtherThanByOkDropsTheEdits()
     {
         MainForm form = MainWindow.New();
         form.Show();
         CurveEditorForm.Owner = form;
+        ZedGraph.PointPairList stored = form.Markers[1].primaryPoints;
         // The second curve's editor has no curve menu.
         using (CurveEditorForm editor = new CurveEditorForm(1))
         {
@@ -144,21 +145,6 @@ public class DataImportTests
                 typeof(CurveEditorForm).GetMethod(paste, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, null });
             Assert.Equal(2, editor.CurrentCurve.primaryPoints.Count);
             Assert.Equal(2, editor.CurrentCurve.secondaryPoints.Count);
-        }
-        MainWindow.Close(form);
-    }
-
-    [Fact]
-    public void ClosingTheCurveEditorOtherThanByOkDropsTheEdits()
-    {
-        MainForm form = MainWindow.New();
-        form.Show();
-        CurveEditorForm.Owner = form;
-        ZedGraph.PointPairList stored = form.Markers[1].primaryPoints;
-        using (CurveEditorForm editor = new CurveEditorForm(1))
-        {
-            editor.Show();
-            editor.SetCurvePoints(new ZedGraph.PointPairList(new double[] { 1, 2 }, new double[] { 3, 4 }), new ZedGraph.PointPairList(new double[] { 1, 2 }, new double[] { 5, 6 }));
             // What the title bar's close button runs.
             editor.Close();
         }

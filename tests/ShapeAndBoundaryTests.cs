@@ -217,27 +217,7 @@ public class ShapeAndBoundaryTests
     }
 
     [Fact]
-    public void TypedCoordinatesForTheFirstVertexOfAnOpenPolylineLeaveItsLastVertex()
-    {
-        MainForm form = MainWindow.New();
-        form.Show();
-        using (PolygonEditForm edit = new PolygonEditForm { Document = form })
-        {
-            edit.Show();
-            edit.ModeTabs.SelectedIndex = 3;
-            ((CheckBox)typeof(PolygonEditForm).GetField("readOnlyCheck", Private).GetValue(edit)).Checked = false;
-            edit.CurrentShape = new Shape("line", "g", new List<PointF> { new PointF(0, 0), new PointF(1, 0), new PointF(2, 0) }, false, false, Color.Black, 0f, 1f, false);
-            edit.SelectedPointIndex = 0;
-            edit.XValueBox.Value = 5;
-            edit.YValueBox.Value = 5;
-            typeof(PolygonEditForm).GetMethod("OnDoneClick", Private).Invoke(edit, new object[] { null, null });
-            Assert.Equal(new PointF(2, 0), edit.CurrentShape.Points[2]);
-        }
-        MainWindow.Close(form);
-    }
-
-    [Fact]
-    public void ADragOfAVertexTestsClosureAgainstTheShapesOwnLastPoint()
+    public void VertexEditsOfAnOpenPolylineTestClosureAgainstItsOwnLastPointAndLeaveIt()
     {
         MainForm form = MainWindow.New();
         form.Show();
@@ -246,13 +226,19 @@ public class ShapeAndBoundaryTests
             edit.Show();
             edit.ModeTabs.SelectedIndex = 3;
             edit.CurrentShape = new Shape("line", "g", new List<PointF> { new PointF(0, 0), new PointF(1, 0), new PointF(2, 0) }, false, false, Color.Black, 0f, 1f, false);
-            // Another tool has started a selection of its own.
+            // A drag, while another tool has started a selection of its own.
             form.SelectionPoints = new List<PointF>();
             edit.SelectedPointIndex = 0;
             form.CursorWorldPoint = new PointF(0, 1);
             typeof(PolygonEditForm).GetMethod("OnMoveMouseUp", Private).Invoke(edit, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
             Assert.Equal(new PointF(0, 1), edit.CurrentShape.Points[0]);
             Assert.False(edit.CurrentShape.IsClosed);
+            // Typed coordinates for the first vertex.
+            ((CheckBox)typeof(PolygonEditForm).GetField("readOnlyCheck", Private).GetValue(edit)).Checked = false;
+            edit.XValueBox.Value = 5;
+            edit.YValueBox.Value = 5;
+            typeof(PolygonEditForm).GetMethod("OnDoneClick", Private).Invoke(edit, new object[] { null, null });
+            Assert.Equal(new PointF(2, 0), edit.CurrentShape.Points[2]);
         }
         MainWindow.Close(form);
     }
